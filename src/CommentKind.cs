@@ -1,0 +1,9 @@
+/// <summary>
+/// Labels comments attached to converted code.
+/// </summary>
+public enum CommentKind
+{
+    Note,
+    Warning,
+    ToDo
+}

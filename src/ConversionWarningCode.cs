@@ -1,0 +1,118 @@
+/// <summary>
+/// This enum is part of a list of unique warning codes used for tracking and supporting code that is not converted,
+/// or is apparently converted but which will not compile without some additional manual effort by the user.
+/// </summary>
+public enum ConversionWarningCode
+{
+    /// <summary>
+    /// Input that could not be parsed.
+    /// </summary>
+    InvalidSyntax,
+    StringCompareNotConverted,
+    PrintFormattingNotConverted,
+    NoEquivalentToLINQQuerySyntax,
+    CouldNotConfirmAliasAsNamespaceOrType,
+    ListSortNotConverted,
+    StackIndexing,
+    OperatorOverloadNotConverted,
+    InterfaceMethodsWillNeedAdjustment,
+    PartialMethods,
+    NoUserDefinedValueTypes,
+    IteratorsOnlyConvertedWithinLoopContexts,
+    NoJavaConcurrentHashMapMethodEquivalent,
+    NoJavaTwoArgumentVersionOfRandomNextInt,
+    ListEqualsNotIdenticalToSequenceEqual,
+    ArrayEqualsNotIdenticalToSequenceEqual,
+    StreamReaderConstructorNotIdentical,
+    StreamWriterConstructorNotIdentical,
+    StreamAmbiguous,
+    FileStreamAmbiguous,
+    FileModeAmbiguous,
+    MemoryStreamAmbiguous,
+    NoEquivalentToGetLowerBound,
+    NoIgnoreCaseParameterForEnumValueOf,
+    /// <summary>
+    /// Covers only integer literal arguments, as the name states.
+    /// </summary>
+    UpperBoundOrGetLengthMethodCanOnlyBeConvertedWhenArgumentIsIntegerLiteral,
+    FormatSpecifierIsNotConverted,
+    MainMethodReturnsInteger,
+    ArithmeticOperationInvolvingNullableTypeInstances,
+    BitwiseOperationInvolvingNullableTypeInstances,
+    InstantiationOfArrayOfGenericTypeParamConverted,
+    ReturnDefaultListConstantConverted,
+    RightShiftReplaced,
+    RightShiftNotReplaced,
+    KeywordSoChangeName,
+    NoPreprocessor,
+    FollowingPackageShouldBeSavedToSeparateFile,
+    ConstructorButNoType,
+    LikeOperator,
+    CastOfBooleanToSignedIntegerOrFloatingPoint,
+    CastOfBooleanToUnsignedInteger,
+    StringLiteralCloseNotFound,
+    CTypeTargetIsGenericTypeParameter,
+    TargetLanguageDoesNotAllowImportingXMLNamespaces,
+    CallToVBErrFunction,
+    ExceptionVariablesOnlyDeclaredInCatch,
+    ForEachVariablesOnlyDeclaredInHeader,
+    /// <summary>
+    /// Raised for input written for VB6 rather than VB.NET.
+    /// </summary>
+    AppConvertsFromVBDotNetNotVB6,
+    OpExplicit,
+    SelectCase,
+    StepIncrementNotConfirmedPositiveOrNegative,
+    NoEquivalentToVBImplicitOnceOnlyVariableInitializationWithinLoops,
+    ResumeStatementNotConverted,
+    ResumeNextStatementNotConverted,
+    OnErrorResumeNextStatementNotConverted,
+    OnErrorGotoNegativeOneNotConverted,
+    ReDimCouldNotBeResolved,
+    ExitSelectMustBeManuallyConverted,
+    InsertedReturnStatement,
+    /// <summary>
+    /// Pairs with the option that inserts a for-loop ending condition variable.
+    /// </summary>
+    ForLoopEndingConditionTempVarCreated,
+    BlockReproducesReDimPreserve,
+    MyClassKeyword,
+    ContinueStatementNotMatchingImmediatelyEnclosingBlock,
+    ExitStatementNotMatchingImmediatelyEnclosingBlock,
+    ExitTry,
+    CatchFilter,
+    NoGoto,
+    NoEquivalentToShadows,
+    ComparisonInvolvingNullableTypeInstances,
+    VBNamespaceReplaceHasStartParameterGreaterThanOne,
+    FormerlyVBStaticLocalVariables,
+    LocalStaticVariableMovedToClassLevel,
+    FollowingOnErrorGotoCannotBeConverted,
+    NoEquivalentToXMLLiterals,
+    TupleVariable,
+    TupleReturningMethod,
+    CouldNotResolveNamedParameters,
+    NoEquivalentToAwait,
+    NoEquivalentToAsync,
+    EventsNotAvailable,
+    OverloadedMethodsCreated,
+    GenericNewConstraint,
+    GenericStructureConstraint,
+    GenericCovarianceContravariance,
+    MultiDimensionalReDimPreserve,
+    TypeAliases,
+    NamespaceAliases,
+    NoEquivalentToWithUsedThisWay,
+    UsingBlock,
+    NoEquivalentToVB6Collection,
+    NoEquivalentToAddHandler,
+    NoEquivalentToRemoveHandler,
+    NoEquivalentToYield,
+    NoEquivalentToResume,
+    NumericLabels,
+    NoEquivalentToHandlesClause,
+    /// <summary>
+    /// The last code; append new codes after this one.
+    /// </summary>
+    DelegatesNotAvailable
+}

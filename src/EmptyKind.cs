@@ -1,0 +1,7 @@
+/// <summary>
+/// Holds only None.
+/// </summary>
+internal enum EmptyKind
+{
+    None
+}

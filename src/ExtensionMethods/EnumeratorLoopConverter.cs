@@ -1,0 +1,170 @@
+#region Using Directives
+
+using System;
+using System.Collections.Generic;
+
+#endregion
+
+namespace ExtensionMethods
+{
+    /// <summary>
+    /// Rewrites "While e.MoveNext()" loops on a typed enumerator into hasNext() and next() calls.
+    /// </summary>
+    internal static class EnumeratorLoopConverter
+    {
+        private const string CurrentVariableName = "current";
+
+        public static void ConvertMoveNextLoop(ref string line, List<string> lines, int lineIndex)
+        {
+            int moveNextIndex = VbText.IndexOfText(line, ".MoveNext(", 0, false, true);
+            if (moveNextIndex == -1)
+                return;
+
+            string enumeratorName = IdentifierHelper.GetIdentifierEndingAt(line, moveNextIndex - 1);
+            if (enumeratorName.Length == 0)
+                return;
+
+            VariableInfo enumeratorVariable = VariableRegistry.Instance.FindVariable(enumeratorName);
+            if (enumeratorVariable == null || !enumeratorVariable.Declaration.HasKnownType)
+                return;
+
+            string typeName = enumeratorVariable.Declaration.TypeName;
+            string typeArguments = enumeratorVariable.Declaration.TypeArguments;
+
+            // Only Enumerator types, untyped ones, or type arguments wrapped in angle brackets are
+            // converted; anything else is left unchanged.
+            if (StringFunctions.endsWith(typeName, ".Enumerator") || typeArguments.Length == 0
+                || (StringFunctions.startsWith(typeArguments, '<') && StringFunctions.endsWith(typeArguments, '>')))
+            {
+                bool loopEndFound = false;
+                int firstBodyLine = -1;
+                int lastBodyLine = -1;
+                // Counts nested While loops so that an inner Loop or End While is not taken as the
+                // end of this loop.
+                int loopDepth = 1;
+
+                for (int i = lineIndex + 1; i < lines.Count; i++)
+                {
+                    string trimmedLine = lines[i].Trim();
+                    if (VbText.StartsWithWord(trimmedLine, 0, "Do While", false, false, true) || VbText.StartsWithWord(trimmedLine, 0, "While", false, false, true))
+                    {
+                        loopDepth++;
+                    }
+                    else if (!VbText.StartsWithWord(trimmedLine, 0, CommentHelper.CommentStart, true, true, true))
+                    {
+                        string comment;
+                        CommentHelper.SplitComment(ref trimmedLine, out comment);
+                        if (trimmedLine.Trim() == "Loop" || trimmedLine.Trim() == "End While")
+                        {
+                            if (loopDepth == 1)
+                            {
+                                loopEndFound = true;
+                                firstBodyLine = lineIndex + 1;
+                                lastBodyLine = i - 1;
+                                break;
+                            }
+
+                            loopDepth--;
+                            if (loopDepth == 0)
+                                break;
+                        }
+                    }
+                }
+
+                if (loopEndFound)
+                {
+                    // Takes off the outer angle brackets, so "<String>" becomes "String".
+                    if (typeArguments.Length > 0)
+                        typeArguments = typeArguments.Substring(1, typeArguments.Length - 2).Trim();
+
+                    line = VbText.ReplaceText(line, "MoveNext()", "hasNext()", true, false, true);
+
+                    // Decided before the body is rewritten, because once the references are
+                    // replaced they can no longer be counted.
+                    bool useLocalVariable = CurrentIsUsedMoreThanOnce(lines, firstBodyLine, lastBodyLine, enumeratorName);
+                    ReplaceCurrentReferences(lines, firstBodyLine, lastBodyLine, enumeratorName, true, useLocalVariable);
+
+                    // Each call to next() moves the iterator on, so two or more reads of Current
+                    // need one local; a single read can call next() inline.
+                    if (useLocalVariable)
+                    {
+                        if (typeArguments.Length > 0)
+                        {
+                            int openIndex = typeArguments.IndexOf('<');
+                            if (openIndex > -1)
+                            {
+                                int closeIndex = BracketHelper.FindMatchingCloseBracket(typeArguments, openIndex);
+                                if (closeIndex > -1)
+                                {
+                                    // The close bracket is replaced first so that openIndex still
+                                    // points to the right place; "Map<K, V>" becomes "Map(Of K,
+                                    // V)" in VB syntax.
+                                    typeArguments = StringFunctions.replaceAt(typeArguments, closeIndex, ')');
+                                    typeArguments = StringFunctions.replaceAt(typeArguments, openIndex, "(Of ");
+                                }
+                            }
+
+                            lines.Insert(firstBodyLine, VbText.LineMarker + LineMarkers.Generated + "Dim current As " + typeArguments + " = " + enumeratorName + ".next()");
+                            return;
+                        }
+
+                        lines.Insert(firstBodyLine, VbText.LineMarker + LineMarkers.Generated + "Dim current As Object = " + enumeratorName + ".next()");
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Matches are counted across the whole body, so two uses on different lines also return
+        /// true; lines that start with a comment are skipped.
+        /// </summary>
+        private static bool CurrentIsUsedMoreThanOnce(List<string> lines, int firstLine, int lastLine, string enumeratorName)
+        {
+            int count = 0;
+            for (int i = firstLine; i <= lastLine; i++)
+            {
+                if (!VbText.StartsWithWord(lines[i], 0, CommentHelper.CommentStart, true, true, true))
+                {
+                    int index = -1;
+                    while ((index = VbText.IndexOfWord(lines[i], enumeratorName + ".Current", index + 1, true)) > -1)
+                    {
+                        count++;
+                    }
+
+                    if (count > 1)
+                        return true;
+                }
+            }
+            return false;
+        }
+
+        private static void ReplaceCurrentReferences(List<string> lines, int firstLine, int lastLine, string enumeratorName, bool replace, bool useLocalVariable)
+        {
+            string replacement;
+            if (useLocalVariable)
+                replacement = CurrentVariableName;
+            else
+                replacement = enumeratorName + ".next()";
+
+            for (int i = firstLine; i <= lastLine; i++)
+            {
+                if (!VbText.StartsWithWord(lines[i], 0, CommentHelper.CommentStart, true, true, true))
+                {
+                    string code = lines[i];
+                    string comment;
+                    CommentHelper.SplitComment(ref code, out comment);
+
+                    if (replace)
+                        code = VbText.ReplaceWord(code, enumeratorName + ".Current", replacement, true, true);
+
+                    // Splitting off the comment keeps text inside it from being replaced; the
+                    // comment is put back afterwards.
+                    if (comment.Length > 0 && code != "ignore")
+                        code = code + " " + CommentHelper.CommentStart + comment;
+
+                    lines[i] = code;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Names the passes of a member lookup.
+/// </summary>
+internal enum MemberLookupPass
+{
+    TypesIndexersStaticsAndAssemblyBaseClassMembers,
+    BaseClasses,
+    Members,
+    UserBaseClassMembers
+}

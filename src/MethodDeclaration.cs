@@ -1,0 +1,1539 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+internal sealed class MethodDeclaration : MemberDeclarationBase
+{
+
+	private TypeDescriptor _returnType;
+	private TypeParameterInfo _typeParameters = new TypeParameterInfo();
+	private List<string> _staticLocals = new List<string>();
+	private List<string> _setterLines = new List<string>();
+	private List<string> _linesBeforeSetter = new List<string>();
+	public bool ParametersModified
+	{
+		get;
+		private set;
+	}
+	/// <summary>
+	/// The lists are copied so the clone and the original do not share accessor or static-local
+	/// buffers.
+	/// </summary>
+	public MethodDeclaration Clone {
+		get {
+			MethodDeclaration copy = (MethodDeclaration)(object)base.Clone;
+			copy._staticLocals = ListCopier.Copy<string>(this._staticLocals, null);
+			copy._setterLines = ListCopier.Copy<string>(this._setterLines, null);
+			copy._linesBeforeSetter = ListCopier.Copy<string>(this._linesBeforeSetter, null);
+			return copy;
+		}
+	}
+	public void ConvertReturnStatement(ref string line)
+	{
+		if (this.IsFunction || this.InGetter)
+		{
+			// A VB "Return <MethodName>" returns the implicit result variable, so it becomes
+			// "return <ResultVariableName>;".
+			if (TextHelper.SameText(line.Trim(), "return " + this.MethodName))
+			{
+				line = TextHelper.GetIndentation(line) + "return " + this.ResultVariableName + ";";
+				return;
+			}
+		}
+		if (this.IsFunction || this.IsProperty || this.IsOperator)
+		{
+			int num = StringFunctions.IndexOfToken(line, "return");
+			if (num > -1)
+			{
+				string text = line.Substring(num + "return".Length).Trim();
+				// The returned expression is rewritten only when TryConvertReturnValue succeeds.
+				// Otherwise the line is left as it was.
+				if (this._returnType != null && this._returnType.TryConvertReturnValue(ref text, "", false, false))
+				{
+					line = TextHelper.GetIndentation(line) + "return " + text;
+				}
+			}
+		}
+	}
+	public bool HasTypeParameters {
+		get {
+			// True only for functions or properties with a getter that have type parameters.
+			return (this.IsFunction || this.HasGetter) && this._typeParameters.Text.Length > 0;
+		}
+	}
+	public void AddStaticLocal(string name)
+	{
+		this._staticLocals.Add(name);
+	}
+	public void QualifyStaticLocals(ref string line)
+	{
+		// Static locals are renamed by prefixing the method name, e.g. "count" in Tally becomes
+		// "Tally_count", so statics with the same name in different methods stay distinct. Nothing
+		// is renamed when the method name is empty.
+		if (this._staticLocals.Count > 0 && this.MethodName.Length > 0)
+		{
+			for (int i = 0; i < this._staticLocals.Count; i++)
+			{
+				line = TextHelper.ReplaceWord(line, this._staticLocals[i], this.MethodName + "_" + this._staticLocals[i], true, true);
+			}
+		}
+	}
+	public void ProcessAccessorLine(ref string line, out bool handled)
+	{
+		handled = false;
+		string text = line.TrimStart(Array.Empty<char>());
+		// A trailing comment is stripped before comparing with End Set or End Get, so a commented
+		// end line is still recognised. Whole-line comments are left alone.
+		if (!TextHelper.MatchesWordAt(text, 0, CommentHelper.CommentMarker, true, true, true))
+		{
+			string text2;
+			CommentHelper.SplitTrailingComment(ref text, out text2);
+		}
+		// Setter body lines are not emitted in place. They are stored in _setterLines for
+		// InsertSetterDeclaration, and handled = true tells the caller to drop the line.
+		if (this.InSetter && text != VbKeywords.EndSet)
+		{
+			line = TextHelper.Indent + text;
+			// Extra indentation from nesting the setter inside the property is removed. With
+			// property indent 4, setter indent 8 and a line indented 16, the line ends up with 12
+			// spaces.
+			if (this.SetterIndent > this.PropertyIndent)
+			{
+				int num = line.Length - text.Length;
+				int num2 = this.SetterIndent - this.PropertyIndent;
+				if (num > num2)
+				{
+					int count = num - num2;
+					line = new string(' ', count) + text;
+				}
+			}
+			this._setterLines.Add(line);
+			handled = true;
+			return;
+		}
+		// Getter lines stay in place (handled remains false); only their indentation is reduced
+		// the same way.
+		if (this.InGetter && text != VbKeywords.EndGet && this.GetterIndent > this.PropertyIndent)
+		{
+			int num3 = line.Length - text.Length;
+			int num4 = this.GetterIndent - this.PropertyIndent;
+			if (num3 > num4)
+			{
+				int count2 = num3 - num4;
+				line = new string(' ', count2) + text;
+			}
+		}
+	}
+	public void CreateOptionalParameterOverloads(string header, string originalLine, StringBuilder output, string indent, bool createImplementsWrappers)
+	{
+		if (!Options.Current.CreateOptionalParameterOverloads)
+		{
+			return;
+		}
+		OptionalParameterSet optionalParameters = MethodContext.Current.OptionalParameters;
+		if (optionalParameters == null)
+		{
+			return;
+		}
+		ConversionNotes.Add(NoteType.OverloadedMethodsCreated);
+		int num = header.IndexOf('(');
+		string[] array = TextHelper.SplitTopLevel(BracketHelper.GetContents(header, num), ',', false);
+		string text = header.Substring(0, num);
+		string text4;
+		int i;
+		if (!this.IsConstructor && !this.IsProperty && !this.IsOperator)
+		{
+			string text2;
+			RenameKind renameKind;
+			if (MethodContext.Current.TryGetJavaName(out text2, out renameKind))
+			{
+				text = TextHelper.ReplaceWord(text, this.MethodName, text2, false, true);
+				text4 = text2;
+			}
+			else
+			{
+				text4 = this.MethodName;
+			}
+		}
+		else
+		{
+			text4 = this.MethodName;
+		}
+		// One overload per optional parameter. With 4 parameters of which 2 are required, j runs
+		// 1..2 and the overloads keep 3 and then 2 leading parameters.
+		i = optionalParameters.TotalCount - optionalParameters.RequiredCount;
+		for (int j = 1; j <= i; j++)
+		{
+			// Holder names restart for each overload, so every generated body numbers its holders
+			// from the beginning.
+			JavaWriter.ResetRefVariableNames();
+			string text5 = "";
+			string text6 = "";
+			string text7 = "";
+			// This assumes the header's parameters and OptionalParameters.Parameters line up index
+			// by index.
+			int num2 = array.Length - j;
+			for (int k = 0; k < num2; k++)
+			{
+				if (k > 0)
+				{
+					text5 += ", ";
+					text6 += ", ";
+				}
+				text5 += array[k].Trim();
+				text6 += optionalParameters.Parameters[k].Name;
+			}
+			for (int l = num2; l < array.Length; l++)
+			{
+				// A "null" default on a parameter that is neither an array nor a nullable type is
+				// replaced with the type's default from TypeDefaults. SetDefaultValue changes the
+				// shared parameter set, so later overloads see the replaced value.
+				if (!(optionalParameters.Parameters[l].DefaultValue != "null") && optionalParameters.Parameters[l].ArraySuffix.Length == 0)
+				{
+					TypeDescriptor typeDescriptor = optionalParameters.Parameters[l].TypeDescriptor;
+					if (!(typeDescriptor != null && typeDescriptor.IsNullable))
+					{
+						string defaultValue;
+						if (optionalParameters.Parameters[l].PrimitiveKind != 0)
+						{
+							defaultValue = TypeDefaults.DefaultValue(optionalParameters.Parameters[l].PrimitiveKind);
+						}
+						else
+						{
+							defaultValue = TypeDefaults.DefaultValue(optionalParameters.Parameters[l].TypeName, optionalParameters.Parameters[l].GenericSuffix, true);
+						}
+						optionalParameters.Parameters[l].SetDefaultValue(defaultValue);
+					}
+				}
+				// With l == 0 nothing precedes the argument, so no comma is added. That happens
+				// when every parameter is optional and this overload keeps none.
+				if (l > 0)
+				{
+					text6 += ", ";
+				}
+				if (optionalParameters.Parameters[l].IsByRef)
+				{
+					// A literal default cannot be passed by reference. The forwarded call
+					// therefore gets a fresh holder variable, initialised to the default, declared
+					// in text7.
+					string text8 = JavaWriter.NextRefVariableName;
+					// Interface and abstract overloads have no body, so no holder declaration is
+					// emitted. The holder name is still used in the argument list.
+					if (!this.IsInterfaceMember && !this.IsMustOverride)
+					{
+						text7 = string.Concat(new string[]
+						{
+							text7,
+							"\r\n",
+							indent,
+							JavaWriter.IndentUnit,
+							DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified,
+							"<",
+							optionalParameters.Parameters[l].TypeName,
+							optionalParameters.Parameters[l].GenericSuffix,
+							optionalParameters.Parameters[l].ArraySuffix,
+							"> ",
+							text8,
+							" = ",
+							optionalParameters.Parameters[l].DefaultValue,
+							";"
+						});
+						TypeNameConverter.ConvertInLine(ref text7);
+						DeclarationConverter.FixIndentation(ref text7);
+					}
+					text6 += text8;
+				}
+				else
+				{
+					text6 += optionalParameters.Parameters[l].DefaultValue;
+				}
+			}
+			// A parameterized property that only has a setter gets no getter-style overload here,
+			// only the setter overload below.
+			if (!this.IsParameterizedProperty || this.HasGetter)
+			{
+				string text9 = text + "(" + text5 + ")";
+				// For a parameterized property the overload header takes the getter name, not the
+				// property name.
+				if (this.IsParameterizedProperty && this.HasGetter)
+				{
+					text9 = TextHelper.ReplaceWord(text9, this.MethodName, PropertyAccessorNames.GetterName(this.MethodName), false, false);
+				}
+				TypeNameConverter.ConvertInLine(ref text9);
+				if (createImplementsWrappers)
+				{
+					// Wrappers for implemented members are built on a copy that carries only the
+					// kept parameters, so they forward num2 arguments.
+					MethodDeclaration overload = new MethodDeclaration();
+					this.CopyDeclarationTo(overload, text5);
+					overload.CreateImplementsWrappers(ref text9, output, num2, optionalParameters.Parameters);
+				}
+				DeclarationConverter.FixIndentation(ref text9);
+				ReservedWords.Escape(ref text9);
+				if (this.IsInterfaceMember || this.IsMustOverride)
+				{
+					output.Append("\r\n" + text9 + ";");
+				}
+				else
+				{
+					output.Append("\r\n" + text9);
+					output.Append("\r\n" + indent + "{");
+				}
+				if (!this.IsInterfaceMember && !this.IsMustOverride)
+				{
+					string text10;
+					if (this.IsConstructor)
+					{
+						text10 = "this(" + text6 + ");";
+					}
+					else
+					{
+						if (text7.Length > 0)
+						{
+							DeclarationConverter.FixIndentation(ref text7);
+							output.Append(text7);
+						}
+						if (this.IsParameterizedProperty && this.HasGetter)
+						{
+							string text11 = PropertyAccessorNames.GetterName(this.MethodName);
+							// The header is searched for " void " to decide whether the forwarded
+							// call needs a "return".
+							if (StringFunctions.IndexOfToken(header, " void ", 0) > -1)
+							{
+								text10 = text11 + "(" + text6 + ");";
+							}
+							else
+							{
+								text10 = "return " + text11 + "(" + text6 + ");";
+							}
+						}
+						else if (StringFunctions.IndexOfToken(header, " void ", 0) > -1)
+						{
+							text10 = text4 + "(" + text6 + ");";
+						}
+						else
+						{
+							text10 = "return " + text4 + "(" + text6 + ");";
+						}
+						TypeNameConverter.ConvertInLine(ref text10);
+					}
+					output.Append("\r\n" + indent + JavaWriter.IndentUnit + text10);
+					output.Append("\r\n" + indent + "}\r\n");
+				}
+			}
+			if (this.IsParameterizedProperty && this.HasSetter)
+			{
+				string text12;
+				if (this.SetterParameterName.Length > 0)
+				{
+					text12 = this.SetterParameterName;
+				}
+				else
+				{
+					text12 = "value";
+				}
+				// The setter overload keeps the leading parameters and adds the value parameter
+				// last, typed with the property type. That type is then replaced with "void"
+				// wherever it appears as a word.
+				string text13 = string.Concat(new string[]
+				{
+					text,
+					"(",
+					text5,
+					(text5.Length == 0) ? "" : ", ",
+					this.JavaReturnType,
+					" ",
+					text12,
+					")"
+				});
+				text13 = TextHelper.ReplaceWord(text13, this.JavaReturnType, "void", false, false);
+				text13 = TextHelper.ReplaceWord(text13, this.MethodName, PropertyAccessorNames.SetterName(this.MethodName), false, false);
+				// The forwarded setter call passes the value after the defaulted arguments,
+				// matching the full setter's parameter order.
+				text6 = text6 + ", " + text12;
+				if (createImplementsWrappers)
+				{
+					MethodDeclaration setterOverload = new MethodDeclaration();
+					this.CopyDeclarationTo(setterOverload, text5);
+					setterOverload.CreateImplementsWrappers(ref text13, output, num2, optionalParameters.Parameters);
+				}
+				DeclarationConverter.FixIndentation(ref text13);
+				if (this.IsInterfaceMember || this.IsMustOverride)
+				{
+					output.Append("\r\n" + text13 + ";");
+				}
+				else
+				{
+					output.Append("\r\n" + text13);
+					output.Append("\r\n" + indent + "{");
+				}
+				if (!this.IsInterfaceMember && !this.IsMustOverride)
+				{
+					if (text7.Length > 0)
+					{
+						DeclarationConverter.FixIndentation(ref text7);
+						output.Append(text7);
+					}
+					string text14 = string.Concat(new string[]
+					{
+						PropertyAccessorNames.SetterName(this.MethodName),
+						"(",
+						text6,
+						");"
+					});
+					output.Append(string.Concat(new string[]
+					{
+						"\r\n",
+						indent,
+						JavaWriter.IndentUnit,
+						text14
+					}));
+					output.Append("\r\n" + indent + "}\r\n");
+				}
+			}
+		}
+	}
+	public void ConvertExitStatement(ref string line, StatementContext.BlockState block)
+	{
+		if (!this.IsFunction && !this.IsOperator && !this.InGetter)
+		{
+			line = TextHelper.GetIndentation(line) + "return";
+			return;
+		}
+		if (this.ReturnValueExpression.Length <= 0)
+		{
+			line = TextHelper.GetIndentation(line) + "return " + this.ResultVariableName;
+			if (block.IsLastInBlock)
+			{
+				block.Owner.NeedsReturn = false;
+				return;
+			}
+		}
+		else
+		{
+			if (!TextHelper.MatchesWordAt(block.NextLine, 0, "return", true, false, true))
+			{
+				line = TextHelper.GetIndentation(line) + "return " + this.ReturnValueExpression;
+				return;
+			}
+			line = TextHelper.GetIndentation(line) + "return";
+		}
+	}
+	public void ConvertPropertyGetterHeader(ref string header, List<string> lines, int index, string accessModifier, bool keepName, StringBuilder output)
+	{
+		// The scan below sorts lines that sit outside the accessors. flag means inside Get, flag2
+		// inside Set, flag3 that Get has ended, and flag4 that Set has ended.
+		this._linesBeforeSetter.Clear();
+		if (!this.IsInterfaceMember && !this.IsMustOverride)
+		{
+			List<string> list = new List<string>();
+			bool flag = false;
+			bool flag2 = false;
+			bool flag3 = false;
+			bool flag4 = false;
+			for (int i = index + 1; i < lines.Count; i++)
+			{
+				string line = lines[i].TrimEnd(Array.Empty<char>());
+				string text = line.TrimStart(Array.Empty<char>());
+				string text2;
+				CommentHelper.SplitTrailingComment(ref text, out text2);
+				// Lines buffered before Get are written to output ahead of the getter.
+				if (!flag3 && VbLineParser.IsGetAccessorStart(text))
+				{
+					foreach (string value in list)
+					{
+						output.Append("\r\n" + value);
+					}
+					list.Clear();
+					flag = true;
+				}
+				else if (!flag3 && text == VbKeywords.EndGet)
+				{
+					flag = false;
+					flag3 = true;
+				}
+				else if (!flag4 && VbLineParser.IsSetAccessorStart(text))
+				{
+					// Lines buffered before Set are kept and re-inserted by
+					// InsertSetterDeclaration in front of the setter.
+					this._linesBeforeSetter.AddRange(list);
+					list.Clear();
+					flag2 = true;
+				}
+				else if (!flag4 && text == VbKeywords.EndSet)
+				{
+					flag2 = false;
+					flag4 = true;
+				}
+				else
+				{
+					// Lines left over after the accessors are re-inserted just after End Property,
+					// in their original order, and the scan stops there.
+					if (flag3 | flag4 && text == VbKeywords.EndProperty)
+					{
+						int num = 0;
+						foreach (string value2 in list)
+						{
+							num++;
+							lines.Insert(i + num, value2);
+						}
+						list.Clear();
+						break;
+					}
+					// A moved line is replaced with "ignore" in the source list so it is not
+					// converted twice. Its indent is reduced by 4 spaces.
+					if (!flag && !flag2)
+					{
+						int num2 = line.Length - text.Length;
+						if (num2 > 4)
+						{
+							int count = num2 - 4;
+							line = new string(' ', count) + text;
+						}
+						list.Add(line);
+						lines[i] = "ignore";
+					}
+				}
+			}
+		}
+		if (this.HasSetter)
+		{
+			this._setterLines.Clear();
+		}
+		if (this.HasGetter)
+		{
+			// A property whose name already starts with "get" keeps its name, and its access
+			// modifier is left unchanged.
+			if (!TextHelper.MatchesWordAt(this.MethodName, 0, "get", false, false, true))
+			{
+				int num3 = header.IndexOf('(');
+				int num4;
+				if (num3 > -1)
+				{
+					// The last occurrence of the name before '(' is taken, so a return type or
+					// other word equal to the name is not replaced.
+					num4 = TextHelper.LastIndexOfWord(header, this.MethodName, num3, false);
+				}
+				else
+				{
+					num4 = TextHelper.LastIndexOfWord(header, this.MethodName, header.Length - 1, false);
+				}
+				if (!keepName)
+				{
+					string getterName;
+					if (this.IsDefaultProperty)
+					{
+						getterName = "get";
+					}
+					else
+					{
+						getterName = PropertyAccessorNames.GetterName(this.MethodName);
+					}
+					header = StringFunctions.ReplaceRange(header, num4, this.MethodName.Length, getterName);
+				}
+				string text3 = "";
+				for (int j = index + 1; j < lines.Count; j++)
+				{
+					string text4 = lines[j].Trim();
+					if (TextHelper.MatchesWordAt(text4, 0, VbKeywords.EndProperty, false, false, true) || text4 == VbKeywords.Get)
+					{
+						break;
+					}
+					// A modifier written on the Get line itself, e.g. "Private Get", overrides the
+					// property's modifier in the Java header. The search stops at a bare Get or at
+					// End Property.
+					if (text4 == VbKeywords.Public + " " + VbKeywords.Get || text4 == VbKeywords.Private + " " + VbKeywords.Get || text4 == VbKeywords.Friend + " " + VbKeywords.Get || text4 == VbKeywords.Protected + " " + VbKeywords.Get || text4 == VbKeywords.Protected + " " + VbKeywords.Friend + " " + VbKeywords.Get)
+					{
+						text3 = VbLineParser.GetAccessorModifier(text4);
+						break;
+					}
+				}
+				if (text3.Length > 0)
+				{
+					string javaAccess = AccessModifiers.ToJava(text3);
+					header = TextHelper.ReplaceFirst(header, accessModifier, javaAccess, false, false, true);
+				}
+			}
+			// A Java getter always needs a parameter list, so "()" is appended when the header has
+			// none.
+			if (!StringFunctions.EndsWithChar(header, ')'))
+			{
+				header += "()";
+			}
+		}
+	}
+	/// <summary>
+	/// Rewrites a property declaration that has no body. The header becomes the getter, or "get"
+	/// for a default property. When there is also a setter, a VB Sub line for it is inserted after
+	/// the header so that it is converted on a later pass.
+	/// </summary>
+	public void ConvertPropertyDeclaration(ref string header, List<string> lines, ref int index)
+	{
+		int num = header.IndexOf('(');
+		int num2;
+		if (num > -1)
+		{
+			num2 = TextHelper.LastIndexOfWord(header, this.MethodName, num, false);
+		}
+		else
+		{
+			num2 = TextHelper.LastIndexOfWord(header, this.MethodName, header.Length - 1, false);
+		}
+		if (this.HasGetter && this.HasSetter)
+		{
+			if (this.IsDefaultProperty)
+			{
+				header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, "get");
+			}
+			else
+			{
+				header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
+			}
+			if (!StringFunctions.EndsWithChar(header, ')'))
+			{
+				header += "()";
+			}
+			if (this.IsDefaultProperty)
+			{
+				// index is advanced so the inserted setter line becomes the next line the caller
+				// processes.
+				index++;
+				if (this.IsInterfaceMember)
+				{
+					lines.Insert(index, string.Concat(new string[]
+					{
+						TextHelper.Indent,
+						VbKeywords.Sub,
+						" set(",
+						this.ParameterText,
+						", ByVal value As ",
+						this.ReturnTypeName,
+						this.ReturnTypeSuffix,
+						this.ReturnTypeBounds,
+						")"
+					}));
+					return;
+				}
+				lines.Insert(index, string.Concat(new string[]
+				{
+					TextHelper.Indent,
+					(this.AccessModifier.Length > 0) ? (this.AccessModifier + " ") : "",
+					VbKeywords.MustOverride,
+					" ",
+					VbKeywords.Sub,
+					" set(",
+					this.ParameterText,
+					", ByVal value As ",
+					this.ReturnTypeName,
+					this.ReturnTypeSuffix,
+					this.ReturnTypeBounds,
+					")"
+				}));
+				return;
+			}
+			else
+			{
+				if (this.IsParameterizedProperty)
+				{
+					index++;
+					if (this.IsInterfaceMember)
+					{
+						lines.Insert(index, string.Concat(new string[]
+						{
+							TextHelper.Indent,
+							VbKeywords.Sub,
+							" ",
+							PropertyAccessorNames.SetterName(this.MethodName),
+							"(",
+							this.ParameterText,
+							", ByVal value As ",
+							this.ReturnTypeName,
+							this.ReturnTypeSuffix,
+							this.ReturnTypeBounds,
+							")"
+						}));
+						return;
+					}
+					lines.Insert(index, string.Concat(new string[]
+					{
+						TextHelper.Indent,
+						(this.AccessModifier.Length > 0) ? (this.AccessModifier + " ") : "",
+						VbKeywords.MustOverride,
+						" ",
+						VbKeywords.Sub,
+						" ",
+						PropertyAccessorNames.SetterName(this.MethodName),
+						"(",
+						this.ParameterText,
+						", ByVal value As ",
+						this.ReturnTypeName,
+						this.ReturnTypeSuffix,
+						this.ReturnTypeBounds,
+						")"
+					}));
+					return;
+				}
+				else
+				{
+					index++;
+					if (this.IsInterfaceMember)
+					{
+						lines.Insert(index, string.Concat(new string[]
+						{
+							TextHelper.Indent,
+							VbKeywords.Sub,
+							" ",
+							PropertyAccessorNames.SetterName(this.MethodName),
+							"(ByVal value As ",
+							this.ReturnTypeName,
+							this.ReturnTypeSuffix,
+							this.ReturnTypeBounds,
+							")"
+						}));
+						return;
+					}
+					lines.Insert(index, string.Concat(new string[]
+					{
+						TextHelper.Indent,
+						(this.AccessModifier.Length > 0) ? (this.AccessModifier + " ") : "",
+						VbKeywords.MustOverride,
+						" ",
+						VbKeywords.Sub,
+						" ",
+						PropertyAccessorNames.SetterName(this.MethodName),
+						"(ByVal value As ",
+						this.ReturnTypeName,
+						this.ReturnTypeSuffix,
+						this.ReturnTypeBounds,
+						")"
+					}));
+					return;
+				}
+			}
+		}
+		else
+		{
+			if (this.HasGetter)
+			{
+				if (this.IsDefaultProperty)
+				{
+					header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, "get");
+				}
+				else
+				{
+					header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
+				}
+				if (!StringFunctions.EndsWithChar(header, ')'))
+				{
+					header += "()";
+					return;
+				}
+			}
+			else
+			{
+				// A write-only property becomes a single void setter whose value parameter comes
+				// after any index parameters.
+				if (this.HasSetter)
+				{
+					if (this.IsDefaultProperty)
+					{
+						string text;
+						int num3 = header.IndexOf('(');
+						if (num3 > -1)
+						{
+							text = BracketHelper.GetContents(header, num3) + ", ";
+						}
+						else
+						{
+							text = "";
+						}
+						if (this.IsInterfaceMember)
+						{
+							header = TextHelper.GetIndentation(header) + "void set(" + text + this.JavaReturnType + " value)";
+							return;
+						}
+						// When no access modifier is needed, the header starts with the indent
+						// followed by " abstract".
+						if (TypeDefaults.NeedsAccessModifier(header))
+						{
+							header = string.Concat(new string[]
+							{
+								TextHelper.GetIndentation(header),
+								AccessModifiers.ToJava(this.AccessModifier),
+								" abstract void set(",
+								text,
+								this.JavaReturnType,
+								" value)"
+							});
+							return;
+						}
+						header = TextHelper.GetIndentation(header) + " abstract void set(" + text + this.JavaReturnType + " value)";
+						return;
+					}
+					if (this.IsParameterizedProperty)
+					{
+						string text2;
+						int num4 = header.IndexOf('(');
+						if (num4 > -1)
+						{
+							text2 = BracketHelper.GetContents(header, num4) + ", ";
+						}
+						else
+						{
+							text2 = "";
+						}
+						if (this.IsInterfaceMember)
+						{
+							header = string.Concat(new string[]
+							{
+								TextHelper.GetIndentation(header),
+								"void ",
+								PropertyAccessorNames.SetterName(this.MethodName),
+								"(",
+								text2,
+								this.JavaReturnType,
+								" value)"
+							});
+							return;
+						}
+						if (TypeDefaults.NeedsAccessModifier(header))
+						{
+							header = string.Concat(new string[]
+							{
+								TextHelper.GetIndentation(header),
+								AccessModifiers.ToJava(this.AccessModifier),
+								" abstract void ",
+								PropertyAccessorNames.SetterName(this.MethodName),
+								"(",
+								text2,
+								this.JavaReturnType,
+								" value)"
+							});
+							return;
+						}
+						header = string.Concat(new string[]
+						{
+							TextHelper.GetIndentation(header),
+							" abstract void ",
+							PropertyAccessorNames.SetterName(this.MethodName),
+							"(",
+							text2,
+							this.JavaReturnType,
+							" value)"
+						});
+						return;
+					}
+					else
+					{
+						if (this.IsInterfaceMember)
+						{
+							header = string.Concat(new string[]
+							{
+								TextHelper.GetIndentation(header),
+								"void ",
+								PropertyAccessorNames.SetterName(this.MethodName),
+								"(",
+								this.JavaReturnType,
+								" value)"
+							});
+							return;
+						}
+						if (TypeDefaults.NeedsAccessModifier(header))
+						{
+							header = string.Concat(new string[]
+							{
+								TextHelper.GetIndentation(header),
+								AccessModifiers.ToJava(this.AccessModifier),
+								" abstract void ",
+								PropertyAccessorNames.SetterName(this.MethodName),
+								"(",
+								this.JavaReturnType,
+								" value)"
+							});
+							return;
+						}
+						header = string.Concat(new string[]
+						{
+							TextHelper.GetIndentation(header),
+							" abstract void ",
+							PropertyAccessorNames.SetterName(this.MethodName),
+							"(",
+							this.JavaReturnType,
+							" value)"
+						});
+						return;
+					}
+				}
+			}
+		}
+	}
+	public void InsertSetterDeclaration(List<string> lines, ref int index, bool declarationOnly)
+	{
+		if (!this.IsProperty)
+		{
+			return;
+		}
+		// The setter is only emitted for a declaration-only pass, an abstract property or a
+		// property that has a setter.
+		if (!declarationOnly && !this.IsMustOverride && !this.HasSetter)
+		{
+			return;
+		}
+		string text;
+		if (this.SetterParameterName.Length > 0)
+		{
+			text = this.SetterParameterName;
+		}
+		else
+		{
+			text = "value";
+		}
+		string text2;
+		if (this.SetterAccessModifier.Length > 0)
+		{
+			text2 = this.SetterAccessModifier;
+		}
+		else
+		{
+			text2 = this.AccessModifier;
+		}
+		string text3;
+		if (text2.Length > 0)
+		{
+			if (this.IsShared)
+			{
+				text3 = text2 + " " + VbKeywords.Shared + " ";
+			}
+			else
+			{
+				text3 = text2 + " ";
+			}
+		}
+		else if (this.IsShared)
+		{
+			text3 = VbKeywords.Shared + " ";
+		}
+		else
+		{
+			text3 = "";
+		}
+		if (this.IsOverridable)
+		{
+			text3 = text3 + VbKeywords.Overridable + " ";
+		}
+		if (this.IsNotOverridable)
+		{
+			text3 = text3 + VbKeywords.NotOverridable + " ";
+		}
+		if (this.IsOverrides)
+		{
+			text3 = text3 + VbKeywords.Overrides + " ";
+		}
+		if (this.IsMustOverride)
+		{
+			text3 = text3 + VbKeywords.MustOverride + " ";
+		}
+		string text4 = this.ParameterText;
+		if (this.IsParameterizedProperty)
+		{
+			// VB defaults are not allowed in the setter Sub. "Optional ByVal i As Integer = 0"
+			// becomes "ByVal i As Integer"; each "= value" is cut up to the next top-level comma.
+			text4 = TextHelper.ReplaceWord(text4, VbKeywords.Optional + " ", "", true, true);
+			int num;
+			while ((num = text4.IndexOf('=')) > -1)
+			{
+				// The loop can be stopped by a cancel request, in which case no setter is
+				// inserted.
+				if (App.CancelRequested)
+				{
+					return;
+				}
+				// This assumes '=' is never the first character of the parameter text.
+				if (text4[num - 1] == ' ')
+				{
+					text4 = text4.Remove(num - 1, 1);
+					num--;
+				}
+				int num2 = StringFunctions.IndexOfToken(text4, ",", num);
+				int num3;
+				if (num2 > -1)
+				{
+					num3 = num2;
+				}
+				else
+				{
+					num3 = text4.Length;
+				}
+				if (num3 <= -1)
+				{
+					break;
+				}
+				text4 = text4.Remove(num, num3 - num);
+			}
+		}
+		foreach (string value in this._linesBeforeSetter)
+		{
+			index++;
+			lines.Insert(index, value);
+		}
+		this._linesBeforeSetter.Clear();
+		string text5 = TextHelper.Indent;
+		string setterDeclaration;
+		if (this.IsDefaultProperty)
+		{
+			setterDeclaration = string.Concat(new string[]
+			{
+				text5,
+				text3,
+				"Sub set(",
+				text4,
+				", ByVal ",
+				text,
+				" As ",
+				this.ReturnTypeName,
+				this.ReturnTypeSuffix,
+				this.ReturnTypeBounds,
+				")"
+			});
+		}
+		else
+		{
+			setterDeclaration = string.Concat(new string[]
+			{
+				text5,
+				text3,
+				"Sub ",
+				PropertyAccessorNames.SetterName(this.MethodName),
+				"(",
+				this.IsParameterizedProperty ? (text4 + ", ") : "",
+				"ByVal ",
+				text,
+				" As ",
+				this.ReturnTypeName,
+				this.ReturnTypeSuffix,
+				this.ReturnTypeBounds,
+				")"
+			});
+		}
+		// Insertion always goes after the current line, and index is left on the last inserted
+		// line.
+		lines.Insert(++index, setterDeclaration);
+		// For abstract members and declaration-only passes, only the Sub header is inserted, with
+		// no body or End Sub.
+		if (!declarationOnly && !this.IsMustOverride)
+		{
+			foreach (string value2 in this._setterLines)
+			{
+				index++;
+				lines.Insert(index, value2);
+			}
+			this._setterLines.Clear();
+			index++;
+			lines.Insert(index, text5 + "End Sub");
+		}
+	}
+	private void ConvertOperatorDeclaration(ref string line)
+	{
+		string text = VbLineParser.GetOperatorName(line);
+		if (TextHelper.SameText(text, "CType"))
+		{
+			// For a CType conversion operator, the target type takes the place of the name
+			// "CType".
+			line = TextHelper.ReplaceWord(line, VbKeywords.Operator + " CType", VbKeywords.Operator + " " + this.JavaReturnType + this.JavaArrayBrackets + this.GenericArguments, false, true);
+		}
+		else
+		{
+			line = TextHelper.ReplaceWord(line, VbKeywords.Operator, this.JavaReturnType + this.JavaArrayBrackets + this.GenericArguments + " " + VbKeywords.Operator, false, true);
+		}
+		// Like, IsTrue, IsFalse, integer division and power operators are only recorded in the
+		// notes. The return type has already been inserted into the line at this point.
+		if (TextHelper.SameText(text, "Like") || TextHelper.SameText(text, "IsTrue") || TextHelper.SameText(text, "IsFalse") || TextHelper.IndexOfWord(line, VbKeywords.Operator + " \\", 0, true) > -1 || TextHelper.IndexOfWord(line, VbKeywords.Operator + " ^", 0, true) > -1)
+		{
+			ConversionNotes.Add(NoteType.OperatorOverloadNotConverted);
+			return;
+		}
+		OperatorConverter.Convert(ref line);
+	}
+	public void ConvertHeader(string accessModifier, ref string line, bool inInterface, bool inModule, bool suppressStatic, bool parameterOption, List<string> extraLines, List<string> allLines, int lineIndex, bool skipRename, out bool returnsTuple)
+	{
+		returnsTuple = false;
+		extraLines.Clear();
+		this.Initialize(line, accessModifier, inInterface, suppressStatic, inModule);
+		ModifierConverter.RemoveHandlesClause(ref line);
+		ModifierConverter.RemoveOverloadsKeyword(ref line);
+		string text;
+		DeclarationConverter.ExtractAttributes(ref line, true, out text);
+		if (this.IsMustOverride)
+		{
+			line = TextHelper.ReplaceWord(line, VbKeywords.MustOverride + " ", "abstract ", false, true);
+		}
+		if (this.IsOverrides)
+		{
+			line = TextHelper.ReplaceWord(line, VbKeywords.Overrides + " ", "override ", false, true);
+		}
+		if (this.IsNotOverridable)
+		{
+			line = TextHelper.ReplaceWord(line, VbKeywords.NotOverridable + " ", "final ", false, true);
+		}
+		if (this.IsOverridable)
+		{
+			line = TextHelper.ReplaceWord(line, VbKeywords.Overridable + " ", "virtual ", false, true);
+		}
+		line = TextHelper.ReplaceWord(line, VbKeywords.Delegate + " ", "delegate ", false, true);
+		bool flag = false;
+		// Only a Shared or module-level Main outside an interface is treated as the entry point. A
+		// Function Main qualifies only when it is "As Integer".
+		if ((this.IsShared || inModule) && !inInterface && (TextHelper.IndexOfWord(line, "Sub Main", 0, false) > -1 || (TextHelper.IndexOfWord(line, "Function Main", 0, false) > -1 && TextHelper.IndexOfWord(line, "As Integer", 0, true) > -1)))
+		{
+			line = TextHelper.ReplaceWord(line, "Main", "main", false, true);
+			if (TextHelper.IndexOfWord(line, "As Integer", 0, true) > -1)
+			{
+				ConversionNotes.Add(NoteType.MainMethodReturnsInteger);
+			}
+			if (accessModifier.Length == 0)
+			{
+				line = TextHelper.GetIndentation(line) + "public " + line.TrimStart(Array.Empty<char>());
+			}
+			else
+			{
+				line = TextHelper.ReplaceWord(line, accessModifier, "public", false, true);
+			}
+			int num = line.IndexOf('(');
+			if (num > -1)
+			{
+				int num2 = BracketHelper.FindClosing(line, num);
+				if (num2 > -1 && BracketHelper.GetContents(line, num, num2).Trim().Length == 0)
+				{
+					// An empty Main parameter list gets "args As String()" so the Java entry point
+					// has its array parameter.
+					line = line.Insert(num + 1, "args As String()");
+				}
+			}
+		}
+		else
+		{
+			if (accessModifier.Length > 0)
+			{
+				flag = false;
+				line = TextHelper.ReplaceFirst(line, accessModifier + " ", AccessModifiers.ToJava(accessModifier) + " ", false, false, true);
+			}
+			else
+			{
+				// A shared or module constructor without a modifier gets no default access.
+				flag = (this.IsConstructor && (inModule || this.IsShared));
+				if (!inInterface && !flag)
+				{
+					ModifierConverter.AddDefaultAccess(ref line);
+				}
+			}
+		}
+		// Module members become static here, unless they already carry Shared (converted below) or
+		// static is suppressed.
+		if (inModule && !inInterface && !suppressStatic && TextHelper.IndexOfWord(line, VbKeywords.Shared + " ", 0, true) == -1)
+		{
+			ModifierConverter.ConvertModuleMember(ref line, flag);
+		}
+		else
+		{
+			if (this.IsShared)
+			{
+				line = TextHelper.ReplaceWord(line, VbKeywords.Shared + " ", "static ", false, true);
+			}
+		}
+		ModifierConverter.ConvertRemainingModifiers(ref line);
+		// Positions inside the parameter list. For "Sub F(a, b)" the '(' is at 5, so num3 is 6;
+		// the ')' is at 10, so num4 is 9, the last character inside. text2 is whatever follows the
+		// ')'.
+		int num3 = line.IndexOf('(') + 1;
+		int num4 = BracketHelper.FindClosing(line, num3 - 1) - 1;
+		string text2 = line.Substring(num4 + 2);
+		// Type parameters written after the closing ')' are taken out and kept in _typeParameters,
+		// and the line is rebuilt without them.
+		if (text2.Trim().IndexOf('<') > -1)
+		{
+			DeclarationConverter.ExtractTypeParameters(ref text2, out this._typeParameters);
+			line = line.Substring(0, num4 + 2) + text2;
+		}
+		string text3;
+		// An empty list such as "F()" gives num4 = num3 - 1, so this branch runs only when the
+		// parentheses contain something.
+		if (num4 >= num3)
+		{
+			int length = 1 + num4 - num3;
+			this.ParameterText = line.Substring(num3, length);
+			bool parametersModified;
+			text3 = DeclarationConverter.ConvertParameters(this.ParameterText, out parametersModified, parameterOption, extraLines, allLines, lineIndex);
+			this.ParametersModified = parametersModified;
+			line = StringFunctions.ReplaceRange(line, num3, this.ParameterText.Length, text3);
+			// The count is taken from the original VB parameter text, not the converted text, and
+			// splits on top-level commas only.
+			this.ParameterCount = ((this.ParameterText.Length == 0) ? 0 : TextHelper.SplitTopLevel(this.ParameterText, ',', false).Length);
+		}
+		else
+		{
+			this.ParameterText = "";
+			text3 = "";
+			this.ParameterCount = 0;
+		}
+		if (this.IsProperty)
+		{
+			int num5 = TextHelper.IndexOfWord(line, VbKeywords.ReadOnly + " ", 0, true);
+			// ReadOnly or WriteOnly inside the parentheses belongs to a parameter, so it does not
+			// make the property read-only or write-only.
+			if (num5 > -1 && !BracketHelper.IsInside(line, num5, BracketKind.Round))
+			{
+				this.HasGetter = true;
+				this.HasSetter = false;
+				line = TextHelper.ReplaceWord(line, VbKeywords.ReadOnly + " ", "", false, true);
+			}
+			else
+			{
+				int num6 = TextHelper.IndexOfWord(line, VbKeywords.WriteOnly + " ", 0, true);
+				if (num6 > -1 && !BracketHelper.IsInside(line, num6, BracketKind.Round))
+				{
+					this.HasSetter = true;
+					this.HasGetter = false;
+					line = TextHelper.ReplaceWord(line, VbKeywords.WriteOnly + " ", "", false, true);
+				}
+				else
+				{
+					this.HasGetter = true;
+					this.HasSetter = true;
+				}
+			}
+		}
+		else
+		{
+			if (this.IsOperator)
+			{
+				line = TextHelper.ReplaceWord(line, VbKeywords.Operator + " Mod", VbKeywords.Operator + " %", false, true);
+				line = TextHelper.ReplaceWord(line, VbKeywords.Operator + " =", VbKeywords.Operator + " ==", false, true);
+			}
+			else
+			{
+				if (!this.IsFunction)
+				{
+					line = TextHelper.ReplaceWord(line, VbKeywords.Sub + " ", "void ", false, true);
+				}
+			}
+		}
+		if (inInterface || this.IsMustOverride)
+		{
+			string javaName;
+			RenameKind renameKind;
+			if (this.MethodName.Length > 0 && !this.IsConstructor && !this.IsOperator && !this.IsProperty && !skipRename && MethodContext.Current.TryGetJavaName(out javaName, out renameKind))
+			{
+				if (renameKind != RenameKind.None)
+				{
+					MethodContext.Current.RegisterRename(this.MethodName, renameKind);
+				}
+				line = TextHelper.ReplaceWord(line, this.MethodName, javaName, false, true);
+			}
+		}
+		if (this.IsFunction || this.IsProperty || this.IsOperator)
+		{
+			string text4 = VbLineParser.GetReturnType(line, out returnsTuple);
+			if (returnsTuple)
+			{
+				ConversionNotes.Add(NoteType.TupleReturningMethod);
+				// A tuple-returning member is not converted. Its header becomes a not-converted
+				// marker, every body line up to the block end is commented out, and the method
+				// returns before any return-type field is set.
+				line = CommentHelper.CommentMarker + App.NotConvertedMarker;
+				if (allLines != null)
+				{
+					int num7 = BlockFinder.FindEndOfBlock(allLines, lineIndex);
+					if (num7 > -1)
+					{
+						for (int i = lineIndex + 1; i <= num7; i++)
+						{
+							allLines[i] = CommentHelper.CommentMarker + allLines[i];
+						}
+					}
+				}
+				return;
+			}
+			bool flag2;
+			// A member with no As clause returns Object.
+			if (text4.Length == 0)
+			{
+				text4 = "Object";
+				flag2 = true;
+			}
+			else
+			{
+				flag2 = false;
+			}
+			if (flag2)
+			{
+				this.SetJavaReturnType(TypeMapper.ToJava(text4));
+				if (this.IsOperator)
+				{
+					this.ConvertOperatorDeclaration(ref line);
+				}
+				else
+				{
+					string text5;
+					if (text.Length > 0)
+					{
+						text5 = text + " " + this.JavaReturnType;
+					}
+					else
+					{
+						text5 = this.JavaReturnType;
+					}
+					if (this.IsFunction)
+					{
+						line = TextHelper.ReplaceFirst(line, VbKeywords.Function, text5, false, false, true);
+					}
+					else
+					{
+						line = TextHelper.ReplaceFirst(line, VbKeywords.Property, text5, false, false, true);
+					}
+				}
+			}
+			else
+			{
+				string text6 = text4;
+				// When the return type has an array suffix, the brackets are split off into
+				// JavaArrayBrackets so they can follow the mapped element type.
+				this.ReturnTypeSuffix = TypeSuffixHelper.GetSuffix(text4);
+				if (this.ReturnTypeSuffix.Length > 0)
+				{
+					string text7;
+					DeclarationConverter.SplitArrayBrackets(ref text4, out text7, true, -1, -1);
+					this.JavaArrayBrackets = text7;
+				}
+				else
+				{
+					this.JavaArrayBrackets = "";
+				}
+				this.ReturnTypeBounds = "";
+				if (!returnsTuple)
+				{
+					int num8 = text4.IndexOf('(');
+					if (num8 > -1)
+					{
+						int num9 = BracketHelper.FindClosingParenthesis(text4, num8);
+						if (num9 > -1)
+						{
+							this.ReturnTypeBounds = text4.Substring(num8, 1 + num9 - num8);
+						}
+					}
+				}
+				string text8 = "";
+				if (!returnsTuple)
+				{
+					ModifierConverter.ExtractGenericArguments(ref text4, out text8, "");
+					if (text8.Length > 0)
+					{
+						this.HasGenericReturnType = true;
+						this.GenericArguments = text8;
+					}
+				}
+				this.SetJavaReturnType(TypeMapper.ToJava(text4));
+				if (this.IsOperator)
+				{
+					this.ConvertOperatorDeclaration(ref line);
+				}
+				else
+				{
+					string text9;
+					if (text.Length > 0)
+					{
+						text9 = string.Concat(new string[]
+						{
+							text,
+							" ",
+							this.JavaReturnType,
+							this.JavaArrayBrackets,
+							text8
+						});
+					}
+					else
+					{
+						text9 = this.JavaReturnType + this.JavaArrayBrackets + text8;
+					}
+					if (this.IsFunction)
+					{
+						line = TextHelper.ReplaceFirst(line, VbKeywords.Function, text9, false, false, true);
+					}
+					else
+					{
+						line = TextHelper.ReplaceFirst(line, VbKeywords.Property, text9, false, false, true);
+					}
+				}
+				// Removes "As <type>" using text6, the type as written, because text4 has already
+				// lost its suffix, bounds and generic arguments and would no longer match the
+				// header.
+				line = TextHelper.ReplaceFirst(line, VbKeywords.As + " " + text6, "", false, false, true);
+				line = line.TrimEnd(new char[]
+				{
+					' '
+				});
+			}
+			this.ReturnTypeName = text4;
+			this._returnType = new TypeDescriptor(this.JavaReturnType, this.JavaArrayBrackets, this.GenericArguments);
+			// A property with parameters is either the Default property (its keyword is removed)
+			// or a parameterized property.
+			if (this.IsProperty && text3.Length > 0)
+			{
+				if (VbLineParser.IsDefaultProperty(line))
+				{
+					this.IsDefaultProperty = true;
+					line = TextHelper.ReplaceWord(line, VbKeywords.Default + " ", "", false, true);
+				}
+				else
+				{
+					this.IsParameterizedProperty = true;
+				}
+			}
+		}
+		else
+		{
+			// Attributes are placed before "void" on Subs.
+			if (text.Length > 0)
+			{
+				line = TextHelper.ReplaceWord(line, "void", text + " void", false, true);
+			}
+		}
+	}
+	public void CreateImplementsWrappers(ref string header, StringBuilder output, int parameterCount, List<MethodParameter> parameters)
+	{
+		if (this.IsParameterizedProperty)
+		{
+			return;
+		}
+		if (this.ImplementedMembers == null)
+		{
+			return;
+		}
+		List<string> list = new List<string>();
+		bool flag = false;
+		for (int i = 0; i < this.ImplementedMembers.Count; i++)
+		{
+			// Only the last dotted segment of each implemented member is compared. A matching name
+			// only needs the Implements clause removed, once. A different name gets one forwarding
+			// wrapper, and list stops duplicates.
+			string text = (this.ImplementedMembers[i].LastIndexOf('.') > -1) ? QualifiedNames.GetPart(this.ImplementedMembers[i], -1) : this.ImplementedMembers[i];
+			if (text == this.MethodName)
+			{
+				if (!flag)
+				{
+					ModifierConverter.RemoveImplementsClause(ref header);
+					flag = true;
+				}
+			}
+			else
+			{
+				if (text != this.MethodName && !list.Contains(text))
+				{
+					list.Add(text);
+					string text2 = TextHelper.GetIndentation(header);
+					string text3 = header;
+					if (!this.IsDefaultProperty)
+					{
+						ModifierConverter.RemoveImplementsClause(ref text3);
+					}
+					if (this.IsMustOverride)
+					{
+						text3 = TextHelper.ReplaceWord(text3, "abstract ", "", false, true);
+						// An abstract member's wrapper loses "abstract" and any "{...}" ending,
+						// because the wrapper supplies its own body.
+						if (TextHelper.MatchesWordEndingAt(text3, -1, '}', true))
+						{
+							int num = text3.LastIndexOf('{');
+							if (num > -1)
+							{
+								text3 = text3.Substring(0, num).TrimEnd(Array.Empty<char>());
+							}
+						}
+					}
+					if (!this.IsDefaultProperty)
+					{
+						string text4 = QualifiedNames.GetPart(this.ImplementedMembers[i], -1);
+						int num2 = -1;
+						if (StringFunctions.EndsWithChar(text3, ')'))
+						{
+							int num3 = BracketHelper.FindOpening(text3, text3.Length - 1);
+							// The member name must sit directly before the final '('. Otherwise
+							// num2 stays -1 and no wrapper is written.
+							if (num3 > -1 && TextHelper.MatchesWordEndingAt(text3, num3 - 1, this.MethodName, true, false, true))
+							{
+								num2 = TextHelper.LastIndexOfWordBefore(text3, this.MethodName, num3, true);
+							}
+						}
+						if (num2 > -1)
+						{
+							if (this.IsProperty)
+							{
+								if (this.HasGetter)
+								{
+									string getterHeader = text3;
+									getterHeader = StringFunctions.ReplaceRange(getterHeader, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(text4));
+									string text5 = "\r\n" + getterHeader + "\r\n" + text2 + "{";
+									text5 = text5 + "\r\n" + text2 + JavaWriter.IndentUnit + "return this." + PropertyAccessorNames.GetterName(this.MethodName) + "();";
+									DeclarationConverter.FixIndentation(ref text5);
+									text5 = text5 + "\r\n" + text2 + "}";
+									output.Append(text5);
+								}
+								if (this.HasSetter)
+								{
+									string setterHeader = text3;
+									setterHeader = StringFunctions.ReplaceRange(setterHeader, num2, this.MethodName.Length, PropertyAccessorNames.SetterName(text4));
+									string text6 = "\r\n" + setterHeader + "\r\n" + text2 + "{";
+									// The setter wrapper always forwards the literal argument
+									// "value".
+									text6 = text6 + "\r\n" + text2 + JavaWriter.IndentUnit + "this." + PropertyAccessorNames.SetterName(this.MethodName) + "(value);";
+									DeclarationConverter.FixIndentation(ref text6);
+									text6 = text6 + "\r\n" + text2 + "}";
+									output.Append(text6);
+								}
+							}
+							else
+							{
+								text3 = StringFunctions.ReplaceRange(text3, num2, this.MethodName.Length, text4);
+								string text7 = "\r\n" + text3 + "\r\n" + text2 + "{";
+								if (this.IsFunction)
+								{
+									text7 = text7 + "\r\n" + text2 + JavaWriter.IndentUnit + "return this." + this.MethodName + "(";
+								}
+								else
+								{
+									text7 = text7 + "\r\n" + text2 + JavaWriter.IndentUnit + "this." + this.MethodName + "(";
+								}
+								// Only the first parameterCount parameters are forwarded, which
+								// matches the reduced header of an optional-parameter overload.
+								for (int j = 0; j < parameterCount; j++)
+								{
+									text7 += parameters[j].Name;
+									if (j < parameterCount - 1)
+									{
+										text7 += ", ";
+									}
+								}
+								text7 += ");";
+								DeclarationConverter.FixIndentation(ref text7);
+								text7 = text7 + "\r\n" + text2 + "}";
+								output.Append(text7);
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+	public bool IsPlainInstanceMethod {
+		get {
+			// True when none of these apply: Shared, constructor, Overridable, Overrides,
+			// NotOverridable.
+			return !this.IsShared && !this.IsConstructor && !this.IsOverridable && !this.IsOverrides && !this.IsNotOverridable;
+		}
+	}
+	public string VbReturnType {
+		get {
+			return this.ReturnTypeName;
+		}
+	}
+}

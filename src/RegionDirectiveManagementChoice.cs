@@ -1,0 +1,8 @@
+/// <summary>
+/// Saved by name; CommentRegion is used when no choice is stored.
+/// </summary>
+public enum RegionDirectiveManagementChoice
+{
+    CommentRegion,
+    RemoveRegion
+}

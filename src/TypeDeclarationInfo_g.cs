@@ -1,0 +1,272 @@
+/// <summary>
+/// Declared member of a type being converted, which finds and rewrites the places in a line where
+/// that member is used.
+/// </summary>
+internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
+{
+	private readonly MethodDeclarationInfo_g DotNetClassInfo;
+	public readonly bool IsAbstract;
+	public readonly bool IsWriteOnce;
+
+	public ArgumentString_g1 ArgumentString { get; private set; }
+	public TypeOfMember CurrentMemberType { get; private set; }
+	public string ModifiersClause { get; private set; }
+
+	public TypeDeclarationInfo_g(string name, bool nameHasTypeArgument, string accessModifier, string nonAccessModifier, bool isNew, string argumentString, string typeName1, string typeName2, bool isSealed, bool isAbstract, bool isWriteOnce, bool isVolatile, bool isExtern, bool isEvent, string interfaceNames, TypeOfMember currentMemberType, ConversionType conversionType, int nameStartPos) : base(name, nameHasTypeArgument, isExtern, isSealed, isNew, isVolatile, accessModifier, nonAccessModifier, nameStartPos)
+	{
+		IsAbstract = isAbstract;
+		IsWriteOnce = isWriteOnce;
+
+		ModifiersClause = interfaceNames;
+		CurrentMemberType = currentMemberType;
+
+		ArgumentString = new ArgumentString_g1(argumentString, typeName1, typeName2, new CatchVariableNames(argumentString, typeName1), isEvent, conversionType);
+
+		// DotNetClassInfo is only built when the argument string reports a type name change, and
+		// every delegate-style path below is skipped while it stays null.
+		if (ArgumentString.GetTypeNameChange(out TypeNameChange nameChange))
+		{
+			DotNetClassInfo = new MethodDeclarationInfo_g(NameChangeFromItem, accessModifier, nonAccessModifier, argumentString, typeName1, typeName2, false, isNew, isVolatile, false, nameChange.ReturnType, false, false, false, false, false, false, false, nameChange.Prefix, nameChange.Suffix, nameChange.FirstTypeParameter, false, interfaceNames, TypeOfMember.None, false, false, isEvent, nameChange.TypeParameterCount > 0);
+		}
+	}
+
+	public new TypeDeclarationInfo_g TypeDeclarationInfo
+	{
+		get
+		{
+			return (TypeDeclarationInfo_g)base.TypeDeclarationInfo;
+		}
+	}
+
+	public bool ConvertMemberInfo(ref string item, ref int pos, string nextDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	{
+		wholeMemberWasConverted = false;
+		if (WholeArgumentMembers.Length > 0)
+		{
+			string nextItem;
+			int nextItemStartPos, itemEndPos;
+			// Both checks must pass: the item must be found, and it must refer to this member
+			// rather than to a local or other name that is spelled the same.
+			if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
+			{
+				ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos, ref pos, ref itemEndPos, out wholeMemberWasConverted);
+				return true;
+			}
+			// Falls back to the delegate form only after the plain member name did not match.
+			if (DotNetClassInfo != null && TryConvertMemberDelegateInstance(ref item, Scope.Global, nextDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, ref pos, checkForCatchVariable))
+			{
+				return true;
+			}
+		}
+
+		return false;
+	}
+
+	private bool TryConvertMemberDelegateInstance(ref string item, Scope scope, string nextDelimiter, bool precedingMemberAccessually, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, ref int descendantAndSiblingMemberAccessCount, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, ref int pos, CatchBlocks.CatchExpressions checkForCatchVariable)
+	{
+		if (DotNetClassInfo != null)
+		{
+			int nextItemStartPos, nextItemEndPos;
+			string nextItem, nextItemQualifier;
+			// The ".Invoke" form is tried before the bare name because the bare name is also the
+			// start of "name.Invoke", and matching it first would leave ".Invoke" unconverted.
+			if (Item_Handler.TakeNextItem(item, NameChangeFromItem + ".Invoke", pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem + ".Invoke", pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
+			{
+				bool identifiesTarget = false;
+				if (DotNetClassInfo.ConvertIdentifierInstance(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem + ".Invoke", nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
+					return true;
+			}
+			else if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
+			{
+				bool identifiesTarget = false;
+				if (DotNetClassInfo.ConvertIdentifierInstance(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem, nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
+					return true;
+			}
+		}
+		return false;
+	}
+
+	public void ConvertClassLevelIdentifierInstances(ref string item, string precedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	{
+		ConvertIdentifierInstances(ref item, Scope.ClassLevel, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingDelimiter, precedingMemberAccessually, out wholeMemberWasConverted, localVariableHiddenNames, checkForCatchVariable);
+	}
+
+	public void ConvertOtherClassInstances(ref string item, string precedingDelimiter, string globalPrecedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	{
+		wholeMemberWasConverted = false;
+		if (WithinClassNotInStructure)
+		{
+			ConvertIdentifierInstances(ref item, Scope.ClassLevel, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingDelimiter, precedingMemberAccessually, out wholeMemberWasConverted, localVariableHiddenNames, checkForCatchVariable);
+			return;
+		}
+		if (IsPublic || IsFriend)
+		{
+			ConvertIdentifierInstances(ref item, Scope.Global, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, globalPrecedingDelimiter, precedingMemberAccessually, out wholeMemberWasConverted, localVariableHiddenNames, checkForCatchVariable);
+		}
+	}
+
+	public void ConvertLocalInstances(ref string item, string precedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	{
+		ConvertIdentifierInstances(ref item, Scope.Local, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingDelimiter, precedingMemberAccessually, out wholeMemberWasConverted, localVariableHiddenNames, checkForCatchVariable);
+	}
+
+	private void ConvertIdentifierInstances(ref string item, Scope scope, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, string precedingDelimiter, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	{
+		wholeMemberWasConverted = false;
+		// Starts at -1 so that the first search, at pos + 1, begins at index 0.
+		int pos = -1;
+		bool IdentifierContainsGeneral = General_Renamer.IdentifierContainsGeneral(NameChangeFromItem);
+		if (scope == Scope.Global)
+		{
+			int nextItemStartPos, nextItemEndPos;
+			// Global scope matches occurrences inside dotted expressions, while the other scopes
+			// only accept whole-word matches that pass ItemIsForContainingMember.
+			while ((pos = CsStrings.GetNextIndexOf(item, NameChangeFromItem, pos + 1, IdentifierContainsGeneral)) > -1)
+			{
+				// Returning here leaves the item partly converted, which is accepted when the user
+				// has asked to exit.
+				if (App.ExitWithPartialConversion)
+					return;
+				nextItemStartPos = pos;
+				nextItemEndPos = pos + NameChangeFromItem.Length;
+				if (Item_Handler.ItemIsInDottedExpression(item, NameChangeFromItem, pos, precedingMemberAccessually, ArgumentString.ContainingMemberVisibility))
+				{
+					// An empty next item is passed here, so no type arguments from the use site
+					// are applied.
+					ConvertSingleMemberInstance(ref item, "", descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos, ref pos, ref nextItemEndPos, out wholeMemberWasConverted);
+					// Once the whole member has been replaced, the text no longer holds the name,
+					// so searching further would be meaningless.
+					if (wholeMemberWasConverted)
+						return;
+				}
+			}
+		}
+		else
+		{
+			int nextItemStartPos2, nextItemEndPos2;
+			string nextItem;
+			while ((pos = CsStrings.IndexOfWhole(item, NameChangeFromItem, pos + 1, false, IdentifierContainsGeneral)) > -1)
+			{
+				if (App.ExitWithPartialConversion)
+					return;
+				if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
+				{
+					ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos2, ref pos, ref nextItemEndPos2, out wholeMemberWasConverted);
+					if (wholeMemberWasConverted)
+						return;
+					// A bare class-level use with nothing following it, other than "this" or
+					// "super", may be a delegate method reference whose callers need correcting.
+					if (nextItem.Length == 0 && scope == Scope.ClassLevel && NameChangeFromItem != "this" && NameChangeFromItem != "super" && pos < item.Length && CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, false, false))
+					{
+						Conversion_Context.Current.Correct_Delegate_Method_Callers(ref item, pos, precedingDelimiter, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingMemberAccessually, localVariableHiddenNames, checkForCatchVariable);
+					}
+				}
+			}
+		}
+
+		if (DotNetClassInfo != null)
+		{
+			bool VariableIsPointer = false;
+			// The ".Invoke" form goes first for the same reason as in
+			// TryConvertMemberDelegateInstance, and the bare-name pass is skipped if it already
+			// converted the whole member.
+			DotNetClassInfo.ConvertIdentifierInstances(ref item, NameChangeFromItem + ".Invoke", scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
+			if (wholeMemberWasConverted)
+				return;
+			DotNetClassInfo.ConvertIdentifierInstances(ref item, NameChangeFromItem, scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
+		}
+	}
+
+	/// <summary>
+	/// Rewrites one occurrence at pos and keeps pos pointing at the start of the name after any
+	/// text shifts before it.
+	/// </summary>
+	private void ConvertSingleMemberInstance(ref string item, string nextItem, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int descendantAndSiblingMemberAccessCount, ref int nextItemStartPos, ref int pos, ref int nextItemEndPos, out bool wholeMemberWasConverted)
+	{
+		string argumentText = ArgumentString.ArgumentText;
+		string typeName1 = ArgumentString.TypeName1;
+		string typeName2 = ArgumentString.TypeName2;
+		ArgumentString_g1 argumentString;
+		// Type arguments written at the use site, taken from nextItem, produce a one-off argument
+		// string, so the stored ArgumentString is never changed.
+		if (TypeArgument_Handler.TryApplyTypeArguments("", ArgumentString.SourceLine, nextItem, ref argumentText, ref typeName1, ref typeName2, true))
+		{
+			argumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(), false, ConversionType.None);
+		}
+		else
+		{
+			argumentString = ArgumentString;
+		}
+
+		int originalStartPos = nextItemStartPos;
+		bool conversionStopped;
+		ArgumentString_g1.ConvertIdentifierInstance(argumentString, ref item, false, ref nextItemStartPos, ref nextItemEndPos, "", WithinClassNotInStructure, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, out wholeMemberWasConverted, out conversionStopped);
+		if (wholeMemberWasConverted || conversionStopped)
+			return;
+
+		// Shift pos by the amount the conversion moved the start. For example, if the start moves
+		// from 10 to 14, pos also moves forward by 4.
+		pos = pos + (nextItemStartPos - originalStartPos);
+		// Rewrites the name at pos only when it fails the stricter token test but passes the
+		// looser one, which normalises the spelling to NameChangeFromItem.
+		if (pos < item.Length && !CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, true, true) && CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, false, false))
+		{
+			item = String_Functions.ReplaceAt(item, pos, NameChangeFromItem.Length, NameChangeFromItem);
+		}
+		if (pos < item.Length && CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, false, false))
+		{
+			string qualifier = "";
+			// A non-empty ModifiersClause is used as the replacement name for the member.
+			if (ModifiersClause.Length > 0)
+			{
+				if (IsClassField && nextItem.Length == 0)
+				{
+					// When a parameter or local hides the new name of a class field, the name is
+					// qualified with the class name (WithinClassNotInStructure) or with "this" so
+					// that it still refers to the field.
+					if (Conversion_Context.Current.IsParameterName(ModifiersClause) || Conversion_Context.Current.IsLocalVariableName(ModifiersClause))
+					{
+						if (WithinClassNotInStructure)
+							qualifier = WholeArgumentMembers;
+						else
+							qualifier = "this";
+					}
+				}
+				item = String_Functions.ReplaceAt(item, pos, NameChangeFromItem.Length, ModifiersClause);
+			}
+			else if (IsClassField && nextItem.Length == 0 && Conversion_Context.Current.IsLocalVariableName(NameChangeFromItem))
+			{
+				if (WithinClassNotInStructure)
+					qualifier = WholeArgumentMembers;
+				else
+					qualifier = "this";
+			}
+			if (qualifier.Length > 0)
+			{
+				item = item.Insert(pos, qualifier + ".");
+				// Moves pos past the inserted "qualifier." so that it keeps pointing at the name
+				// itself.
+				pos = pos + (qualifier + ".").Length;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Re-reads the declaration line so that later uses see any edits made to that line. Nothing is
+	/// done if there is no line index or the line is empty.
+	/// </summary>
+	public void RefreshArgumentString()
+	{
+		if (ArgumentString.SourceLine.LineIndex > -1)
+		{
+			string line = Source_Context.Current.GetLine(ArgumentString.SourceLine.LineIndex);
+			if (line.Length > 0)
+			{
+				string argumentText, typeName1, typeName2;
+				Declaration_Parser.SplitDeclaration(line, out argumentText, out typeName1, out typeName2);
+				TypeName_Handler.NormalizeTypeNames(ref typeName1, ref typeName2);
+				ArgumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(), false, ConversionType.None);
+			}
+		}
+	}
+}

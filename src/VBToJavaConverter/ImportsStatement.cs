@@ -1,0 +1,6 @@
+using VBToJavaConverter;
+
+
+namespace VBToJavaConverter
+{
+}

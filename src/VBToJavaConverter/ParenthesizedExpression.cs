@@ -1,0 +1,7 @@
+using VBToJavaConverter;
+
+using System.Linq.Expressions;
+
+namespace VBToJavaConverter
+{
+}
