@@ -1,0 +1,65 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class TypeInfoTests
+{
+	private static readonly Mono.Cecil.AssemblyDefinition Mscorlib = Mono.Cecil.AssemblyDefinition.ReadAssembly(Path.Combine(Path.GetDirectoryName(typeof(object).Assembly.Location), "mscorlib.dll"));
+
+	private static Mono.Cecil.TypeDefinition Type(string cecilFullName)
+	{
+		return _g483.GetAllTypes(Mscorlib).First(t => t.FullName == cecilFullName);
+	}
+
+	[Theory]
+	[InlineData("System.Collections.Generic.List`1", "List", "System.Collections.Generic.List")]
+	[InlineData("System.Collections.Generic.Dictionary`2/KeyCollection", "KeyCollection", "System.Collections.Generic.Dictionary.KeyCollection")]
+	[InlineData("<Module>", "", "")]
+	public void TypeNamesLoseArityAndNestingSlash(string cecilName, string typeName, string fullName)
+	{
+		_g483.GetTypeNames(Type(cecilName), out string name, out string full);
+		Assert.Equal((typeName, fullName), (name, full));
+	}
+
+	[Theory]
+	[InlineData("System.String", "Split", "System.String", "", "[]")]
+	[InlineData("System.Collections.Generic.List`1", "ConvertAll", "System.Collections.Generic.List", "<TOutput>", "")]
+	[InlineData("System.Collections.Generic.Dictionary`2", "get_Keys", "System.Collections.Generic.Dictionary.KeyCollection", "<TKey, TValue>", "")]
+	[InlineData("System.Collections.Generic.List`1", "get_Item", "T", "", "")]
+	public void ReturnTypesSplitIntoNameArgumentsAndArraySuffix(string type, string method, string typeName, string genericArguments, string arraySuffix)
+	{
+		Mono.Cecil.MethodDefinition definition = Type(type).Methods.First(m => m.Name == method);
+		_g483._g547(definition.ReturnType, out string name, out string arguments, out string suffix);
+		Assert.Equal((typeName, genericArguments, arraySuffix), (name, arguments, suffix));
+	}
+
+	[Theory]
+	[InlineData("System.Collections.Generic.List`1", "Item", 0)]
+	[InlineData("System.Collections.Generic.Dictionary`2", "Item", 1)]
+	[InlineData("System.String", "Chars", -1)]
+	public void IndexersComeFromDefaultMemberAndKnowTheirTypeParameter(string type, string indexer, int position)
+	{
+		Mono.Cecil.TypeDefinition definition = Type(type);
+		Assert.Equal(new[] { indexer }, _g483._g565(definition));
+		Mono.Cecil.PropertyDefinition property = definition.Properties.First(p => p.Name == indexer);
+		Assert.Equal(position, _g483._g550(property.PropertyType, definition));
+	}
+
+	[Theory]
+	[InlineData("System.Func`2", true)]
+	[InlineData("System.String", false)]
+	[InlineData("System.MulticastDelegate", false)]
+	public void DelegatesDeriveFromMulticastDelegate(string type, bool isDelegate)
+	{
+		Mono.Cecil.TypeDefinition definition = Type(type);
+		_g483.GetTypeNames(definition, out string name, out string full);
+		Assert.Equal(isDelegate, _g483._g544(definition, name));
+	}
+
+	[Fact]
+	public void AccessorTellsReadOnlyProperties()
+	{
+		Mono.Cecil.MethodDefinition accessor = _g483._g549(Type("System.Collections.Generic.List`1").Properties.First(p => p.Name == "Count"), out bool isReadOnly, out bool isWriteOnly);
+		Assert.Equal(("get_Count", true, false), (accessor.Name, isReadOnly, isWriteOnly));
+	}
+}
