@@ -4,5 +4,6 @@
 public enum RegionDirectiveManagementChoice
 {
     CommentRegion,
-    RemoveRegion
+    RemoveRegion,
+    Keep
 }

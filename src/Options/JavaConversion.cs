@@ -1,5 +1,4 @@
 using Framework;
-using Organization;
 
 namespace Options
 {

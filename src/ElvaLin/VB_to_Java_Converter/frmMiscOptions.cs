@@ -45,7 +45,7 @@ namespace ElvaLin.VB_to_Java_Converter
 
 			// Any value other than CommentRegion selects Remove, so exactly one radio button ends
 			// up checked.
-			if (Options._g1348._g1377 == _g1347.CommentRegion)
+			if (Options.DotNetConversion.RegionConversion == RegionDirectiveManagementChoice.CommentRegion)
 				optRegionComment.Checked = true;
 			else
 				optRegionRemove.Checked = true;
@@ -57,20 +57,20 @@ namespace ElvaLin.VB_to_Java_Converter
 			else
 				optKeywordRenamingPrefix.Checked = true;
 
-			chkGenericTypeInference.Checked = Options._g2620._g2632;
-			chkFunctionalInterfaceAnnotation.Checked = Options._g2620._g2630;
-			chkBypassAssemblyResolutionDialogs.Checked = Options._g1192._g1194;
-			chkMethodOverloadsForOptionalParameters.Checked = Options._g2620._g2622;
-			chkInsertForLoopEndingConditionVariable.Checked = Options._g4129._g4137;
-			chkPostfixSelfIncrement.Checked = Options._g4129._g4135;
-			chkAssumeOptionStrictOn.Checked = Options._g4129.ElvaLin_g4131;
-			chkAssumeOptionInferOn.Checked = Options._g4129._g4133;
+			chkGenericTypeInference.Checked = Options.JavaConversion.GenericTypeInference;
+			chkFunctionalInterfaceAnnotation.Checked = Options.JavaConversion.FunctionalInterfaceAnnotation;
+			chkBypassAssemblyResolutionDialogs.Checked = Options.AssemblyResolution.BypassAssemblyResolutionDialogs;
+			chkMethodOverloadsForOptionalParameters.Checked = Options.JavaConversion.GenerateOverloadsForOptionalParameters;
+			chkInsertForLoopEndingConditionVariable.Checked = Options.LocalDotNetConversion.InsertForLoopEndingConditionVariable;
+			chkPostfixSelfIncrement.Checked = Options.LocalDotNetConversion.CombineAssignmentWithOperation;
+			chkAssumeOptionStrictOn.Checked = Options.LocalDotNetConversion.FormerlyVBAssumeOptionStrictAlwaysOn;
+			chkAssumeOptionInferOn.Checked = Options.LocalDotNetConversion.AssumeOptionInferIsAlwaysOn;
 			chkCopyNonCodeFiles.Checked = Options._g1015._g1028;
-			chkConvertAssemblyInfoAttributesToFields.Checked = Options._g1348._g1350;
-			chkConvertToTextBlocks.Checked = Options._g2620._g2624;
+			chkConvertAssemblyInfoAttributesToFields.Checked = Options.DotNetConversion.ConvertAssemblyInfoAttributesToFields;
+			chkConvertToTextBlocks.Checked = Options.JavaConversion.UseTextBlocks;
 			// The check box shows the opposite of the stored flag: a checked box means the flag is
 			// false. The same inversion is applied when saving.
-			chkTreatByRefParametersSameAsByVal.Checked = !Options._g4690._g4692;
+			chkTreatByRefParametersSameAsByVal.Checked = !Options.LocalJavaConversion.UseRefObject;
 		}
 
 		protected override void OnHelpButtonClicked(System.ComponentModel.CancelEventArgs e)
@@ -94,25 +94,25 @@ namespace ElvaLin.VB_to_Java_Converter
 			}
 
 			if (optRegionComment.Checked)
-				Options._g1348._g1377 = _g1347.CommentRegion;
+				Options.DotNetConversion.RegionConversion = RegionDirectiveManagementChoice.CommentRegion;
 			else
-				Options._g1348._g1377 = _g1347.RemoveRegion;
+				Options.DotNetConversion.RegionConversion = RegionDirectiveManagementChoice.RemoveRegion;
 
 			// The trimmed text is stored, matching what was validated.
 			Options._g817._g822 = txtKeywordRenamingTag.Text.Trim();
 			Options._g817._g824 = optKeywordRenamingSuffix.Checked;
-			Options._g2620._g2632 = chkGenericTypeInference.Checked;
-			Options._g2620._g2630 = chkFunctionalInterfaceAnnotation.Checked;
-			Options._g1192._g1194 = chkBypassAssemblyResolutionDialogs.Checked;
-			Options._g2620._g2622 = chkMethodOverloadsForOptionalParameters.Checked;
-			Options._g4129._g4137 = chkInsertForLoopEndingConditionVariable.Checked;
-			Options._g4129._g4135 = chkPostfixSelfIncrement.Checked;
-			Options._g4129.ElvaLin_g4131 = chkAssumeOptionStrictOn.Checked;
-			Options._g4129._g4133 = chkAssumeOptionInferOn.Checked;
+			Options.JavaConversion.GenericTypeInference = chkGenericTypeInference.Checked;
+			Options.JavaConversion.FunctionalInterfaceAnnotation = chkFunctionalInterfaceAnnotation.Checked;
+			Options.AssemblyResolution.BypassAssemblyResolutionDialogs = chkBypassAssemblyResolutionDialogs.Checked;
+			Options.JavaConversion.GenerateOverloadsForOptionalParameters = chkMethodOverloadsForOptionalParameters.Checked;
+			Options.LocalDotNetConversion.InsertForLoopEndingConditionVariable = chkInsertForLoopEndingConditionVariable.Checked;
+			Options.LocalDotNetConversion.CombineAssignmentWithOperation = chkPostfixSelfIncrement.Checked;
+			Options.LocalDotNetConversion.FormerlyVBAssumeOptionStrictAlwaysOn = chkAssumeOptionStrictOn.Checked;
+			Options.LocalDotNetConversion.AssumeOptionInferIsAlwaysOn = chkAssumeOptionInferOn.Checked;
 			Options._g1015._g1028 = chkCopyNonCodeFiles.Checked;
-			Options._g1348._g1350 = chkConvertAssemblyInfoAttributesToFields.Checked;
-			Options._g2620._g2624 = chkConvertToTextBlocks.Checked;
-			Options._g4690._g4692 = !chkTreatByRefParametersSameAsByVal.Checked;
+			Options.DotNetConversion.ConvertAssemblyInfoAttributesToFields = chkConvertAssemblyInfoAttributesToFields.Checked;
+			Options.JavaConversion.UseTextBlocks = chkConvertToTextBlocks.Checked;
+			Options.LocalJavaConversion.UseRefObject = !chkTreatByRefParametersSameAsByVal.Checked;
 
 			this.DialogResult = DialogResult.OK;
 			this.Close();

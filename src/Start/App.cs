@@ -3,4 +3,7 @@ internal static partial class App
 {
 	/// <summary>The stop flag: the Stop command sets it, each run clears it, and the passes check it between steps.</summary>
 	internal static bool _g62;
+
+	/// <summary>The program's own name, used as the title of its windows and messages and for its settings folder.</summary>
+	internal static readonly string ProductName = typeof(App).Assembly.GetName().Name;
 }
