@@ -477,7 +477,9 @@ public enum ConversionNoteKind
     NoEquivalentToResume,
     NumericLabels,
     NoEquivalentToHandlesClause,
-    DelegatesNotAvailable
+    DelegatesNotAvailable,
+    /// <summary>Attributes that were not converted and are dropped from the line.</summary>
+    _g362
 }
 
 /// <summary>

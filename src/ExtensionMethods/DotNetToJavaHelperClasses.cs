@@ -49,20 +49,8 @@ namespace ExtensionMethods
 
             // File names are "Contoso" + class name + Java extension, while the class name alone
             // is what SetNeeded registers for deletion.
-            HelperClassesDict.Add(HelperClassType.RefObject, new HelperDetails(DotNetToJavaHelperClasses.RefObjectClassName, "Contoso" + DotNetToJavaHelperClasses.RefObjectClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.RefObjectText));
-            HelperClassesDict.Add(HelperClassType.DateHelper, new HelperDetails(DotNetToJavaHelperClasses.DateHelperClassName, "Contoso" + DotNetToJavaHelperClasses.DateHelperClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.DateHelperText));
-            HelperClassesDict.Add(HelperClassType.EnumHelper, new HelperDetails(DotNetToJavaHelperClasses.EnumHelperClassName, "Contoso" + DotNetToJavaHelperClasses.EnumHelperClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.EnumHelperText));
-            HelperClassesDict.Add(HelperClassType.StringHelper, new HelperDetails(DotNetToJavaHelperClasses.StringHelperClassName, "Contoso" + DotNetToJavaHelperClasses.StringHelperClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.StringHelperText));
-            HelperClassesDict.Add(HelperClassType.FloatingPointToIntegerHelper, new HelperDetails(DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName, "Contoso" + DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassText));
-            HelperClassesDict.Add(HelperClassType.ListHelper, new HelperDetails(DotNetToJavaHelperClasses.ListHelperClassName, "Contoso" + DotNetToJavaHelperClasses.ListHelperClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.ListHelperText));
-            HelperClassesDict.Add(HelperClassType.IntegerLists, new HelperDetails(DotNetToJavaHelperClasses.IntegerListsClassName, "Contoso" + DotNetToJavaHelperClasses.IntegerListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.IntegerListsText));
-            HelperClassesDict.Add(HelperClassType.ShortLists, new HelperDetails(DotNetToJavaHelperClasses.ShortListsClassName, "Contoso" + DotNetToJavaHelperClasses.ShortListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.ShortListsText));
-            HelperClassesDict.Add(HelperClassType.ByteLists, new HelperDetails(DotNetToJavaHelperClasses.ByteListsClassName, "Contoso" + DotNetToJavaHelperClasses.ByteListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.ByteListsText));
-            HelperClassesDict.Add(HelperClassType.LongLists, new HelperDetails(DotNetToJavaHelperClasses.LongListsClassName, "Contoso" + DotNetToJavaHelperClasses.LongListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.LongListsText));
-            HelperClassesDict.Add(HelperClassType.FloatLists, new HelperDetails(DotNetToJavaHelperClasses.FloatListsClassName, "Contoso" + DotNetToJavaHelperClasses.FloatListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.FloatListsText));
-            HelperClassesDict.Add(HelperClassType.DoubleLists, new HelperDetails(DotNetToJavaHelperClasses.DoubleListsClassName, "Contoso" + DotNetToJavaHelperClasses.DoubleListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.DoubleListsText));
-            HelperClassesDict.Add(HelperClassType.BooleanLists, new HelperDetails(DotNetToJavaHelperClasses.BooleanListsClassName, "Contoso" + DotNetToJavaHelperClasses.BooleanListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.BooleanListsText));
-            HelperClassesDict.Add(HelperClassType.CharacterLists, new HelperDetails(DotNetToJavaHelperClasses.CharacterListsClassName, "Contoso" + DotNetToJavaHelperClasses.CharacterListsClassName + App.JavaFileExtension, DotNetToJavaHelperClasses.CharacterListsText));
+            HelperClassesDict.Add(HelperClassType.RefObject, new HelperDetails(DotNetToJavaHelperClasses.RefObjectClassName, "Contoso" + DotNetToJavaHelperClasses.RefObjectClassName + App._g94, DotNetToJavaHelperClasses.RefObjectText));
+            HelperClassesDict.Add(HelperClassType.FloatingPointToIntegerHelper, new HelperDetails(DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName, "Contoso" + DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + App._g94, DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassText));
         }
 
         /// <summary>
@@ -98,7 +86,7 @@ namespace ExtensionMethods
             {
                 if (HelperClassesDict[helper].Needed)
                 {
-                    string HelperClassText = "\r\n\r\n" + CommentHelper.CommentStart + " Helper class added by " + App.ProductName + ":";
+                    string HelperClassText = "\r\n\r\n" + _g328._g330 + " Helper class added by " + App.ProductName + ":";
                     HelperClassText += "\r\n\r\n" + HelperClassesDict[helper].HelperClassText;
                     prependText += HelperClassText;
                     // Changing only the value object, not the key collection, keeps the
@@ -132,10 +120,10 @@ namespace ExtensionMethods
                     string helperClassText = HelperClassesDict[helper].HelperClassText;
                     // A helper text that already ends in CRLF is written unchanged; any other gets
                     // one CRLF added.
-                    if (!StringFunctions.endsWith(helperClassText, "\r\n"))
+                    if (!Copyright_LorriVik_g911._g919(helperClassText, "\r\n"))
                         helperClassText += "\r\n";
 
-                    FileHelper.WriteTextFile(helperClassFilePath, helperClassText, new System.Text.UTF8Encoding(FileHelper.AppendByteOrderMark));
+                    _g1394.ElvaLin_g1406(helperClassFilePath, helperClassText, new System.Text.UTF8Encoding(false));
                 }
             }
         }
@@ -153,50 +141,6 @@ namespace ExtensionMethods
                         return true;
                 }
                 return false;
-            }
-        }
-
-        /// <summary>
-        /// Unsigned VB types share the signed list helper of the same width, so "uint" and "int"
-        /// both map to IntegerLists.
-        /// </summary>
-        internal static string GetListsHelperClassNameForArithmeticPrimitiveArrayType(string arrayType, out HelperClassType helperClass)
-        {
-            switch (arrayType)
-            {
-                case "int":
-                case "uint":
-                    helperClass = HelperClassType.IntegerLists;
-                    return DotNetToJavaHelperClasses.IntegerListsClassNamePackageQualified;
-                case "short":
-                case "ushort":
-                    helperClass = HelperClassType.ShortLists;
-                    return DotNetToJavaHelperClasses.ShortListsClassNamePackageQualified;
-                case "long":
-                case "ulong":
-                    helperClass = HelperClassType.LongLists;
-                    return DotNetToJavaHelperClasses.LongListsClassNamePackageQualified;
-                case "byte":
-                case "sbyte":
-                    helperClass = HelperClassType.ByteLists;
-                    return DotNetToJavaHelperClasses.ByteListsClassNamePackageQualified;
-                case "float":
-                    helperClass = HelperClassType.FloatLists;
-                    return DotNetToJavaHelperClasses.FloatListsClassNamePackageQualified;
-                case "double":
-                    helperClass = HelperClassType.DoubleLists;
-                    return DotNetToJavaHelperClasses.DoubleListsClassNamePackageQualified;
-                case "boolean":
-                    helperClass = HelperClassType.BooleanLists;
-                    return DotNetToJavaHelperClasses.BooleanListsClassNamePackageQualified;
-                case "char":
-                    helperClass = HelperClassType.CharacterLists;
-                    return DotNetToJavaHelperClasses.CharacterListsClassNamePackageQualified;
-                // Any other type, including "String", yields None and an empty name, so callers
-                // must check for an empty result.
-                default:
-                    helperClass = HelperClassType.None;
-                    return "";
             }
         }
 
@@ -218,10 +162,6 @@ namespace ExtensionMethods
             {
                 Needed = true;
 
-                // A helper is registered only when auto-deletion is on and it has a non-empty
-                // class name.
-                if (App.AutoDeletePreviousHelperFiles && HelperClassName.Length > 0)
-                    HelperFiles.Register(HelperClassName);
             }
 
             public void ResetNeeded()
