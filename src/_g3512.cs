@@ -18,4 +18,14 @@ internal static class _g3512
 		else
 			MessageBox.Show(owner, text, App.ProductName);
 	}
+
+	internal static void _g3517(_g662 message)
+	{
+		switch (message)
+		{
+			case _g662._g673:
+				_g3513(_g3488._g3492, "The project type is not supported: only Visual Basic projects (.vbproj) can be converted.");
+				break;
+		}
+	}
 }
