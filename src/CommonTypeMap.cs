@@ -37,7 +37,7 @@ public sealed class CommonTypeMap : _g155
 		// Maps that have no namespace list are skipped.
 		foreach (var typeMap in _g100.Copyright_LorriVik_g261)
 		{
-			if (typeMap.Copyright_LorriVik_g4616 is { } namespaces)
+			if (typeMap.ElvaLin_g4616 is { } namespaces)
 			{
 				foreach (string mappedNamespace in namespaces)
 				{
@@ -52,7 +52,7 @@ public sealed class CommonTypeMap : _g155
 
 		foreach (var typeMap in Copyright_LorriVik_g101.Copyright_LorriVik_g261)
 		{
-			if (typeMap.Copyright_LorriVik_g4616 is { } namespaces)
+			if (typeMap.ElvaLin_g4616 is { } namespaces)
 			{
 				foreach (string mappedNamespace in namespaces)
 				{
@@ -182,7 +182,7 @@ public sealed class CommonTypeMap : _g155
 	/// The first map that claims the name ends the search even if it has no entries; entries is
 	/// created only when there is at least one item to add.
 	/// </summary>
-	internal void CollectSecondaryEntries(string name, int argumentCount, ref List<Copyright_LorriVik_g2961> entries)
+	internal void CollectSecondaryEntries(string name, int argumentCount, ref List<ElvaLin_g2961> entries)
 	{
 		foreach (var typeMap in Copyright_LorriVik_g101.Copyright_LorriVik_g261)
 		{
@@ -193,7 +193,7 @@ public sealed class CommonTypeMap : _g155
 
 				foreach (var entry in found)
 				{
-					entries ??= new List<Copyright_LorriVik_g2961>();
+					entries ??= new List<ElvaLin_g2961>();
 					entries.Add(entry);
 				}
 
@@ -202,7 +202,7 @@ public sealed class CommonTypeMap : _g155
 		}
 	}
 
-	internal void CollectPrimaryEntries(string name, int argumentCount, ref List<Copyright_LorriVik_g2961> entries)
+	internal void CollectPrimaryEntries(string name, int argumentCount, ref List<ElvaLin_g2961> entries)
 	{
 		foreach (var typeMap in _g100.Copyright_LorriVik_g261)
 		{
@@ -213,7 +213,7 @@ public sealed class CommonTypeMap : _g155
 
 				foreach (var entry in found)
 				{
-					entries ??= new List<Copyright_LorriVik_g2961>();
+					entries ??= new List<ElvaLin_g2961>();
 					entries.Add(entry);
 				}
 
@@ -226,7 +226,7 @@ public sealed class CommonTypeMap : _g155
 	/// Scans each '(' that follows a "new" type name and lets the first map that handles the
 	/// constructor rewrite the line in place.
 	/// </summary>
-	internal void ConvertConstructorCalls(ref string line, StringBuilder output, List<string> lines, ref int lineIndex, _g4753._g4754 context, Dictionary<string, int> counts, ref bool changed, bool option)
+	internal void ConvertConstructorCalls(ref string line, StringBuilder output, List<string> lines, ref int lineIndex, Command1__Converter.ConversionState context, Dictionary<string, int> counts, ref bool changed, bool option)
 	{
 		int openParen = -1;
 
@@ -290,7 +290,7 @@ public sealed class CommonTypeMap : _g155
 	/// <summary>
 	/// Lines without '(' cannot contain a call, so the scan over '.' is skipped.
 	/// </summary>
-	internal void ConvertMethodCalls(ref string line, StringBuilder output, List<string> lines, ref int lineIndex, bool firstOption, string contextName, Dictionary<string, int> counts, ref bool changed, bool secondOption, _g4753._g4754 context)
+	internal void ConvertMethodCalls(ref string line, StringBuilder output, List<string> lines, ref int lineIndex, bool firstOption, string contextName, Dictionary<string, int> counts, ref bool changed, bool secondOption, Command1__Converter.ConversionState context)
 	{
 		if (line.IndexOf('(') == -1)
 			return;
@@ -393,7 +393,7 @@ public sealed class CommonTypeMap : _g155
 					handled = true;
 					break;
 				}
-				else if (typeMap.Copyright_LorriVik_g4621(ref line, option, contextName, lines, ref lineIndex, memberName, ref memberStart))
+				else if (typeMap.ElvaLin_g4621(ref line, option, contextName, lines, ref lineIndex, memberName, ref memberStart))
 				{
 					if (memberStart > dotIndex)
 						dotIndex = memberStart - 1;
@@ -427,7 +427,7 @@ public sealed class CommonTypeMap : _g155
 
 						break;
 					}
-					else if (typeMap.Copyright_LorriVik_g4621(ref line, option, contextName, lines, ref lineIndex, memberName, ref memberStart))
+					else if (typeMap.ElvaLin_g4621(ref line, option, contextName, lines, ref lineIndex, memberName, ref memberStart))
 					{
 						if (memberStart > dotIndex)
 							dotIndex = memberStart - 1;

@@ -127,7 +127,7 @@ internal sealed class _g4614 : _g247
 						}
 						_g483._g547(parameter.ParameterType, out string parameterTypeName, out string genericArguments, out string arraySuffix);
 
-						string convertedTypeName = _g4978.ElvaLin_g4981(parameterTypeName);
+						string convertedTypeName = TypeNameConversion.ConvertTypeName(parameterTypeName);
 						string declaration = convertedTypeName + genericArguments + arraySuffix + " " + parameter.Name;
 
 						if (notFirst)
@@ -223,7 +223,7 @@ internal sealed class _g4614 : _g247
 								{
 									// Static properties are also added to the type info, whether
 									// or not they are protected.
-									typeInfo._g309(memberName, arraySuffix, _g198 ? _g407._984 : _g407._1304);
+									typeInfo._g309(memberName, arraySuffix, _g198 ? CodeOrigin.SystemAssemblyCode : CodeOrigin.CustomAssemblyCode);
 								}
 
 								// Any exception while building or storing the member is swallowed,
@@ -350,7 +350,7 @@ internal sealed class _g4614 : _g247
 						_g787 returnTypeInfo;
 						if (hasReturnValue)
 						{
-							returnTypeInfo = _g4599._g4600._g147(genericParameters, methodGenericParameters, returnTypeName, returnGenericArguments, returnArraySuffix);
+							returnTypeInfo = CommonTypeMap.Instance._g147(genericParameters, methodGenericParameters, returnTypeName, returnGenericArguments, returnArraySuffix);
 						}
 						else
 						{
@@ -385,7 +385,7 @@ internal sealed class _g4614 : _g247
 							// methods come in.
 							if (!staticMethods.ContainsKey(overloadKey) && (instanceMethodKeys == null || !instanceMethodKeys.Contains(overloadKey)))
 							{
-								staticMethods.Add(overloadKey, new ElvaLin_g2961(methodName, false, false, hasReturnValue, parameterCount, requiredCount, false, returnArraySuffix.Length > 0, _g198 ? _g407._984 : _g407._1304, isGeneric));
+								staticMethods.Add(overloadKey, new ElvaLin_g2961(methodName, false, false, hasReturnValue, parameterCount, requiredCount, false, returnArraySuffix.Length > 0, _g198 ? CodeOrigin.SystemAssemblyCode : CodeOrigin.CustomAssemblyCode, isGeneric));
 							}
 						}
 						else
@@ -635,7 +635,7 @@ internal sealed class _g4614 : _g247
 
 							if (field.IsStatic)
 							{
-								typeInfo._g310(fieldName, arraySuffix, _g198 ? _g407._984 : _g407._1304);
+								typeInfo._g310(fieldName, arraySuffix, _g198 ? CodeOrigin.SystemAssemblyCode : CodeOrigin.CustomAssemblyCode);
 							}
 
 							var typeDefault = new _g787(_g483._g550(field.FieldType, type), -1);
@@ -675,7 +675,7 @@ internal sealed class _g4614 : _g247
 		}
 	}
 
-	public bool _g4617(ref string text, System.Text.StringBuilder output, System.Collections.Generic.List<string> lines, ref int lineIndex, System.Collections.Generic.Dictionary<string, int> counts, string typeName, string suffix, int position, ref bool changed, bool flag, _g4753._g4754 context)
+	public bool _g4617(ref string text, System.Text.StringBuilder output, System.Collections.Generic.List<string> lines, ref int lineIndex, System.Collections.Generic.Dictionary<string, int> counts, string typeName, string suffix, int position, ref bool changed, bool flag, Command1__Converter.ConversionState context)
 	{
 		if (ElvaLin_g206.TryGetValue(typeName, out System.Collections.Generic.List<_g4742> constructors))
 		{
@@ -694,7 +694,7 @@ internal sealed class _g4614 : _g247
 		return false;
 	}
 
-	public bool _g4618(ref string text, System.Text.StringBuilder output, System.Collections.Generic.List<string> lines, ref int lineIndex, bool flag, string qualifier, System.Collections.Generic.Dictionary<string, int> counts, string methodName, int position, ref bool changed, bool secondFlag, _g4753._g4754 context)
+	public bool _g4618(ref string text, System.Text.StringBuilder output, System.Collections.Generic.List<string> lines, ref int lineIndex, bool flag, string qualifier, System.Collections.Generic.Dictionary<string, int> counts, string methodName, int position, ref bool changed, bool secondFlag, Command1__Converter.ConversionState context)
 	{
 		// Overloads are tried in the order they were read, and the first to succeed wins. The
 		// other three lookups below follow the same rule for functions, properties and fields.

@@ -64,12 +64,12 @@ internal static class _g483
 
 	/// <summary>
 	/// Returns the accessor that describes the property (the getter, else the setter), with
-	/// whether the property can only be read or only be written.
+	/// whether the property can be read and whether it can be written.
 	/// </summary>
-	public static Mono.Cecil.MethodDefinition _g549(Mono.Cecil.PropertyDefinition property, out bool isReadOnly, out bool isWriteOnly)
+	public static Mono.Cecil.MethodDefinition _g549(Mono.Cecil.PropertyDefinition property, out bool canRead, out bool canWrite)
 	{
-		isReadOnly = property.GetMethod != null && property.SetMethod == null;
-		isWriteOnly = property.SetMethod != null && property.GetMethod == null;
+		canRead = property.GetMethod != null;
+		canWrite = property.SetMethod != null;
 		return property.GetMethod ?? property.SetMethod;
 	}
 

@@ -59,7 +59,7 @@ public class TypeInfoTests
 	[Fact]
 	public void AccessorTellsReadOnlyProperties()
 	{
-		Mono.Cecil.MethodDefinition accessor = _g483._g549(Type("System.Collections.Generic.List`1").Properties.First(p => p.Name == "Count"), out bool isReadOnly, out bool isWriteOnly);
-		Assert.Equal(("get_Count", true, false), (accessor.Name, isReadOnly, isWriteOnly));
+		Mono.Cecil.MethodDefinition accessor = _g483._g549(Type("System.Collections.Generic.List`1").Properties.First(p => p.Name == "Count"), out bool canRead, out bool canWrite);
+		Assert.Equal(("get_Count", true, false), (accessor.Name, canRead, canWrite));
 	}
 }
