@@ -2790,7 +2790,7 @@ internal static class Command1__Converter
 		{
 			if (App._g62)
 				return;
-			if (_g373._g380(line, position, Copyright_LorriVik_g371.Round) != -1)
+			if (_g373._g380(line, position, BracketType.Round) != -1)
 			{
 				_g2762._g2785(_g444.CouldNotResolveNamedParameters);
 				return;

@@ -63,21 +63,21 @@ internal sealed class HandleErrors
         {
             if (IsActive)
             {
-                string gotoLabel = ElvaLin_g3781._g3857(statement.Substring(0, statement.Length));
+                string gotoLabel = Copyright_LorriVik_g3781._g3857(statement.Substring(0, statement.Length));
 
                 // "On Error GoTo 0" turns handling off. It clears the active handler only when the
                 // switch form is in use.
                 if (gotoLabel == "0")
                 {
                     if (useActiveErrorHandler)
-                        statement = ElvaLin_g3781._g3804(statement) + "ActiveErrorHandler = null;";
+                        statement = Copyright_LorriVik_g3781._g3804(statement) + "ActiveErrorHandler = null;";
                     else
                         statement = _g328._g339(statement);
                 }
                 else if (gotoLabel.Length > 0)
                 {
                     if (useActiveErrorHandler)
-                        statement = ElvaLin_g3781._g3804(statement) + "ActiveErrorHandler = \"" + gotoLabel + "\";";
+                        statement = Copyright_LorriVik_g3781._g3804(statement) + "ActiveErrorHandler = \"" + gotoLabel + "\";";
                     else
                         statement = "";
 
@@ -145,7 +145,7 @@ internal sealed class HandleErrors
                     // Skips the try line itself, the ActiveErrorHandler declaration, method
                     // boundary lines and the lines the extra-indent check matches, so only
                     // statements inside the try body gain one extra indent.
-                    if (trimmedStatement.Length > 0 && trimmedStatement != _g3907._g4030 && !ElvaLin_g3781._g3812(trimmedStatement, 0, "Dim ActiveErrorHandler ", false, false, true) && !ElvaLin_g3781._g3812(trimmedStatement, 0, _g3907.ElvaLin_g3946, false, false, true) && !ElvaLin_g3781._g3812(trimmedStatement, 0, _g3907._g3938, false, false, true) && !_g4492._g4517(trimmedStatement, false))
+                    if (trimmedStatement.Length > 0 && trimmedStatement != _g3907._g4030 && !Copyright_LorriVik_g3781._g3812(trimmedStatement, 0, "Dim ActiveErrorHandler ", false, false, true) && !Copyright_LorriVik_g3781._g3812(trimmedStatement, 0, _g3907.ElvaLin_g3946, false, false, true) && !Copyright_LorriVik_g3781._g3812(trimmedStatement, 0, _g3907._g3938, false, false, true) && !_g4492._g4517(trimmedStatement, false))
                     {
                         statement = ElvaLin_g3871._g3883 + statement; //For readability only
                     }
@@ -167,7 +167,7 @@ internal sealed class HandleErrors
             {
                 string statement = lines[i].Trim();
 
-                if (statement.Length == 0 || ElvaLin_g911._g917(statement, _g328.ElvaLin_g331))
+                if (statement.Length == 0 || Copyright_LorriVik_g911._g917(statement, _g328.Copyright_LorriVik_g331))
                     continue;
 
                 string _;
@@ -175,9 +175,9 @@ internal sealed class HandleErrors
 
                 if (withinMethod)
                 {
-                    if (ElvaLin_g3781._g3812(statement, 0, _g3907._g3938, false, false, true) || ElvaLin_g3781._g3812(statement, 0, _g3907.ElvaLin_g3946, false, false, true))
+                    if (Copyright_LorriVik_g3781._g3812(statement, 0, _g3907._g3938, false, false, true) || Copyright_LorriVik_g3781._g3812(statement, 0, _g3907.ElvaLin_g3946, false, false, true))
                         break;
-                    else if (ElvaLin_g3781._g3812(statement, 0, _g3907._g3944, false, false, true))
+                    else if (Copyright_LorriVik_g3781._g3812(statement, 0, _g3907._g3944, false, false, true))
                         break;
                 }
                 else if (_g4492._g4517(statement, preprocessorScopeStack != null))
@@ -199,9 +199,9 @@ internal sealed class HandleErrors
 
                 // Only the GoTo form registers a handler; other On Error forms are not counted
                 // here.
-                if (ElvaLin_g3781._g3812(statement, 0, "On Error GoTo", false, false, true))
+                if (Copyright_LorriVik_g3781._g3812(statement, 0, "On Error GoTo", false, false, true))
                 {
-                    string gotoLabel = ElvaLin_g3781._g3857(statement.Substring(0, statement.Length));
+                    string gotoLabel = Copyright_LorriVik_g3781._g3857(statement.Substring(0, statement.Length));
 
                     if (gotoLabel == "0")
                         foundErrorGoto0 = true;
@@ -217,7 +217,7 @@ internal sealed class HandleErrors
                     // placed at method level, so the whole method is left unconverted.
                     foreach (string errorHandlerLabel in validErrorHandlerLabels)
                     {
-                        if (ElvaLin_g3781._g3812(statement, 0, errorHandlerLabel + ":", false, false, false) && scopeNestingCount > 0)
+                        if (Copyright_LorriVik_g3781._g3812(statement, 0, errorHandlerLabel + ":", false, false, false) && scopeNestingCount > 0)
                             return false;
                     }
                 }

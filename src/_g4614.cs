@@ -479,7 +479,7 @@ internal sealed class _g4614 : _g247
 									// When _g198 is set, System.Convert methods whose names pass
 									// the "To" check are not added to the overload table. Errors
 									// while adding are ignored.
-									if (!_g198 || !("System.Convert" == fullTypeName && ElvaLin_g911._g917(methodName, "To")))
+									if (!_g198 || !("System.Convert" == fullTypeName && Copyright_LorriVik_g911._g917(methodName, "To")))
 									{
 										if (_g205.TryGetValue(methodName, out var overloadList))
 										{
@@ -683,7 +683,7 @@ internal sealed class _g4614 : _g247
 			{
 				// The start position is recomputed for every candidate, because a failed attempt
 				// may have changed text. The first constructor that succeeds ends the search.
-				int start = ElvaLin_g911._g924(text, typeName, position);
+				int start = Copyright_LorriVik_g911._g924(text, typeName, position);
 
 				if (constructor._g4749(ref text, start, suffix, position, output, lines, ref lineIndex, counts, ref changed, flag, _g198, context))
 				{

@@ -723,7 +723,7 @@ internal static class _g4650
 
 			if (equalsIndex > -1)
 			{
-				string rightOperand = _g3062.Copyright_LorriVik_g3126(_p0, equalsIndex + 1, _g3060.None).Trim();
+				string rightOperand = _g3062.Copyright_LorriVik_g3126(_p0, equalsIndex + 1, OperatorPrecedence.None).Trim();
 
 				if (rightOperand.Length > 0)
 				{
@@ -1586,7 +1586,7 @@ internal static class _g4650
 
 			if (index > -1)
 			{
-				string prev = _g3062._g3125(line, index, _g3060.None).Trim();
+				string prev = _g3062._g3125(line, index, OperatorPrecedence.None).Trim();
 
 				// A brace initializer that follows From is a collection initializer and is not
 				// treated as an array here.
@@ -1961,7 +1961,7 @@ internal static class _g4650
 		// statement must have these tokens.
 		string[] brokenDecl = Copyright_LorriVik_g3781._g3832(unhandledStmt.Substring(0, paramStartIndex), ' ', false);
 		bool hasCharsetModifier;
-		if (brokenDecl[2] == _g3907.Copyright_LorriVik_g3971 || brokenDecl[2] == _g3907._g4025)
+		if (brokenDecl[2] == _g3907.ElvaLin_g3971 || brokenDecl[2] == _g3907._g4025)
 		{
 			hasCharsetModifier = false;
 		}
@@ -2316,7 +2316,7 @@ internal static class _g4650
 
 			// Nested, empty and line-leading braces are skipped, as are braces that follow ']',
 			// From or With.
-			if (_g373._g392(_p0, index, Copyright_LorriVik_g371.Curly) || _g373._g392(_p0, index, Copyright_LorriVik_g371.Square) || _p0.Substring(0, index).Trim().Length == 0 || _g373._g379(_p0, index, endIndex).Length == 0)
+			if (_g373._g392(_p0, index, BracketType.Curly) || _g373._g392(_p0, index, BracketType.Square) || _p0.Substring(0, index).Trim().Length == 0 || _g373._g379(_p0, index, endIndex).Length == 0)
 			{
 				continue;
 			}
@@ -2327,7 +2327,7 @@ internal static class _g4650
 			}
 
 			bool addNewToInitializer = false;
-			if (_g373._g392(_p0, index, Copyright_LorriVik_g371.Round))
+			if (_g373._g392(_p0, index, BracketType.Round))
 			{
 				char ch = Copyright_LorriVik_g3781._g3853(_p0, index - 1);
 				if (ch == '(' || ch == ',')
@@ -3149,7 +3149,7 @@ internal static class _g4650
 									if (memberAccessOrType == '.')
 									{
 										int memberAccessIndex = _p0.IndexOf('.', typeParamsEnd + 1);
-										string member = _g3062.Copyright_LorriVik_g3126(_p0, memberAccessIndex, _g3060.UnaryOps);
+										string member = _g3062.Copyright_LorriVik_g3126(_p0, memberAccessIndex, OperatorPrecedence.UnaryOps);
 										int parenIndex = Copyright_LorriVik_g911._g922(_p0, member, memberAccessIndex + 1) + member.Length;
 
 										if (parenIndex == _p0.Length)
@@ -3291,7 +3291,7 @@ internal static class _g4650
 						// returned text, for example "<T>.Item".
 						if (_p0.Length > endIndex + 1 && _p0[endIndex + 1] == '.')
 						{
-							param = _g3062.Copyright_LorriVik_g3126(_p0, endIndex + 1, _g3060.UnaryOps);
+							param = _g3062.Copyright_LorriVik_g3126(_p0, endIndex + 1, OperatorPrecedence.UnaryOps);
 							if (param.Length > 0)
 							{
 								_p0 = _p0.Remove(endIndex + 1, 1 + param.Length);

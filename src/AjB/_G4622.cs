@@ -55,7 +55,7 @@ namespace AjB
                 }
 
                 // The rank is the count of '[' in the array notation, so "[][]" gives 2.
-                this.arrayRank = ElvaLin_g3781._g3849(this._g355, '[');
+                this.arrayRank = Copyright_LorriVik_g3781._g3849(this._g355, '[');
             }
 
             // Nullable and array types always default to the null text, so every later test of
@@ -220,7 +220,7 @@ namespace AjB
                 // A braced initialiser whose closing brace is the last character becomes
                 // Arrays.asList of the items. For example, {1, 2} gives java.util.Arrays.asList(1,
                 // 2). An empty {} is not changed here.
-                if (ElvaLin_g911._g915(value, '{') && _g373.ElvaLin_g381(value, 0) == value.Length - 1)
+                if (Copyright_LorriVik_g911._g915(value, '{') && _g373.Copyright_LorriVik_g381(value, 0) == value.Length - 1)
                 {
                     if (_g373._g379(value, 0, value.Length - 1).Length > 0)
                     {
@@ -228,14 +228,14 @@ namespace AjB
                         return true;
                     }
                 }
-                else if (ElvaLin_g911._g917(value, "new java.util.ArrayList<"))
+                else if (Copyright_LorriVik_g911._g917(value, "new java.util.ArrayList<"))
                 {
                     int openAngle = value.IndexOf('<');
                     int closeAngle = _g373._g403(value, openAngle);
-                    if (closeAngle > -1 && closeAngle < value.Length - 1 && ElvaLin_g3781.ElvaLin_g3851(value, closeAngle + 1) == '(')
+                    if (closeAngle > -1 && closeAngle < value.Length - 1 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(value, closeAngle + 1) == '(')
                     {
                         int openParen = value.IndexOf('(', closeAngle + 1);
-                        int closeParen = _g373.ElvaLin_g381(value, openParen);
+                        int closeParen = _g373.Copyright_LorriVik_g381(value, openParen);
                         if (closeParen > -1)
                         {
                             string argumentText = _g373._g379(value, openParen, closeParen);
@@ -245,7 +245,7 @@ namespace AjB
                             // list.
                             if (argumentText.Length > 0 && _g3355._g152(argumentText, out string argumentTypeName, out string argumentGenericNotation, out string argumentArrayNotation, false, false) && argumentArrayNotation.Length > 0 && argumentGenericNotation.Length == 0)
                             {
-                                value = ElvaLin_g911._g913(value, openParen + 1, closeParen - openParen - 1, "java.util.Arrays.asList(" + argumentText + ')');
+                                value = Copyright_LorriVik_g911._g913(value, openParen + 1, closeParen - openParen - 1, "java.util.Arrays.asList(" + argumentText + ')');
                                 return true;
                             }
                         }
@@ -256,13 +256,13 @@ namespace AjB
             if (this._g4640)
             {
                 bool isConstruction = false;
-                if (ElvaLin_g3781._g3812(value, 0, _g3907._g3909 + " ",
+                if (Copyright_LorriVik_g3781._g3812(value, 0, _g3907._g3909 + " ",
                     false, false, true))
                 {
                     isConstruction = true;
                 }
-                else if (ElvaLin_g3781._g3812(value, 0, _g3907._g4025, false, false,
-                    true) || ElvaLin_g3781._g3812(value, 0, _g3907.ElvaLin_g3971, false, false, true))
+                else if (Copyright_LorriVik_g3781._g3812(value, 0, _g3907._g4025, false, false,
+                    true) || Copyright_LorriVik_g3781._g3812(value, 0, _g3907.ElvaLin_g3971, false, false, true))
                 {
                     isConstruction = true;
                 }
@@ -285,7 +285,7 @@ namespace AjB
                     {
                         // A known class from the namespace checked here is written under the
                         // declared name instead of its full name.
-                        if (ElvaLin_g911._g917(this.knownClass._g304, ElvaLin_g4811._g4600.ElvaLin_g2951 + "."))
+                        if (Copyright_LorriVik_g911._g917(this.knownClass._g304, ElvaLin_g4811._g4600.ElvaLin_g2951 + "."))
                         {
                             value = "new " + this._g354 + genericSuffix + '(' + value + ')';
                         }
@@ -342,7 +342,7 @@ namespace AjB
                     {
                         if (this.arrayRank > 1)
                         {
-                            value = "new " + this._g354 + this.ElvaLin_g356 + "[0]" + ElvaLin_g3781._g3859(this.arrayRank - 1, "[]");
+                            value = "new " + this._g354 + this.ElvaLin_g356 + "[0]" + Copyright_LorriVik_g3781._g3859(this.arrayRank - 1, "[]");
                         }
                         else
                         {
@@ -358,7 +358,7 @@ namespace AjB
                     // A one-character quoted string for a char[] becomes that single character
                     // literal, so "a" gives 'a'. Longer strings use toCharArray(), with
                     // parentheses around compound expressions.
-                    if (ElvaLin_g3781._g3817(value) && value.Length == 3)
+                    if (Copyright_LorriVik_g3781._g3817(value) && value.Length == 3)
                     {
                         value = "'" + value[1].ToString() + "'";
                     }
@@ -402,7 +402,7 @@ namespace AjB
             {
                 // A string that starts with "[ and ends with ]" is kept out of the char
                 // conversion.
-                if ((!ElvaLin_g911._g917(value, "\"[") || !ElvaLin_g911._g919(value, "]\"")) && _g4647(ref value, this._g353))
+                if ((!Copyright_LorriVik_g911._g917(value, "\"[") || !Copyright_LorriVik_g911._g919(value, "]\"")) && _g4647(ref value, this._g353))
                 {
                     return true;
                 }
@@ -458,7 +458,7 @@ namespace AjB
                     if (this._g357 == _g409.Byte || this._g357 == _g409.SByte
                         || this._g357 == _g409.Short || this._g357 == _g409.UnsignedShort)
                     {
-                        string result = _g3062.ElvaLin_g3136(value.Trim());
+                        string result = _g3062.Copyright_LorriVik_g3136(value.Trim());
                         string castType;
                         if (this._g357 == _g409.Byte
                             || this._g357 == _g409.SByte)
@@ -637,7 +637,7 @@ namespace AjB
             {
                 // A quoted numeric literal loses its quotes, so "42" gives 42. A quoted literal
                 // that is not numeric is not converted.
-                if (ElvaLin_g3781._g3817(value))
+                if (Copyright_LorriVik_g3781._g3817(value))
                 {
                     if (value.Length > 2 && _g2837._g2839(value.Substring(1, value.Length - 2)))
                     {
@@ -689,11 +689,11 @@ namespace AjB
                     {
                         string str = value;
                         string unwrapped = "";
-                        if (str.IndexOf('(') > -1 && (ElvaLin_g911._g917(str, "Asc(") || ElvaLin_g911._g917(str, "AscW("))
-                            || str.IndexOf('.') > -1 && (ElvaLin_g911._g917(str, "Integer.valueOf(") || ElvaLin_g911._g917(str, "Long.valueOf(")))
+                        if (str.IndexOf('(') > -1 && (Copyright_LorriVik_g911._g917(str, "Asc(") || Copyright_LorriVik_g911._g917(str, "AscW("))
+                            || str.IndexOf('.') > -1 && (Copyright_LorriVik_g911._g917(str, "Integer.valueOf(") || Copyright_LorriVik_g911._g917(str, "Long.valueOf(")))
                         {
                             int index = value.IndexOf('(');
-                            int lastindex = _g373.ElvaLin_g381(value, index);
+                            int lastindex = _g373.Copyright_LorriVik_g381(value, index);
                             if (lastindex > -1 && lastindex == value.Length - 1)
                             {
                                 string substr = _g373._g379(value, index, lastindex);
@@ -706,7 +706,7 @@ namespace AjB
 
                         if (unwrapped.Length == 0)
                         {
-                            if (ElvaLin_g911._g917(value, "(int)") || ElvaLin_g911._g917(value, "(long)"))
+                            if (Copyright_LorriVik_g911._g917(value, "(int)") || Copyright_LorriVik_g911._g917(value, "(long)"))
                             {
                                 int index = value.IndexOf(')');
                                 if (index + 1 < value.Length)
@@ -857,7 +857,7 @@ namespace AjB
                 {
                     value = '(' + enumTypeName + ")(" + value + ')';
                 }
-                else if (ElvaLin_g911._g915(value, '-'))
+                else if (Copyright_LorriVik_g911._g915(value, '-'))
                 {
                     value = '(' + enumTypeName + ")(" + value + ')';
                 }
@@ -977,7 +977,7 @@ namespace AjB
             // parts, and on any part it cannot classify. Char literals lose their c suffix, other
             // chars are wrapped in String.valueOf, and the rebuilt text is used only if it differs
             // from the original.
-            string[] partsList = ElvaLin_g3781._g3832(value, '+', false);
+            string[] partsList = Copyright_LorriVik_g3781._g3832(value, '+', false);
             for (int loop = 0; loop < partsList.Length; loop++)
             {
                 if (loop > 0)
@@ -996,7 +996,7 @@ namespace AjB
                         return false;
                     }
 
-                    if (ElvaLin_g3781._g3815(part))
+                    if (Copyright_LorriVik_g3781._g3815(part))
                     {
                         convertedExpression += part.TrimEnd('c', 'C');
                     }
@@ -1126,7 +1126,7 @@ namespace AjB
             }
             else if (initialType == _g409.String)
             {
-                if (ElvaLin_g3781._g3817(value))
+                if (Copyright_LorriVik_g3781._g3817(value))
                 {
                     if (value.Length > 2 && _g2837._g2839(value.Substring(1, value.Length - 2)))
                     {
@@ -1183,7 +1183,7 @@ namespace AjB
             }
             else if (initialType == _g409.String)
             {
-                if (ElvaLin_g3781._g3817(value))
+                if (Copyright_LorriVik_g3781._g3817(value))
                 {
                     if (value.Length > 2 && _g2837._g2839(value.Substring(1, value.Length - 2)))
                     {
@@ -1213,7 +1213,7 @@ namespace AjB
 
             // A character literal that lacks the trailing c or C marker gets one appended, so a
             // plain one-character string literal is read as a Char literal.
-            if (ElvaLin_g3781._g3815(value) && !ElvaLin_g3781._g3813(value, -1, 'c', true) && !ElvaLin_g3781._g3813(value, -1, 'C', true))
+            if (Copyright_LorriVik_g3781._g3815(value) && !Copyright_LorriVik_g3781._g3813(value, -1, 'c', true) && !Copyright_LorriVik_g3781._g3813(value, -1, 'C', true))
             {
                 value = value + "c";
                 return true;
@@ -1230,7 +1230,7 @@ namespace AjB
             // A String expression that is not a character literal is reduced to its first
             // character by indexing with [0]. Compound expressions are wrapped in parentheses
             // first, so the index applies to the whole expression.
-            if (_g3355._g3407(value) && !ElvaLin_g3781._g3815(value))
+            if (_g3355._g3407(value) && !Copyright_LorriVik_g3781._g3815(value))
             {
                 if (_g3062._g3137(value))
                 {
@@ -1264,7 +1264,7 @@ namespace AjB
                     {
                         changedSubstr2 = true;
 
-                        value = ElvaLin_g911._g913(value, substrPos2, substr2Length, substr2);
+                        value = Copyright_LorriVik_g911._g913(value, substrPos2, substr2Length, substr2);
                     }
                 }
 
@@ -1276,7 +1276,7 @@ namespace AjB
                     {
                         changedSubstr1 = true;
 
-                        value = ElvaLin_g911._g913(value, substrPos1, substr1Length, substr1);
+                        value = Copyright_LorriVik_g911._g913(value, substrPos1, substr1Length, substr1);
                     }
                 }
 
@@ -1290,21 +1290,21 @@ namespace AjB
                 // The IIf( and If( call forms are handled as function calls. Only a call whose
                 // closing parenthesis is the last character is rewritten, so a call followed by
                 // more text is left alone.
-                if (ElvaLin_g911._g917(value, "If(") || ElvaLin_g911._g917(value, "IIf(") || (value.Length > "Microsoft.VisualBasic.Interaction.IIf(".Length
-                             && ElvaLin_g911._g917(value, "Microsoft.VisualBasic.Interaction.IIf(")))
+                if (Copyright_LorriVik_g911._g917(value, "If(") || Copyright_LorriVik_g911._g917(value, "IIf(") || (value.Length > "Microsoft.VisualBasic.Interaction.IIf(".Length
+                             && Copyright_LorriVik_g911._g917(value, "Microsoft.VisualBasic.Interaction.IIf(")))
                 {
                     int index = value.IndexOf('(');
-                    int lastindex = _g373.ElvaLin_g381(value, index);
+                    int lastindex = _g373.Copyright_LorriVik_g381(value, index);
                     if (lastindex > -1 && lastindex == value.Length - 1)
                     {
                         string argumentList = _g373._g379(value, index, lastindex);
                         if (argumentList.Length > 0)
                         {
-                            string[] arguments = ElvaLin_g3781._g3832(argumentList, ',', false);
+                            string[] arguments = Copyright_LorriVik_g3781._g3832(argumentList, ',', false);
                             // Two-argument If( is the null-coalescing form: both arguments are
                             // values of the target type. Three arguments are condition, true-part
                             // and false-part, and the condition is never converted.
-                            if (arguments.Length == 2 && ElvaLin_g911._g917(value, "If("))
+                            if (arguments.Length == 2 && Copyright_LorriVik_g911._g917(value, "If("))
                             {
                                 substr1 = arguments[0].Trim();
                                 substr2 = arguments[1].Trim();
@@ -1327,7 +1327,7 @@ namespace AjB
                                 {
                                     // Converted arguments are rejoined with ", ", so the original
                                     // spacing inside the parentheses is normalised.
-                                    value = ElvaLin_g911._g913(value, index + 1, lastindex - index - 1,
+                                    value = Copyright_LorriVik_g911._g913(value, index + 1, lastindex - index - 1,
                                         substr1 + ", " + substr2);
                                     return true;
                                 }
@@ -1354,7 +1354,7 @@ namespace AjB
 
                                 if (changedSubstr1 || changedSubstr2)
                                 {
-                                    value = ElvaLin_g911._g913(value, index + 1, lastindex - index - 1,
+                                    value = Copyright_LorriVik_g911._g913(value, index + 1, lastindex - index - 1,
                                         substrCondition + ", " + substr1 + ", " + substr2);
                                     return true;
                                 }
@@ -1376,7 +1376,7 @@ namespace AjB
         {
             // A closing parenthesis just before the name means the name follows a cast or call,
             // and its value is not rewritten here.
-            if (startPos > 0 && ElvaLin_g3781._g3853(line, startPos - 1) == ')')
+            if (startPos > 0 && Copyright_LorriVik_g3781._g3853(line, startPos - 1) == ')')
             {
                 return;
             }
@@ -1388,12 +1388,12 @@ namespace AjB
                 string substring = _g3062._g3123(line, endPos, out bool isBinaryOperand);
                 if (substring.Length > 0)
                 {
-                    int operatorPos = ElvaLin_g911._g922(line, substring, endPos) + substring.Length;
-                    string str = _g3062.ElvaLin_g3126(line, operatorPos - 1,
-                        _g3060.None).Trim();
+                    int operatorPos = Copyright_LorriVik_g911._g922(line, substring, endPos) + substring.Length;
+                    string str = _g3062.Copyright_LorriVik_g3126(line, operatorPos - 1,
+                        OperatorPrecedence.None).Trim();
                     // "= {}" after an indexer closing with ] is left as written, so an empty
                     // initialiser on an element is not turned into an empty array creation.
-                    if (str == "{}" && substring == "=" && ElvaLin_g3781._g3853(line, startPos - 1) == ']')
+                    if (str == "{}" && substring == "=" && Copyright_LorriVik_g3781._g3853(line, startPos - 1) == ']')
                     {
                         return;
                     }
@@ -1406,11 +1406,11 @@ namespace AjB
 
                     // valuePos is found by searching from operatorPos, so the splice replaces the
                     // operand itself and not an earlier copy of the same text.
-                    int valuePos = ElvaLin_g911._g922(line, str, operatorPos);
+                    int valuePos = Copyright_LorriVik_g911._g922(line, str, operatorPos);
                     // Narrowing casts are not allowed for values found on the right-hand side.
                     if (this.ElvaLin_g4641(ref str, typeArguments, false, isBinaryOperand))
                     {
-                        line = ElvaLin_g911._g913(line, valuePos, length, str);
+                        line = Copyright_LorriVik_g911._g913(line, valuePos, length, str);
                     }
 
                     return;
@@ -1421,7 +1421,7 @@ namespace AjB
             {
                 // A name followed by '.' is only the start of a member access, so the value before
                 // it does not compare with this type.
-                if (endPos < line.Length && ElvaLin_g3781.ElvaLin_g3851(line, endPos) == '.')
+                if (endPos < line.Length && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, endPos) == '.')
                 {
                     return;
                 }
@@ -1429,20 +1429,20 @@ namespace AjB
                 string substring = _g3062._g3122(line, startPos);
                 if (substring.Length > 0)
                 {
-                    int operatorPos = ElvaLin_g911._g924(line, substring, startPos - 1);
-                    string str = _g3062._g3125(line, operatorPos, _g3060.None).Trim();
+                    int operatorPos = Copyright_LorriVik_g911._g924(line, substring, startPos - 1);
+                    string str = _g3062._g3125(line, operatorPos, OperatorPrecedence.None).Trim();
                     int length = str.Length;
                     if (length == 0)
                     {
                         return;
                     }
 
-                    int valuePos = ElvaLin_g911._g924(line, str, operatorPos);
+                    int valuePos = Copyright_LorriVik_g911._g924(line, str, operatorPos);
                     // A value found to the left is always treated as a binary operand, which stops
                     // Optional wrapping and list creation.
                     if (this.ElvaLin_g4641(ref str, typeArguments, false, true))
                     {
-                        line = ElvaLin_g911._g913(line, valuePos, length, str);
+                        line = Copyright_LorriVik_g911._g913(line, valuePos, length, str);
                         // Both positions shift by the change in length, so they keep pointing at
                         // the name after the text before it has grown or shrunk. For example, "x"
                         // (1) becoming "(short)x" (8) moves both positions by 7.

@@ -105,7 +105,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				{
 					if (_preserveFolderStructure)
 					{
-						targetPath = ElvaLin_g3781._g3829(sourceFile, _sourceFolder, _targetFolder, false, true, true);
+						targetPath = Copyright_LorriVik_g3781._g3829(sourceFile, _sourceFolder, _targetFolder, false, true, true);
 						targetPath = targetPath.Substring(0, targetPath.Length - App._g93.Length) + App._g94;
 					}
 					else

@@ -1,0 +1,141 @@
+using Xunit;
+
+public class TextHelperTests
+{
+	private static T InVbMode<T>(System.Func<T> action)
+	{
+		_g328._g332();
+		try
+		{
+			return action();
+		}
+		finally
+		{
+			_g328._g333();
+		}
+	}
+
+	[Theory]
+	[InlineData("  End If", "End If", true, false, true, true)]
+	[InlineData("  End If", "End If", false, false, true, false)]
+	[InlineData("#If X", "#IF", true, true, false, true)]
+	[InlineData("#If X", "#IF", true, true, true, false)]
+	[InlineData("getX", "get", false, false, true, true)]
+	[InlineData("getX", "get", false, true, true, false)]
+	public void StartsWithWordHonoursItsFlags(string text, string word, bool skipBlanks, bool wholeWord, bool caseSensitive, bool expected)
+	{
+		Assert.Equal(expected, Copyright_LorriVik_g3781._g3812(text, 0, word, skipBlanks, wholeWord, caseSensitive));
+	}
+
+	[Theory]
+	[InlineData("#Const D = True  ", -1, "= TRUE", true, true, false, true)]
+	[InlineData("#Const D = True  ", -1, "= TRUE", false, true, false, false)]
+	[InlineData("x = NotTrue", -1, "True", false, true, true, false)]
+	[InlineData("New With {", 8, "With", true, false, true, true)]
+	public void EndsWithWordHonoursItsFlags(string text, int endIndex, string word, bool skipBlanks, bool wholeWord, bool caseSensitive, bool expected)
+	{
+		Assert.Equal(expected, Copyright_LorriVik_g3781._g3813(text, endIndex, word, skipBlanks, wholeWord, caseSensitive));
+	}
+
+	[Theory]
+	[InlineData("f(\"a:=\", x:=1)", ":=", false, 10)]
+	[InlineData("x = 1 // y := 2", ":=", false, -1)]
+	[InlineData("c = 'x' + x", "x", false, 10)]
+	[InlineData("s = \"a\\\"x\" + x", "x", false, 13)]
+	[InlineData("x = \"it\"\"s\" ' Like", "Like", true, -1)]
+	[InlineData("If a Like \"\"\"Like\" Then", "Like", true, 5)]
+	public void SearchesSkipLiteralsAndCommentsOfTheMode(string text, string word, bool vb, int expected)
+	{
+		int index = vb ? InVbMode(() => Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(text, word, 0, true)) : Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(text, word, 0, true);
+		Assert.Equal(expected, index);
+	}
+
+	[Theory]
+	[InlineData("x = Value + ValueX + value", "Value", "v", true, true, "x = v + ValueX + value")]
+	[InlineData("x = Value + ValueX + value", "Value", "v", true, false, "x = v + ValueX + v")]
+	[InlineData("a = b = \"b\"", "b", "c", false, true, "a = c = \"b\"")]
+	[InlineData("Private x, Private y", "Private", "Private Shared", true, true, "Private Shared x, Private Shared y")]
+	public void ReplaceWordReplacesWholeWordsInCode(string text, string word, string replacement, bool replaceAll, bool caseSensitive, string expected)
+	{
+		Assert.Equal(expected, Copyright_LorriVik_g3781._g3830(text, word, replacement, replaceAll, caseSensitive));
+	}
+
+	[Fact]
+	public void LeftwardCharSearchStopsAtTheStart()
+	{
+		string line = "a.b(\"x.y\").c";
+		var found = new System.Collections.Generic.List<int>();
+		int index = line.Length;
+		while ((index = Copyright_LorriVik_g3781._g3839(line, '.', index - 1)) > -1)
+			found.Add(index);
+		Assert.Equal(new[] { 10, 1 }, found);
+	}
+
+	[Fact]
+	public void SplitLinesAcceptsEveryLineEnd()
+	{
+		Assert.Equal(new[] { "a", "b", "c", "", "d" }, Copyright_LorriVik_g3781._g3808("a\rb\r\nc\n\nd"));
+	}
+
+	[Fact]
+	public void SplitKeepsBracketsAndLiteralsTogether()
+	{
+		Assert.Equal(new[] { "a", " f(b,c)", " \"x,y\"", " {1, 2}" }, Copyright_LorriVik_g3781._g3832("a, f(b,c), \"x,y\", {1, 2}", ',', false));
+	}
+
+	[Theory]
+	[InlineData("f(a,(b))", 1, 7)]
+	[InlineData("f(\")\", x)", 1, 8)]
+	[InlineData("{a, {b}} + c", 0, 7)]
+	[InlineData("f(a", 1, -1)]
+	public void MatchingCloseBracketSkipsNestingAndLiterals(string text, int open, int expected)
+	{
+		Assert.Equal(expected, _g373.Copyright_LorriVik_g381(text, open));
+	}
+
+	[Fact]
+	public void OtherBracketSearches()
+	{
+		Assert.Equal(4, _g373.Copyright_LorriVik_g386("x(a)(b)", 6));
+		Assert.Equal(-1, _g373.Copyright_LorriVik_g386("b)", 1));
+		Assert.Equal(13, _g373._g403("List<Map<K,V>>", 4));
+		Assert.Equal("a,(b)", _g373._g378("f(a,(b))", 1));
+		Assert.True(_g373._g392("f(a:=1)", 3, BracketType.Round));
+		Assert.False(_g373._g392("f(a) {", 5, BracketType.Round));
+		Assert.True(_g373._g392("{1, {2}}", 4, BracketType.Curly));
+	}
+
+	[Theory]
+	[InlineData("  x = 1 // set", false, "  x = 1", " set")]
+	[InlineData("s = \"http://x\" // c", false, "s = \"http://x\"", " c")]
+	[InlineData("s = \"http://x\"", false, "s = \"http://x\"", "")]
+	[InlineData("x = \"it's\" ' note", true, "x = \"it's\"", " note")]
+	public void SplitCommentCutsTheTrailingComment(string line, bool vb, string expectedLine, string expectedComment)
+	{
+		string comment;
+		if (vb)
+			_g328._g332();
+		try
+		{
+			_g328._g337(ref line, out comment);
+		}
+		finally
+		{
+			_g328._g333();
+		}
+		Assert.Equal(expectedLine, line);
+		Assert.Equal(expectedComment, comment);
+	}
+
+	[Theory]
+	[InlineData("\"a\"", true, true)]
+	[InlineData("\"a\"c", false, true)]
+	[InlineData("\"\\\"\"c", false, true)]
+	[InlineData("\"ab\"", true, false)]
+	[InlineData("\"a\" & \"b\"", false, false)]
+	public void LiteralTests(string expression, bool isString, bool isChar)
+	{
+		Assert.Equal(isString, Copyright_LorriVik_g3781._g3817(expression));
+		Assert.Equal(isChar, Copyright_LorriVik_g3781._g3815(expression));
+	}
+}
