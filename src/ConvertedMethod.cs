@@ -46,7 +46,7 @@ internal sealed class ConvertedMethod : MemberBase
         // type.
         if (returnTypeName.Length > 0)
         {
-            ReturnType = new TypeDescriptor(returnTypeName, returnTypeGenerics, returnTypeArray, new TypeReference(returnTypeName, returnTypeGenerics), returnTypeNullable, TypeFlags.None);
+            ReturnType = new TypeDescriptor(returnTypeName, returnTypeGenerics, returnTypeArray, new _g787(returnTypeName, returnTypeGenerics), returnTypeNullable, TypeFlags.None);
         }
     }
 
@@ -614,7 +614,7 @@ internal sealed class ConvertedMethod : MemberBase
                 // fails, the declared type is used unchanged.
                 if (TypeNameHelper.TryResolveGenericType(typeArguments, ReturnType.Reference, qualifier, ref resolvedName, ref resolvedGenerics, ref resolvedArray, true))
                 {
-                    resultType = new TypeDescriptor(resolvedName, resolvedGenerics, resolvedArray, new TypeReference(), false, TypeFlags.None);
+                    resultType = new TypeDescriptor(resolvedName, resolvedGenerics, resolvedArray, new _g787(), false, TypeFlags.None);
                 }
                 else
                 {
@@ -889,7 +889,7 @@ internal sealed class ConvertedMethod : MemberBase
                 string baseName, genericArguments, arraySuffix;
                 CodeScanner.SplitTypeName(typeName, out baseName, out genericArguments, out arraySuffix);
                 GenericSuffix.Normalize(ref genericArguments, ref arraySuffix);
-                ReturnType = new TypeDescriptor(baseName, genericArguments, arraySuffix, new TypeReference(), false, TypeFlags.None);
+                ReturnType = new TypeDescriptor(baseName, genericArguments, arraySuffix, new _g787(), false, TypeFlags.None);
             }
         }
     }

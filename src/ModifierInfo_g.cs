@@ -40,7 +40,7 @@ internal sealed class ModifierInfo_g : ModifierInfo
 	/// </summary>
 	public System.Collections.Generic.List<OperatorInfo> GetOperators(out bool isClassOrStructure)
 	{
-		if (TypeKind == DotNetTypeKind.DotNetClassType || TypeKind == DotNetTypeKind.DotNetStructType)
+		if (TypeKind == DotNetTypeKind.ClassType || TypeKind == DotNetTypeKind.DotNetStructType)
 		{
 			isClassOrStructure = true;
 			return _Operators;

@@ -30,11 +30,11 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		}
 	}
 
-	public new TypeDeclarationInfo_g TypeDeclarationInfo
+	public new TypeDeclarationInfo_g Copy
 	{
 		get
 		{
-			return (TypeDeclarationInfo_g)base.TypeDeclarationInfo;
+			return (TypeDeclarationInfo_g)base.Copy;
 		}
 	}
 

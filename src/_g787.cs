@@ -18,4 +18,19 @@ internal sealed class _g787
 		TypeParameterIndex = typeParameterIndex;
 		MethodParameterIndex = methodParameterIndex;
 	}
+
+	public _g787 Copy
+	{
+		get
+		{
+			return (_g787)MemberwiseClone();
+		}
+	}
+
+	/// <summary>Called before the owner's type is replaced by a concrete type, which is no type parameter.</summary>
+	public void Reset()
+	{
+		TypeParameterIndex = -1;
+		MethodParameterIndex = -1;
+	}
 }

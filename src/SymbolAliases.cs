@@ -1,0 +1,6 @@
+// Names the symbol-table files give to the symbol classes (issue 5); built once the classes are.
+global using MethodSymbol = ConvertedMethod;
+global using MethodDeclarationInfo_g = ConvertedMethod;
+global using VariableSymbol = TypeDeclarationInfo_g;
+global using ParameterSymbol = VBToJavaConverter.ConvertedParameter;
+global using MethodParameter = VBToJavaConverter.ConvertedParameter;
