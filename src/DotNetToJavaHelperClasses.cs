@@ -4,7 +4,7 @@
 /// </summary>
 internal static class DotNetToJavaHelperClasses
 {
-	private const string Package = "examplesoft";
+	internal const string Package = "examplesoft";
 
 	internal const string RefArgValueFieldName = "refArgValue";
 

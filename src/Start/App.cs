@@ -7,6 +7,15 @@ internal static partial class App
 	/// <summary>The program's own name, used as the title of its windows and messages and for its settings folder.</summary>
 	internal static readonly string ProductName = typeof(App).Assembly.GetName().Name;
 
+	/// <summary>The extension of the Visual Basic source files.</summary>
+	internal const string _g93 = ".vb";
+
+	/// <summary>The extension of the converted Java files.</summary>
+	internal const string _g94 = ".java";
+
+	/// <summary>The package of the helper classes that converted code may need; their files go to its folder under the target folder.</summary>
+	internal const string HelperClassPackageName = DotNetToJavaHelperClasses.Package;
+
 	/// <summary>The conversion's direction: Visual Basic to Java, with project files; not C#, not C++.</summary>
 	internal const bool _g14 = false, _g15 = false, _g29 = true, _g32 = true, _g34 = false;
 }
