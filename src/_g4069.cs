@@ -66,6 +66,13 @@ internal static class _g4069
 	/// <summary>Modifiers that may come before the declared names of a declaration.</summary>
 	private static readonly HashSet<string> DeclarationModifiers = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"Dim", "Const", "Static", "Public", "Private", "Protected", "Friend", "Shared", "Shadows", "ReadOnly", "WithEvents", "Widening", "Narrowing", "Overloads", "Overrides", "Overridable", "NotOverridable", "MustOverride", "Default", "Partial", "Async", "Iterator"};
 
+	private static readonly HashSet<string> ArrayStatementWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"ReDim", "Erase", "Preserve"};
+
+	/// <summary>Words that start a member with a parameter list, after the modifiers.</summary>
+	private static readonly HashSet<string> MemberHeaderWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"Sub", "Function", "Property", "Declare", "Operator", "Delegate", "Event"};
+
+	private static readonly HashSet<string> TypeHeaderWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"Class", "Structure", "Module", "Interface", "Enum"};
+
 	private static readonly HashSet<string> ParameterModifiers = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"ByVal", "ByRef", "Optional", "ParamArray"};
 
 	/// <summary>Keywords written straight before their parenthesis, like a call.</summary>
@@ -75,6 +82,9 @@ internal static class _g4069
 	private static readonly HashSet<string> ContinuingWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"And", "AndAlso", "Or", "OrElse", "Xor", "Mod", "Is", "IsNot", "Like"};
 
 	private const string ContinuingSymbols = ",({&+-*/\\^=<>.";
+
+	/// <summary>The source's indentation unit, used for the statements of an expanded If.</summary>
+	private static string indentUnit = "\t";
 
 	private static Dictionary<string, string> CreateKeywordTable(string words)
 	{
@@ -93,6 +103,16 @@ internal static class _g4069
 		failedCount = 0;
 		string[] physicalLines = source.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
 		List<string> output = new List<string>();
+		indentUnit = "\t";
+		foreach (string physicalLine in physicalLines)
+		{
+			string lineIndent = LeadingWhitespace(physicalLine);
+			if (lineIndent.Length > 0 && lineIndent.Length < physicalLine.Length)
+			{
+				indentUnit = lineIndent[0] == '\t' ? "\t" : lineIndent.Replace("\t", "");
+				break;
+			}
+		}
 		bool inDocComment = false;
 		string docIndent = "";
 		int index = 0;
@@ -110,7 +130,7 @@ internal static class _g4069
 			bool isDirective = text.TrimStart().StartsWith("#", StringComparison.Ordinal);
 			while (true)
 			{
-				tokens = Tokenize(isDirective ? text.TrimStart().Substring(1) : text, out comment, out isRem, out bool openString);
+				tokens = Tokenize(isDirective ? text.TrimStart().Substring(1) : text, false, out comment, out isRem, out bool openString);
 				if (openString)
 				{
 					// A string literal that runs on over the line end takes in the next line.
@@ -194,9 +214,7 @@ internal static class _g4069
 	{
 		extraLine = "";
 		string indent = LeadingWhitespace(line);
-		List<Token> tokens = Tokenize(line.Trim(), out string comment, out bool _, out bool _);
-		if (comment != null)
-			return;
+		List<Token> tokens = Tokenize(line.Trim(), true, out string _, out bool _, out bool _);
 		int start = 0;
 		if (modifier.Length > 0 && line.TrimStart().StartsWith(modifier, StringComparison.OrdinalIgnoreCase))
 			start = SkipText(tokens, modifier.Length);
@@ -236,10 +254,10 @@ internal static class _g4069
 	public static void _g4089(ref string line, List<string> lines, ref int insertIndex)
 	{
 		string indent = LeadingWhitespace(line);
-		List<Token> tokens = Tokenize(line.Trim(), out string comment, out bool _, out bool _);
-		if (comment != null || tokens.Count == 0 || !(tokens[0].Is("ReDim") || tokens[0].Is("Erase")))
+		List<Token> tokens = Tokenize(line.Trim(), true, out string _, out bool _, out bool _);
+		if (tokens.Count == 0 || !(tokens[0].Is("ReDim") || tokens[0].Is("Erase")))
 			return;
-		int start = SkipWords(tokens, 0, new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"ReDim", "Erase", "Preserve"});
+		int start = SkipWords(tokens, 0, ArrayStatementWords);
 		List<List<Token>> targets = SplitTopLevel(tokens, start, ",");
 		if (targets.Count < 2)
 			return;
@@ -285,7 +303,9 @@ internal static class _g4069
 				ExpandSingleLineIf(tokens.GetRange(start, tokens.Count - start), thenIndex - start, indent, lines);
 				return;
 			}
-			int end = FindTopLevelSymbol(tokens, ":", start);
+			// The ':' of an attribute target (<Assembly: ...>) separates nothing.
+			int attributeEnd = tokens[start].IsSymbol("<") ? FindTopLevelSymbol(tokens, ">", start) : -1;
+			int end = FindTopLevelSymbol(tokens, ":", attributeEnd > -1 ? attributeEnd : start);
 			if (end == -1)
 				end = tokens.Count;
 			string statement = NormalizeStatement(tokens.GetRange(start, end - start), false);
@@ -311,7 +331,7 @@ internal static class _g4069
 	/// </summary>
 	private static void ExpandSingleLineIf(List<Token> tokens, int thenIndex, string indent, List<string> lines)
 	{
-		string inner = indent + "\t";
+		string inner = indent + indentUnit;
 		string keyword = "If";
 		while (true)
 		{
@@ -378,10 +398,6 @@ internal static class _g4069
 					token.Text = "Preserve";
 				else if (token.Is("Custom") && NextCodeToken(list, i + 1) > -1 && list[NextCodeToken(list, i + 1)].Is("Event"))
 					token.Text = "Custom";
-				else if (token.Is("Yield") && previous == null)
-					token.Text = "Yield";
-				else if ((token.Is("Async") || token.Is("Iterator")) && NextCodeToken(list, i + 1) > -1 && (list[NextCodeToken(list, i + 1)].Is("Sub") || list[NextCodeToken(list, i + 1)].Is("Function") || DeclarationModifiers.Contains(list[NextCodeToken(list, i + 1)].Text)))
-					token.Text = char.ToUpperInvariant(token.Text[0]) + token.Text.Substring(1).ToLowerInvariant();
 			}
 			else if (token.Kind == TokenKind.String)
 				token.Text = ConvertStringLiteral(token.Text);
@@ -426,20 +442,9 @@ internal static class _g4069
 	private static void ConvertTypeCharacters(List<Token> list)
 	{
 		int declarationStart = SkipWords(list, 0, DeclarationModifiers);
-		bool isVariableDeclaration = declarationStart > 0 && !(declarationStart < list.Count && (list[declarationStart].Is("Sub") || list[declarationStart].Is("Function") || list[declarationStart].Is("Property") || list[declarationStart].Is("Declare") || list[declarationStart].Is("Event") || list[declarationStart].Is("Delegate") || list[declarationStart].Is("Operator") || list[declarationStart].Is("Class") || list[declarationStart].Is("Structure") || list[declarationStart].Is("Module") || list[declarationStart].Is("Interface") || list[declarationStart].Is("Enum")));
-		int headerWord = -1;
-		for (int i = 0; i < list.Count; i++)
-		{
-			if (list[i].Kind != TokenKind.Word)
-				continue;
-			if (list[i].Is("Function") || list[i].Is("Sub") || list[i].Is("Property") || list[i].Is("Declare"))
-			{
-				headerWord = i;
-				break;
-			}
-			if (!DeclarationModifiers.Contains(list[i].Text))
-				break;
-		}
+		string declaredWord = declarationStart < list.Count ? list[declarationStart].Text : "";
+		bool isHeader = MemberHeaderWords.Contains(declaredWord);
+		bool isVariableDeclaration = declarationStart > 0 && !isHeader && !TypeHeaderWords.Contains(declaredWord);
 		int depth = 0;
 		Token previous = null;
 		for (int i = 0; i < list.Count; i++)
@@ -456,8 +461,8 @@ internal static class _g4069
 				string typeName = TypeCharacterType(token.TypeChar);
 				token.TypeChar = '\0';
 				bool isDeclarator = isVariableDeclaration && depth == 0 && (i == declarationStart || previous != null && previous.IsSymbol(","));
-				bool isParameter = headerWord > -1 && depth == 1 && previous != null && (previous.IsSymbol("(") || previous.IsSymbol(",") || ParameterModifiers.Contains(previous.Text));
-				bool isFunctionName = headerWord > -1 && depth == 0 && previous != null && (previous.Is("Function") || previous.Is("Property") || previous.Is("Get"));
+				bool isParameter = isHeader && depth == 1 && previous != null && (previous.IsSymbol("(") || previous.IsSymbol(",") || ParameterModifiers.Contains(previous.Text));
+				bool isFunctionName = isHeader && depth == 0 && previous != null && (previous.Is("Function") || previous.Is("Property") || previous.Is("Get"));
 				if (isDeclarator || isParameter || isFunctionName)
 				{
 					int insertAt = i + 1;
@@ -515,9 +520,11 @@ internal static class _g4069
 
 	/// <summary>
 	/// Reads a line of VB code into tokens. The comment after ' or REM is returned apart, without
-	/// its marker. openString is set when the line ends inside a string literal.
+	/// its marker. openString is set when the line ends inside a string literal. With javaStrings
+	/// the line has been through this pass: string literals use Java escapes and comments are
+	/// already split off.
 	/// </summary>
-	private static List<Token> Tokenize(string line, out string comment, out bool isRem, out bool openString)
+	private static List<Token> Tokenize(string line, bool javaStrings, out string comment, out bool isRem, out bool openString)
 	{
 		List<Token> tokens = new List<Token>();
 		comment = null;
@@ -544,9 +551,14 @@ internal static class _g4069
 						openString = true;
 						break;
 					}
+					if (javaStrings && line[i] == '\\')
+					{
+						i += 2;
+						continue;
+					}
 					if (line[i] == '"')
 					{
-						if (i + 1 < line.Length && line[i + 1] == '"')
+						if (!javaStrings && i + 1 < line.Length && line[i + 1] == '"')
 						{
 							i += 2;
 							continue;
@@ -560,7 +572,7 @@ internal static class _g4069
 				}
 				tokens.Add(new Token(TokenKind.String, line.Substring(start, i - start)));
 			}
-			else if (c == '\'' || c == '\u2018' || c == '\u2019')
+			else if (!javaStrings && (c == '\'' || c == '\u2018' || c == '\u2019'))
 			{
 				comment = line.Substring(i + 1);
 				break;
@@ -570,7 +582,7 @@ internal static class _g4069
 				while (i < line.Length && IsIdentifierChar(line[i]))
 					i++;
 				string word = line.Substring(start, i - start);
-				if (string.Equals(word, "REM", StringComparison.OrdinalIgnoreCase) && (i == line.Length || line[i] == ' ' || line[i] == '\t') && AtStatementStart(tokens))
+				if (!javaStrings && string.Equals(word, "REM", StringComparison.OrdinalIgnoreCase) && (i == line.Length || line[i] == ' ' || line[i] == '\t') && AtStatementStart(tokens))
 				{
 					comment = line.Substring(i);
 					isRem = true;
@@ -675,9 +687,16 @@ internal static class _g4069
 			return ContinuingWords.Contains(token.Text) && last > 0;
 		if (token.Kind == TokenKind.Symbol && ContinuingSymbols.IndexOf(token.Text[0]) > -1)
 		{
-			// A line that is only an attribute (<Serializable>) is left on its own.
+			// An attribute line (<Serializable>) goes with the declaration after it, except an
+			// assembly or module attribute, which stands alone.
 			int first = NextCodeToken(tokens, 0);
-			return !(token.IsSymbol(">") && tokens[first].IsSymbol("<"));
+			if (token.IsSymbol(">") && tokens[first].IsSymbol("<"))
+			{
+				int target = NextCodeToken(tokens, first + 1);
+				int colon = target == -1 ? -1 : NextCodeToken(tokens, target + 1);
+				return !(colon > -1 && tokens[colon].IsSymbol(":") && (tokens[target].Is("Assembly") || tokens[target].Is("Module")));
+			}
+			return true;
 		}
 		return false;
 	}

@@ -65,7 +65,9 @@ public class FirstPassTests
 	[InlineData("x = If(a, b, c) : If(d, e, f).Go()", "x = If(a, b, c)|If(d, e, f).Go()")]
 	[InlineData("Foo(a,|    b|)", "Foo(a, b)")]
 	[InlineData("x = a +|b", "x = a + b")]
-	[InlineData("<Serializable>|Class C", "<Serializable>|Class C")]
+	[InlineData("<Serializable>|Class C", "<Serializable> Class C")]
+	[InlineData("<Assembly: CLSCompliant(True)>|Class C", "<Assembly: CLSCompliant(True)>|Class C")]
+	[InlineData("Sub S()|  If a Then b()|End Sub", "Sub S()|  If a Then|    b()|  End If|End Sub")]
 	[InlineData("x = 1 _ ' why|+ 2", "// why|x = 1 + 2")]
 	[InlineData("REM old : x = 1|x = 2 : REM end", "// old : x = 1|x = 2 // end")]
 	[InlineData("''' <summary>|''' Text|''' </summary>|Sub S()", "//Tangible_doc_comment_start|//Tangible_doc_comment_body <summary>|//Tangible_doc_comment_body Text|//Tangible_doc_comment_body </summary>|//Tangible_doc_comment_end|Sub S()")]
@@ -111,7 +113,7 @@ public class FirstPassTests
 	[InlineData("Private", "Private Shared x As Integer = 1, y As New List(Of String)", "Private Shared x As Integer = 1", "Private Shared y As New List(Of String)")]
 	[InlineData("Dim", "Dim a, b", "Dim a", "Dim b")]
 	[InlineData("Dim", "Dim d As New Dictionary(Of String, Integer)", "Dim d As New Dictionary(Of String, Integer)", "")]
-	[InlineData("Dim", "Dim s As String = \"a, b\"", "Dim s As String = \"a, b\"", "")]
+	[InlineData("Dim", "Dim s As String = \"a\\\", b\", t", "Dim s As String = \"a\\\", b\"", "Dim t")]
 	[InlineData("Dim", "Dim z() As Integer = {1, 2}", "Dim z() As Integer = {1, 2}", "")]
 	public void DeclarationOfSeveralNamesIsSplit(string modifier, string line, string expectedLine, string expectedExtra)
 	{
