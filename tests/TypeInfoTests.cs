@@ -63,3 +63,54 @@ public class TypeInfoTests
 		Assert.Equal(("get_Count", true, false), (accessor.Name, canRead, canWrite));
 	}
 }
+
+public class MemberConversionTests
+{
+	private delegate void Conversion(ref string line, string expression, ref int start, ref int end);
+
+	private static string Convert(string line, string expression, Conversion conversion)
+	{
+		int start = line.IndexOf(expression + ".");
+		int end = start + expression.Length;
+		conversion(ref line, expression, ref start, ref end);
+		return line;
+	}
+
+	[Theory]
+	[InlineData("myList.Add(1);", "", "myList.add(1);")]
+	[InlineData("myList.Insert(1, 2);", "", "myList.add(1, 2);")]
+	[InlineData("n = myList.Count;", "", "n = myList.size();")]
+	[InlineData("myList.RemoveAt(0);", "(Of Integer)", "myList.remove(0);")]
+	[InlineData("myList.Remove(i);", "(Of Integer)", "myList.remove((Integer)i);")]
+	[InlineData("myList.Remove(s);", "(Of String)", "myList.remove(s);")]
+	public void ListMembersBecomeArrayListMembers(string line, string vbTypeArguments, string expected)
+	{
+		Assert.Equal(expected, Convert(line, "myList", (ref string l, string e, ref int s, ref int n) => com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertListMembers(ref l, e, ref s, ref n, vbTypeArguments)));
+	}
+
+	[Theory]
+	[InlineData("myDictionary.Add(s, 1);", "myDictionary.put(s, 1);")]
+	[InlineData("j = myDictionary.Count;", "j = myDictionary.size();")]
+	[InlineData("boolean b = myDictionary.Count == 0;", "boolean b = myDictionary.isEmpty();")]
+	[InlineData("boolean b = myDictionary.Count == 05;", "boolean b = myDictionary.size() == 05;")]
+	[InlineData("myDictionary.Remove(s);", "myDictionary.remove(s);")]
+	[InlineData("for (String k : myDictionary.Keys)", "for (String k : myDictionary.keySet())")]
+	public void DictionaryMembersBecomeHashMapMembers(string line, string expected)
+	{
+		Assert.Equal(expected, Convert(line, "myDictionary", (ref string l, string e, ref int s, ref int n) => com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertMapMembers(ref l, e, ref s, ref n, false, false, "(Of String, Integer)")));
+	}
+
+	[Theory]
+	[InlineData("x = y.Length;", "x = y.length();")]
+	[InlineData("y = y.Substring(2);", "y = y.substring(2);")]
+	[InlineData("y = y.Substring(2, 2);", "y = y.substring(2, 4);")]
+	[InlineData("y = y.Substring(0, 2);", "y = y.substring(0, 2);")]
+	[InlineData("y = y.Substring(i, f(a, b));", "y = y.substring(i, i + f(a, b));")]
+	[InlineData("y = y.ToLower();", "y = y.toLowerCase();")]
+	[InlineData("c = y.Chars(0);", "c = y.charAt(0);")]
+	[InlineData("x = y.IndexOf(z1);", "x = y.indexOf(z1);")]
+	public void StringMembersBecomeJavaStringMembers(string line, string expected)
+	{
+		Assert.Equal(expected, Convert(line, "y", com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertStringMethods));
+	}
+}
