@@ -101,12 +101,12 @@ internal static class _g4069
 	public static string ElvaLin_g4091(string source, out int failedCount, bool isSnippet, string path)
 	{
 		failedCount = 0;
-		string[] physicalLines = source.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
+		string[] physicalLines = Copyright_LorriVik_g3781._g3808(source);
 		List<string> output = new List<string>();
 		indentUnit = "\t";
 		foreach (string physicalLine in physicalLines)
 		{
-			string lineIndent = LeadingWhitespace(physicalLine);
+			string lineIndent = Copyright_LorriVik_g3781._g3804(physicalLine);
 			if (lineIndent.Length > 0 && lineIndent.Length < physicalLine.Length)
 			{
 				indentUnit = lineIndent[0] == '\t' ? "\t" : lineIndent.Replace("\t", "");
@@ -120,7 +120,7 @@ internal static class _g4069
 		{
 			if (App._g62)
 				return "";
-			string indent = LeadingWhitespace(physicalLines[index]);
+			string indent = Copyright_LorriVik_g3781._g3804(physicalLines[index]);
 			int first = index;
 			List<string> joinedComments = new List<string>();
 			List<Token> tokens;
@@ -213,7 +213,7 @@ internal static class _g4069
 	public static void _g4088(string modifier, ref string line, out string extraLine)
 	{
 		extraLine = "";
-		string indent = LeadingWhitespace(line);
+		string indent = Copyright_LorriVik_g3781._g3804(line);
 		List<Token> tokens = Tokenize(line.Trim(), true, out string _, out bool _, out bool _);
 		int start = 0;
 		if (modifier.Length > 0 && line.TrimStart().StartsWith(modifier, StringComparison.OrdinalIgnoreCase))
@@ -253,7 +253,7 @@ internal static class _g4069
 	/// </summary>
 	public static void _g4089(ref string line, List<string> lines, ref int insertIndex)
 	{
-		string indent = LeadingWhitespace(line);
+		string indent = Copyright_LorriVik_g3781._g3804(line);
 		List<Token> tokens = Tokenize(line.Trim(), true, out string _, out bool _, out bool _);
 		if (tokens.Count == 0 || !(tokens[0].Is("ReDim") || tokens[0].Is("Erase")))
 			return;
@@ -332,10 +332,10 @@ internal static class _g4069
 	private static void ExpandSingleLineIf(List<Token> tokens, int thenIndex, string indent, List<string> lines)
 	{
 		string inner = indent + indentUnit;
-		string keyword = "If";
+		string keyword = _g3907._g3974;
 		while (true)
 		{
-			lines.Add(indent + keyword + " " + NormalizeStatement(tokens.GetRange(1, thenIndex - 1), false) + " Then");
+			lines.Add(indent + keyword + " " + NormalizeStatement(tokens.GetRange(1, thenIndex - 1), false) + " " + _g3907._g4027);
 			List<Token> rest = tokens.GetRange(thenIndex + 1, tokens.Count - thenIndex - 1);
 			int first = NextCodeToken(rest, 0);
 			int elseIndex = -1;
@@ -354,7 +354,7 @@ internal static class _g4069
 			{
 				tokens = elsePart.GetRange(elseStart, elsePart.Count - elseStart);
 				thenIndex = elseThen - elseStart;
-				keyword = "ElseIf";
+				keyword = _g3907._g3932;
 				continue;
 			}
 			lines.Add(indent + "Else");
@@ -711,14 +711,6 @@ internal static class _g4069
 				text.Append(token.TypeChar);
 		}
 		return text.ToString();
-	}
-
-	private static string LeadingWhitespace(string line)
-	{
-		int i = 0;
-		while (i < line.Length && (line[i] == ' ' || line[i] == '\t'))
-			i++;
-		return line.Substring(0, i);
 	}
 
 	private static int NextCodeToken(List<Token> tokens, int start)

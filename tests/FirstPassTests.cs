@@ -5,7 +5,15 @@ public class FirstPassTests
 {
 	private static string Run(string source, out int failedCount)
 	{
-		return _g4069.ElvaLin_g4091(source, out failedCount, true, "");
+		_g328._g332();
+		try
+		{
+			return _g4069.ElvaLin_g4091(source, out failedCount, true, "");
+		}
+		finally
+		{
+			_g328._g333();
+		}
 	}
 
 	private static string[] RunLines(string source)
