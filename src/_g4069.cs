@@ -81,7 +81,11 @@ internal static class _g4069
 	/// <summary>Keywords after which a statement continues on the next line.</summary>
 	private static readonly HashSet<string> ContinuingWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {"And", "AndAlso", "Or", "OrElse", "Xor", "Mod", "Is", "IsNot", "Like"};
 
-	private const string ContinuingSymbols = ",({&+-*/\\^=<>.";
+	/// <summary>
+	/// Symbols after which a statement continues on the next line. A comparison (&lt; or &gt;)
+	/// at the line end is not taken as one, so that an XML literal's closing tag ends the statement.
+	/// </summary>
+	private const string ContinuingSymbols = ",({&+-*/\\^=.";
 
 	/// <summary>The source's indentation unit, used for the statements of an expanded If.</summary>
 	private static string indentUnit = "\t";
@@ -685,20 +689,18 @@ internal static class _g4069
 		}
 		if (token.Kind == TokenKind.Word && token.TypeChar == '\0')
 			return ContinuingWords.Contains(token.Text) && last > 0;
-		if (token.Kind == TokenKind.Symbol && ContinuingSymbols.IndexOf(token.Text[0]) > -1)
+		if (token.Kind != TokenKind.Symbol)
+			return false;
+		// An attribute line (<Serializable>) goes with the declaration after it, except an
+		// assembly or module attribute, which stands alone.
+		int first = NextCodeToken(tokens, 0);
+		if (token.IsSymbol(">") && tokens[first].IsSymbol("<"))
 		{
-			// An attribute line (<Serializable>) goes with the declaration after it, except an
-			// assembly or module attribute, which stands alone.
-			int first = NextCodeToken(tokens, 0);
-			if (token.IsSymbol(">") && tokens[first].IsSymbol("<"))
-			{
-				int target = NextCodeToken(tokens, first + 1);
-				int colon = target == -1 ? -1 : NextCodeToken(tokens, target + 1);
-				return !(colon > -1 && tokens[colon].IsSymbol(":") && (tokens[target].Is("Assembly") || tokens[target].Is("Module")));
-			}
-			return true;
+			int target = NextCodeToken(tokens, first + 1);
+			int colon = target == -1 ? -1 : NextCodeToken(tokens, target + 1);
+			return !(colon > -1 && tokens[colon].IsSymbol(":") && (tokens[target].Is("Assembly") || tokens[target].Is("Module")));
 		}
-		return false;
+		return ContinuingSymbols.IndexOf(token.Text[0]) > -1;
 	}
 
 	private static string TokensToText(List<Token> tokens)

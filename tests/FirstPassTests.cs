@@ -73,6 +73,7 @@ public class FirstPassTests
 	[InlineData("x = If(a, b, c) : If(d, e, f).Go()", "x = If(a, b, c)|If(d, e, f).Go()")]
 	[InlineData("Foo(a,|    b|)", "Foo(a, b)")]
 	[InlineData("x = a +|b", "x = a + b")]
+	[InlineData("x = <a>|y = 1", "x = <a>|y = 1")]
 	[InlineData("<Serializable>|Class C", "<Serializable> Class C")]
 	[InlineData("<Assembly: CLSCompliant(True)>|Class C", "<Assembly: CLSCompliant(True)>|Class C")]
 	[InlineData("Sub S()|  If a Then b()|End Sub", "Sub S()|  If a Then|    b()|  End If|End Sub")]
