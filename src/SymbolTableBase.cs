@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using VBToJavaConverter;
+
+/// <summary>
+/// The stores of the user symbol table: the methods and fields of each declared type, the visible
+/// ones also by member name, the local variables of the method being converted, and the records of
+/// the declared types. VB names are compared without case.
+/// </summary>
+internal abstract class SymbolTableBase
+{
+	/// <summary>The methods, properties and constructors of each type, by type name.</summary>
+	protected readonly Dictionary<string, List<ConvertedMethod>> MethodsByType = new Dictionary<string, List<ConvertedMethod>>(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>The methods that other types may call, by member name.</summary>
+	protected readonly Dictionary<string, List<ConvertedMethod>> MethodsByName = new Dictionary<string, List<ConvertedMethod>>(StringComparer.OrdinalIgnoreCase);
+
+	protected readonly Dictionary<string, List<TypeDeclarationInfo_g>> FieldsByType = new Dictionary<string, List<TypeDeclarationInfo_g>>(StringComparer.OrdinalIgnoreCase);
+
+	protected readonly Dictionary<string, List<TypeDeclarationInfo_g>> FieldsByName = new Dictionary<string, List<TypeDeclarationInfo_g>>(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>The locals and parameters of the method being converted, in declaration order.</summary>
+	protected readonly List<TypeDeclarationInfo_g> LocalVariables = new List<TypeDeclarationInfo_g>();
+
+	/// <summary>The declared types by simple name; several types may share one.</summary>
+	private readonly Dictionary<string, List<ModifierInfo>> types = new Dictionary<string, List<ModifierInfo>>(StringComparer.OrdinalIgnoreCase);
+
+	protected SymbolTableBase()
+	{
+	}
+
+	protected void ResetBase()
+	{
+		MethodsByType.Clear();
+		MethodsByName.Clear();
+		FieldsByType.Clear();
+		FieldsByName.Clear();
+		LocalVariables.Clear();
+		types.Clear();
+	}
+
+	/// <summary>Records a type declared in the converted code, so that its members can be filed under it.</summary>
+	public void AddType(ModifierInfo type)
+	{
+		string simpleName = SimpleName(type.FullName);
+		if (!types.TryGetValue(simpleName, out List<ModifierInfo> namedTypes))
+		{
+			namedTypes = new List<ModifierInfo>();
+			types.Add(simpleName, namedTypes);
+		}
+		namedTypes.Add(type);
+	}
+
+	/// <summary>
+	/// The type of exactly that full name and number of type parameters; -1 accepts any number.
+	/// </summary>
+	protected ModifierInfo GetTypeSymbol(string fullName, int typeParameterCount)
+	{
+		if (types.TryGetValue(SimpleName(fullName), out List<ModifierInfo> namedTypes))
+		{
+			foreach (ModifierInfo type in namedTypes)
+			{
+				if (string.Equals(type.FullName, fullName, StringComparison.OrdinalIgnoreCase) && (typeParameterCount == -1 || type.TypeParameterCount == typeParameterCount))
+					return type;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// The type that a name written in code means: its full name, or a simple or partly qualified
+	/// name that ends one type's full name. A type nested in the current type wins over others.
+	/// </summary>
+	protected ModifierInfo FindTypeSymbol(string name, int typeParameterCount)
+	{
+		ModifierInfo type = GetTypeSymbol(name, typeParameterCount);
+		if (type != null)
+			return type;
+		string currentTypeName = ConversionState.Instance.CurrentTypeName;
+		if (currentTypeName.Length > 0)
+		{
+			type = GetTypeSymbol(currentTypeName + "." + name, typeParameterCount);
+			if (type != null)
+				return type;
+		}
+		if (types.TryGetValue(SimpleName(name), out List<ModifierInfo> namedTypes))
+		{
+			foreach (ModifierInfo candidate in namedTypes)
+			{
+				if ((typeParameterCount == -1 || candidate.TypeParameterCount == typeParameterCount) && candidate.FullName.EndsWith("." + name, StringComparison.OrdinalIgnoreCase))
+					return candidate;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>The record of the type being converted, or null while outside a type.</summary>
+	protected ModifierInfo CurrentTypeSymbol
+	{
+		get
+		{
+			return GetTypeSymbol(ConversionState.Instance.CurrentTypeName, -1);
+		}
+	}
+
+	/// <summary>
+	/// The variable a name refers to in the code being converted: the latest local of that name,
+	/// otherwise a field of the current type.
+	/// </summary>
+	public TypeDeclarationInfo_g FindVariable(string name)
+	{
+		for (int index = LocalVariables.Count - 1; index >= 0; index--)
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(LocalVariables[index].Name, name))
+				return LocalVariables[index];
+		}
+		if (FieldsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out List<TypeDeclarationInfo_g> fields))
+		{
+			foreach (TypeDeclarationInfo_g field in fields)
+			{
+				if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(field.Name, name))
+					return field;
+			}
+		}
+		return null;
+	}
+
+	protected bool IsKnownVariable(string name)
+	{
+		return FindVariable(name) != null;
+	}
+
+	/// <summary>True when a local of that name is already declared in the current method.</summary>
+	protected bool IsVariableDeclared(string name)
+	{
+		foreach (TypeDeclarationInfo_g variable in LocalVariables)
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(variable.Name, name))
+				return true;
+		}
+		return false;
+	}
+
+	protected void RemoveVariable(string name)
+	{
+		LocalVariables.RemoveAll(variable => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(variable.Name, name));
+	}
+
+	/// <summary>
+	/// True for "new T(...)" where T is a type of the converted code that declares a constructor.
+	/// </summary>
+	protected bool IsConstructorCall(string expression)
+	{
+		string text = expression.Trim();
+		if (!Copyright_LorriVik_g3781._g3812(text, 0, "new ", false, true, true))
+			return false;
+		int openIndex = text.IndexOf('(');
+		if (openIndex == -1)
+			return false;
+		string typeName = SimpleName(text.Substring(4, openIndex - 4).Trim());
+		foreach (List<ConvertedMethod> methods in MethodsByType.Values)
+		{
+			foreach (ConvertedMethod method in methods)
+			{
+				if (method.IsConstructor && Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(method.Name, typeName))
+					return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Takes out of the list the method that has the same name and the same parameter types as
+	/// the given one, so that a redeclaration replaces the earlier entry.
+	/// </summary>
+	protected void RemoveDuplicate(List<ConvertedMethod> methods, ConvertedMethod method)
+	{
+		for (int index = methods.Count - 1; index >= 0; index--)
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(methods[index].Name, method.Name) && SameParameterTypes(methods[index], method))
+				methods.RemoveAt(index);
+		}
+	}
+
+	private static bool SameParameterTypes(ConvertedMethod first, ConvertedMethod second)
+	{
+		int firstCount = first.Parameters == null ? 0 : first.Parameters.Count;
+		int secondCount = second.Parameters == null ? 0 : second.Parameters.Count;
+		if (firstCount != secondCount)
+			return false;
+		for (int index = 0; index < firstCount; index++)
+		{
+			if (!Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(first.Parameters[index].Type, second.Parameters[index].Type))
+				return false;
+		}
+		return true;
+	}
+
+	/// <summary>The last part of a dotted name, e.g. "Inner" for "Outer.Inner".</summary>
+	private static string SimpleName(string name)
+	{
+		int dotIndex = name.LastIndexOf('.');
+		return dotIndex == -1 ? name : name.Substring(dotIndex + 1);
+	}
+
+	/// <summary>
+	/// The declared type of a variable: its name, type arguments and array suffix. False when the
+	/// expression is no known variable.
+	/// </summary>
+	public bool _g3038(string expression, out string typeName, out string typeArguments, out string arraySuffix)
+	{
+		TypeDeclarationInfo_g variable = FindVariable(expression.Trim());
+		if (variable != null && variable.ArgumentString != null)
+		{
+			typeName = variable.ArgumentString.VbTypeName;
+			typeArguments = variable.ArgumentString.VbTypeArguments;
+			arraySuffix = variable.ArgumentString.ArrayRank;
+			return true;
+		}
+		typeName = typeArguments = arraySuffix = "";
+		return false;
+	}
+
+	/// <summary>The declared type name of a variable, or "" for an unknown name.</summary>
+	public string Copyright_LorriVik_g3046(string name)
+	{
+		return _g3038(name, out string typeName, out string _, out string _) ? typeName : "";
+	}
+
+	/// <summary>
+	/// Finds a declared variable, with its type name and how its name was changed for Java.
+	/// </summary>
+	public bool _g3022(string name, out string typeName, out IdentifierKind changeKind)
+	{
+		TypeDeclarationInfo_g variable = FindVariable(name);
+		if (variable != null)
+		{
+			typeName = variable.ArgumentString != null ? variable.ArgumentString.VbTypeName : "";
+			changeKind = variable.CurrentMemberType;
+			return true;
+		}
+		typeName = "";
+		changeKind = IdentifierKind.None;
+		return false;
+	}
+
+	/// <summary>True when the name is a method of the current type, so that it can be called as it is.</summary>
+	public bool _g3048(string name)
+	{
+		if (MethodsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out List<ConvertedMethod> methods))
+		{
+			foreach (ConvertedMethod method in methods)
+			{
+				if (!method.IsConstructor && !method.IsProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(method.Name, name.Trim()))
+					return true;
+			}
+		}
+		return false;
+	}
+}
