@@ -470,10 +470,10 @@ internal static class Command1__Converter
 							state._g4782._g4709(ref line, lines, index);
 						else
 						{
-							_g4378 lineKind;
-							if (Copyright_LorriVik_g4811._g4600._g2935 == _g410.InterfaceType && _g4380._g4399(line, modifier, lines, index, true) == _g4378.MethodHeader)
+							DeclarationLineType lineKind;
+							if (Copyright_LorriVik_g4811._g4600._g2935 == _g410.InterfaceType && _g4380._g4399(line, modifier, lines, index, true) == DeclarationLineType.MethodHeader)
 							{
-								lineKind = _g4378.MethodHeader;
+								lineKind = DeclarationLineType.MethodHeader;
 								ConvertInterfaceMethodHeader(ref line, state, output, lines, ref insertIndex, refParameters, isFragment, out bool headerDone);
 								if (headerDone)
 									return true;
@@ -494,32 +494,32 @@ internal static class Command1__Converter
 								_g4734._g4739(ref line, lines, index, state);
 								Copyright_LorriVik_g4171.Copyright_LorriVik_g4236(ref line, lines, index);
 								if (state._g4773)
-									lineKind = _g4378.Other;
+									lineKind = DeclarationLineType.Other;
 								else
 									lineKind = _g4380._g4399(line, modifier, lines, index, false);
-								if (lineKind != _g4378.Other)
+								if (lineKind != DeclarationLineType.Other)
 								{
 									// Automatic properties are rewritten into a different line
 									// kind when the option is set and the line has no implements
 									// clause. The modifier is then read again from the new text.
-									if (lineKind == _g4378.AutomaticProperty && Options._g1348._g1358 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g3975, 0, true) == -1)
+									if (lineKind == DeclarationLineType.AutomaticProperty && Options._g1348._g1358 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g3975, 0, true) == -1)
 									{
 										Copyright_LorriVik_g4171._g4243(ref line, ref lineKind);
 										modifier = _g4380._g4445(line);
 									}
 									switch (lineKind)
 									{
-										case _g4378.AutomaticProperty:
+										case DeclarationLineType.AutomaticProperty:
 											// The property expands into inserted lines, so this
 											// line itself emits nothing.
 											Copyright_LorriVik_g4171._g4267(line, lines, ref insertIndex);
 											return false;
-										case _g4378.AbstractMethodHeader:
+										case DeclarationLineType.AbstractMethodHeader:
 											ConvertAbstractMethodHeader(ref line, state, output, lines, ref insertIndex, modifier, isFragment, refParameters, out bool abstractDone);
 											if (abstractDone)
 												return true;
 											break;
-										case _g4378.DelegateDeclaration:
+										case DeclarationLineType.DelegateDeclaration:
 											if (!state._g4784)
 												state._g4783 = true;
 											string delegateName = _g4380._g4428(line);
@@ -531,29 +531,29 @@ internal static class Command1__Converter
 												return true;
 											_g1332._g1340(delegateName, output, Copyright_LorriVik_g3781._g3804(line), _g4725._g4727(modifier), delegateInfo._g4702, delegateInfo._g4699);
 											return false;
-										case _g4378.OlderStyleAPIDeclaration:
+										case DeclarationLineType.OlderStyleAPIDeclaration:
 											_g4650._g4670(modifier, line, output, apiDeclarations);
 											return false;
-										case _g4378.MethodHeader:
+										case DeclarationLineType.MethodHeader:
 											ConvertMethodHeader(ref line, state, output, lines, index, ref insertIndex, apiDeclarations, isFragment, modifier, ref needsSemicolon, ref openBrace, refParameters, out bool skipMethodLine, out bool emitMethodLine, attributes);
 											if (skipMethodLine)
 												return false;
 											if (emitMethodLine)
 												return true;
 											break;
-										case _g4378.StructureHeader:
+										case DeclarationLineType.StructureHeader:
 											_g990._g114();
 											ConvertStructureHeader(ref line, state, modifier, ref needsSemicolon);
 											return true;
-										case _g4378.ClassHeader:
-										case _g4378.ModuleHeader:
+										case DeclarationLineType.ClassHeader:
+										case DeclarationLineType.ModuleHeader:
 											_g990._g114();
 											ConvertClassOrModuleHeader(ref line, lineKind, state, modifier, ref needsSemicolon);
 											return true;
-										case _g4378.InterfaceHeader:
+										case DeclarationLineType.InterfaceHeader:
 											ConvertInterfaceHeader(ref line, state, modifier, ref needsSemicolon);
 											return true;
-										case _g4378.EnumHeader:
+										case DeclarationLineType.EnumHeader:
 											state._g4774 = true;
 											state._g4782._g4708(ref line, modifier);
 											if (!state._g4784)
@@ -562,11 +562,11 @@ internal static class Command1__Converter
 											openBrace = true;
 											needsSemicolon = false;
 											return true;
-										case _g4378.EventDeclaration:
+										case DeclarationLineType.EventDeclaration:
 											line = _g328._g339(line);
 											_g2762._g2785(_g444.EventsNotAvailable);
 											return true;
-										case _g4378.FieldDeclaration:
+										case DeclarationLineType.FieldDeclaration:
 											isDeclaration = true;
 											_g4069._g4088(modifier, ref line, out string splitLine);
 											if (splitLine.Length > 0)
@@ -591,13 +591,13 @@ internal static class Command1__Converter
 											_g4953._g4600._g158(ref line, true);
 											_g4599._g4600._g158(ref line, true);
 											break;
-										case _g4378.ImportsStatement:
+										case DeclarationLineType.ImportsStatement:
 											ConvertImportsStatement(ref line, state, ref needsSemicolon, out bool importHandled);
 											return !importHandled;
-										case _g4378.NamespaceStatement:
+										case DeclarationLineType.NamespaceStatement:
 											ConvertNamespaceStatement(ref line, lines, index, output, state);
 											return false;
-										case _g4378.CustomEvent:
+										case DeclarationLineType.CustomEvent:
 											_g2762._g2785(_g444.EventsNotAvailable);
 											int eventEnd = _g4492._g4509(lines, index);
 											if (eventEnd > -1)
@@ -610,9 +610,9 @@ internal static class Command1__Converter
 											break;
 									}
 								}
-								if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 									Copyright_LorriVik_g4171._g4179(ref line);
-								if (lineKind == _g4378.Other)
+								if (lineKind == DeclarationLineType.Other)
 								{
 									// Any plain statement marks the state as being inside a method
 									// body.
@@ -920,7 +920,7 @@ internal static class Command1__Converter
 									}
 									Copyright_LorriVik_g4171._g4183(ref line);
 								}
-								if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 								{
 									_g4650._g4684(ref line, output, state, isFragment);
 									if (line.IndexOf('0') > -1)
@@ -933,14 +933,14 @@ internal static class Command1__Converter
 									Copyright_LorriVik_g4171._g4224(ref line);
 									Copyright_LorriVik_g4171._g4225(ref line);
 								}
-								if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 								{
 									if (line.IndexOf('(') > -1)
 										_g4650._g4659(ref line, lines, index);
 								}
 								_g4469._g804(ref line, isDeclaration);
 								_g4292._g4324(ref line);
-								if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 								{
 									_g4292._g4333(ref line, lineKind, isDeclaration);
 									Copyright_LorriVik_g3756._g3767(ref line, false);
@@ -958,7 +958,7 @@ internal static class Command1__Converter
 									_g1199._g1314(ref line);
 									if (Copyright_LorriVik_g4811._g4600._g2934 > 0)
 										Copyright_LorriVik_g4171.Copyright_LorriVik_g686(ref line, false);
-									if (lineKind == _g4378.Other)
+									if (lineKind == DeclarationLineType.Other)
 										_g2559._g2602(ref line, refParameters);
 									// Each of these calls may write the line itself and report it
 									// as done. The first one that does ends processing of the
@@ -985,14 +985,14 @@ internal static class Command1__Converter
 							_g4650.Copyright_LorriVik_g4671(ref line);
 							// A return statement clears the tracked flag and gives the method
 							// object a chance to rewrite the return.
-							if (lineKind == _g4378.Other && Copyright_LorriVik_g3781._g3812(line, 0, "return ", true, false, true))
+							if (lineKind == DeclarationLineType.Other && Copyright_LorriVik_g3781._g3812(line, 0, "return ", true, false, true))
 							{
 								if (state._g4778)
 									state.Copyright_LorriVik_g4756.Copyright_LorriVik_g4126 = false;
 								if (state._g4762 != null)
 									state._g4762._g4575(ref line);
 							}
-							if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 							{
 								if (line.IndexOf('.') > -1)
 									_g1199.Copyright_LorriVik_g1256(ref line);
@@ -1015,7 +1015,7 @@ internal static class Command1__Converter
 									if (assignmentDone)
 										return false;
 								}
-								if (lineKind == _g4378.Other)
+								if (lineKind == DeclarationLineType.Other)
 								{
 									_g4953._g4600._g4877(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
 									if (assignmentDone)
@@ -1058,7 +1058,7 @@ internal static class Command1__Converter
 								if (line.IndexOf('.') > -1 && Copyright_LorriVik_g911._g922(line, ".OpRightShift(") > -1)
 									_g2762._g2783(Copyright_LorriVik_g2641._g2642);
 							}
-							if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 							{
 								if (line.IndexOf('.') > -1)
 									_g2559._g2583(ref line);
@@ -1067,14 +1067,14 @@ internal static class Command1__Converter
 							if (!Copyright_LorriVik_g3781._g3812(line, 0, "import ", true, true, true))
 							{
 								_g1199._g1255(ref line, lines, ref insertIndex);
-								if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 									_g1199._g1303(ref line);
 							}
 							if (line.IndexOf('.') > -1 && Options._g1348._g1368 && line.Contains(DotNetToJavaHelperClasses.DateHelperClassNamePackageQualified))
 								Copyright_LorriVik_g4711._g4718(_g4710.DateHelper);
-							if (lineKind == _g4378.Other)
+							if (lineKind == DeclarationLineType.Other)
 								_g1332._g1338(ref line, lines, index);
-							if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 							{
 								Copyright_LorriVik_g4171._g4222(ref line);
 								_g2559._g2570(ref line);
@@ -1089,30 +1089,30 @@ internal static class Command1__Converter
 							}
 							switch (lineKind)
 							{
-								case _g4378.Other:
-								case _g4378.MethodHeader:
-								case _g4378.AbstractMethodHeader:
-								case _g4378.FieldDeclaration:
+								case DeclarationLineType.Other:
+								case DeclarationLineType.MethodHeader:
+								case DeclarationLineType.AbstractMethodHeader:
+								case DeclarationLineType.FieldDeclaration:
 									Copyright_LorriVik_g1381._g1387(line);
 									break;
 							}
 							_g1199._g1328(line);
 							switch (lineKind)
 							{
-								case _g4378.Other:
-								case _g4378.AbstractMethodHeader:
-								case _g4378.MethodHeader:
-								case _g4378.DelegateDeclaration:
-								case _g4378.FieldDeclaration:
-									_g1199._g1290(ref line, lineKind == _g4378.MethodHeader || lineKind == _g4378.AbstractMethodHeader);
+								case DeclarationLineType.Other:
+								case DeclarationLineType.AbstractMethodHeader:
+								case DeclarationLineType.MethodHeader:
+								case DeclarationLineType.DelegateDeclaration:
+								case DeclarationLineType.FieldDeclaration:
+									_g1199._g1290(ref line, lineKind == DeclarationLineType.MethodHeader || lineKind == DeclarationLineType.AbstractMethodHeader);
 									break;
 							}
-							if (lineKind == _g4378.Other || lineKind == _g4378.FieldDeclaration)
+							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 								_g1199._g1292(ref line);
-							if (lineKind == _g4378.Other && line.IndexOf('.') > -1)
+							if (lineKind == DeclarationLineType.Other && line.IndexOf('.') > -1)
 								_g2559._g2578(ref line);
 							_g2559._g2617(ref line);
-							if (lineKind == _g4378.Other && Options._g4690._g4692 && line.IndexOf('.') > -1)
+							if (lineKind == DeclarationLineType.Other && Options._g4690._g4692 && line.IndexOf('.') > -1)
 								_g2559._g2592(ref line);
 							_g4953._g4600._g4149(ref line, state._g4759);
 							if (line.IndexOf('.') > -1)
@@ -2326,13 +2326,13 @@ internal static class Command1__Converter
 		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, _g410.DotNetStructType, typeParameterCount, false, true, Copyright_LorriVik_g3781._g3804(line), new HashSet<_g437>());
 	}
 
-	private static void ConvertClassOrModuleHeader(ref string line, _g4378 lineKind, ConversionState state, string modifier, ref bool needsSemicolon)
+	private static void ConvertClassOrModuleHeader(ref string line, DeclarationLineType lineKind, ConversionState state, string modifier, ref bool needsSemicolon)
 	{
 		if (!state._g4784)
 			state._g4783 = true;
 		state._g4770 = true;
 		string typeName;
-		if (lineKind == _g4378.ClassHeader)
+		if (lineKind == DeclarationLineType.ClassHeader)
 			typeName = _g4380._g4448(line);
 		else
 			typeName = _g4380._g4449(line);
@@ -2353,7 +2353,7 @@ internal static class Command1__Converter
 			qualifiedName = outerName + "." + typeName;
 		HashSet<_g437> knownInterfaces = new HashSet<_g437>();
 		_g4953._g4600.Copyright_LorriVik_g2996(qualifiedName, typeParameterCount, knownInterfaces);
-		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, _g410.ClassType, typeParameterCount, lineKind == _g4378.ModuleHeader, isAbstract, Copyright_LorriVik_g3781._g3804(line), knownInterfaces);
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, _g410.ClassType, typeParameterCount, lineKind == DeclarationLineType.ModuleHeader, isAbstract, Copyright_LorriVik_g3781._g3804(line), knownInterfaces);
 		_g974.Copyright_LorriVik_g986(typeName, _g2458._g2459(typeParameters));
 		needsSemicolon = false;
 	}
@@ -2388,8 +2388,8 @@ internal static class Command1__Converter
 		classEnded = false;
 		structureEnded = false;
 		interfaceEnded = false;
-		_g4379 keyword = _g4380.Copyright_LorriVik_g4466(line, state._g4773);
-		if (keyword == _g4379.Other)
+		VBKeywordStatement keyword = _g4380.Copyright_LorriVik_g4466(line, state._g4773);
+		if (keyword == VBKeywordStatement.None)
 		{
 			handled = false;
 			return;
@@ -2397,18 +2397,18 @@ internal static class Command1__Converter
 		handled = true;
 		switch (keyword)
 		{
-			case _g4379.ExitFunction:
-			case _g4379.ExitOperator:
-			case _g4379.ExitProperty:
-			case _g4379.ExitSub:
-			case _g4379.Return:
+			case VBKeywordStatement.ExitFunction:
+			case VBKeywordStatement.ExitOperator:
+			case VBKeywordStatement.ExitProperty:
+			case VBKeywordStatement.ExitSub:
+			case VBKeywordStatement.Return:
 				// Inside an iterator context, a return becomes "yield break".
 				if (state._g4768.Count > 0 && state._g4768.Peek()._g3737)
 					line = Copyright_LorriVik_g3781._g3804(line) + "yield break";
 				else
 					state._g4762.Copyright_LorriVik_g4581(ref line, state);
 				break;
-			case _g4379.EndIf:
+			case VBKeywordStatement.EndIf:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				endedBlock = Copyright_LorriVik_g3696.IfBlock;
@@ -2416,7 +2416,7 @@ internal static class Command1__Converter
 				if (state._g4778)
 					state.Copyright_LorriVik_g4756._g4128();
 				break;
-			case _g4379.Else:
+			case VBKeywordStatement.Else:
 				line = Copyright_LorriVik_g3781._g3804(line) + "else";
 				openBrace = true;
 				emitDeferred = true;
@@ -2426,32 +2426,32 @@ internal static class Command1__Converter
 				if (state._g4778)
 					state.Copyright_LorriVik_g4756._g4127(true);
 				break;
-			case _g4379.EndClass:
+			case VBKeywordStatement.EndClass:
 				classEnded = true;
 				needsSemicolon = false;
 				// Extern declarations are tracked only within a single class.
 				apiDeclarations.Clear();
 				break;
-			case _g4379.EndStructure:
+			case VBKeywordStatement.EndStructure:
 				structureEnded = true;
 				needsSemicolon = false;
 				break;
-			case _g4379.EndInterface:
+			case VBKeywordStatement.EndInterface:
 				interfaceEnded = true;
 				needsSemicolon = false;
 				break;
-			case _g4379._g4707:
+			case VBKeywordStatement.EndEnum:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4774 = false;
 				state._g4782._g4707(line, output);
 				break;
-			case _g4379.EndModule:
+			case VBKeywordStatement.EndModule:
 				classEnded = true;
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				break;
-			case _g4379.EndNamespace:
+			case VBKeywordStatement.EndNamespace:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				Copyright_LorriVik_g4811._g4600._g2940();
@@ -2478,11 +2478,11 @@ internal static class Command1__Converter
 						Copyright_LorriVik_g4811._g4600._g2939(_g4829._g4600._g608);
 				}
 				break;
-			case _g4379.EndCustomEvent:
-			case _g4379.EndFunction:
-			case _g4379.EndOperator:
-			case _g4379.EndProperty:
-			case _g4379.EndSub:
+			case VBKeywordStatement.EndCustomEvent:
+			case VBKeywordStatement.EndFunction:
+			case VBKeywordStatement.EndOperator:
+			case VBKeywordStatement.EndProperty:
+			case VBKeywordStatement.EndSub:
 				// At the end of a member, all per-method state is reset: parameters, counters,
 				// error handling and type context.
 				methodEnded = true;
@@ -2531,16 +2531,16 @@ internal static class Command1__Converter
 						break;
 					}
 				}
-				if (state._g4762.Copyright_LorriVik_g171 && keyword == _g4379.EndFunction || state._g4762.Copyright_LorriVik_g3651 && keyword == _g4379.EndOperator)
+				if (state._g4762.Copyright_LorriVik_g171 && keyword == VBKeywordStatement.EndFunction || state._g4762.Copyright_LorriVik_g3651 && keyword == VBKeywordStatement.EndOperator)
 					state._g4762._g3675(state, Copyright_LorriVik_g3781._g3804(line), output);
 				break;
-			case _g4379.Get:
-			case _g4379.Set:
+			case VBKeywordStatement.Get:
+			case VBKeywordStatement.Set:
 				state._g4773 = true;
 				state._g4755.Copyright_LorriVik_g3726();
 				if (!state._g4762.Copyright_LorriVik_g3666)
 					state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762._g425);
-				if (keyword == _g4379.Get)
+				if (keyword == VBKeywordStatement.Get)
 				{
 					string trimmed = line.Trim();
 					if (trimmed == _g3907._g3972)
@@ -2569,7 +2569,7 @@ internal static class Command1__Converter
 						state.Copyright_LorriVik_g4756 = new Copyright_LorriVik_g4121();
 					}
 				}
-				else if (keyword == _g4379.Set)
+				else if (keyword == VBKeywordStatement.Set)
 				{
 					string trimmed = line.Trim();
 					if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907.Copyright_LorriVik_g4011 + " " + _g3907._g4019, false, false, true))
@@ -2598,18 +2598,18 @@ internal static class Command1__Converter
 					skipLine = true;
 				}
 				break;
-			case _g4379.EndGet:
-			case _g4379.EndSet:
+			case VBKeywordStatement.EndGet:
+			case VBKeywordStatement.EndSet:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4757._g4287();
-				if (keyword == _g4379.EndGet)
+				if (keyword == VBKeywordStatement.EndGet)
 				{
 					if (state._g4762.Copyright_LorriVik_g3656)
 						state._g4762._g3675(state, Copyright_LorriVik_g3781._g3804(line), output);
 					state._g4762._g3674();
 				}
-				else if (keyword == _g4379.EndSet)
+				else if (keyword == VBKeywordStatement.EndSet)
 					state._g4762._g3672();
 				if (state._g4762._g425)
 				{
@@ -2618,15 +2618,15 @@ internal static class Command1__Converter
 					skipLine = true;
 				}
 				break;
-			case _g4379.EndAddHandler:
-			case _g4379.EndRemoveHandler:
+			case VBKeywordStatement.EndAddHandler:
+			case VBKeywordStatement.EndRemoveHandler:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				break;
-			case _g4379.End:
+			case VBKeywordStatement.End:
 				line = Copyright_LorriVik_g3781._g3804(line) + "System.exit()";
 				break;
-			case _g4379.EndTry:
+			case VBKeywordStatement.EndTry:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4755._g3728();
@@ -2640,29 +2640,29 @@ internal static class Command1__Converter
 				}
 				endedBlock = Copyright_LorriVik_g3696.TryBlock;
 				break;
-			case _g4379.EndWhile:
+			case VBKeywordStatement.EndWhile:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4755._g3728();
 				endedBlock = Copyright_LorriVik_g3696.WhileBlock;
 				break;
-			case _g4379.ExitFor:
+			case VBKeywordStatement.ExitFor:
 				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.ForBlock, _g3907._g3959))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
-			case _g4379.ExitDo:
+			case VBKeywordStatement.ExitDo:
 				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.DoBlock, _g3907._g3958))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
-			case _g4379.ExitWhile:
+			case VBKeywordStatement.ExitWhile:
 				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.WhileBlock, _g3907.Copyright_LorriVik_g3966))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
-			case _g4379.ExitTry:
+			case VBKeywordStatement.ExitTry:
 				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.TryBlock, _g3907._g3965))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
-			case _g4379.ExitSelect:
+			case VBKeywordStatement.ExitSelect:
 				// In a converted select, an Exit Select directly before the next Case or End is
 				// dropped. Any other Exit Select is reported.
 				if (state._g4764.Count > 0 && state._g4764.Peek()._g3744)
@@ -2682,37 +2682,37 @@ internal static class Command1__Converter
 				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.SelectBlock, _g3907._g3963))
 					line = Copyright_LorriVik_g3781._g3829(line, _g3907._g3963, "break", false, false, true);
 				break;
-			case _g4379.ContinueFor:
+			case VBKeywordStatement.ContinueFor:
 				if (!Copyright_LorriVik_g4171._g4279(ref line, state, Copyright_LorriVik_g3696.ForBlock, _g3907.Copyright_LorriVik_g3921))
 					line = Copyright_LorriVik_g3781._g3804(line) + "continue";
 				break;
-			case _g4379.ContinueDo:
+			case VBKeywordStatement.ContinueDo:
 				if (!Copyright_LorriVik_g4171._g4279(ref line, state, Copyright_LorriVik_g3696.DoBlock, _g3907._g3920))
 					line = Copyright_LorriVik_g3781._g3804(line) + "continue";
 				break;
-			case _g4379.ContinueWhile:
+			case VBKeywordStatement.ContinueWhile:
 				if (!Copyright_LorriVik_g4171._g4279(ref line, state, Copyright_LorriVik_g3696.WhileBlock, _g3907._g3922))
 					line = Copyright_LorriVik_g3781._g3804(line) + "continue";
 				break;
-			case _g4379.Stop:
+			case VBKeywordStatement.Stop:
 				break;
-			case _g4379.Resume:
+			case VBKeywordStatement.Resume:
 				_g2762._g2785(_g444.ResumeStatementNotConverted);
 				needsSemicolon = false;
 				break;
-			case _g4379.ResumeNext:
+			case VBKeywordStatement.ResumeNext:
 				_g2762._g2785(_g444.ResumeNextStatementNotConverted);
 				needsSemicolon = false;
 				break;
-			case _g4379.OnErrorResumeNext:
+			case VBKeywordStatement.OnErrorResumeNext:
 				_g2762._g2785(_g444.OnErrorResumeNextStatementNotConverted);
 				needsSemicolon = false;
 				break;
-			case _g4379.OnErrorGotoMinusOne:
+			case VBKeywordStatement.OnErrorGotoMinusOne:
 				_g2762._g2785(_g444.OnErrorGotoNegativeOneNotConverted);
 				needsSemicolon = false;
 				break;
-			case _g4379.EndSelect:
+			case VBKeywordStatement.EndSelect:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				endedBlock = Copyright_LorriVik_g3696.SelectBlock;
@@ -2736,24 +2736,24 @@ internal static class Command1__Converter
 					state._g4764.Pop();
 				}
 				break;
-			case _g4379.EndUsing:
+			case VBKeywordStatement.EndUsing:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4755._g3728();
 				endedBlock = Copyright_LorriVik_g3696.UsingBlock;
 				break;
-			case _g4379.EndWith:
+			case VBKeywordStatement.EndWith:
 				if (state.Copyright_LorriVik_g4766.Count > 0)
 					state.Copyright_LorriVik_g4766.Pop();
 				line = "ignore";
 				skipLine = true;
 				break;
-			case _g4379.EndSyncLock:
+			case VBKeywordStatement.EndSyncLock:
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				needsSemicolon = false;
 				endedBlock = Copyright_LorriVik_g3696.SyncLockBlock;
 				break;
-			case _g4379.Try:
+			case VBKeywordStatement.Try:
 				line = Copyright_LorriVik_g3781._g3804(line) + "try";
 				openBrace = true;
 				needsSemicolon = false;
@@ -2763,7 +2763,7 @@ internal static class Command1__Converter
 					state.Copyright_LorriVik_g4756._g3727(false);
 				state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.TryBlock));
 				break;
-			case _g4379.Finally:
+			case VBKeywordStatement.Finally:
 				line = Copyright_LorriVik_g3781._g3804(line) + "finally";
 				emitDeferred = true;
 				openBrace = true;

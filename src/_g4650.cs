@@ -2032,7 +2032,7 @@ internal static class _g4650
 		}
 	}
 
-	public static void _g4673(string _p0, _g4378 Copyright_LorriVik_p1, string _p2, ref string _p3, out bool _p4)
+	public static void _g4673(string _p0, DeclarationLineType Copyright_LorriVik_p1, string _p2, ref string _p3, out bool _p4)
 	{
 		_p4 = false;
 		_p3 = Copyright_LorriVik_g3781._g3830(_p3, "Partial ", "", false, true);
@@ -2062,7 +2062,7 @@ internal static class _g4650
 			_p3 = Copyright_LorriVik_g3781._g3830(_p3, _g3907._g4020 + " ", "", false, true);
 		}
 
-		if (Copyright_LorriVik_p1 == _g4378.ModuleHeader)
+		if (Copyright_LorriVik_p1 == DeclarationLineType.ModuleHeader)
 		{
 			_p4 = true;
 			// A module header becomes a final class.

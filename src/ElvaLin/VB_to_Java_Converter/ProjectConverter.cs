@@ -176,7 +176,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				_fileProgress.Report(file._g1168);
 				_fileIndexProgress.Report(fileIndex + 1);
 
-				_g4380._g4387(file.ElvaLin_g1171, _g4377.TypesIndexersStaticsAndAssemblyBaseClassMembers, false, file._g1169, "");
+				_g4380._g4387(file.ElvaLin_g1171, ResolutionPass.TypesIndexersStaticsAndAssemblyBaseClassMembers, false, file._g1169, "");
 
 				if (App._g62)
 					return;
@@ -191,7 +191,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				_fileProgress.Report(file._g1168);
 				_fileIndexProgress.Report(fileIndex + 1);
 
-				_g4380._g4387(file.ElvaLin_g1171, _g4377.BaseClasses, false, file._g1169, "");
+				_g4380._g4387(file.ElvaLin_g1171, ResolutionPass.BaseClasses, false, file._g1169, "");
 
 				if (App._g62)
 					return;
@@ -206,7 +206,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				_fileProgress.Report(file._g1168);
 				_fileIndexProgress.Report(fileIndex + 1);
 
-				_g4380._g4387(file.ElvaLin_g1171, _g4377.Members, false, file._g1169, "");
+				_g4380._g4387(file.ElvaLin_g1171, ResolutionPass.Members, false, file._g1169, "");
 
 				if (App._g62)
 					return;
@@ -221,7 +221,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				_fileProgress.Report(file._g1168);
 				_fileIndexProgress.Report(fileIndex + 1);
 
-				_g4380._g4387(file.ElvaLin_g1171, _g4377.UserBaseClassMembers, false, file._g1169, "");
+				_g4380._g4387(file.ElvaLin_g1171, ResolutionPass.UserBaseClassMembers, false, file._g1169, "");
 
 				if (App._g62)
 					return;

@@ -52,22 +52,22 @@ namespace ElvaLin.VB_to_Java_Converter
 				// answer.
 				bool hasAssemblyAttributes = _g4380._g4385(convertedSnippet);
 
-				_g4380._g4387(convertedSnippet, _g4377.TypesIndexersStaticsAndAssemblyBaseClassMembers, hasAssemblyAttributes, _sourcePath, "");
+				_g4380._g4387(convertedSnippet, ResolutionPass.TypesIndexersStaticsAndAssemblyBaseClassMembers, hasAssemblyAttributes, _sourcePath, "");
 
 				if (App._g62)
 					return;
 
-				_g4380._g4387(convertedSnippet, _g4377.BaseClasses, hasAssemblyAttributes, _sourcePath, "");
+				_g4380._g4387(convertedSnippet, ResolutionPass.BaseClasses, hasAssemblyAttributes, _sourcePath, "");
 
 				if (App._g62)
 					return;
 
-				_g4380._g4387(convertedSnippet, _g4377.Members, hasAssemblyAttributes, _sourcePath, "");
+				_g4380._g4387(convertedSnippet, ResolutionPass.Members, hasAssemblyAttributes, _sourcePath, "");
 
 				if (App._g62)
 					return;
 
-				_g4380._g4387(convertedSnippet, _g4377.UserBaseClassMembers, hasAssemblyAttributes, _sourcePath, "");
+				_g4380._g4387(convertedSnippet, ResolutionPass.UserBaseClassMembers, hasAssemblyAttributes, _sourcePath, "");
 
 				if (App._g62)
 					return;
