@@ -138,4 +138,90 @@ public class TextHelperTests
 		Assert.Equal(isString, Copyright_LorriVik_g3781._g3817(expression));
 		Assert.Equal(isChar, Copyright_LorriVik_g3781._g3815(expression));
 	}
+
+	[Fact]
+	public void NextLineSearchesPassOverBlankDirectiveAndCommentLines()
+	{
+		var lines = new System.Collections.Generic.List<string> { "", "#if X", "  // c", "x" };
+		Assert.Equal(1, _g3062._g3113(lines, 0));
+		Assert.Equal(2, _g3062._g3115(lines, 0, false));
+		Assert.Equal(3, _g3062._g3115(lines, 0, true));
+		Assert.Equal(-1, _g3062._g3115(lines, 4, true));
+	}
+
+	[Theory]
+	[InlineData("x = a + b.c(1), d", 2, (int)OperatorPrecedence.None, "a + b.c(1)")]
+	[InlineData("x = a + b", 2, (int)OperatorPrecedence.UnaryOps, "a")]
+	[InlineData("x = -a * \"b, c\" + d", 2, (int)OperatorPrecedence.MultiplicativeOrHigher, "-a * \"b, c\"")]
+	[InlineData("<T>.Item(1) + 2", 3, (int)OperatorPrecedence.UnaryOps, "Item(1)")]
+	[InlineData("y = new Foo(1) {2} + 1", 2, (int)OperatorPrecedence.UnaryOps, "new Foo(1) {2}")]
+	public void FollowingExpressionStopsAtLooserOperators(string text, int index, int level, string expected)
+	{
+		Assert.Equal(expected, _g3062.Copyright_LorriVik_g3126(text, index, (OperatorPrecedence)level).Trim());
+	}
+
+	[Theory]
+	[InlineData("a.b(1) == c", 7, (int)OperatorPrecedence.None, "a.b(1)")]
+	[InlineData("f(a, b + c == d", 15, (int)OperatorPrecedence.None, "b + c == d")]
+	[InlineData("f(a, b + c == d", 15, (int)OperatorPrecedence.AdditiveOrHigher, "d")]
+	[InlineData("x = \"a + b\" + !y.z[0]", 22, (int)OperatorPrecedence.None, "\"a + b\" + !y.z[0]")]
+	[InlineData("Dim a() = {", 10, (int)OperatorPrecedence.None, "")]
+	public void PrecedingExpressionStopsAtLooserOperators(string text, int index, int level, string expected)
+	{
+		Assert.Equal(expected, _g3062._g3125(text, index, (OperatorPrecedence)level));
+	}
+
+	[Theory]
+	[InlineData("a + b", true)]
+	[InlineData("c ? a : b", true)]
+	[InlineData("f(a + b)[0]", false)]
+	[InlineData("-x", false)]
+	[InlineData("\"a + b\"", false)]
+	[InlineData("new Foo(1)", false)]
+	public void NeedsParenthesesForMoreThanOneOperand(string expression, bool expected)
+	{
+		Assert.Equal(expected, _g3062._g3137(expression));
+	}
+
+	[Fact]
+	public void TypeAndRankHelpers()
+	{
+		_g3062.Copyright_LorriVik_g3101("List(Of Integer)()", out string name, out string typeParams, out string brackets);
+		Assert.Equal(new[] { "List", "(Of Integer)", "()" }, new[] { name, typeParams, brackets });
+		_g3062.Copyright_LorriVik_g3101("Integer(,)", out name, out typeParams, out brackets);
+		Assert.Equal(new[] { "Integer", "", "(,)" }, new[] { name, typeParams, brackets });
+		Assert.Equal("[][]", _g3062._g3139("(,)"));
+		Assert.Equal("[][]", _g3062._g3139("(1)()"));
+		Assert.Equal("StringBuilder", _g3062._g3109("System.Text.StringBuilder"));
+		Assert.Equal("x + 1", _g3062.Copyright_LorriVik_g3136("((x + 1))"));
+		Assert.Equal("(a) + (b)", _g3062.Copyright_LorriVik_g3136("(a) + (b)"));
+	}
+
+	[Fact]
+	public void ConditionalSplitFindsTheTopLevelBranches()
+	{
+		Assert.True(_g3062._g3095("c ? a : (b ? d : e)", out int truePos, out string truePart, out int falsePos, out string falsePart));
+		Assert.Equal((4, "a", 8, "(b ? d : e)"), (truePos, truePart, falsePos, falsePart));
+		Assert.True(_g3062._g3095("c ? b ? d : e : f", out _, out truePart, out _, out falsePart));
+		Assert.Equal(("b ? d : e", "f"), (truePart, falsePart));
+		Assert.False(_g3062._g3095("f(c ? a : b)", out _, out _, out _, out _));
+	}
+
+	[Fact]
+	public void OperatorsNextToAName()
+	{
+		Assert.Equal("==", _g3062._g3123("x == 5", 1, out bool isBinary));
+		Assert.True(isBinary);
+		Assert.Equal("=", _g3062._g3123("x = 5", 1, out isBinary));
+		Assert.False(isBinary);
+		Assert.Equal("+", _g3062._g3122("5 + x", 4));
+		Assert.Equal("", _g3062._g3122("f(x", 2));
+		Assert.Equal("", _g3062._g3122("y = x", 4));
+	}
+
+	[Fact]
+	public void BlankRunsCollapseOutsideLiterals()
+	{
+		Assert.Equal("  #Const X = \"a  b\"", _g3062._g3124("  #Const  X  =   \"a  b\"  "));
+	}
 }
