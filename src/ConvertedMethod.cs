@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using VB_to_Java_Converter.Core;
+using TypeDescriptor = com.lorrivik.vb_to_java_converterutility.VariableTypeInfo;
+using ArgumentCaster = AjB._g4622;
 
 internal sealed class ConvertedMethod : MemberBase
 {
@@ -96,7 +97,7 @@ internal sealed class ConvertedMethod : MemberBase
     /// </summary>
     public bool ConvertGlobalCall(ref string code, ref int position, StringBuilder output, string contextTypeName,
         List<string> pendingLines, ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed,
-        bool inCondition, ConversionContext.State state)
+        bool inCondition, Command1__Converter.ConversionState state)
     {
         aborted = false;
 
@@ -142,13 +143,13 @@ internal sealed class ConvertedMethod : MemberBase
 
     public void ConvertClassCalls(ref string code, StringBuilder output, string contextTypeName, List<string> pendingLines,
         int currentLine, ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed,
-        bool inCondition, ConversionContext.State state)
+        bool inCondition, Command1__Converter.ConversionState state)
     {
         ConvertAllCalls(ref code, Name, Scope.ClassLevel, contextTypeName, isStaticContext,
                output, pendingLines, currentLine, ref lineIndex, tempCounters, out aborted, ref changed, inCondition, state, false);
     }
 
-    public void ConvertCalls(ref string code, StringBuilder output, string classContextTypeName, string globalContextTypeName, List<string> pendingLines, int currentLine, ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed, bool inCondition, ConversionContext.State state)
+    public void ConvertCalls(ref string code, StringBuilder output, string classContextTypeName, string globalContextTypeName, List<string> pendingLines, int currentLine, ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed, bool inCondition, Command1__Converter.ConversionState state)
     {
         aborted = false;
 
@@ -172,7 +173,7 @@ internal sealed class ConvertedMethod : MemberBase
     }
 
     public bool ConvertThisCall(ref string code, int position, StringBuilder output, string contextTypeName, List<string> pendingLines,
-        ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed, bool inCondition, ConversionContext.State state)
+        ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed, bool inCondition, Command1__Converter.ConversionState state)
     {
         aborted = false;
         string qualifier;
@@ -198,7 +199,7 @@ internal sealed class ConvertedMethod : MemberBase
 
     public bool ConvertSuperCall(ref string code, ref int position, StringBuilder output, string superTypeName,
         string contextTypeName, List<string> pendingLines, ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted,
-        ref bool changed, bool inCondition, ConversionContext.State state)
+        ref bool changed, bool inCondition, Command1__Converter.ConversionState state)
     {
         aborted = false;
         string qualifier;
@@ -225,7 +226,7 @@ internal sealed class ConvertedMethod : MemberBase
 
     public bool ConvertQualifiedCall(ref string code, string qualifiedName, int startIndex, StringBuilder output, string contextTypeName,
         List<string> pendingLines, ref int lineIndex, bool isStaticContext, Dictionary<string, int> tempCounters, out bool aborted, ref bool changed,
-        bool inCondition, ConversionContext.State state)
+        bool inCondition, Command1__Converter.ConversionState state)
     {
         aborted = false;
 
@@ -256,7 +257,7 @@ internal sealed class ConvertedMethod : MemberBase
 
     public void ConvertAllCalls(ref string code, string name, Scope scope, string contextTypeName, bool isStaticContext,
         StringBuilder output, List<string> pendingLines, int currentLine, ref int lineIndex, Dictionary<string, int> tempCounters,
-        out bool aborted, ref bool changed, bool inCondition, ConversionContext.State state, bool asFunctionalCall = false)
+        out bool aborted, ref bool changed, bool inCondition, Command1__Converter.ConversionState state, bool asFunctionalCall = false)
     {
         aborted = false;
 
@@ -412,7 +413,7 @@ internal sealed class ConvertedMethod : MemberBase
 
     public bool ConvertCall(ref string code, ref int statementStart, ref int callStart, ref int callEnd, string callName, string qualifier,
         string typeArguments, StringBuilder output, List<string> pendingLines, ref int lineIndex, Dictionary<string, int> tempCounters, bool asFunctionalCall,
-        out bool aborted, ref bool changed, bool inCondition, ConversionContext.State state)
+        out bool aborted, ref bool changed, bool inCondition, Command1__Converter.ConversionState state)
     {
         aborted = false;
 

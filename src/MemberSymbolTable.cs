@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using VBToJavaConverter;
+using AssemblyMember = _g4742;
 
 /// <summary>Keeps track of the methods, fields, local variables and delegates that are declared in the
 /// source code of the current project as it is being converted to Java.</summary>
@@ -38,7 +40,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         if ((isLiteral = (ExpressionHelper.IsLiteral(expression) || ExpressionHelper.IsNullLiteral(expression))))
             return;
 
-        if (IdentifierHelper.IsIdentifier(expression))
+        if (Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(expression))
         {
             if (IsKnownVariable(expression))
             {
@@ -60,7 +62,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         }
         else if (expression.Length > 0 && expression[expression.Length - 1] == ')')
         {
-            int openIndex = BracketHelper.FindMatchingOpen(expression, expression.Length - 1);
+            int openIndex = _g373.Copyright_LorriVik_g386(expression, expression.Length - 1);
 
             // A negative index means no matching '(' was found, and the expression is left
             // unclassified.
@@ -74,7 +76,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                     // Any Convert.To... call, in any letter case, counts as a conversion whatever
                     // follows the dot.
-                    if (StringSearch.IndexOfIgnoreCase(methodPart, "Convert.To") > -1)
+                    if (Copyright_LorriVik_g911.Copyright_LorriVik_g921(methodPart, "Convert.To") > -1)
                     {
                         isConversion = true;
                     }
@@ -91,12 +93,12 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                         if (!isKnownType)
                         {
-                            string methodName = IdentifierHelper.GetLastIdentifier(methodPart, -1);
+                            string methodName = Copyright_LorriVik_g2486._g2492(methodPart, -1);
 
                             // The prefix followed by '_' is tested before the bare prefix, because
                             // the bare prefix also matches names that carry the underscore and
                             // would leave the '_' in the stripped name.
-                            if (StringSearch.StartsWith(methodName, Keywords.GeneratedPrefix + '_'))
+                            if (Copyright_LorriVik_g911._g917(methodName, Keywords.GeneratedPrefix + '_'))
                             {
                                 string strippedName = methodName.Substring((Keywords.GeneratedPrefix + '_').Length);
 
@@ -104,7 +106,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                                 // not only the one before the '(' that was matched.
                                 isKnownType = KnownTypes.TryGetType(expression.Replace(methodName, strippedName), out isArrayType);
                             }
-                            else if (StringSearch.StartsWith(methodName, Keywords.GeneratedPrefix))
+                            else if (Copyright_LorriVik_g911._g917(methodName, Keywords.GeneratedPrefix))
                             {
                                 string strippedName = methodName.Substring(Keywords.GeneratedPrefix.Length);
 
@@ -123,7 +125,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public void ConvertMethodCalls(
         ref string line, StringBuilder builder, string indentation, List<string> extraLines, int lineNumber, ref int insertIndex,
-        bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, LineConverter.LineState state
+        bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, Command1__Converter.ConversionState state
     ) {
         finished = false;
 
@@ -138,9 +140,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             {
                 // Constructors are skipped here and handled by ConvertConstructorCalls; the
                 // whole-word test avoids matching a method name inside a longer identifier.
-                if (!method.IsConstructor && StringSearch.IndexOfWord(line, method.Name) != -1)
+                if (!method.IsConstructor && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, method.Name, 0, false) != -1)
                 {
-                    method.ConvertCall(ref line, builder, indentation, extraLines, lineNumber, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state);
+                    method.ConvertClassCalls(ref line, builder, indentation, extraLines, lineNumber, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state);
 
                     // Once a method reports the line finished, no later method may touch it.
                     if (finished) return;
@@ -151,7 +153,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public void ConvertOuterTypeMethodCalls(
         ref string line, StringBuilder builder, string indentation, List<string> extraLines, int lineNumber, ref int insertIndex,
-        bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, LineConverter.LineState state
+        bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, Command1__Converter.ConversionState state
     ) {
         finished = false;
 
@@ -175,7 +177,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                 {
                     // Unlike ConvertMethodCalls there is no name test here, so every method of the
                     // outer type is offered the line and decides for itself.
-                    method.ConvertOuterTypeCall(ref line, builder, outerTypeName, indentation, extraLines, lineNumber, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state);
+                    method.ConvertCalls(ref line, builder, outerTypeName, indentation, extraLines, lineNumber, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state);
 
                     if (finished) return;
                 }
@@ -183,7 +185,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         }
     }
 
-    public void ConvertConstructorCalls(ref string line, StringBuilder builder, string indentation, List<string> extraLines, ref int insertIndex, bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, LineConverter.LineState state)
+    public void ConvertConstructorCalls(ref string line, StringBuilder builder, string indentation, List<string> extraLines, ref int insertIndex, bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, Command1__Converter.ConversionState state)
     {
         finished = false;
 
@@ -193,7 +195,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         {
             // handle this(...) calls to other constructors of the current type
 
-            int thisIndex = TextHelper.IndexOfKeyword(line, "this(", 0, true);
+            int thisIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "this(", 0, true);
 
             List<MethodSymbol> currentTypeMethods;
 
@@ -217,7 +219,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         
             if (baseTypeName.Length > 0)
             {
-                int superIndex = TextHelper.IndexOfKeyword(line, "super(", 0, true);
+                int superIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "super(", 0, true);
 
                 List<MethodSymbol> baseConstructors;
 
@@ -228,7 +230,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                 {
                     foreach (MethodSymbol method in baseConstructors)
                     {
-                        if (method.IsConstructor && method.ConvertBaseCall(ref line, ref superIndex, builder, ConversionState.Instance.BaseTypeArguments, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
+                        if (method.IsConstructor && method.ConvertSuperCall(ref line, ref superIndex, builder, ConversionState.Instance.BaseTypeArguments, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
                             break;
                     }
                 }
@@ -241,15 +243,15 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         // scan for 'new' to find constructor calls of the known types
 
-        while ((newIndex = TextHelper.IndexOfKeyword(line, "new", newIndex + 1, true)) > -1)
+        while ((newIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "new", newIndex + 1, true)) > -1)
         {
-            if (App.IsCancelling) return;
+            if (App._g62) return;
 
             // The type name is read right after the three letters of "new", so leading spaces are
             // left to ReadQualifiedNameAt.
             int typeIndex = newIndex + 3;
 
-            string typeName = IdentifierHelper.ReadQualifiedNameAt(line, typeIndex);
+            string typeName = Copyright_LorriVik_g2486.Copyright_LorriVik_g2496(line, typeIndex);
 
             if (typeName.Length > 0)
             {
@@ -267,20 +269,20 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                         {
                             // A shared constructor is only considered for the type currently being
                             // converted.
-                            if (method.IsShared && typeKey != ConversionState.Instance.CurrentTypeName) continue;
+                            if (method.IsStatic && typeKey != ConversionState.Instance.CurrentTypeName) continue;
 
                             // The simple name is computed once per 'new' and only when a
                             // constructor is first met, and then reused for every type.
                             if (simpleTypeName == null) simpleTypeName = ExpressionHelper.GetSimpleName(typeName);
             
-                            if (TextHelper.NamesEqual(simpleTypeName, method.Name))
+                            if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(simpleTypeName, method.Name))
                             {
                                 // The type match is computed lazily, once per type key, and cached
                                 // for the rest of that type's constructors.
                                 if (isMatchingType == null)
                                     isMatchingType = OverloadResolver.IsMatchingType(typeName, typeKey);
             
-                                if (isMatchingType.Value && method.ConvertNewCall(ref line, simpleTypeName, typeIndex, builder, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
+                                if (isMatchingType.Value && method.ConvertQualifiedCall(ref line, simpleTypeName, typeIndex, builder, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
                                 {
                                     if (finished) return;
 
@@ -300,7 +302,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         }
     }
 
-    public void ConvertQualifiedMethodCalls(ref string line, StringBuilder builder, string indentation, List<string> extraLines, ref int insertIndex, bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, LineConverter.LineState state)
+    public void ConvertQualifiedMethodCalls(ref string line, StringBuilder builder, string indentation, List<string> extraLines, ref int insertIndex, bool isDeclaration, Dictionary<string, int> counters, out bool finished, ref bool changed, bool isStatement, Command1__Converter.ConversionState state)
     {
         finished = false;
 
@@ -310,13 +312,13 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         // scan for qualified names where the part after the dot is a known method or constructor
 
-        while ((dotIndex = TextHelper.IndexOfCharOutsideStrings(line, '.', dotIndex + 1)) > -1)
+        while ((dotIndex = Copyright_LorriVik_g3781._g3835(line, '.', dotIndex + 1)) > -1)
         {
-            if (App.IsCancelling) return;
+            if (App._g62) return;
 
             int nameIndex = dotIndex + 1;
 
-            string memberName = IdentifierHelper.ReadIdentifierAt(line, nameIndex);
+            string memberName = Copyright_LorriVik_g2486._g2495(line, nameIndex);
 
             if (memberName.Length > 0)
             {
@@ -328,10 +330,10 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     {
                         // Methods of the current type are left out, since unqualified calls to
                         // them are handled by ConvertMethodCalls.
-                        if (method.DeclaringType == ConversionState.Instance.CurrentTypeName)
+                        if (method.DeclaringTypeName == ConversionState.Instance.CurrentTypeName)
                             continue;
 
-                        if (method.ConvertQualifiedCall(ref line, ref nameIndex, builder, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
+                        if (method.ConvertGlobalCall(ref line, ref nameIndex, builder, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
                         {
                             if (finished) return;
 
@@ -472,14 +474,14 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         bool isProperty = DeclarationParser.IsProperty(declaration);
 
         // Constructors and abstract members never count as having a parameter array.
-        bool hasParamArray = !isConstructor && !isMustOverride && TextHelper.IndexOfKeyword(declaration, Keywords.ParamArray, 0, true) > -1;
+        bool hasParamArray = !isConstructor && !isMustOverride && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.ParamArray, 0, true) > -1;
 
         bool isNotIterator, isNotAsync;
 
         if (isFunction)
         {
-            isNotIterator = TextHelper.IndexOfKeyword(declaration, Keywords.Iterator, 0, true) == -1;
-            isNotAsync = TextHelper.IndexOfKeyword(declaration, Keywords.Async, 0, true) == -1;
+            isNotIterator = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.Iterator, 0, true) == -1;
+            isNotAsync = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.Async, 0, true) == -1;
         }
         else
         {
@@ -509,7 +511,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                 // The array suffix is split off first, so a type such as "List(Of T)()" loses its
                 // trailing "()" before the generic arguments are split.
                 ArrayTypeHelper.SplitArraySuffix(ref returnType, out arraySuffix, true, -1, -1);
-                if (!isUnresolved && StringSearch.EndsWith(returnType, ')'))
+                if (!isUnresolved && Copyright_LorriVik_g911.Copyright_LorriVik_g916(returnType, ')'))
                     TypeNameHelper.SplitGenericArguments(ref returnType, out genericArguments, "");
             }
         }
@@ -622,7 +624,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public void ConvertFieldReferences(
         ref string line, string indentation, StringBuilder builder, List<string> extraLines, int lineNumber, ref int insertIndex,
-        bool isDeclaration, out bool finished, Dictionary<string, int> counters, LineConverter.LineState state
+        bool isDeclaration, out bool finished, Dictionary<string, int> counters, Command1__Converter.ConversionState state
     ) {
         finished = false;
 
@@ -634,9 +636,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             {
                 // Only fields whose name appears as a whole word in the line are given a chance to
                 // rewrite it.
-                if (StringSearch.IndexOfWord(line, field.Name) != -1)
+                if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, field.Name, 0, false) != -1)
                 {
-                    field.ConvertReference(ref line, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out finished, counters, state);
+                    field.ConvertClassLevelIdentifierInstances(ref line, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out finished, counters, state);
 
                     if (finished) return;
                 }
@@ -645,7 +647,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     }
 
     public void ConvertThisReference(ref string line, int position, string indentation, StringBuilder builder, List<string> extraLines, 
-                                                int lineNumber, ref int insertIndex, bool isDeclaration, Dictionary<string, int> counters, LineConverter.LineState state)
+                                                int lineNumber, ref int insertIndex, bool isDeclaration, Dictionary<string, int> counters, Command1__Converter.ConversionState state)
     {
         if (FieldsByType.Count == 0) return;
             
@@ -661,11 +663,11 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     // at position.
                     line = line.Insert(position, "this.");
 
-                    field.ConvertReference(ref line, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out bool finished, counters, state);
+                    field.ConvertClassLevelIdentifierInstances(ref line, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out bool finished, counters, state);
 
                     // If the conversion replaced the inserted prefix, it is kept; otherwise it is
                     // taken out again so the line reads as before.
-                    if (position >= line.Length || !TextHelper.MatchesAt(line, position, "this.", false, true, true))
+                    if (position >= line.Length || !Copyright_LorriVik_g3781._g3812(line, position, "this.", false, true, true))
                         break;
 
                     line = line.Remove(position, "this.".Length);
@@ -678,7 +680,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public void ConvertOuterTypeFieldReferences(
         ref string line, string indentation, StringBuilder builder, List<string> extraLines, int lineNumber, ref int insertIndex,
-        bool isDeclaration, out bool finished, Dictionary<string, int> counters, LineConverter.LineState state
+        bool isDeclaration, out bool finished, Dictionary<string, int> counters, Command1__Converter.ConversionState state
     ) {
         finished = false;
 
@@ -696,7 +698,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             {
                 foreach (VariableSymbol field in outerTypeFields)
                 {
-                    field.ConvertOuterTypeReference(ref line, outerTypeName, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out finished, counters, state);
+                    field.ConvertOtherClassInstances(ref line, outerTypeName, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out finished, counters, state);
 
                     if (finished) return;
                 }
@@ -706,7 +708,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public void ConvertLocalVariableReferences(
         ref string line, string indentation, StringBuilder builder, List<string> extraLines, int lineNumber, ref int insertIndex,
-        bool isDeclaration, out bool finished, Dictionary<string, int> counters, LineConverter.LineState state
+        bool isDeclaration, out bool finished, Dictionary<string, int> counters, Command1__Converter.ConversionState state
     ) {
         finished = false;
 
@@ -716,9 +718,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         // line stops the rest.
         foreach (VariableSymbol variable in LocalVariables)
         {
-            if (StringSearch.IndexOfWord(line, variable.Name) != -1)
+            if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, variable.Name, 0, false) != -1)
             {
-                variable.ConvertLocalReference(ref line, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out finished, counters, state);
+                variable.ConvertLocalInstances(ref line, indentation, builder, extraLines, lineNumber, ref insertIndex, isDeclaration, out finished, counters, state);
 
                 if (finished) return;
             }
@@ -726,7 +728,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     }
 
     public void ConvertQualifiedFieldReferences(ref string line, string indentation, StringBuilder builder, List<string> extraLines, 
-                                                ref int insertIndex, bool isDeclaration, out bool finished, Dictionary<string, int> counters, LineConverter.LineState state)
+                                                ref int insertIndex, bool isDeclaration, out bool finished, Dictionary<string, int> counters, Command1__Converter.ConversionState state)
     {
         finished = false;
 
@@ -736,13 +738,13 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         // scan for qualified names where the part after the dot is a known field
 
-        while ((dotIndex = TextHelper.IndexOfCharOutsideStrings(line, '.', dotIndex + 1)) > -1)
+        while ((dotIndex = Copyright_LorriVik_g3781._g3835(line, '.', dotIndex + 1)) > -1)
         {
-            if (App.IsCancelling) return;
+            if (App._g62) return;
 
             int nameIndex = dotIndex + 1;
 
-            string memberName = IdentifierHelper.ReadIdentifierAt(line, nameIndex);
+            string memberName = Copyright_LorriVik_g2486._g2495(line, nameIndex);
 
             if (memberName.Length > 0)
             {
@@ -754,7 +756,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                         if (field.DeclaringType == ConversionState.Instance.CurrentTypeName)
                             continue;
 
-                        if (field.ConvertQualifiedReference(ref line, ref nameIndex, indentation, builder, extraLines, ref insertIndex, isDeclaration, out finished, counters, state))
+                        if (field.ConvertMemberInfo(ref line, ref nameIndex, indentation, builder, extraLines, ref insertIndex, isDeclaration, out finished, counters, state))
                         {
                             // The scan continues from the returned nameIndex, so the rewritten
                             // text is not scanned again.
@@ -802,7 +804,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     // member's parameters is never changed here.
                     ParameterSymbol copy = parameter.Copy;
                     parameters.Add(copy);
-                    copy.Reset();
+                    copy.Detach();
                 }
             }
 
@@ -965,7 +967,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public bool IsSharedField(string name)
     {
-        if (FieldsByType.Count > 0 && IdentifierHelper.IsIdentifier(name))
+        if (FieldsByType.Count > 0 && Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(name))
         {
             string currentTypeName = ConversionState.Instance.CurrentTypeName;
         
@@ -979,7 +981,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     // with NamesEqual.
                     if (typeFields[index].IsShared || typeFields[index].IsPrivate)
                     {
-                        if (TextHelper.NamesEqual(typeFields[index].Name, name))
+                        if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(typeFields[index].Name, name))
                             return true;
                     }
                 }
@@ -1035,7 +1037,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     ) {
         // The signature is everything after the Delegate keyword, so the declaration must contain
         // that keyword.
-        int keywordIndex = TextHelper.IndexOfKeyword(declaration, Keywords.Delegate, 0, true);
+        int keywordIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.Delegate, 0, true);
         
         string signature = declaration.Substring(keywordIndex + Keywords.Delegate.Length).Trim();
         
@@ -1046,7 +1048,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             // The generic part is taken out of the signature, then rewritten from "(Of T)" to
             // "<T>".
             declarationText = signature.Replace(genericPart, "");
-            genericPart = TextHelper.ReplaceText(genericPart, "(Of ", "<", true, false, false);
+            genericPart = Copyright_LorriVik_g3781._g3829(genericPart, "(Of ", "<", true, false, false);
             genericPart = genericPart.Replace(')', '>');
         }
         else
@@ -1061,14 +1063,14 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             // The In and Out variance modifiers are dropped, with and without a space after '<' or
             // ','.
             javaGenericParameters = genericPart;
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, "<In ", "<", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, "< In ", "<", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, ", In ", ", ", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, ",In ", ", ", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, "<Out ", "<", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, "< Out ", "<", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, ", Out ", ", ", false, false, false);
-            javaGenericParameters = TextHelper.ReplaceText(javaGenericParameters, ",Out ", ", ", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, "<In ", "<", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, "< In ", "<", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, ", In ", ", ", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, ",In ", ", ", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, "<Out ", "<", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, "< Out ", "<", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, ", Out ", ", ", false, false, false);
+            javaGenericParameters = Copyright_LorriVik_g3781._g3829(javaGenericParameters, ",Out ", ", ", false, false, false);
         }
         else
         {
@@ -1085,7 +1087,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         // The delegate's own name is replaced with "invoke" before the error check, so the stored
         // invocation reads as a call to invoke.
-        declarationText = TextHelper.ReplaceIdentifier(declarationText, name, "invoke", false, true);
+        declarationText = Copyright_LorriVik_g3781._g3830(declarationText, name, "invoke", false, true);
         
         if (errorOccurred) return;
         
@@ -1095,11 +1097,11 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         int openIndex = declarationText.IndexOf('(');
 
-        string parameterList = BracketHelper.GetContents(declarationText, openIndex);
+        string parameterList = _g373._g378(declarationText, openIndex);
 
         if (parameterList.Length > 0)
         {
-            string[] parameterParts = TextHelper.SplitOutsideBrackets(parameterList, ',', false);
+            string[] parameterParts = Copyright_LorriVik_g3781._g3832(parameterList, ',', false);
 
             for (int index=0; index < parameterParts.Length; index++)
             {
@@ -1107,7 +1109,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                 // "a, b".
                 if (index > 0) argumentNames += ", ";
 
-                argumentNames += IdentifierHelper.GetLastIdentifier(parameterParts[index].Trim(), -1);
+                argumentNames += Copyright_LorriVik_g2486._g2492(parameterParts[index].Trim(), -1);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using TypeDescriptor = AjB._g4622;
 
 internal sealed class MethodDeclaration : MemberDeclarationBase
 {
@@ -394,7 +395,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			}
 		}
 	}
-	public void ConvertExitStatement(ref string line, StatementContext.BlockState block)
+	public void ConvertExitStatement(ref string line, Command1__Converter.ConversionState block)
 	{
 		if (!this.IsFunction && !this.IsOperator && !this.InGetter)
 		{

@@ -20,6 +20,9 @@ internal class ModifierInfo
 
 	public List<string> TypeParameters { get; private set; }
 
+	/// <summary>True for a VB module, whose members are shared and reached through the module's name.</summary>
+	public bool IsModule { get; private set; }
+
 	public ModifierInfo(string name, string fullName, TypeKind typeKind, List<string> typeParameters)
 	{
 		Name = name;
@@ -34,6 +37,11 @@ internal class ModifierInfo
 		{
 			return TypeParameters.Count;
 		}
+	}
+
+	public void MarkModule()
+	{
+		IsModule = true;
 	}
 
 	public void AddField(string name, bool isArray, CodeOrigin source, bool isUnreadable)

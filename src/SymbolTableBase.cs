@@ -94,6 +94,12 @@ internal abstract class SymbolTableBase
 		return null;
 	}
 
+	/// <summary>The type that a name written in code means, whatever its number of type parameters.</summary>
+	public ModifierInfo FindType(string name)
+	{
+		return FindTypeSymbol(name, -1);
+	}
+
 	/// <summary>The record of the type being converted, or null while outside a type.</summary>
 	protected ModifierInfo CurrentTypeSymbol
 	{

@@ -1,3 +1,5 @@
+using ArgumentString_g1 = com.lorrivik.vb_to_java_converterutility.VariableTypeInfo;
+
 /// <summary>
 /// Declared member of a type being converted, which finds and rewrites the places in a line where
 /// that member is used.
@@ -38,7 +40,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		}
 	}
 
-	public bool ConvertMemberInfo(ref string item, ref int pos, string nextDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	public bool ConvertMemberInfo(ref string item, ref int pos, string nextDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		wholeMemberWasConverted = false;
 		if (WholeArgumentMembers.Length > 0)
@@ -62,7 +64,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		return false;
 	}
 
-	private bool TryConvertMemberDelegateInstance(ref string item, Scope scope, string nextDelimiter, bool precedingMemberAccessually, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, ref int descendantAndSiblingMemberAccessCount, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, ref int pos, CatchBlocks.CatchExpressions checkForCatchVariable)
+	private bool TryConvertMemberDelegateInstance(ref string item, Scope scope, string nextDelimiter, bool precedingMemberAccessually, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, ref int descendantAndSiblingMemberAccessCount, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, ref int pos, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		if (DotNetClassInfo != null)
 		{
@@ -86,12 +88,12 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		return false;
 	}
 
-	public void ConvertClassLevelIdentifierInstances(ref string item, string precedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	public void ConvertClassLevelIdentifierInstances(ref string item, string precedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		ConvertIdentifierInstances(ref item, Scope.ClassLevel, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingDelimiter, precedingMemberAccessually, out wholeMemberWasConverted, localVariableHiddenNames, checkForCatchVariable);
 	}
 
-	public void ConvertOtherClassInstances(ref string item, string precedingDelimiter, string globalPrecedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	public void ConvertOtherClassInstances(ref string item, string precedingDelimiter, string globalPrecedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		wholeMemberWasConverted = false;
 		if (WithinClassNotInStructure)
@@ -105,12 +107,12 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		}
 	}
 
-	public void ConvertLocalInstances(ref string item, string precedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	public void ConvertLocalInstances(ref string item, string precedingDelimiter, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		ConvertIdentifierInstances(ref item, Scope.Local, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingDelimiter, precedingMemberAccessually, out wholeMemberWasConverted, localVariableHiddenNames, checkForCatchVariable);
 	}
 
-	private void ConvertIdentifierInstances(ref string item, Scope scope, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, string precedingDelimiter, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, CatchBlocks.CatchExpressions checkForCatchVariable)
+	private void ConvertIdentifierInstances(ref string item, Scope scope, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, string precedingDelimiter, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		wholeMemberWasConverted = false;
 		// Starts at -1 so that the first search, at pos + 1, begins at index 0.
