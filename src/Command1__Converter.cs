@@ -163,7 +163,7 @@ internal static class Command1__Converter
 			bool needsSemicolon = false;
 			bool closeCase = false;
 			bool closeSelect = false;
-			Copyright_LorriVik_g3696 endedBlock = Copyright_LorriVik_g3696.None;
+			VBBlockType endedBlock = VBBlockType.None;
 			bool isDeclaration = false;
 			string loopPrologue = "";
 			bool isCondition = false;
@@ -319,7 +319,7 @@ internal static class Command1__Converter
 					output.Append("\r\n" + Copyright_LorriVik_g3781._g3804(line) + "@WebMethod");
 				// The innermost block gets a hook before this line is written. The second hook,
 				// after the line is written, also removes the block.
-				if (state._g4765.Count > 0 && endedBlock != Copyright_LorriVik_g3696.None)
+				if (state._g4765.Count > 0 && endedBlock != VBBlockType.None)
 					state._g4765[state._g4765.Count - 1]._g3710(line, output, endedBlock);
 				// Type-ending lines are written by the closing logic after the try block, not
 				// here.
@@ -343,7 +343,7 @@ internal static class Command1__Converter
 					}
 					trailingComment = "";
 				}
-				if (state._g4765.Count > 0 && endedBlock != Copyright_LorriVik_g3696.None)
+				if (state._g4765.Count > 0 && endedBlock != VBBlockType.None)
 				{
 					_g3697 closedBlock = state._g4765[state._g4765.Count - 1];
 					closedBlock.Copyright_LorriVik_g3711(line, output, endedBlock);
@@ -355,7 +355,7 @@ internal static class Command1__Converter
 						bool insideTry = false;
 						foreach (_g3697 block in state._g4765)
 						{
-							if (block.Copyright_LorriVik_g3701 == Copyright_LorriVik_g3696.TryBlock && block._g3705)
+							if (block.Copyright_LorriVik_g3701 == VBBlockType.TryBlock && block._g3705)
 							{
 								insideTry = true;
 								break;
@@ -452,7 +452,7 @@ internal static class Command1__Converter
 						else
 						{
 							modifier = _g4380._g4445(line);
-							if (modifier.Length == 0 && Copyright_LorriVik_g4811._g4600._g2935 != _g410.InterfaceType)
+							if (modifier.Length == 0 && Copyright_LorriVik_g4811._g4600._g2935 != TypeKind.InterfaceType)
 								Copyright_LorriVik_g4171._g4247(ref line, ref modifier);
 						}
 						if (state._g4762._g3650)
@@ -471,7 +471,7 @@ internal static class Command1__Converter
 						else
 						{
 							DeclarationLineType lineKind;
-							if (Copyright_LorriVik_g4811._g4600._g2935 == _g410.InterfaceType && _g4380._g4399(line, modifier, lines, index, true) == DeclarationLineType.MethodHeader)
+							if (Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.InterfaceType && _g4380._g4399(line, modifier, lines, index, true) == DeclarationLineType.MethodHeader)
 							{
 								lineKind = DeclarationLineType.MethodHeader;
 								ConvertInterfaceMethodHeader(ref line, state, output, lines, ref insertIndex, refParameters, isFragment, out bool headerDone);
@@ -587,7 +587,7 @@ internal static class Command1__Converter
 												return true;
 											}
 											string fieldTypeName = Copyright_LorriVik_g4811._g4600._g2942();
-											_g4650._g4667(modifier, ref line, Copyright_LorriVik_g4811._g4600._g2935 == _g410.DotNetStructType, Copyright_LorriVik_g4811._g4600._g870, out string _, fieldTypeName, false, out string _, out bool _, lines, index, attributes);
+											_g4650._g4667(modifier, ref line, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, Copyright_LorriVik_g4811._g4600._g870, out string _, fieldTypeName, false, out string _, out bool _, lines, index, attributes);
 											_g4953._g4600._g158(ref line, true);
 											_g4599._g4600._g158(ref line, true);
 											break;
@@ -646,7 +646,7 @@ internal static class Command1__Converter
 											// An If block is recorded so that its End If can run
 											// the close hooks. The scope from _g3727 is closed
 											// again at End If.
-											state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.IfBlock));
+											state._g4765.Add(new _g3697(VBBlockType.IfBlock));
 											Copyright_LorriVik_g4171._g4199(ref line);
 											state._g4755._g3727();
 											if (state._g4778)
@@ -673,7 +673,7 @@ internal static class Command1__Converter
 										{
 											if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3969, false, false, true))
 											{
-												state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.ForBlock));
+												state._g4765.Add(new _g3697(VBBlockType.ForBlock));
 												state._g4755._g3727();
 												_g4650._g4669(ref line, state, out string loopVariable, out bool loopFlag, lines, index, output);
 												openBrace = true;
@@ -682,7 +682,7 @@ internal static class Command1__Converter
 											}
 											else if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3968, false, false, true))
 											{
-												state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.ForBlock));
+												state._g4765.Add(new _g3697(VBBlockType.ForBlock));
 												state._g4755._g3727();
 												Copyright_LorriVik_g4171.Copyright_LorriVik_g4221(ref line, state._g4755._g3725, lines, index, output, out string counter, out string stepExpression);
 												if (stepExpression.Length > 0)
@@ -699,7 +699,7 @@ internal static class Command1__Converter
 										{
 											state._g4755._g3728();
 											line = Copyright_LorriVik_g3781._g3804(line) + "}";
-											endedBlock = Copyright_LorriVik_g3696.ForBlock;
+											endedBlock = VBBlockType.ForBlock;
 											// Balances the push made when the loop opened.
 											state._g4762._g3654.Pop();
 											needsSemicolon = false;
@@ -707,7 +707,7 @@ internal static class Command1__Converter
 										}
 										else if (firstWord == _g3907._g4033)
 										{
-											state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.WhileBlock));
+											state._g4765.Add(new _g3697(VBBlockType.WhileBlock));
 											state._g4755._g3727();
 											Copyright_LorriVik_g4171._g4203(ref line, lines, index, output);
 											_g4729.Copyright_LorriVik_g4731(ref line, lines, index);
@@ -719,7 +719,7 @@ internal static class Command1__Converter
 										{
 											if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3930, false, false, true) || Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3929, false, false, true))
 											{
-												state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.DoBlock));
+												state._g4765.Add(new _g3697(VBBlockType.DoBlock));
 												state._g4755._g3727();
 												state._g4763.Push(false);
 												if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3930, false, false, true))
@@ -731,7 +731,7 @@ internal static class Command1__Converter
 											}
 											else if (trimmed == _g3907._g3928)
 											{
-												state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.DoBlock));
+												state._g4765.Add(new _g3697(VBBlockType.DoBlock));
 												state._g4755._g3727();
 												// A Do with no condition records true, so its Loop
 												// line becomes "} while (true);".
@@ -751,7 +751,7 @@ internal static class Command1__Converter
 												if (state._g4763.Count > 0)
 													state._g4763.Pop();
 												isCondition = true;
-												endedBlock = Copyright_LorriVik_g3696.DoBlock;
+												endedBlock = VBBlockType.DoBlock;
 											}
 											else if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3985, false, false, true))
 											{
@@ -760,7 +760,7 @@ internal static class Command1__Converter
 												isCondition = true;
 												if (state._g4763.Count > 0)
 													state._g4763.Pop();
-												endedBlock = Copyright_LorriVik_g3696.DoBlock;
+												endedBlock = VBBlockType.DoBlock;
 											}
 											else if (trimmed == _g3907._g3983)
 											{
@@ -772,7 +772,7 @@ internal static class Command1__Converter
 												else
 													line = Copyright_LorriVik_g3781._g3829(line, _g3907._g3983, "}", false, false, true);
 												state._g4755._g3728();
-												endedBlock = Copyright_LorriVik_g3696.DoBlock;
+												endedBlock = VBBlockType.DoBlock;
 												needsSemicolon = false;
 												return true;
 											}
@@ -789,7 +789,7 @@ internal static class Command1__Converter
 											needsSemicolon = false;
 											state._g4775 = true;
 											Copyright_LorriVik_g4171.Copyright_LorriVik_g4233(ref line, lines, index, state, ref openBrace, out bool selectConverted);
-											state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.SelectBlock, selectConverted));
+											state._g4765.Add(new _g3697(VBBlockType.SelectBlock, selectConverted));
 											if (selectConverted)
 											{
 												if (_g2762._g2782(_g444.SelectCase))
@@ -882,7 +882,7 @@ internal static class Command1__Converter
 										}
 										else if (firstWord == _g3907.Copyright_LorriVik_g4026)
 										{
-											state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.SyncLockBlock));
+											state._g4765.Add(new _g3697(VBBlockType.SyncLockBlock));
 											_g4650._g4675(ref line);
 											openBrace = true;
 											needsSemicolon = false;
@@ -891,7 +891,7 @@ internal static class Command1__Converter
 										{
 											state._g4755._g3727();
 											_g4650._g4677(ref line, state, out string _, out string usingVariable);
-											state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.UsingBlock, usingVariable));
+											state._g4765.Add(new _g3697(VBBlockType.UsingBlock, usingVariable));
 											// The using header and its brace are written here
 											// directly, and false stops them from being emitted a
 											// second time.
@@ -1443,7 +1443,7 @@ internal static class Command1__Converter
 		{
 			isFinalizer = false;
 			Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(line);
-			state._g4762.Copyright_LorriVik_g4586(modifier, ref line, false, Copyright_LorriVik_g4811._g4600._g870, Copyright_LorriVik_g4811._g4600._g2935 == _g410.DotNetStructType, true, refParameters, lines, index, false, out emitLine);
+			state._g4762.Copyright_LorriVik_g4586(modifier, ref line, false, Copyright_LorriVik_g4811._g4600._g870, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, true, refParameters, lines, index, false, out emitLine);
 			if (emitLine)
 			{
 				state._g4773 = false;
@@ -1649,7 +1649,7 @@ internal static class Command1__Converter
 				return;
 			}
 		}
-		if (state._g4762._g3650 && Copyright_LorriVik_g4811._g4600._g2934 > 0 && Copyright_LorriVik_g4811._g4600._g2935 == _g410.DotNetStructType && !Copyright_LorriVik_g4811._g4600._g4824)
+		if (state._g4762._g3650 && Copyright_LorriVik_g4811._g4600._g2934 > 0 && Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType && !Copyright_LorriVik_g4811._g4600._g4824)
 		{
 			_g2559._g2609(output, line);
 			Copyright_LorriVik_g4811._g4600._g4825();
@@ -1839,7 +1839,7 @@ internal static class Command1__Converter
 		_g4568 method = new _g4568();
 		method._g3680(ref line, isFragment);
 		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(line);
-		method.Copyright_LorriVik_g4586("", ref line, true, false, Copyright_LorriVik_g4811._g4600._g2935 == _g410.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
+		method.Copyright_LorriVik_g4586("", ref line, true, false, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
 		// The type context that was set up for the parameters is always released, including when
 		// the caller skips the rest.
 		Copyright_LorriVik_g4811._g4600._g868();
@@ -1866,7 +1866,7 @@ internal static class Command1__Converter
 		method._g3680(ref line, isFragment);
 		method._g3682(ref line, out bool overridesBase);
 		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(line);
-		method.Copyright_LorriVik_g4586(modifier, ref line, false, false, Copyright_LorriVik_g4811._g4600._g2935 == _g410.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
+		method.Copyright_LorriVik_g4586(modifier, ref line, false, false, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
 		Copyright_LorriVik_g4811._g4600._g868();
 		if (skipRest)
 			return;
@@ -2323,7 +2323,7 @@ internal static class Command1__Converter
 			typeParameterCount = 0;
 		_g4650._g4672(typeName, modifier, ref line);
 		needsSemicolon = false;
-		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, _g410.DotNetStructType, typeParameterCount, false, true, Copyright_LorriVik_g3781._g3804(line), new HashSet<_g437>());
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, TypeKind.DotNetStructType, typeParameterCount, false, true, Copyright_LorriVik_g3781._g3804(line), new HashSet<_g437>());
 	}
 
 	private static void ConvertClassOrModuleHeader(ref string line, DeclarationLineType lineKind, ConversionState state, string modifier, ref bool needsSemicolon)
@@ -2353,7 +2353,7 @@ internal static class Command1__Converter
 			qualifiedName = outerName + "." + typeName;
 		HashSet<_g437> knownInterfaces = new HashSet<_g437>();
 		_g4953._g4600.Copyright_LorriVik_g2996(qualifiedName, typeParameterCount, knownInterfaces);
-		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, _g410.ClassType, typeParameterCount, lineKind == DeclarationLineType.ModuleHeader, isAbstract, Copyright_LorriVik_g3781._g3804(line), knownInterfaces);
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, TypeKind.ClassType, typeParameterCount, lineKind == DeclarationLineType.ModuleHeader, isAbstract, Copyright_LorriVik_g3781._g3804(line), knownInterfaces);
 		_g974.Copyright_LorriVik_g986(typeName, _g2458._g2459(typeParameters));
 		needsSemicolon = false;
 	}
@@ -2373,7 +2373,7 @@ internal static class Command1__Converter
 		else
 			typeParameterCount = 0;
 		_g4650._g4674(typeName, modifier, ref line);
-		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, _g410.InterfaceType, typeParameterCount, false, false, Copyright_LorriVik_g3781._g3804(line), new HashSet<_g437>());
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, TypeKind.InterfaceType, typeParameterCount, false, false, Copyright_LorriVik_g3781._g3804(line), new HashSet<_g437>());
 		needsSemicolon = false;
 	}
 
@@ -2381,7 +2381,7 @@ internal static class Command1__Converter
 	/// Handles block keywords such as End X, Exit, Continue, Try, Get and Set. handled is false
 	/// only when the line is not one of these keywords.
 	/// </summary>
-	private static void ConvertBlockKeyword(ref string line, ConversionState state, out bool handled, out bool skipLine, StringBuilder output, List<string> lines, int index, ref int insertIndex, out bool methodEnded, out bool classEnded, out bool structureEnded, out bool interfaceEnded, ref bool needsSemicolon, ref bool openBrace, ref bool emitDeferred, ref Copyright_LorriVik_g3696 endedBlock, ref bool closeSelect, List<string> refParameters, Dictionary<string, int> localCounters, HashSet<string> apiDeclarations, _g4693 attributes)
+	private static void ConvertBlockKeyword(ref string line, ConversionState state, out bool handled, out bool skipLine, StringBuilder output, List<string> lines, int index, ref int insertIndex, out bool methodEnded, out bool classEnded, out bool structureEnded, out bool interfaceEnded, ref bool needsSemicolon, ref bool openBrace, ref bool emitDeferred, ref VBBlockType endedBlock, ref bool closeSelect, List<string> refParameters, Dictionary<string, int> localCounters, HashSet<string> apiDeclarations, _g4693 attributes)
 	{
 		skipLine = false;
 		methodEnded = false;
@@ -2411,7 +2411,7 @@ internal static class Command1__Converter
 			case VBKeywordStatement.EndIf:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
-				endedBlock = Copyright_LorriVik_g3696.IfBlock;
+				endedBlock = VBBlockType.IfBlock;
 				state._g4755._g3728();
 				if (state._g4778)
 					state.Copyright_LorriVik_g4756._g4128();
@@ -2638,28 +2638,28 @@ internal static class Command1__Converter
 					if (tryBlock._g3705 && tryBlock.Copyright_LorriVik_g3706)
 						state.Copyright_LorriVik_g4756._g4128();
 				}
-				endedBlock = Copyright_LorriVik_g3696.TryBlock;
+				endedBlock = VBBlockType.TryBlock;
 				break;
 			case VBKeywordStatement.EndWhile:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4755._g3728();
-				endedBlock = Copyright_LorriVik_g3696.WhileBlock;
+				endedBlock = VBBlockType.WhileBlock;
 				break;
 			case VBKeywordStatement.ExitFor:
-				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.ForBlock, _g3907._g3959))
+				if (!Copyright_LorriVik_g4171._g4278(ref line, state, VBBlockType.ForBlock, _g3907._g3959))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
 			case VBKeywordStatement.ExitDo:
-				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.DoBlock, _g3907._g3958))
+				if (!Copyright_LorriVik_g4171._g4278(ref line, state, VBBlockType.DoBlock, _g3907._g3958))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
 			case VBKeywordStatement.ExitWhile:
-				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.WhileBlock, _g3907.Copyright_LorriVik_g3966))
+				if (!Copyright_LorriVik_g4171._g4278(ref line, state, VBBlockType.WhileBlock, _g3907.Copyright_LorriVik_g3966))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
 			case VBKeywordStatement.ExitTry:
-				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.TryBlock, _g3907._g3965))
+				if (!Copyright_LorriVik_g4171._g4278(ref line, state, VBBlockType.TryBlock, _g3907._g3965))
 					line = Copyright_LorriVik_g3781._g3804(line) + "break";
 				break;
 			case VBKeywordStatement.ExitSelect:
@@ -2679,19 +2679,19 @@ internal static class Command1__Converter
 					_g2762._g2785(_g444.ExitSelectMustBeManuallyConverted);
 					break;
 				}
-				if (!Copyright_LorriVik_g4171._g4278(ref line, state, Copyright_LorriVik_g3696.SelectBlock, _g3907._g3963))
+				if (!Copyright_LorriVik_g4171._g4278(ref line, state, VBBlockType.SelectBlock, _g3907._g3963))
 					line = Copyright_LorriVik_g3781._g3829(line, _g3907._g3963, "break", false, false, true);
 				break;
 			case VBKeywordStatement.ContinueFor:
-				if (!Copyright_LorriVik_g4171._g4279(ref line, state, Copyright_LorriVik_g3696.ForBlock, _g3907.Copyright_LorriVik_g3921))
+				if (!Copyright_LorriVik_g4171._g4279(ref line, state, VBBlockType.ForBlock, _g3907.Copyright_LorriVik_g3921))
 					line = Copyright_LorriVik_g3781._g3804(line) + "continue";
 				break;
 			case VBKeywordStatement.ContinueDo:
-				if (!Copyright_LorriVik_g4171._g4279(ref line, state, Copyright_LorriVik_g3696.DoBlock, _g3907._g3920))
+				if (!Copyright_LorriVik_g4171._g4279(ref line, state, VBBlockType.DoBlock, _g3907._g3920))
 					line = Copyright_LorriVik_g3781._g3804(line) + "continue";
 				break;
 			case VBKeywordStatement.ContinueWhile:
-				if (!Copyright_LorriVik_g4171._g4279(ref line, state, Copyright_LorriVik_g3696.WhileBlock, _g3907._g3922))
+				if (!Copyright_LorriVik_g4171._g4279(ref line, state, VBBlockType.WhileBlock, _g3907._g3922))
 					line = Copyright_LorriVik_g3781._g3804(line) + "continue";
 				break;
 			case VBKeywordStatement.Stop:
@@ -2715,7 +2715,7 @@ internal static class Command1__Converter
 			case VBKeywordStatement.EndSelect:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
-				endedBlock = Copyright_LorriVik_g3696.SelectBlock;
+				endedBlock = VBBlockType.SelectBlock;
 				// Scope closing and the close-brace flags depend on how the innermost select was
 				// converted. The select is popped in every case.
 				if (state._g4764.Count > 0)
@@ -2740,7 +2740,7 @@ internal static class Command1__Converter
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4755._g3728();
-				endedBlock = Copyright_LorriVik_g3696.UsingBlock;
+				endedBlock = VBBlockType.UsingBlock;
 				break;
 			case VBKeywordStatement.EndWith:
 				if (state.Copyright_LorriVik_g4766.Count > 0)
@@ -2751,7 +2751,7 @@ internal static class Command1__Converter
 			case VBKeywordStatement.EndSyncLock:
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				needsSemicolon = false;
-				endedBlock = Copyright_LorriVik_g3696.SyncLockBlock;
+				endedBlock = VBBlockType.SyncLockBlock;
 				break;
 			case VBKeywordStatement.Try:
 				line = Copyright_LorriVik_g3781._g3804(line) + "try";
@@ -2761,7 +2761,7 @@ internal static class Command1__Converter
 				state._g4755._g3727();
 				if (state._g4778)
 					state.Copyright_LorriVik_g4756._g3727(false);
-				state._g4765.Add(new _g3697(Copyright_LorriVik_g3696.TryBlock));
+				state._g4765.Add(new _g3697(VBBlockType.TryBlock));
 				break;
 			case VBKeywordStatement.Finally:
 				line = Copyright_LorriVik_g3781._g3804(line) + "finally";

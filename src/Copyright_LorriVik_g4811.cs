@@ -23,7 +23,7 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 		}
 	}
 
-	public void Copyright_LorriVik_g4821(string name, List<string> parameters, Dictionary<string, List<string>> parameterMap, _g410 scope, int position, bool baseFlag, bool isFlagged, string details, HashSet<_g437> inheritedSubs)
+	public void Copyright_LorriVik_g4821(string name, List<string> parameters, Dictionary<string, List<string>> parameterMap, TypeKind scope, int position, bool baseFlag, bool isFlagged, string details, HashSet<_g437> inheritedSubs)
 	{
 		// Re-entering the procedure already on top is ignored, so a repeated call never stacks a
 		// second state for the same name.
@@ -148,7 +148,7 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 			private set;
 		} = new HashSet<_g1198>();
 
-		public NestedSubState(string name, List<string> parameters, _g410 scope, int position, bool baseFlag, bool isFlagged, string details, HashSet<_g437> inheritedSubs) : base(name, parameters, scope, baseFlag)
+		public NestedSubState(string name, List<string> parameters, TypeKind scope, int position, bool baseFlag, bool isFlagged, string details, HashSet<_g437> inheritedSubs) : base(name, parameters, scope, baseFlag)
 		{
 			IsFlagged = isFlagged;
 			Details = details;
