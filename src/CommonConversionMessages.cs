@@ -15,7 +15,7 @@ static class CommonConversionMessages
 		// These run before the local entries; a key added by any of them must not appear again
 		// below.
 		_g2762.Copyright_LorriVik_g2771(messages);
-		Copyright_LorriVik_g2641._g1379(messages);
+		JavaTargetConversionIssues.Initialize(messages);
 		_g1378._g1379(messages);
 		_g4138._g1379(messages);
 

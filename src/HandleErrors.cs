@@ -16,7 +16,7 @@ internal sealed class HandleErrors
                 // MemberwiseClone shares reference fields, so the label list is rebuilt to keep
                 // the copy's handlers separate from this instance.
                 HandleErrors copy = (HandleErrors) MemberwiseClone();
-                copy.errorHandlerLabels = _g997.ElvaLin_g791<string>(errorHandlerLabels, null);
+                copy.errorHandlerLabels = _g997.Copyright_LorriVik_g791<string>(errorHandlerLabels, null);
                 return copy;
             }
         }
