@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// It reads normalized VB (one statement per line, comments as "//"); keywords are matched
 /// without regard to case, because the main pass may already have lowered some of them.
 /// </summary>
-internal static class _g4380
+internal static partial class _g4380
 {
 	private static readonly string[] AccessWords = { "Public", "Private", "Protected", "Friend" };
 
@@ -374,6 +374,48 @@ internal static class _g4380
 		}
 		if (arrayBrackets.Length > 0)
 			type = "Object";
+	}
+
+	/// <summary>
+	/// The helper method that rounds a floating-point value to the integral target type the way
+	/// VB does (to even), e.g. "FloatingPointToInteger.ToInt32"; "" for a target that is not integral.
+	/// </summary>
+	public static string _g4402(PrimitiveTypeCode targetType)
+	{
+		string method;
+		switch (targetType)
+		{
+			case PrimitiveTypeCode.Byte:
+			case PrimitiveTypeCode.SByte:
+				method = "ToSByte";
+				break;
+			case PrimitiveTypeCode.Short:
+				method = "ToInt16";
+				break;
+			case PrimitiveTypeCode.Int:
+			case PrimitiveTypeCode.UnsignedShort:
+				method = "ToInt32";
+				break;
+			case PrimitiveTypeCode.Long:
+			case PrimitiveTypeCode.UnsignedInt:
+			case PrimitiveTypeCode.UnsignedLong:
+				method = "ToInt64";
+				break;
+			default:
+				return "";
+		}
+		return DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + "." + method;
+	}
+
+	/// <summary>
+	/// Is the type name the VB6 Collection, which has no Java equivalent?
+	/// </summary>
+	public static bool _g4439(string typeName)
+	{
+		string name = typeName.Trim();
+		if (name.StartsWith("Global.", StringComparison.OrdinalIgnoreCase))
+			name = name.Substring("Global.".Length);
+		return Same(name, "Collection") || Same(name, "Microsoft.VisualBasic.Collection") || Same(name, "VisualBasic.Collection");
 	}
 
 	/// <summary>

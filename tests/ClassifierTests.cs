@@ -193,6 +193,17 @@ public class ClassifierTests
 		Assert.Equal(("ex", "IOException"), (name, typeText));
 	}
 
+	[Fact]
+	public void FloatingPointHelperAndCollection()
+	{
+		Assert.Equal("FloatingPointToInteger.ToInt32", _g4380._g4402(PrimitiveTypeCode.Int));
+		Assert.Equal("FloatingPointToInteger.ToSByte", _g4380._g4402(PrimitiveTypeCode.Byte));
+		Assert.Equal("FloatingPointToInteger.ToInt64", _g4380._g4402(PrimitiveTypeCode.Long));
+		Assert.Equal("", _g4380._g4402(PrimitiveTypeCode.Double));
+		Assert.True(_g4380._g4439("Microsoft.VisualBasic.Collection"));
+		Assert.False(_g4380._g4439("List"));
+	}
+
 	[Theory]
 	[InlineData("Dim s As String\rs = \"a\"\rfoo(s)", true)]
 	[InlineData("Option Strict On\rImports System\rx = CBool(y)", true)]
