@@ -125,17 +125,32 @@ internal static class Copyright_LorriVik_g3781
 	/// </summary>
 	internal static string _g3829(string text, string find, string replacement, bool replaceAll, bool wholeWord, bool caseSensitive)
 	{
-		int index = _g3835(text, find, 0, wholeWord, caseSensitive);
-		while (index > -1)
+		System.Text.StringBuilder result = null;
+		int copied = 0;
+		int i = 0;
+		while (i < text.Length && find.Length > 0)
 		{
-			text = text.Substring(0, index) + replacement + text.Substring(index + find.Length);
-			if (!replaceAll)
+			int next = _g328.SkipNonCode(text, i);
+			if (next != i)
 			{
-				break;
+				i = next;
+				continue;
 			}
-			index = _g3835(text, find, index + replacement.Length, wholeWord, caseSensitive);
+			if (MatchesAt(text, i, find, wholeWord, caseSensitive))
+			{
+				result = result ?? new System.Text.StringBuilder(text.Length);
+				result.Append(text, copied, i - copied).Append(replacement);
+				i += find.Length;
+				copied = i;
+				if (!replaceAll)
+				{
+					break;
+				}
+				continue;
+			}
+			i++;
 		}
-		return text;
+		return result == null ? text : result.Append(text, copied, text.Length - copied).ToString();
 	}
 
 	/// <summary>Replaces whole words only: "Value" in "x = Value + ValueX" but not in ValueX.</summary>

@@ -233,6 +233,35 @@ internal static class _g3062
 	}
 
 	/// <summary>
+	/// Puts a statement that has to run before the current line (the declaration of a temporary
+	/// for a ByRef argument, already converted) into the output ahead of the line, with the
+	/// line's indentation. A block header (If, For, While) gets it in front of the header, so the
+	/// temporary is declared before the condition reads it.
+	/// </summary>
+	internal static void _g3145(ref string line, EnclosingBlockType block, System.Text.StringBuilder output, string statement, List<string> lines, int index, ref bool linesAdded, out bool blockAltered, string extraIndentation)
+	{
+		blockAltered = false;
+		output.Append("\r\n" + Copyright_LorriVik_g3781._g3804(line) + extraIndentation + statement.Trim());
+		linesAdded = true;
+	}
+
+	/// <summary>
+	/// Inserts a statement that has to run after the current line (copying a ByRef argument back)
+	/// as the next line of the list, so it is converted in its turn. After a block header that
+	/// line is the first one of the block's body, which is reported through statementMoved.
+	/// </summary>
+	internal static void Copyright_LorriVik_g3146(ref string line, EnclosingBlockType block, List<string> lines, int index, string statement, ref bool statementMoved, bool indentLikeLine)
+	{
+		string indentation = indentLikeLine ? Copyright_LorriVik_g3781._g3804(line) : "";
+		if (block != EnclosingBlockType.NoBlock && block != EnclosingBlockType.OtherBlock)
+		{
+			statementMoved = true;
+			indentation = Copyright_LorriVik_g3781._g3860(lines, index + 1);
+		}
+		lines.Insert(index + 1, indentation + statement);
+	}
+
+	/// <summary>
 	/// Finds the top-level conditional operator "c ? a : b" in the expression and gives both
 	/// branches (trimmed) with their positions in the expression. False if there is none.
 	/// </summary>

@@ -224,4 +224,25 @@ public class TextHelperTests
 	{
 		Assert.Equal("  #Const X = \"a  b\"", _g3062._g3124("  #Const  X  =   \"a  b\"  "));
 	}
+
+	[Fact]
+	public void ByRefTemporariesGoAroundTheLine()
+	{
+		var output = new System.Text.StringBuilder("x = 1;");
+		var lines = new System.Collections.Generic.List<string> { "  Foo(b)", "  y = 2" };
+		string line = lines[0];
+		bool added = false, moved = false;
+		_g3062._g3145(ref line, EnclosingBlockType.NoBlock, output, "T t = new T(b);", lines, 0, ref added, out bool altered, "");
+		_g3062.Copyright_LorriVik_g3146(ref line, EnclosingBlockType.NoBlock, lines, 0, "b = t.v", ref moved, true);
+		Assert.Equal("x = 1;\r\n  T t = new T(b);", output.ToString());
+		Assert.Equal(new[] { "  Foo(b)", "  b = t.v", "  y = 2" }, lines);
+		Assert.True(added);
+		Assert.False(moved);
+
+		lines = new System.Collections.Generic.List<string> { "If Foo(b) Then", "    y = 2" };
+		line = lines[0];
+		_g3062.Copyright_LorriVik_g3146(ref line, EnclosingBlockType.IfBlock, lines, 0, "b = t.v", ref moved, true);
+		Assert.Equal("    b = t.v", lines[1]);
+		Assert.True(moved);
+	}
 }
