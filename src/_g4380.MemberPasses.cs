@@ -88,6 +88,8 @@ internal static partial class _g4380
 			return;
 		List<string> lines = new List<string>(Copyright_LorriVik_g3781._g3808(code));
 		Stack<TypeScope> types = new Stack<TypeScope>();
+		Copyright_LorriVik_g4811._g4600._g867();
+		Copyright_LorriVik_g4811._g4600._g869(path);
 		for (int index = 0; index < lines.Count; index++)
 		{
 			if (App._g62)
@@ -101,9 +103,8 @@ internal static partial class _g4380
 			if (keyword == VBKeywordStatement.EndClass || keyword == VBKeywordStatement.EndModule || keyword == VBKeywordStatement.EndStructure
 				|| keyword == VBKeywordStatement.EndInterface || keyword == VBKeywordStatement.EndEnum)
 			{
-				if (types.Count > 0)
-					types.Pop();
-				SetCurrentType(types.Count > 0 ? types.Peek().FullName : "");
+				if (types.Count > 0 && types.Pop().Kind != DeclarationLineType.EnumHeader)
+					Copyright_LorriVik_g4811._g4600._g2937();
 				continue;
 			}
 			if (current != null && current.Kind == DeclarationLineType.EnumHeader)
@@ -133,7 +134,7 @@ internal static partial class _g4380
 				case DeclarationLineType.EnumHeader:
 					TypeScope type = new TypeScope(TypeFullName(current, statement, kind), kind);
 					types.Push(type);
-					SetCurrentType(type.FullName);
+					EnterType(statement, type);
 					if (phase == ResolutionPass.TypesIndexersStaticsAndAssemblyBaseClassMembers)
 						AddUserType(statement, type);
 					break;
@@ -169,7 +170,7 @@ internal static partial class _g4380
 					break;
 			}
 		}
-		SetCurrentType("");
+		Copyright_LorriVik_g4811._g4600._g867();
 	}
 
 	/// <summary>
@@ -204,10 +205,7 @@ internal static partial class _g4380
 			case DeclarationLineType.EnumHeader: typeKind = TypeKind.EnumType; break;
 			default: typeKind = TypeKind.ClassType; break;
 		}
-		string text = StripAttributes(statement);
-		int position = KeywordEnd(text, type.Kind == DeclarationLineType.EnumHeader ? "Enum" : FirstKeyword(text));
-		ReadName(text, position, out int end);
-		ModifierInfo_g record = new ModifierInfo_g(type.FullName.Substring(type.FullName.LastIndexOf('.') + 1), type.FullName, typeKind, TypeParameterNames(TypeParameterList(text, end)));
+		ModifierInfo_g record = new ModifierInfo_g(type.FullName.Substring(type.FullName.LastIndexOf('.') + 1), type.FullName, typeKind, TypeParameterNames(TypeParameterListOf(statement)));
 		if (type.Kind == DeclarationLineType.ModuleHeader)
 			record.MarkModule();
 		userTypes.Add(type.FullName, record);
@@ -438,14 +436,17 @@ internal static partial class _g4380
 			{
 				if (inheritableMembers.TryGetValue(baseName, out List<MemberLine> members))
 				{
-					SetCurrentType(typeName);
+					// The derived type is made the current one, nested in its outer types.
+					Copyright_LorriVik_g4811._g4600._g867();
+					foreach (string part in typeName.Split('.'))
+						Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(part, null, null, TypeKind.ClassType, 0, false, false, "", new HashSet<_g437>());
 					foreach (MemberLine member in members)
 						AddMember(member, typeName, false);
 				}
 				baseName = UserBaseType(baseName);
 			}
 		}
-		SetCurrentType("");
+		Copyright_LorriVik_g4811._g4600._g867();
 	}
 
 	/// <summary>
@@ -479,11 +480,39 @@ internal static partial class _g4380
 	}
 
 	/// <summary>
-	/// The type the symbol table files members under while the passes read a file.
+	/// Opens the type in the type scope that the main pass keeps, as the main pass does at the
+	/// header, so that the symbol table files the members under the same name ("Outer.Inner").
+	/// Enums are not opened there.
 	/// </summary>
-	private static void SetCurrentType(string fullName)
+	private static void EnterType(string statement, TypeScope type)
 	{
-		ConversionState.Instance.CurrentTypeName = fullName;
+		if (type.Kind == DeclarationLineType.EnumHeader)
+			return;
+		TypeKind kind;
+		switch (type.Kind)
+		{
+			case DeclarationLineType.StructureHeader: kind = TypeKind.DotNetStructType; break;
+			case DeclarationLineType.InterfaceHeader: kind = TypeKind.InterfaceType; break;
+			default: kind = TypeKind.ClassType; break;
+		}
+		List<string> typeParameters = TypeParameterNames(TypeParameterListOf(statement));
+		List<string> words = LeadingWords(StripAttributes(statement));
+		bool isAbstract = HasWord(words, SkipModifiers(words, ModifierWords), "MustInherit");
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(type.FullName.Substring(type.FullName.LastIndexOf('.') + 1), typeParameters, null, kind, typeParameters.Count,
+			type.Kind == DeclarationLineType.ModuleHeader, isAbstract, Copyright_LorriVik_g3781._g3804(statement), new HashSet<_g437>());
+	}
+
+	/// <summary>
+	/// The type parameter list written after a type's name ("(Of T)"), or "".
+	/// </summary>
+	private static string TypeParameterListOf(string statement)
+	{
+		string text = StripAttributes(statement.Trim());
+		int position = KeywordEnd(text, FirstKeyword(text));
+		if (position == -1)
+			return "";
+		ReadName(text, position, out int end);
+		return TypeParameterList(text, end);
 	}
 
 	/// <summary>
