@@ -48,6 +48,25 @@ internal static partial class _g4380
 
 	private static readonly HashSet<string> DelegateKinds = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "Sub", "Function" };
 
+	/// <summary>
+	/// VB statements of one word: a Sub of such a name, called without arguments, would read as
+	/// the statement.
+	/// </summary>
+	private static readonly HashSet<string> OneWordStatements = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+	{
+		"End", "Stop", "Resume", "Return", "Next", "Loop", "Else", "Finally", "Try", "Do", "Throw"
+	};
+
+	/// <summary>
+	/// VB words that stand alone in expressions: a Function of such a name, called without
+	/// arguments, would read as the keyword.
+	/// </summary>
+	private static readonly HashSet<string> ExpressionKeywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+	{
+		"Nothing", "True", "False", "Me", "MyBase", "MyClass", "New", "Not", "GetType", "TypeOf", "And", "Or", "Xor",
+		"Mod", "Is", "IsNot", "Like", "AndAlso", "OrElse"
+	};
+
 	private static readonly string[] MethodEnds = { "End Sub", "End Function", "End Property", "End Get", "End Set", "End Operator" };
 
 	/// <summary>
@@ -405,6 +424,24 @@ internal static partial class _g4380
 				return "";
 		}
 		return DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + "." + method;
+	}
+
+	/// <summary>
+	/// Is the name of a library Sub without parameters a one-word VB statement? It is then not
+	/// taken as a call when the name stands alone.
+	/// </summary>
+	public static bool _g4390(string methodName)
+	{
+		return OneWordStatements.Contains(methodName);
+	}
+
+	/// <summary>
+	/// Is the name of a library Function without parameters a VB keyword of expressions? It is
+	/// then not taken as a call when the name stands alone.
+	/// </summary>
+	public static bool ElvaLin_g4391(string methodName)
+	{
+		return ExpressionKeywords.Contains(methodName);
 	}
 
 	/// <summary>

@@ -194,12 +194,16 @@ public class ClassifierTests
 	}
 
 	[Fact]
-	public void FloatingPointHelperAndCollection()
+	public void LibraryNameChecks()
 	{
 		Assert.Equal("FloatingPointToInteger.ToInt32", _g4380._g4402(PrimitiveTypeCode.Int));
 		Assert.Equal("FloatingPointToInteger.ToSByte", _g4380._g4402(PrimitiveTypeCode.Byte));
 		Assert.Equal("FloatingPointToInteger.ToInt64", _g4380._g4402(PrimitiveTypeCode.Long));
 		Assert.Equal("", _g4380._g4402(PrimitiveTypeCode.Double));
+		Assert.True(_g4380._g4390("Stop"));
+		Assert.False(_g4380._g4390("Dispose"));
+		Assert.True(_g4380.ElvaLin_g4391("GetType"));
+		Assert.False(_g4380.ElvaLin_g4391("ToString"));
 		Assert.True(_g4380._g4439("Microsoft.VisualBasic.Collection"));
 		Assert.False(_g4380._g4439("List"));
 	}
