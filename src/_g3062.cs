@@ -75,6 +75,18 @@ internal static class _g3062
 		return -1;
 	}
 
+	/// <summary>
+	/// For an object creation "new T(...)" at newIndex whose argument list opens at
+	/// openParenIndex: gives the creation's first and last index, and whether a member access
+	/// follows it directly, as in "new T(1).Member".
+	/// </summary>
+	internal static bool _g3118(ref string line, ref int newIndex, ref int openParenIndex, out int creationStart, out int creationEnd)
+	{
+		creationStart = newIndex;
+		creationEnd = _g373.Copyright_LorriVik_g381(line, openParenIndex);
+		return creationEnd > -1 && creationEnd + 1 < line.Length && line[creationEnd + 1] == '.';
+	}
+
 	/// <summary>The binary operator that ends just before startIndex (blanks between are allowed); "" if none. Assignments do not count.</summary>
 	internal static string _g3122(string line, int startIndex)
 	{

@@ -245,4 +245,15 @@ public class TextHelperTests
 		Assert.Equal("    b = t.v", lines[1]);
 		Assert.True(moved);
 	}
+
+	[Theory]
+	[InlineData("x = new Foo(a(1)).Bar()", true, 16)]
+	[InlineData("f(new Foo(1), x.y)", false, 11)]
+	public void ObjectCreationFollowedByMemberAccess(string line, bool expected, int end)
+	{
+		int newIndex = line.IndexOf("new");
+		int paren = line.IndexOf('(', newIndex);
+		Assert.Equal(expected, _g3062._g3118(ref line, ref newIndex, ref paren, out int start, out int creationEnd));
+		Assert.Equal((newIndex, end), (start, creationEnd));
+	}
 }
