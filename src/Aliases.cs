@@ -27,3 +27,5 @@ global using OperatorConversion = OperatorOverloadKind;
 global using DotNetTypeKind = TypeKind;
 // The block kind a ByRef temporary is inserted around (_g4650's _g4679, the text helpers' _g3062).
 global using Copyright_LorriVik_g3061 = EnclosingBlockType;
+global using _g3060 = OperatorPrecedence;
+global using _g4710 = ExtensionMethods.HelperClassType;
