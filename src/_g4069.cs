@@ -219,9 +219,11 @@ internal static class _g4069
 		extraLine = "";
 		string indent = Copyright_LorriVik_g3781._g3804(line);
 		List<Token> tokens = Tokenize(line.Trim(), true, out string _, out bool _, out bool _);
-		int start = 0;
-		if (modifier.Length > 0 && line.TrimStart().StartsWith(modifier, StringComparison.OrdinalIgnoreCase))
-			start = SkipText(tokens, modifier.Length);
+		// Attributes before the modifiers belong to every declarator.
+		int start = tokens.Count > 0 && tokens[0].IsSymbol("<") ? FindTopLevelSymbol(tokens, ">") + 1 : 0;
+		string afterAttributes = TokensToText(tokens.GetRange(start, tokens.Count - start)).TrimStart();
+		if (modifier.Length > 0 && afterAttributes.StartsWith(modifier, StringComparison.OrdinalIgnoreCase))
+			start = SkipText(tokens, line.Trim().Length - afterAttributes.Length + modifier.Length);
 		start = SkipWords(tokens, start, DeclarationModifiers);
 		if (start == 0 || start >= tokens.Count)
 			return;

@@ -121,6 +121,8 @@ public class FirstPassTests
 	[InlineData("Dim", "Dim a(5), b As Integer, c As String", "Dim a(5) As Integer", "Dim b As Integer, c As String")]
 	[InlineData("Private", "Private Shared x As Integer = 1, y As New List(Of String)", "Private Shared x As Integer = 1", "Private Shared y As New List(Of String)")]
 	[InlineData("Dim", "Dim a, b", "Dim a", "Dim b")]
+	[InlineData("Private", "<NonSerialized> Private a, b As Integer", "<NonSerialized> Private a As Integer", "<NonSerialized> Private b As Integer")]
+	[InlineData("Dim Static", "Dim Static a, b As Short", "Dim Static a As Short", "Dim Static b As Short")]
 	[InlineData("Dim", "Dim d As New Dictionary(Of String, Integer)", "Dim d As New Dictionary(Of String, Integer)", "")]
 	[InlineData("Dim", "Dim s As String = \"a\\\", b\", t", "Dim s As String = \"a\\\", b\"", "Dim t")]
 	[InlineData("Dim", "Dim z() As Integer = {1, 2}", "Dim z() As Integer = {1, 2}", "")]
