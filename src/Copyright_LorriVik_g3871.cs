@@ -26,6 +26,14 @@ internal static class Copyright_LorriVik_g3871
 	}
 
 	/// <summary>
+	/// The next temporary name is tempVar again; names only need to differ within one method.
+	/// </summary>
+	public static void ResetTemporaryNames()
+	{
+		tempVariableCount = 0;
+	}
+
+	/// <summary>
 	/// Keeps the main pass's state in step with #if/#elif/#else/#endif. Each branch of an #if
 	/// starts from the state that held before the #if, so declarations of one branch do not
 	/// leak into the next.

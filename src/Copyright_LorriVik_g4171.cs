@@ -930,10 +930,58 @@ internal static class Copyright_LorriVik_g4171
 	}
 
 	/// <summary>
-	/// Reports and removes what Java has no counterpart for: the Async modifier and Await, and
-	/// reports LINQ query syntax.
+	/// Single-line lambdas: "Sub(i) Work(i)" and "Function(x) x * 2" become "(i) -&gt; Work(i)"
+	/// and "(x) -&gt; x * 2". A lambda whose body starts on the next line is left to _g4734.
 	/// </summary>
 	public static void _g4235(ref string line)
+	{
+		foreach (string keyword in new string[] { "Sub", "Function" })
+		{
+			int index = -1;
+			while (index + 1 < line.Length && (index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, keyword, index + 1, true)) > -1)
+			{
+				int open = index + keyword.Length;
+				while (open < line.Length && line[open] == ' ')
+					open++;
+				if (CharAt(line, open) != '(')
+					continue;
+				int close = _g373.Copyright_LorriVik_g381(line, open);
+				if (close == -1)
+					continue;
+				string body = line.Substring(close + 1).Trim();
+				if (body.Length == 0 || Copyright_LorriVik_g3781._g3812(body, 0, _g3907._g3912, false, true, true))
+					continue;
+				line = line.Substring(0, index) + "(" + LambdaParameters(_g373._g379(line, open, close)) + ") ->" + line.Substring(close + 1);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The parameter names of a VB lambda, without ByVal and As clauses.
+	/// </summary>
+	internal static string LambdaParameters(string parameters)
+	{
+		List<string> names = new List<string>();
+		foreach (string parameter in Copyright_LorriVik_g3781._g3832(parameters, ',', false))
+		{
+			string name = parameter.Trim();
+			if (Copyright_LorriVik_g3781._g3812(name, 0, "ByVal", false, true, true))
+				name = name.Substring("ByVal".Length).Trim();
+			int asIndex = Copyright_LorriVik_g3781._g3835(name, " " + _g3907._g3912 + " ", 0, false, true);
+			if (asIndex > -1)
+				name = name.Substring(0, asIndex).Trim();
+			if (name.Length > 0)
+				names.Add(name);
+		}
+		return string.Join(", ", names);
+	}
+
+	/// <summary>
+	/// Reports what Java has no counterpart for: the Async modifier and Await (both removed),
+	/// LINQ query syntax, and XML literals, whose lines are commented out up to the line that
+	/// closes the literal's root element.
+	/// </summary>
+	public static void Copyright_LorriVik_g4236(ref string line, List<string> lines, int index)
 	{
 		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Async", 0, true) > -1)
 		{
@@ -948,14 +996,6 @@ internal static class Copyright_LorriVik_g4171
 		int fromIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "From", 0, true);
 		if (fromIndex > -1 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "In", fromIndex, true) > -1 && (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Select", fromIndex, true) > -1 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Where", fromIndex, true) > -1))
 			_g2762._g2785(_g444.NoEquivalentToLINQQuerySyntax);
-	}
-
-	/// <summary>
-	/// An XML literal has no Java form: it is reported, and its lines are commented out up to the
-	/// line that closes its root element.
-	/// </summary>
-	public static void Copyright_LorriVik_g4236(ref string line, List<string> lines, int index)
-	{
 		int start = Copyright_LorriVik_g3781._g3835(line, "<", 0, false, true);
 		if (start == -1 || !(char.IsLetter(CharAt(line, start + 1)) || CharAt(line, start + 1) == '?'))
 			return;
@@ -1058,8 +1098,8 @@ internal static class Copyright_LorriVik_g4171
 	}
 
 	/// <summary>
-	/// "AddressOf obj.Method" becomes the method reference "obj::Method" ("this::Method" for a
-	/// method of the current object); delegates themselves are reported.
+	/// "AddressOf obj.Method" becomes the method reference "obj::Method", and "AddressOf Method"
+	/// becomes "::Method".
 	/// </summary>
 	public static void _g4183(ref string line)
 	{
@@ -1076,9 +1116,8 @@ internal static class Copyright_LorriVik_g4171
 			if (target.Length == 0)
 				continue;
 			int lastDot = target.LastIndexOf('.');
-			string reference = lastDot > -1 ? target.Substring(0, lastDot) + "::" + target.Substring(lastDot + 1) : "this::" + target;
+			string reference = lastDot > -1 ? target.Substring(0, lastDot) + "::" + target.Substring(lastDot + 1) : "::" + target;
 			line = line.Substring(0, index) + reference + line.Substring(end);
-			_g2762._g2785(_g444.DelegatesNotAvailable);
 		}
 	}
 

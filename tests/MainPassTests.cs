@@ -100,4 +100,66 @@ public class MainPassTests
 		Assert.Equal("Company.Product.Outer", scopes.Copyright_LorriVik_g2951);
 		Assert.Equal("Outer", scopes._g875);
 	}
+
+	[Theory]
+	[InlineData("java.util.ArrayList<java.math.BigDecimal> x;", "ArrayList<BigDecimal> x;", "import java.util.*;\r\nimport java.math.*;")]
+	[InlineData("java.lang.String s = \"java.util.List\";", "String s = \"java.util.List\";", "")]
+	[InlineData("java.util.Map.Entry e;", "Map.Entry e;", "import java.util.*;")]
+	[InlineData("examplesoft.RefObject<String> r;", "examplesoft.RefObject<String> r;", "")]
+	public void ImportsShortenJavaNamesAndCollectTheirPackages(string line, string shortened, string header)
+	{
+		_g810 imports = new _g810();
+		imports._g814(ref line);
+		Assert.Equal(shortened, line);
+		Assert.Equal(header, imports.Copyright_LorriVik_g816(null));
+	}
+
+	[Fact]
+	public void ImportsKeepASimpleNameOfTwoPackagesQualified()
+	{
+		_g810 imports = new _g810();
+		string first = "java.util.List a;";
+		string second = "java.awt.List b;";
+		imports._g814(ref first);
+		imports._g814(ref second);
+		Assert.Equal("java.awt.List b;", second);
+		Assert.Equal("import java.util.*;", imports.Copyright_LorriVik_g816(null));
+	}
+
+	[Theory]
+	[InlineData("s = $\"a {x} b {{c}} 5%\"", "s = String.format(\"a %1$s b {c} 5%%\", x)")]
+	[InlineData("s = $\"{f(1, \"}\")}\"", "s = String.format(\"%1$s\", f(1, \"}\"))")]
+	public void InterpolatedStringsBecomeStringFormat(string line, string expected)
+	{
+		Copyright_LorriVik_g2746.Copyright_LorriVik_g2756(ref line, null, 0);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("s = String.Format(\"{1} of {0}\", a, b)", "s = String.format(\"%2$s of %1$s\", a, b)")]
+	[InlineData("s = String.Format(fmt, a)", "s = String.Format(fmt, a)")]
+	public void StringFormatPlaceholdersBecomePositional(string line, string expected)
+	{
+		Copyright_LorriVik_g2746._g2755(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("   <param name=\"x\">the x</param>", "   @param x the x")]
+	[InlineData(" <summary>Adds.</summary>", " Adds.")]
+	[InlineData(" <returns>The <c>sum</c>, see <see cref=\"Total\"/></returns>", " @return The {@code sum}, see {@link Total}")]
+	public void DocCommentTagsBecomeJavadoc(string line, string expected)
+	{
+		string comment = "";
+		_g2955._g2960(ref line, ref comment);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void BlankLineRunsShrinkToOne()
+	{
+		string text = "a;\r\n\r\n  \r\n\r\nb;\r\n\r\nc;";
+		_g3257._g3777(ref text);
+		Assert.Equal("a;\r\n\r\nb;\r\n\r\nc;", text);
+	}
 }
