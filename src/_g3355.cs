@@ -1,14 +1,4 @@
-using _g3250;
-using _g3252;
-using _g3270;
-using _g3272;
-using _g3274;
-using _g3411;
-using _g417;
 using System.Collections.Generic;
-using CatchClause = _g3274._g3408;
-using Expression = _g3270._g3396;
-using Statement = _g3270._g3395;
 
 internal static partial class _g3355
 {

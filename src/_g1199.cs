@@ -1,0 +1,177 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Calls of the VB runtime (conversion and string functions) and .NET type names, written the
+/// Java way.
+/// </summary>
+internal static class _g1199
+{
+	/// <summary>
+	/// The conversion functions that round a floating-point argument the VB way (half to even);
+	/// Java's cast truncates, so these go through the FloatingPointToInteger helper's method.
+	/// </summary>
+	private static readonly Dictionary<string, string> RoundingConversions = new Dictionary<string, string>
+	{
+		{ "CInt", "ToInt32" }, { "CLng", "ToInt64" }, { "CShort", "ToInt16" }, { "CSByte", "ToSByte" }
+	};
+
+	/// <summary>
+	/// .NET types with a Java counterpart of another name.
+	/// </summary>
+	private static readonly Dictionary<string, string> JavaTypes = new Dictionary<string, string>
+	{
+		{ "List", "ArrayList" }, { "System.Collections.Generic.List", "ArrayList" },
+		{ "Dictionary", "HashMap" }, { "System.Collections.Generic.Dictionary", "HashMap" },
+		{ "SortedDictionary", "TreeMap" }, { "System.Collections.Generic.SortedDictionary", "TreeMap" },
+		{ "HashSet", "HashSet" }, { "System.Collections.Generic.HashSet", "HashSet" },
+		{ "Stack", "Stack" }, { "System.Collections.Generic.Stack", "Stack" },
+		{ "Queue", "LinkedList" }, { "System.Collections.Generic.Queue", "LinkedList" },
+		{ "IList", "List" }, { "System.Collections.Generic.IList", "List" },
+		{ "IDictionary", "Map" }, { "System.Collections.Generic.IDictionary", "Map" },
+		{ "IEnumerable", "Iterable" }, { "System.Collections.Generic.IEnumerable", "Iterable" },
+		{ "KeyValuePair", "Map.Entry" }, { "System.Collections.Generic.KeyValuePair", "Map.Entry" },
+		{ "ArrayList", "ArrayList" }, { "System.Collections.ArrayList", "ArrayList" },
+		{ "Hashtable", "HashMap" }, { "System.Collections.Hashtable", "HashMap" },
+		{ "StringBuilder", "StringBuilder" }, { "System.Text.StringBuilder", "StringBuilder" },
+		{ "Exception", "RuntimeException" }, { "System.Exception", "RuntimeException" },
+		{ "Type", "Class" }, { "System.Type", "Class" },
+		{ "Thread", "Thread" }, { "System.Threading.Thread", "Thread" }
+	};
+
+	/// <summary>
+	/// The Java name of a .NET type that Java spells differently, "" for any other type.
+	/// DateTime follows the date option (java.time.LocalDateTime or java.util.Date).
+	/// </summary>
+	internal static string _g1215(string typeName)
+	{
+		if (typeName == "System.DateTime" || typeName == "DateTime")
+			return DateType();
+		string javaType;
+		if (JavaTypes.TryGetValue(typeName, out javaType))
+			return javaType;
+		return "";
+	}
+
+	private static string DateType()
+	{
+		return Options.DotNetConversion.ConvertDateTimeToLocalDateTime ? "java.time.LocalDateTime" : "java.util.Date";
+	}
+
+	/// <summary>
+	/// VB's conversion functions become Java casts: CBool(x) gives (boolean)x, CStr(x) gives
+	/// String.valueOf(x), and CInt, CLng, CShort and CSByte of a floating-point value call the
+	/// FloatingPointToInteger helper, which rounds as VB does.
+	/// </summary>
+	internal static void Copyright_LorriVik_g1321(ref string line)
+	{
+		if (line.IndexOf('(') < 0)
+			return;
+		foreach (string function in new[] { "CBool", "CByte", "CChar", "CDbl", "CDec", "CInt", "CLng", "CSByte", "CShort", "CSng", "CStr", "CUInt", "CULng", "CUShort", "CObj" })
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
+				continue;
+			string conversion = function;
+			_g2559.RewriteCalls(ref line, function, arguments => arguments.Length == 1 ? Conversion(conversion, arguments[0]) : null);
+		}
+	}
+
+	private static string Conversion(string function, string argument)
+	{
+		if (function == "CStr")
+			return "String.valueOf(" + argument + ")";
+		string helperMethod;
+		if (RoundingConversions.TryGetValue(function, out helperMethod) && IsFloatingPoint(argument))
+		{
+			ExtensionMethods.HelperClasses.SetNeeded(ExtensionMethods.HelperClassType.FloatingPointToIntegerHelper);
+			return DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + "." + helperMethod + "(" + argument + ")";
+		}
+		string javaType = function == "CObj" ? "Object" : _g3355._g3435(_g3355.ConversionFunctionType(function));
+		if (javaType == "java.math.BigDecimal")
+			javaType = "BigDecimal";
+		return "(" + javaType + ")" + _g2559.Parenthesize(argument);
+	}
+
+	private static bool IsFloatingPoint(string expression)
+	{
+		foreach (string cast in new[] { "(double)", "(float)", "(BigDecimal)" })
+		{
+			if (Copyright_LorriVik_g911._g917(expression, cast))
+				return true;
+		}
+		_g409 type = _g3355._g3439(expression);
+		return type == _g409.Double || type == _g409.Float || type == _g409.Decimal;
+	}
+
+	/// <summary>
+	/// VB's string functions become String methods; the 1-based VB positions become 0-based Java
+	/// indexes: Mid(s, 3, 2) gives s.substring(2, 4), Right(s, 2) gives s.substring(s.length() - 2)
+	/// and InStr(s, t) gives s.indexOf(t) + 1.
+	/// </summary>
+	internal static void _g1258(ref string line)
+	{
+		if (line.IndexOf('(') < 0)
+			return;
+		foreach (string function in new[] { "LCase", "UCase", "Trim", "Len", "Left", "Right", "Mid", "Replace", "InStr" })
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
+				continue;
+			string stringFunction = function;
+			_g2559.RewriteCalls(ref line, function, arguments => StringFunction(stringFunction, arguments));
+		}
+	}
+
+	private static string StringFunction(string function, string[] arguments)
+	{
+		string text = arguments.Length > 0 ? _g2559.Parenthesize(arguments[0]) : "";
+		switch (function)
+		{
+			case "LCase":
+				return arguments.Length == 1 ? text + ".toLowerCase()" : null;
+			case "UCase":
+				return arguments.Length == 1 ? text + ".toUpperCase()" : null;
+			case "Trim":
+				return arguments.Length == 1 ? text + ".trim()" : null;
+			case "Len":
+				return arguments.Length == 1 ? text + ".length()" : null;
+			case "Left":
+				return arguments.Length == 2 ? text + ".substring(0, " + arguments[1] + ")" : null;
+			case "Right":
+				return arguments.Length == 2 ? text + ".substring(" + text + ".length() - " + _g2559.Parenthesize(arguments[1]) + ")" : null;
+			case "Mid":
+				if (arguments.Length == 2)
+					return text + ".substring(" + Offset(arguments[1], -1) + ")";
+				if (arguments.Length == 3)
+					return text + ".substring(" + Offset(arguments[1], -1) + ", " + Sum(Offset(arguments[1], -1), arguments[2]) + ")";
+				return null;
+			case "Replace":
+				return arguments.Length == 3 ? text + ".replace(" + arguments[1] + ", " + arguments[2] + ")" : null;
+			case "InStr":
+				if (arguments.Length == 2)
+					return text + ".indexOf(" + arguments[1] + ") + 1";
+				if (arguments.Length == 3)
+					return _g2559.Parenthesize(arguments[1]) + ".indexOf(" + arguments[2] + ", " + Offset(arguments[0], -1) + ") + 1";
+				return null;
+			default:
+				return null;
+		}
+	}
+
+	/// <summary>
+	/// The expression plus a constant, worked out when the expression is an integer literal.
+	/// </summary>
+	private static string Offset(string expression, int offset)
+	{
+		int value;
+		if (int.TryParse(expression, out value))
+			return (value + offset).ToString();
+		return expression + (offset < 0 ? " - " + (-offset) : " + " + offset);
+	}
+
+	private static string Sum(string first, string second)
+	{
+		int a, b;
+		if (int.TryParse(first, out a) && int.TryParse(second, out b))
+			return (a + b).ToString();
+		return first + " + " + _g2559.Parenthesize(second);
+	}
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Expression-level conversions of the main pass: VB operators and functions that Java writes
+/// differently, and the default values and access words of converted declarations.
+/// </summary>
+internal static class _g2559
+{
+	/// <summary>
+	/// Rewrites every call of the named VB function (a name not preceded by '.' or part of a longer
+	/// name) whose argument count is accepted by rewrite; rewrite returns null to leave a call as
+	/// it is. Inner calls are rewritten before the calls that contain them.
+	/// </summary>
+	internal static void RewriteCalls(ref string line, string name, Func<string[], string> rewrite)
+	{
+		int searchEnd = line.Length;
+		while (searchEnd > 0)
+		{
+			int index = LastCallIndex(line, name, searchEnd);
+			if (index < 0)
+				return;
+			searchEnd = index;
+			int open = line.IndexOf('(', index + name.Length);
+			int close = _g373.Copyright_LorriVik_g381(line, open);
+			if (close < 0)
+				continue;
+			string[] arguments = Copyright_LorriVik_g3781._g3832(_g373._g379(line, open, close), ',', false);
+			for (int i = 0; i < arguments.Length; i++)
+				arguments[i] = arguments[i].Trim();
+			string replacement = rewrite(arguments);
+			if (replacement == null)
+				continue;
+			if (NeedsParenthesesInPlace(line, index, close, replacement))
+				replacement = "(" + replacement + ")";
+			line = Copyright_LorriVik_g911._g913(line, index, close + 1 - index, replacement);
+			searchEnd = line.Length;
+		}
+	}
+
+	private static int LastCallIndex(string line, string name, int searchEnd)
+	{
+		int found = -1;
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, name, index + 1, true)) > -1 && index < searchEnd)
+		{
+			bool qualified = index > 0 && Copyright_LorriVik_g3781._g3853(line, index - 1) == '.';
+			if (!qualified && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + name.Length) == '(')
+				found = index;
+		}
+		return found;
+	}
+
+	/// <summary>
+	/// A replacement made of several operands needs parentheses unless it is a whole argument,
+	/// a whole parenthesized expression or the whole right side of an assignment.
+	/// </summary>
+	private static bool NeedsParenthesesInPlace(string line, int start, int end, string replacement)
+	{
+		if (!_g3062._g3137(replacement))
+			return false;
+		char before = Copyright_LorriVik_g3781._g3853(line, start - 1);
+		char after = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end + 1);
+		bool openLeft = before == '\0' || before == '(' || before == ',' || (before == '=' && !IsComparison(line, start));
+		bool openRight = after == '\0' || after == ')' || after == ',' || after == ';';
+		return !(openLeft && openRight);
+	}
+
+	private static bool IsComparison(string line, int start)
+	{
+		int equals = line.LastIndexOf('=', Math.Max(0, start - 1));
+		if (equals < 1)
+			return false;
+		char previous = line[equals - 1];
+		return previous == '=' || previous == '!' || previous == '<' || previous == '>';
+	}
+
+	/// <summary>
+	/// The operand in parentheses when it is made of several operands, so that a cast or member
+	/// call written after it applies to all of it.
+	/// </summary>
+	internal static string Parenthesize(string operand)
+	{
+		return _g3062._g3137(operand) ? "(" + operand + ")" : operand;
+	}
+
+	/// <summary>
+	/// CType(x, T) and DirectCast(x, T) become the Java cast "(T)x".
+	/// </summary>
+	internal static void _g2615(ref string line)
+	{
+		foreach (string function in new[] { "CType", "DirectCast" })
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
+				continue;
+			RewriteCalls(ref line, function, arguments =>
+			{
+				if (arguments.Length != 2)
+					return null;
+				string type = arguments[1];
+				_g2458._g2460(ref type);
+				return "(" + type + ")" + Parenthesize(arguments[0]);
+			});
+		}
+	}
+
+	/// <summary>
+	/// The If operator and the IIf function with three arguments become Java's conditional
+	/// operator "c ? a : b"; compound parts are put in parentheses.
+	/// </summary>
+	internal static void _g2613(ref string line)
+	{
+		foreach (string function in new[] { "IIf", "If" })
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
+				continue;
+			RewriteCalls(ref line, function, arguments =>
+			{
+				if (arguments.Length != 3)
+					return null;
+				return Parenthesize(arguments[0]) + " ? " + Parenthesize(arguments[1]) + " : " + Parenthesize(arguments[2]);
+			});
+		}
+	}
+
+	/// <summary>
+	/// VB's string concatenation operator "&amp;" (and "&amp;=") becomes Java's "+" ("+=").
+	/// Java's "&amp;&amp;", hexadecimal or octal literals ("&amp;H1F") and type characters are left alone.
+	/// </summary>
+	internal static void Copyright_LorriVik_g2591(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, '&', index + 1)) > -1)
+		{
+			char next = index + 1 < line.Length ? line[index + 1] : '\0';
+			char previous = index > 0 ? line[index - 1] : '\0';
+			if (next == '&' || previous == '&')
+			{
+				index++;
+				continue;
+			}
+			if ((next == 'H' || next == 'h' || next == 'O' || next == 'o') && index + 2 < line.Length && Uri.IsHexDigit(line[index + 2]) && !Copyright_LorriVik_g2486._g2488(previous))
+				continue;
+			if (Copyright_LorriVik_g2486._g2488(previous))
+				continue;
+			line = Copyright_LorriVik_g911._g913(line, index, 1, "+");
+		}
+	}
+
+	/// <summary>
+	/// The access word a converted member header starts with ("public", "protected internal",
+	/// ...), or "" when it has none.
+	/// </summary>
+	internal static string Copyright_LorriVik_g2601(string line)
+	{
+		string text = line.Trim();
+		if (Copyright_LorriVik_g3781._g3812(text, 0, "protected internal", false, true, true))
+			return "protected internal";
+		foreach (string access in new[] { "public", "private", "protected", "internal" })
+		{
+			if (Copyright_LorriVik_g3781._g3812(text, 0, access, false, true, true))
+				return access;
+		}
+		return "";
+	}
+
+	/// <summary>
+	/// True for the directives that Java source preprocessors read in the form "//#if": the
+	/// conditional and symbol directives. Any other directive is commented out with "///" so that
+	/// such a preprocessor skips it.
+	/// </summary>
+	internal static bool _g2582(string directive)
+	{
+		foreach (string keyword in new[] { "#if", "#elif", "#else", "#endif", "#define", "#undef" })
+		{
+			if (Copyright_LorriVik_g3781._g3812(directive, 0, keyword, true, true, false))
+				return true;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// The Java text of a built-in type's default value.
+	/// </summary>
+	internal static string _g2608(_g409 type)
+	{
+		switch (type)
+		{
+			case _g409.Boolean:
+				return "false";
+			case _g409.Char:
+				return "'\\0'";
+			case _g409.Decimal:
+				return "java.math.BigDecimal.ZERO";
+			case _g409.Int:
+			case _g409.Long:
+			case _g409.Short:
+			case _g409.Byte:
+			case _g409.SByte:
+			case _g409.Double:
+			case _g409.Float:
+			case _g409.UnsignedInt:
+			case _g409.UnsignedLong:
+			case _g409.UnsignedShort:
+			case _g409.IntPtr:
+			case _g409.UIntPtr:
+				return "0";
+			default:
+				return _g2643._g2685;
+		}
+	}
+
+	/// <summary>
+	/// The default value of a variable of the named type: the built-in type's default, a new
+	/// instance for a VB structure (a value type), the first constant of an enum when
+	/// enumsToFirstValue, and null for every other type.
+	/// </summary>
+	internal static string _g2608(string typeName, string typeArguments, bool enumsToFirstValue)
+	{
+		_g409 type = _g3355._g3430(typeName);
+		if (type != _g409.None)
+			return _g2608(type);
+		if (_g1173._g142(typeName))
+			return _g2643._g2679 + " " + typeName + typeArguments + "()";
+		if (enumsToFirstValue && _g1173._g137(typeName))
+			return typeName + ".values()[0]";
+		return _g2643._g2685;
+	}
+
+	/// <summary>
+	/// The Java reference type for a VB type name, as instanceof and type arguments need it:
+	/// built-in types take their wrapper class ("Integer" gives Integer, "Single" gives Float).
+	/// </summary>
+	internal static string _g2593(string typeName)
+	{
+		string javaType = typeName;
+		_g2458._g2460(ref javaType);
+		string typeArguments = _g2458._g2472("(Of " + javaType + ")");
+		return typeArguments.Substring(1, typeArguments.Length - 2);
+	}
+}

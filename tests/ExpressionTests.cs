@@ -1,0 +1,40 @@
+using Xunit;
+
+public class ExpressionTests
+{
+	[Theory]
+	[InlineData("x = 5S + 3I", "x = 5 + 3")]
+	[InlineData("y = 2.5R * 1.5F", "y = 2.5D * 1.5F")]
+	[InlineData("z = 7UL + 1L + 4UI", "z = 7 + 1L + 4")]
+	[InlineData("d = 1.25D", "d = 1.25")]
+	[InlineData("s = \"5S\" + a1S", "s = \"5S\" + a1S")]
+	public void VbLiteralSuffixesBecomeJavas(string line, string expected)
+	{
+		_g2837._g2870(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("42", true, "Int", false)]
+	[InlineData("-1.5", true, "Double", true)]
+	[InlineData("3000000000", true, "Long", false)]
+	[InlineData("2US", true, "UnsignedShort", false)]
+	[InlineData("1E3F", true, "Float", true)]
+	[InlineData("x1", false, "None", false)]
+	public void NumericLiteralsTellTheirType(string text, bool isLiteral, string typeName, bool floatingPointNotation)
+	{
+		Assert.Equal(isLiteral, _g2837.ElvaLin_g2841(text, out PrimitiveTypeCode type, out bool notation));
+		Assert.Equal(typeName, type.ToString());
+		Assert.Equal(floatingPointNotation, notation);
+	}
+
+	[Theory]
+	[InlineData("10", true, false)]
+	[InlineData("1.5F", false, true)]
+	[InlineData("-3", false, false)]
+	public void PlainAndSuffixedLiteralsAreTold(string text, bool plain, bool suffixed)
+	{
+		Assert.Equal(plain, _g2837._g2838(text));
+		Assert.Equal(suffixed, _g2837.ElvaLin_g2841(text));
+	}
+}
