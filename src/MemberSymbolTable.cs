@@ -37,7 +37,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         // Literals, including the null literal, need no further classification, so the method
         // returns with every other flag false.
-        if ((isLiteral = (ExpressionHelper.IsLiteral(expression) || ExpressionHelper.IsNullLiteral(expression))))
+        if ((isLiteral = (ExpressionHelper.IsLiteral(expression) || _g3062._g3110(expression))))
             return;
 
         if (Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(expression))
@@ -134,7 +134,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             
         List<MethodSymbol> currentTypeMethods;
 
-        if (MethodsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out currentTypeMethods))
+        if (MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out currentTypeMethods))
         {
             foreach (MethodSymbol method in currentTypeMethods)
             {
@@ -159,11 +159,11 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         if (MethodsByType.Count == 0) return;
             
-        string currentTypeName = ConversionState.Instance.CurrentTypeName;
+        string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 
         // Only a nested type has an outer type, and the outer type name is the current name up to
         // its last dot, e.g. "Outer.Inner" gives "Outer".
-        if (currentTypeName.IndexOf('.') > -1 && ConversionState.Instance.CurrentTypeFullName.IndexOf('.') > -1)
+        if (currentTypeName.IndexOf('.') > -1 && Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g2951.IndexOf('.') > -1)
         {
             int lastDotIndex = currentTypeName.LastIndexOf('.');
 
@@ -201,7 +201,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
             // this(...) can only reach constructors of the current type, so only that type's
             // methods are tried, and the first successful conversion ends the whole method.
-            if (thisIndex > -1 && MethodsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out currentTypeMethods))
+            if (thisIndex > -1 && MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out currentTypeMethods))
             {
                 foreach (MethodSymbol method in currentTypeMethods)
                 {
@@ -215,7 +215,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         {
             // handle super(...) calls to constructors of the base type
 
-            string baseTypeName = ConversionState.Instance.BaseTypeName;
+            string baseTypeName = Copyright_LorriVik_g4811._g4600.BaseTypeName;
         
             if (baseTypeName.Length > 0)
             {
@@ -230,7 +230,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                 {
                     foreach (MethodSymbol method in baseConstructors)
                     {
-                        if (method.IsConstructor && method.ConvertSuperCall(ref line, ref superIndex, builder, ConversionState.Instance.BaseTypeArguments, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
+                        if (method.IsConstructor && method.ConvertSuperCall(ref line, ref superIndex, builder, Copyright_LorriVik_g4811._g4600.BaseTypeArguments, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
                             break;
                     }
                 }
@@ -269,11 +269,11 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                         {
                             // A shared constructor is only considered for the type currently being
                             // converted.
-                            if (method.IsStatic && typeKey != ConversionState.Instance.CurrentTypeName) continue;
+                            if (method.IsStatic && typeKey != Copyright_LorriVik_g4811._g4600._g2942()) continue;
 
                             // The simple name is computed once per 'new' and only when a
                             // constructor is first met, and then reused for every type.
-                            if (simpleTypeName == null) simpleTypeName = ExpressionHelper.GetSimpleName(typeName);
+                            if (simpleTypeName == null) simpleTypeName = _g3062._g3109(typeName);
             
                             if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(simpleTypeName, method.Name))
                             {
@@ -330,7 +330,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     {
                         // Methods of the current type are left out, since unqualified calls to
                         // them are handled by ConvertMethodCalls.
-                        if (method.DeclaringTypeName == ConversionState.Instance.CurrentTypeName)
+                        if (method.DeclaringTypeName == Copyright_LorriVik_g4811._g4600._g2942())
                             continue;
 
                         if (method.ConvertGlobalCall(ref line, ref nameIndex, builder, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
@@ -395,10 +395,10 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         string javaName = Options.NameMapping.MapFieldName(name, "", changeKind != NameChangeKind.None);
         
-        VariableSymbol field = new VariableSymbol(name, true, fileName, ConversionState.Instance.CurrentTypeName, isPrivate, typeName, arraySuffix, genericArguments, isStatic, false, isEvent, isProtected, isReadOnly, isConvertible, javaName, 
+        VariableSymbol field = new VariableSymbol(name, true, fileName, Copyright_LorriVik_g4811._g4600._g2942(), isPrivate, typeName, arraySuffix, genericArguments, isStatic, false, isEvent, isProtected, isReadOnly, isConvertible, javaName, 
                                     changeKind, kind, 0);
 
-        string currentTypeName = ConversionState.Instance.CurrentTypeName;
+        string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 
         if (!FieldsByType.ContainsKey(currentTypeName))
             FieldsByType.Add(currentTypeName, new List<VariableSymbol>());
@@ -465,23 +465,23 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         // An abstract member of an interface is not registered at all.
         if (isInterface && isMustOverride) return;
 
-        bool isConstructor = methodKind == Keywords.Constructor;
+        bool isConstructor = methodKind == "New";
 
-        bool isOperator = !isConstructor && methodKind == Keywords.Operator;
+        bool isOperator = !isConstructor && methodKind == "Operator";
 
         bool isFunction = DeclarationParser.IsFunction(declaration);
 
         bool isProperty = DeclarationParser.IsProperty(declaration);
 
         // Constructors and abstract members never count as having a parameter array.
-        bool hasParamArray = !isConstructor && !isMustOverride && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.ParamArray, 0, true) > -1;
+        bool hasParamArray = !isConstructor && !isMustOverride && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "ParamArray", 0, true) > -1;
 
         bool isNotIterator, isNotAsync;
 
         if (isFunction)
         {
-            isNotIterator = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.Iterator, 0, true) == -1;
-            isNotAsync = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.Async, 0, true) == -1;
+            isNotIterator = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "Iterator", 0, true) == -1;
+            isNotAsync = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "Async", 0, true) == -1;
         }
         else
         {
@@ -508,11 +508,8 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             }
             else
             {
-                // The array suffix is split off first, so a type such as "List(Of T)()" loses its
-                // trailing "()" before the generic arguments are split.
-                ArrayTypeHelper.SplitArraySuffix(ref returnType, out arraySuffix, true, -1, -1);
-                if (!isUnresolved && Copyright_LorriVik_g911.Copyright_LorriVik_g916(returnType, ')'))
-                    TypeNameHelper.SplitGenericArguments(ref returnType, out genericArguments, "");
+                // "List(Of T)()" gives "List", "(Of T)" and "()".
+                _g3062.Copyright_LorriVik_g3101(returnType, out returnType, out genericArguments, out arraySuffix);
             }
         }
         else
@@ -543,15 +540,20 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         }
         else if (typeName.Length > 0)
         {
-            declaringType = ConversionState.Instance.CurrentTypeName;
+            declaringType = Copyright_LorriVik_g4811._g4600._g2942();
         }
         else
         {
             declaringType = "";
         }
 
-        MethodSymbol method = new MethodSymbol(name, typeName, declaringType, returnType, arraySuffix, genericArguments, isPrivate, isConstructor, isOperator, isFunction, isProperty, isInterface,
-            isMustOverride, isShared, isOverride, isNotIterator, isNotAsync, hasOptional, requiredCount, parameterCount, parameters, hasParamArrayParameter, javaName, changeKind, hasParamArray, false, false, isAsync);
+        // A property without WriteOnly has a getter, one without ReadOnly a setter.
+        bool hasGetter = isProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "WriteOnly", 0, false) == -1;
+        bool hasSetter = isProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "ReadOnly", 0, false) == -1;
+        bool isGeneric = DeclarationParser.GetGenericParameters(declaration).Length > 0;
+
+        MethodSymbol method = new MethodSymbol(name, declaringType, isPrivate ? "Private" : "Public", returnType, genericArguments, arraySuffix, false, isShared, isMustOverride, isProperty, isOverride, false, isInterface,
+            false, false, hasGetter, hasSetter, false, parameterCount, requiredCount, parameters, hasParamArrayParameter, javaName, changeKind, false, false, false, isGeneric);
 
         DuplicateChecker.CheckMethod(method, MethodsByType);
 
@@ -567,9 +569,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             // receiver.
             remainingParameters.RemoveAt(0);
 
-            MethodSymbol extensionMethod = new MethodSymbol(name, parameters[0].Name, ConversionState.Instance.CurrentTypeName,
-                returnType, arraySuffix, genericArguments, isPrivate, isConstructor, isOperator, isFunction, isProperty, false, false, isShared, isOverride, isNotIterator, isNotAsync, 
-                hasOptional, requiredCount - 1, parameterCount - 1, remainingParameters, hasParamArrayParameter, javaName, changeKind, hasParamArray, false, false, isAsync);
+            MethodSymbol extensionMethod = new MethodSymbol(name, Copyright_LorriVik_g4811._g4600._g2942(), isPrivate ? "Private" : "Public",
+                returnType, genericArguments, arraySuffix, false, isShared, false, isProperty, isOverride, false, false, false, false, hasGetter, hasSetter, 
+                false, parameterCount - 1, requiredCount - 1, remainingParameters, hasParamArrayParameter, javaName, changeKind, false, false, false, isGeneric);
 
             extensionMethod.SetExtensionParameter(parameters[0].Name, parameters[0].Type, parameters[0].Modifier);
 
@@ -591,7 +593,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         }
         else
         {
-            typeKey = ConversionState.Instance.CurrentTypeName;
+            typeKey = Copyright_LorriVik_g4811._g4600._g2942();
         }
         
         if (!MethodsByType.ContainsKey(typeKey))
@@ -630,7 +632,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         if (FieldsByType.Count == 0) return;
             
-        if (FieldsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out List<VariableSymbol> currentTypeFields))
+        if (FieldsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<VariableSymbol> currentTypeFields))
         {
             foreach (VariableSymbol field in currentTypeFields)
             {
@@ -651,7 +653,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     {
         if (FieldsByType.Count == 0) return;
             
-        if (FieldsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out List<VariableSymbol> currentTypeFields))
+        if (FieldsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<VariableSymbol> currentTypeFields))
         {
             foreach (VariableSymbol field in currentTypeFields)
             {
@@ -686,9 +688,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
         if (FieldsByType.Count == 0) return;
             
-        string currentTypeName = ConversionState.Instance.CurrentTypeName;
+        string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 
-        if (currentTypeName.IndexOf('.') > -1 && ConversionState.Instance.CurrentTypeFullName.IndexOf('.') > -1)
+        if (currentTypeName.IndexOf('.') > -1 && Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g2951.IndexOf('.') > -1)
         {
             int lastDotIndex = currentTypeName.LastIndexOf('.');
 
@@ -753,7 +755,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     foreach (VariableSymbol field in namedFields)
                     {
                         // Fields of the current type are left to ConvertFieldReferences.
-                        if (field.DeclaringType == ConversionState.Instance.CurrentTypeName)
+                        if (field.DeclaringType == Copyright_LorriVik_g4811._g4600._g2942())
                             continue;
 
                         if (field.ConvertMemberInfo(ref line, ref nameIndex, indentation, builder, extraLines, ref insertIndex, isDeclaration, out finished, counters, state))
@@ -808,13 +810,13 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                 }
             }
 
-            MethodSymbol method = new MethodSymbol(member.Name, fileName, ConversionState.Instance.CurrentTypeName,
-                returnType, arraySuffix, genericArguments, false, false, member.IsProtected, false, member.IsFunction, false, member.IsStatic, false, false, false, false, false, 
-                member.RequiredParameterCount, member.ParameterCount, parameters, false, "", NameChangeKind.None, false, true, isConvertible, member.Info.IsExtension);
+            MethodSymbol method = new MethodSymbol(member.Name, Copyright_LorriVik_g4811._g4600._g2942(), member.IsProtected ? "Protected" : "Public",
+                returnType, genericArguments, arraySuffix, !isConvertible, member.IsStatic, false, false, false, false, false, false, false, false, false, false, 
+                member.ParameterCount, member.RequiredParameterCount, parameters, false, "", NameChangeKind.None, false, true, false, member.IsGeneric);
                             
             method.SetDeclaringType(member.DeclaringType);
 
-            string currentTypeName = ConversionState.Instance.CurrentTypeName;
+            string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 
             if (!MethodsByType.ContainsKey(currentTypeName))
             {
@@ -847,8 +849,8 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                 if (currentType != null)
                 {
-                    currentType.AddMethod(member.Name, member.IsFunction, member.RequiredParameterCount, member.ParameterCount, member.IsFunction && member.ReturnTypeInfo.IsArray, 
-                                SymbolSource.CustomAssemblyCode, false, member.Info.IsExtension);
+                    currentType.AddMethod(member.Name, member.IsFunction, member.RequiredParameterCount, member.ParameterCount, member.IsFunction && member.ArraySuffix.Length > 0, 
+                                SymbolSource.CustomAssemblyCode, false, member.IsGeneric);
                 }
             }
         }
@@ -864,13 +866,13 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             member.GetReturnType(out string returnType, out string arraySuffix, out string genericArguments, out bool isUnsupported);
             if (isUnsupported) isConvertible = false;
             
-            MethodSymbol property = new MethodSymbol(member.Name, fileName, ConversionState.Instance.CurrentTypeName, returnType, arraySuffix, genericArguments, false,
-                false, member.IsProtected, true, false, false, member.IsStatic, false, false, member.CanRead, member.CanWrite, false, 0, 0, null,
-                false, "", NameChangeKind.None, false, true, isConvertible, false);
+            MethodSymbol property = new MethodSymbol(member.Name, Copyright_LorriVik_g4811._g4600._g2942(), member.IsProtected ? "Protected" : "Public", returnType, genericArguments, arraySuffix, !isConvertible,
+                member.IsStatic, false, true, false, false, false, false, false, member.CanRead, member.CanWrite, false, 0, 0, null,
+                false, "", NameChangeKind.None, false, true, false, false);
                             
             property.SetDeclaringType(member.DeclaringType);
 
-            string currentTypeName = ConversionState.Instance.CurrentTypeName;
+            string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
         
             // Unlike methods, properties are appended without removing duplicates.
             if (!MethodsByType.ContainsKey(currentTypeName))
@@ -898,7 +900,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                 if (currentType != null)
                 {
-                    currentType.AddProperty(member.Name, member.ReturnTypeInfo.IsArray, SymbolSource.CustomAssemblyCode, false);
+                    currentType.AddProperty(member.Name, member.ArraySuffix.Length > 0, SymbolSource.CustomAssemblyCode, false);
                 }
             }
         }
@@ -921,7 +923,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                             
             field.SetDeclaringType(member.DeclaringType);
 
-            string currentTypeName = ConversionState.Instance.CurrentTypeName;
+            string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
         
             if (FieldsByType.TryGetValue(currentTypeName, out List<VariableSymbol> typeFields))
             {
@@ -950,7 +952,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                 if (currentType != null)
                 {
-                    currentType.AddField(member.Name, member.ReturnTypeInfo.IsArray, SymbolSource.CustomAssemblyCode, false);
+                    currentType.AddField(member.Name, member.ArraySuffix.Length > 0, SymbolSource.CustomAssemblyCode, false);
                 }
             }
         }
@@ -961,7 +963,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
     public void AddDeclaration(DeclarationInfo declaration, string fileName)
     {
-        RegisterMethod(declaration.Name, fileName, ConversionState.Instance.CurrentTypeName, 
+        RegisterMethod(declaration.Name, fileName, Copyright_LorriVik_g4811._g4600._g2942(), 
                 declaration.Parameters, declaration.ReturnType, false, false, false, false, false);
     }
 
@@ -969,7 +971,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     {
         if (FieldsByType.Count > 0 && Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(name))
         {
-            string currentTypeName = ConversionState.Instance.CurrentTypeName;
+            string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
         
             if (FieldsByType.ContainsKey(currentTypeName))
             {
@@ -997,7 +999,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         {
             if (FieldsByType.Count > 0)
             {
-                string currentTypeName = ConversionState.Instance.CurrentTypeName;
+                string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
         
                 if (FieldsByType.ContainsKey(currentTypeName))
                 {
@@ -1037,9 +1039,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     ) {
         // The signature is everything after the Delegate keyword, so the declaration must contain
         // that keyword.
-        int keywordIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, Keywords.Delegate, 0, true);
+        int keywordIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "Delegate", 0, true);
         
-        string signature = declaration.Substring(keywordIndex + Keywords.Delegate.Length).Trim();
+        string signature = declaration.Substring(keywordIndex + "Delegate".Length).Trim();
         
         string declarationText, genericPart = DeclarationParser.GetGenericParameters(declaration);
         
@@ -1091,7 +1093,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         
         if (errorOccurred) return;
         
-        int typeParameterCount = genericPart.Length > 0 ? GenericHelper.CountTypeParameters(genericPart) : 0;
+        int typeParameterCount = genericPart.Length > 0 ? _g2458._g2467(genericPart) : 0;
         
         string argumentNames = "";
 
@@ -1113,7 +1115,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             }
         }
 
-        string currentTypeName = ConversionState.Instance.CurrentTypeName;
+        string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 
         string fullName;
 
@@ -1146,7 +1148,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
     {
         // Lookup is by simple name, and the overload resolver chooses among same-named delegates
         // by full name and type argument count.
-        string simpleName = ExpressionHelper.GetSimpleName(name);
+        string simpleName = _g3062._g3109(name);
 
         if (delegates.TryGetValue(simpleName, out List<DelegateSymbol> namedDelegates))
         {

@@ -76,7 +76,7 @@ internal abstract class SymbolTableBase
 		ModifierInfo type = GetTypeSymbol(name, typeParameterCount);
 		if (type != null)
 			return type;
-		string currentTypeName = ConversionState.Instance.CurrentTypeName;
+		string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 		if (currentTypeName.Length > 0)
 		{
 			type = GetTypeSymbol(currentTypeName + "." + name, typeParameterCount);
@@ -105,7 +105,7 @@ internal abstract class SymbolTableBase
 	{
 		get
 		{
-			return GetTypeSymbol(ConversionState.Instance.CurrentTypeName, -1);
+			return GetTypeSymbol(Copyright_LorriVik_g4811._g4600._g2942(), -1);
 		}
 	}
 
@@ -120,7 +120,7 @@ internal abstract class SymbolTableBase
 			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(LocalVariables[index].Name, name))
 				return LocalVariables[index];
 		}
-		if (FieldsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out List<TypeDeclarationInfo_g> fields))
+		if (FieldsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<TypeDeclarationInfo_g> fields))
 		{
 			foreach (TypeDeclarationInfo_g field in fields)
 			{
@@ -173,6 +173,28 @@ internal abstract class SymbolTableBase
 			}
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// Files a procedure whose parameters are already read (an API declaration) under typeName,
+	/// as AddMethod files a declared method: by type, and by name unless it is private.
+	/// </summary>
+	protected void RegisterMethod(string name, string fileName, string typeName, List<ConvertedParameter> parameters, string returnType, bool isPrivate, bool isStatic, bool isProperty, bool isOverride, bool isInterfaceMember)
+	{
+		int requiredCount = parameters == null ? 0 : parameters.FindAll(parameter => !parameter.IsOptional).Count;
+		_g3062.Copyright_LorriVik_g3101(returnType, out string returnTypeName, out string genericArguments, out string arraySuffix);
+		ConvertedMethod method = new ConvertedMethod(name, typeName, isPrivate ? "Private" : "Public", returnTypeName, genericArguments, arraySuffix, false, isStatic, false, isProperty, isOverride, false,
+			isInterfaceMember, false, false, isProperty, isProperty, false, parameters == null ? 0 : parameters.Count, requiredCount, parameters, false, "", IdentifierKind.None, false, false, false, false);
+		if (!MethodsByType.TryGetValue(typeName, out List<ConvertedMethod> typeMethods))
+			MethodsByType.Add(typeName, typeMethods = new List<ConvertedMethod>());
+		else
+			RemoveDuplicate(typeMethods, method);
+		typeMethods.Add(method);
+		if (isPrivate)
+			return;
+		if (!MethodsByName.TryGetValue(name, out List<ConvertedMethod> namedMethods))
+			MethodsByName.Add(name, namedMethods = new List<ConvertedMethod>());
+		namedMethods.Add(method);
 	}
 
 	/// <summary>
@@ -253,7 +275,7 @@ internal abstract class SymbolTableBase
 	/// <summary>True when the name is a method of the current type, so that it can be called as it is.</summary>
 	public bool _g3048(string name)
 	{
-		if (MethodsByType.TryGetValue(ConversionState.Instance.CurrentTypeName, out List<ConvertedMethod> methods))
+		if (MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<ConvertedMethod> methods))
 		{
 			foreach (ConvertedMethod method in methods)
 			{

@@ -85,6 +85,18 @@ internal sealed class _g4742
 		}
 	}
 
+	/// <summary>
+	/// The member's type as the symbol table files it. A pointer or by-ref type has no Java form,
+	/// which isUnsupported reports.
+	/// </summary>
+	public void GetReturnType(out string typeName, out string arraySuffix, out string genericArguments, out bool isUnsupported)
+	{
+		typeName = TypeName;
+		arraySuffix = ArraySuffix;
+		genericArguments = GenericArguments;
+		isUnsupported = TypeName.IndexOf('*') > -1 || TypeName.IndexOf('&') > -1;
+	}
+
 	public void _g182(List<_g4742> earlierOverloads)
 	{
 		EarlierOverloads = new List<_g4742>(earlierOverloads);

@@ -4,7 +4,7 @@
 /// -1 when it names none. An inherited member's type is re-read from the derived type's arguments
 /// through these positions.
 /// </summary>
-internal sealed class _g787
+internal sealed partial class _g787
 {
 	public int TypeParameterIndex { get; private set; } = -1;
 	public int MethodParameterIndex { get; private set; } = -1;

@@ -174,6 +174,28 @@ internal class _g855
 	}
 
 	/// <summary>
+	/// The base class of the innermost open type as _g872 recorded it, or "".
+	/// </summary>
+	public string BaseTypeName
+	{
+		get
+		{
+			return _g2915.Count > 0 ? _g2915.Peek().BaseTypeName : "";
+		}
+	}
+
+	/// <summary>
+	/// The type argument text of that base class ("(Of String)"), or "".
+	/// </summary>
+	public string BaseTypeArguments
+	{
+		get
+		{
+			return _g2915.Count > 0 ? _g2915.Peek().BaseTypeArguments : "";
+		}
+	}
+
+	/// <summary>
 	/// The open types' names, outermost first, joined with '.' ("Outer.Inner").
 	/// </summary>
 	public string _g2942()
@@ -291,6 +313,22 @@ internal class _g855
 				return true;
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// The position of name among the type parameters of the innermost open type, or -1.
+	/// </summary>
+	public int TypeParameterPosition(string name)
+	{
+		return _g2915.Count > 0 && _g2915.Peek().TypeParameters != null ? _g2915.Peek().TypeParameters.IndexOf(name) : -1;
+	}
+
+	/// <summary>
+	/// The position of name among the type parameters of the method being converted, or -1.
+	/// </summary>
+	public int MethodTypeParameterPosition(string name)
+	{
+		return methodTypeParameters.IndexOf(name);
 	}
 
 	/// <summary>

@@ -1,0 +1,51 @@
+using Xunit;
+
+public class DeclarationParserTests
+{
+	[Theory]
+	[InlineData("Public Function F(a As Integer) As String", true, false, "String")]
+	[InlineData("Public Overridable Function Items(Of T)(a As T) As List(Of T)()", true, false, "List(Of T)()")]
+	[InlineData("Public ReadOnly Property Count As Integer", false, true, "Integer")]
+	[InlineData("Public Default Property Item(index As Integer) As String", false, true, "String")]
+	[InlineData("Public Shared Operator +(a As V, b As V) As V", true, false, "V")]
+	[InlineData("Public Sub S(Optional x As Integer = 1)", false, false, "")]
+	[InlineData("Public Function F() As IEnumerable(Of T) Implements I.F", true, false, "IEnumerable(Of T)")]
+	public void ReadsKindAndReturnType(string declaration, bool isFunction, bool isProperty, string returnType)
+	{
+		Assert.Equal(isFunction, DeclarationParser.IsFunction(declaration));
+		Assert.Equal(isProperty, DeclarationParser.IsProperty(declaration));
+		Assert.Equal(returnType, DeclarationParser.GetReturnType(declaration, out bool isUnresolved));
+		Assert.False(isUnresolved);
+	}
+
+	[Fact]
+	public void TupleReturnTypeIsUnresolved()
+	{
+		DeclarationParser.GetReturnType("Function F() As (Integer, String)", out bool isUnresolved);
+		Assert.True(isUnresolved);
+	}
+
+	[Theory]
+	[InlineData("Public Function Items(Of T, U)(a As T) As U", "(Of T, U)", 30)]
+	[InlineData("Public Delegate Function Conv(Of T)(x As T) As String", "(Of T)", 35)]
+	[InlineData("Public Sub Run(a As Integer)", "", 14)]
+	[InlineData("Public ReadOnly Property Count As Integer", "", -1)]
+	public void FindsTypeParametersAndParameterList(string declaration, string typeParameters, int parameterListStart)
+	{
+		Assert.Equal(typeParameters, DeclarationParser.GetGenericParameters(declaration));
+		Assert.Equal(parameterListStart, DeclarationParser.ParameterListStart(declaration));
+	}
+
+	[Theory]
+	[InlineData("12", true)]
+	[InlineData("-1.5e3", true)]
+	[InlineData("0x1F", true)]
+	[InlineData("\"a\"", true)]
+	[InlineData("true", true)]
+	[InlineData("x1", false)]
+	[InlineData("f(1)", false)]
+	public void TellsLiterals(string expression, bool isLiteral)
+	{
+		Assert.Equal(isLiteral, ExpressionHelper.IsLiteral(expression));
+	}
+}
