@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ElvaLin.VB_to_Java_Converter;
 
 /// <summary>
 /// Runs translation jobs, shows leftover translation notes and opens the compare dialog for
@@ -12,9 +13,9 @@ static class ConversionRunner
 	/// Holds the job being run so the background task and the progress wiring refer to the same
 	/// instance.
 	/// </summary>
-	private static _g4529 currentConversion;
+	private static ProjectConverter currentConversion;
 
-	public static void RunConversion(_g4529 conversion)
+	public static void RunConversion(ProjectConverter conversion)
 	{
 		// Raised for the whole run and lowered in the finally block, so it is cleared even when
 		// the job throws.
@@ -25,19 +26,22 @@ static class ConversionRunner
 			currentConversion = conversion;
 			// Progress<T> captures the synchronization context of this UI thread, so the job's
 			// reports are posted back to the form rather than run on the worker.
-			currentConversion._g4539(new Progress<string>(_g3488._g3492._g2014), new Progress<string>(_g3488._g3492._g2015), new Progress<int>(_g3488._g3492.Copyright_LorriVik_g2016), new Progress<int>(_g3488._g3492._g2013));
+			currentConversion.SetProgressReporters(new Progress<string>(_g3488._g3492._g2014), new Progress<string>(_g3488._g3492._g2015), new Progress<int>(_g3488._g3492.Copyright_LorriVik_g2016), new Progress<int>(_g3488._g3492._g2013));
 
 			// On this path the job runs synchronously on the calling thread, and the form calls in
 			// the finally block are skipped.
 			if (_g3488._g3494)
 			{
-				currentConversion._g4543();
+				// No message loop runs on the command line to deliver the Progress reports, so the
+				// window's report methods, which print there, are called at once.
+				currentConversion.SetProgressReporters(new DirectProgress<string>(_g3488._g3492._g2014), new DirectProgress<string>(_g3488._g3492._g2015), new DirectProgress<int>(_g3488._g3492.Copyright_LorriVik_g2016), new DirectProgress<int>(_g3488._g3492._g2013));
+				currentConversion.Convert();
 				return;
 			}
 
-			_g3488._g3492.Copyright_LorriVik_g2011(currentConversion._g4540);
+			_g3488._g3492.Copyright_LorriVik_g2011(currentConversion.FileCount);
 
-			System.Threading.Tasks.Task task = new System.Threading.Tasks.Task(currentConversion._g4543);
+			System.Threading.Tasks.Task task = new System.Threading.Tasks.Task(currentConversion.Convert);
 			task.Start();
 
 			// Pumps the message queue while waiting so queued Progress callbacks reach the form
@@ -59,6 +63,92 @@ static class ConversionRunner
 			// synchronous path.
 			if (!_g3488._g3494)
 				_g3488._g3492._g2012();
+		}
+	}
+
+	/// <summary>
+	/// Converts the Visual Basic files of a folder, or those a project file names, into Java files
+	/// in the target folder (made when missing), mirroring their folders, and copies the other files
+	/// of the folder too when the option to copy non-code files is set. Returns false, after saying
+	/// why, when the source is not found, holds no source files or is not a Visual Basic project,
+	/// and when the conversion is stopped.
+	/// </summary>
+	public static bool RunConversion(string sourcePath, string targetFolder)
+	{
+		string sourceFolder;
+		List<string> sourceFiles = new List<string>();
+		_g4829._g4600.Copyright_LorriVik_g4831();
+
+		if (System.IO.File.Exists(sourcePath))
+		{
+			sourceFolder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(sourcePath));
+			_g4829._g4600._g619(sourceFolder, sourcePath, out sourceFiles, out bool unsupported);
+			if (unsupported)
+			{
+				_g3512._g3517(_g662._g673);
+				return false;
+			}
+			_g4829._g4600._g4833(System.IO.Path.GetFileNameWithoutExtension(sourcePath), System.IO.File.ReadAllText(sourcePath));
+		}
+		else if (System.IO.Directory.Exists(sourcePath))
+		{
+			sourceFolder = System.IO.Path.GetFullPath(sourcePath);
+			_g1394._g1410(sourceFolder, "*" + App._g93, sourceFiles);
+		}
+		else
+		{
+			_g3512._g3513(_g3488._g3492, "The path " + sourcePath + " was not found.");
+			return false;
+		}
+
+		if (sourceFiles.Count == 0)
+		{
+			_g3512._g3513(_g3488._g3492, "The path " + sourcePath + " did not contain any original source code files.");
+			return false;
+		}
+
+		targetFolder = System.IO.Path.GetFullPath(targetFolder);
+		System.IO.Directory.CreateDirectory(targetFolder);
+		App._g62 = false;
+		RunConversion(new ProjectConverter(sourceFiles, sourceFolder, targetFolder, sourceFiles.ConvertAll(file => ""), true, false, ""));
+		if (App._g62)
+			return false;
+
+		if (Options._g1015._g1028)
+			CopyNonCodeFiles(sourceFolder, targetFolder, sourcePath);
+		return true;
+	}
+
+	/// <summary>Copies every file of the source folder but the source files and the project file to the same place under the target folder.</summary>
+	private static void CopyNonCodeFiles(string sourceFolder, string targetFolder, string projectFile)
+	{
+		List<string> files = new List<string>();
+		_g1394._g1410(sourceFolder, "*", files);
+		foreach (string file in files)
+		{
+			// The target folder may lie inside the source folder: its files are not copied into itself.
+			if (file.EndsWith(App._g93, StringComparison.OrdinalIgnoreCase) || file == System.IO.Path.GetFullPath(projectFile) || file.StartsWith(targetFolder + System.IO.Path.DirectorySeparatorChar))
+				continue;
+
+			string target = targetFolder + file.Substring(sourceFolder.Length);
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
+			System.IO.File.Copy(file, target, true);
+		}
+	}
+
+	/// <summary>Passes each report on at once, on the thread that makes it.</summary>
+	private sealed class DirectProgress<T> : IProgress<T>
+	{
+		private readonly Action<T> report;
+
+		internal DirectProgress(Action<T> report)
+		{
+			this.report = report;
+		}
+
+		public void Report(T value)
+		{
+			report(value);
 		}
 	}
 

@@ -141,17 +141,13 @@ public class ProjectConversionTests : System.IDisposable
 		Assert.True(shouldSave);
 	}
 
-	private sealed class ProjectReader : _g592
-	{
-	}
-
 	[Fact]
 	public void ProjectFileNamesItsSourceFiles()
 	{
 		string project = Write("App.vbproj", "<Project>\r\n  <ItemGroup>\r\n    <Compile Include=\"Form1.vb\" />\r\n    <Compile Include=\"My Project\\AssemblyInfo.vb\" />\r\n  </ItemGroup>\r\n</Project>");
 		Write("Unlisted.vb", "");
 
-		new ProjectReader()._g619(folder, project, out List<string> files, out bool unsupported);
+		_g4829._g4600._g619(folder, project, out List<string> files, out bool unsupported);
 
 		Assert.False(unsupported);
 		Assert.Equal(new[] { Path.Combine(folder, "Form1.vb"), Path.Combine(folder, "My Project", "AssemblyInfo.vb") }, files);
@@ -168,9 +164,25 @@ public class ProjectConversionTests : System.IDisposable
 		Write("Sub/B.vb", "");
 		Write("obj/Debug/Generated.vb", "");
 
-		new ProjectReader()._g619(folder, project, out List<string> files, out bool isUnsupported);
+		_g4829._g4600._g619(folder, project, out List<string> files, out bool isUnsupported);
 
 		Assert.Equal(unsupported, isUnsupported);
 		Assert.Equal(new[] { "A.vb", "B.vb" }, files.Select(Path.GetFileName).OrderBy(name => name));
+	}
+
+	[Theory]
+	[InlineData("<Project>\r\n  <PropertyGroup>\r\n    <RootNamespace>Shop.Core</RootNamespace>\r\n  </PropertyGroup>\r\n</Project>", "Shop.Core")]
+	[InlineData("<Project>\r\n</Project>", "")]
+	[InlineData("<Project Sdk=\"Microsoft.NET.Sdk\">\r\n</Project>", "App")]
+	[InlineData("<Project>\r\n  <Import Project=\"Sdk.props\" Sdk=\"Microsoft.NET.Sdk\" />\r\n</Project>", "App")]
+	public void RootNamespaceComesFromTheProjectOrIsTheNameOfAnSdkProject(string contents, string rootNamespace)
+	{
+		string project = Write("App.vbproj", contents);
+
+		_g4829._g4600.Copyright_LorriVik_g4831();
+		_g4829._g4600._g619(folder, project, out _, out _);
+		_g4829._g4600._g4833("App", contents);
+
+		Assert.Equal(rootNamespace, _g4829._g4600._g608);
 	}
 }

@@ -290,7 +290,7 @@ namespace ElvaLin.VB_to_Java_Converter
 			// Uses the same condition as the final helper call, so both helper steps run together
 			// or not at all.
 			if (!_useExternalHelpers || _externalHelpersPath.Length <= 0)
-				ElvaLin_g4711._g4720();
+				ExtensionMethods.HelperClasses.ResetNeeded();
 
 			_stageProgress.Report("Sixth pass");
 			fileIndex = -1;
@@ -301,7 +301,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				_fileProgress.Report(file._g1168);
 				_fileIndexProgress.Report(fileIndex + 1);
 
-				file._g1172(_g4753._g4787(file.ElvaLin_g1171, false, false, false, file._g1169));
+				file._g1172(Command1__Converter._g4787(file.ElvaLin_g1171, false, false, false, file._g1169));
 
 				if (App._g62)
 					return;
@@ -316,7 +316,7 @@ namespace ElvaLin.VB_to_Java_Converter
 				_fileProgress.Report(file._g1168);
 				_fileIndexProgress.Report(fileIndex + 1);
 
-				file._g1172(_g4753._g4788(file.ElvaLin_g1171, file._g1169, false));
+				file._g1172(Command1__Converter._g4788(file.ElvaLin_g1171, file._g1169, false));
 
 				if (App._g62)
 					return;
@@ -324,7 +324,7 @@ namespace ElvaLin.VB_to_Java_Converter
 
 			// In this branch a file is saved only when _g344 sets shouldSave. The branch below
 			// saves every file.
-			if (Options._g2620._g2634)
+			if (Options.JavaConversion.FilePerType)
 			{
 				System.Collections.Generic.List<string> generatedFiles = new System.Collections.Generic.List<string>();
 
@@ -348,7 +348,7 @@ namespace ElvaLin.VB_to_Java_Converter
 						_g1394.ElvaLin_g1406(file._g1170, file.ElvaLin_g1171, file._g1167);
 				}
 
-				if (Options._g2620.ElvaLin_g2636)
+				if (Options.JavaConversion.BaseOutputFolderStructureOnPackageStructure)
 					_g1394._g1414(_targetFolder);
 			}
 			else
@@ -363,7 +363,7 @@ namespace ElvaLin.VB_to_Java_Converter
 			}
 
 			if (!_useExternalHelpers || _externalHelpersPath.Length <= 0)
-				ElvaLin_g4711._g4722(HelperClassFolder);
+				ExtensionMethods.HelperClasses.AddNeededHelpers(HelperClassFolder);
 		}
 	}
 }
