@@ -90,7 +90,7 @@ internal static class Command1__Converter
 		/// closes.
 		/// </summary>
 		public int Copyright_LorriVik_g4781 = -1;
-		public _g4703 _g4782 = new _g4703();
+		public ExtensionMethods.EnumConverter _g4782 = new ExtensionMethods.EnumConverter();
 		public bool _g4783;
 		public bool _g4784;
 	}
@@ -467,7 +467,7 @@ internal static class Command1__Converter
 							}
 						}
 						if (state._g4774 && line.Trim().Length > 0)
-							state._g4782._g4709(ref line, lines, index);
+							state._g4782.ConvertEnumMember(ref line, lines, index);
 						else
 						{
 							DeclarationLineType lineKind;
@@ -555,7 +555,7 @@ internal static class Command1__Converter
 											return true;
 										case DeclarationLineType.EnumHeader:
 											state._g4774 = true;
-											state._g4782._g4708(ref line, modifier);
+											state._g4782.ConvertEnumDeclaration(ref line, modifier);
 											if (!state._g4784)
 												state._g4783 = true;
 											state._g4774 = true;
@@ -710,7 +710,7 @@ internal static class Command1__Converter
 											state._g4765.Add(new _g3697(VBBlockType.WhileBlock));
 											state._g4755._g3727();
 											Copyright_LorriVik_g4171._g4203(ref line, lines, index, output);
-											_g4729.Copyright_LorriVik_g4731(ref line, lines, index);
+											ExtensionMethods.EnumeratorLoopConverter.ConvertMoveNextLoop(ref line, lines, index);
 											isCondition = true;
 											openBrace = true;
 											needsSemicolon = false;
@@ -723,7 +723,7 @@ internal static class Command1__Converter
 												state._g4755._g3727();
 												state._g4763.Push(false);
 												if (Copyright_LorriVik_g3781._g3812(trimmed, 0, _g3907._g3930, false, false, true))
-													_g4729.Copyright_LorriVik_g4731(ref line, lines, index);
+													ExtensionMethods.EnumeratorLoopConverter.ConvertMoveNextLoop(ref line, lines, index);
 												Copyright_LorriVik_g4171._g4203(ref line, lines, index, output);
 												isCondition = true;
 												openBrace = true;
@@ -2444,7 +2444,7 @@ internal static class Command1__Converter
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				state._g4774 = false;
-				state._g4782._g4707(line, output);
+				state._g4782.CompleteEnum(line, output);
 				break;
 			case VBKeywordStatement.EndModule:
 				classEnded = true;

@@ -501,6 +501,15 @@ internal static partial class _g4380
 	}
 
 	/// <summary>
+	/// The name of an Enum statement ("Public Enum E As Short" gives "E"); the enum converter
+	/// reads it.
+	/// </summary>
+	public static string EnumName(string line)
+	{
+		return NameAfter(line, "Enum");
+	}
+
+	/// <summary>
 	/// The name of a delegate: "Delegate Function F(Of T)(x As T) As T" gives "F".
 	/// </summary>
 	public static string _g4428(string line)

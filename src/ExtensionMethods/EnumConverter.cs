@@ -11,7 +11,7 @@ namespace ExtensionMethods
     internal sealed class EnumConverter
     {
         private bool hasExplicitValues;
-        private PrimitiveType underlyingType;
+        private PrimitiveTypeCode underlyingType;
         private string enumName = "";
         private string underlyingTypeName = "";
         private string lastValue = "";
@@ -31,49 +31,48 @@ namespace ExtensionMethods
 
         public void ConvertEnumDeclaration(ref string line, string vbAccessModifier)
         {
-            enumName = DeclarationHelper.GetDeclaredName(line);
+            enumName = _g4380.EnumName(line);
             hasExplicitValues = false;
             lastValue = "";
-            bool isInModule = ConversionContext.Instance.IsInModule;
+            bool isInModule = Copyright_LorriVik_g4811._g4600._g870;
 
             if (vbAccessModifier.Length > 0)
             {
-                line = VbText.ReplaceWord(line, vbAccessModifier, ParameterHelper.GetAccessModifier(vbAccessModifier), false, true);
+                line = Copyright_LorriVik_g3781._g3830(line, vbAccessModifier, _g4725._g4727(vbAccessModifier), false, true);
             }
             else
             {
-                DeclarationConverter.ConvertModifiers(ref line, isInModule);
+                Copyright_LorriVik_g4171._g4192(ref line, Copyright_LorriVik_g4811._g4600._g2954 || isInModule);
             }
 
             // The name is read again after modifiers are converted, since the conversion may have
             // changed the text in front of it.
-            string convertedName = DeclarationHelper.GetDeclaredName(line);
-            line = VbText.ReplaceWord(line, VbKeywords.Enum, "enum", false, true);
+            string convertedName = _g4380.EnumName(line);
+            line = Copyright_LorriVik_g3781._g3830(line, "Enum", "enum", false, true);
 
-            if (VbText.IndexOfWord(line, VbKeywords.Shadows, 0, true) > -1)
+            if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g4020, 0, true) > -1)
             {
-                ConversionIssues.Add(ConversionIssue.NoEquivalentToShadows);
-                line = VbText.ReplaceWord(line, VbKeywords.Shadows + " ", "", false, true);
+                _g2762._g2785(_g444.NoEquivalentToShadows);
+                line = Copyright_LorriVik_g3781._g3830(line, _g3907._g4020 + " ", "", false, true);
             }
 
             // Found before the As clause is cut off; the final line keeps everything up to and
             // including "enum" followed by the name, so "As Byte" and trailing text are dropped.
-            int enumKeywordIndex = StringFunctions.indexOf(line, " enum");
-            int asIndex = VbText.IndexOfWord(line, VbKeywords.As, 0, true);
+            int enumKeywordIndex = Copyright_LorriVik_g911._g922(line, " enum");
+            int asIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g3912, 0, true);
             if (asIndex > -1)
             {
-                underlyingTypeName = line.Substring(asIndex + VbKeywords.As.Length).Trim();
-                underlyingType = TypeHelper.GetPrimitiveType(underlyingTypeName);
-                ImportTracker.AddImportsFor(line);
+                underlyingTypeName = line.Substring(asIndex + _g3907._g3912.Length).Trim();
+                underlyingType = _g3355._g3430(underlyingTypeName);
             }
             else
             {
                 underlyingTypeName = "";
                 // With no As clause the members are converted as Int.
-                underlyingType = PrimitiveType.Int;
+                underlyingType = PrimitiveTypeCode.Int;
             }
 
-            line = line.Substring(0, enumKeywordIndex + 1 + VbKeywords.Enum.Length) + " " + convertedName;
+            line = line.Substring(0, enumKeywordIndex + 1 + "enum".Length) + " " + convertedName;
         }
 
         /// <summary>
@@ -83,11 +82,10 @@ namespace ExtensionMethods
         public void ConvertEnumMember(ref string line, List<string> lines, int lineIndex)
         {
             DeclarationConverter.ConvertEnumMember(ref line, lines, lineIndex, underlyingType);
-            ImportTracker.AddImportsFor(line);
 
             // A member with no trailing comma is taken as the last one, so it gets the closing
             // semicolon.
-            bool isLastMember = !StringFunctions.endsWith(line, ',');
+            bool isLastMember = !Copyright_LorriVik_g911.Copyright_LorriVik_g916(line, ',');
             bool laterMemberHasValue = false;
 
             if (!isLastMember)
@@ -96,7 +94,7 @@ namespace ExtensionMethods
                 // comment, counts as an explicit value.
                 for (int i = lineIndex + 1; i < lines.Count; i++)
                 {
-                    if (VbText.StartsWithWord(lines[i], 0, VbKeywords.End, true, false, true))
+                    if (Copyright_LorriVik_g3781._g3812(lines[i], 0, "End", true, false, true))
                         break;
 
                     if (lines[i].IndexOf('=') > -1)
@@ -110,7 +108,7 @@ namespace ExtensionMethods
             int parenthesisIndex = line.IndexOf('(');
             if (parenthesisIndex > -1)
             {
-                lastValue = BracketHelper.GetTextInParentheses(line, parenthesisIndex);
+                lastValue = _g373._g378(line, parenthesisIndex);
                 hasExplicitValues = true;
             }
             else if (laterMemberHasValue && !hasExplicitValues)
@@ -125,9 +123,9 @@ namespace ExtensionMethods
             }
             else if (lastValue.Length > 0)
             {
-                string nextValue = ExpressionHelper.IncrementValue(lastValue);
+                string nextValue = DeclarationConverter.IncrementValue(lastValue);
                 bool hadTrailingComma;
-                if (StringFunctions.endsWith(line, ','))
+                if (Copyright_LorriVik_g911.Copyright_LorriVik_g916(line, ','))
                 {
                     line = line.TrimEnd(',', ' ');
                     hadTrailingComma = true;

@@ -16,25 +16,21 @@ namespace ExtensionMethods
 
         public static void ConvertMoveNextLoop(ref string line, List<string> lines, int lineIndex)
         {
-            int moveNextIndex = VbText.IndexOfText(line, ".MoveNext(", 0, false, true);
+            int moveNextIndex = Copyright_LorriVik_g3781._g3835(line, ".MoveNext(", 0, false, true);
             if (moveNextIndex == -1)
                 return;
 
-            string enumeratorName = IdentifierHelper.GetIdentifierEndingAt(line, moveNextIndex - 1);
+            string enumeratorName = Copyright_LorriVik_g2486._g2493(line, moveNextIndex - 1);
             if (enumeratorName.Length == 0)
                 return;
 
-            VariableInfo enumeratorVariable = VariableRegistry.Instance.FindVariable(enumeratorName);
-            if (enumeratorVariable == null || !enumeratorVariable.Declaration.HasKnownType)
+            if (!_g4953._g4600._g3038(enumeratorName, out string typeName, out string typeArguments, out string _))
                 return;
-
-            string typeName = enumeratorVariable.Declaration.TypeName;
-            string typeArguments = enumeratorVariable.Declaration.TypeArguments;
 
             // Only Enumerator types, untyped ones, or type arguments wrapped in angle brackets are
             // converted; anything else is left unchanged.
-            if (StringFunctions.endsWith(typeName, ".Enumerator") || typeArguments.Length == 0
-                || (StringFunctions.startsWith(typeArguments, '<') && StringFunctions.endsWith(typeArguments, '>')))
+            if (Copyright_LorriVik_g911._g919(typeName, ".Enumerator") || typeArguments.Length == 0
+                || (Copyright_LorriVik_g911._g915(typeArguments, '<') && Copyright_LorriVik_g911.Copyright_LorriVik_g916(typeArguments, '>')))
             {
                 bool loopEndFound = false;
                 int firstBodyLine = -1;
@@ -46,14 +42,14 @@ namespace ExtensionMethods
                 for (int i = lineIndex + 1; i < lines.Count; i++)
                 {
                     string trimmedLine = lines[i].Trim();
-                    if (VbText.StartsWithWord(trimmedLine, 0, "Do While", false, false, true) || VbText.StartsWithWord(trimmedLine, 0, "While", false, false, true))
+                    if (Copyright_LorriVik_g3781._g3812(trimmedLine, 0, "Do While", false, false, true) || Copyright_LorriVik_g3781._g3812(trimmedLine, 0, "While", false, false, true))
                     {
                         loopDepth++;
                     }
-                    else if (!VbText.StartsWithWord(trimmedLine, 0, CommentHelper.CommentStart, true, true, true))
+                    else if (!Copyright_LorriVik_g3781._g3812(trimmedLine, 0, _g328.Copyright_LorriVik_g331, true, true, true))
                     {
                         string comment;
-                        CommentHelper.SplitComment(ref trimmedLine, out comment);
+                        _g328._g337(ref trimmedLine, out comment);
                         if (trimmedLine.Trim() == "Loop" || trimmedLine.Trim() == "End While")
                         {
                             if (loopDepth == 1)
@@ -77,7 +73,7 @@ namespace ExtensionMethods
                     if (typeArguments.Length > 0)
                         typeArguments = typeArguments.Substring(1, typeArguments.Length - 2).Trim();
 
-                    line = VbText.ReplaceText(line, "MoveNext()", "hasNext()", true, false, true);
+                    line = Copyright_LorriVik_g3781._g3829(line, "MoveNext()", "hasNext()", true, false, true);
 
                     // Decided before the body is rewritten, because once the references are
                     // replaced they can no longer be counted.
@@ -93,22 +89,22 @@ namespace ExtensionMethods
                             int openIndex = typeArguments.IndexOf('<');
                             if (openIndex > -1)
                             {
-                                int closeIndex = BracketHelper.FindMatchingCloseBracket(typeArguments, openIndex);
+                                int closeIndex = _g373.Copyright_LorriVik_g381(typeArguments, openIndex);
                                 if (closeIndex > -1)
                                 {
                                     // The close bracket is replaced first so that openIndex still
                                     // points to the right place; "Map<K, V>" becomes "Map(Of K,
                                     // V)" in VB syntax.
-                                    typeArguments = StringFunctions.replaceAt(typeArguments, closeIndex, ')');
-                                    typeArguments = StringFunctions.replaceAt(typeArguments, openIndex, "(Of ");
+                                    typeArguments = Copyright_LorriVik_g911._g913(typeArguments, closeIndex, 1, ")");
+                                    typeArguments = Copyright_LorriVik_g911._g913(typeArguments, openIndex, 1, "(Of ");
                                 }
                             }
 
-                            lines.Insert(firstBodyLine, VbText.LineMarker + LineMarkers.Generated + "Dim current As " + typeArguments + " = " + enumeratorName + ".next()");
+                            lines.Insert(firstBodyLine, "Dim current As " + typeArguments + " = " + enumeratorName + ".next()");
                             return;
                         }
 
-                        lines.Insert(firstBodyLine, VbText.LineMarker + LineMarkers.Generated + "Dim current As Object = " + enumeratorName + ".next()");
+                        lines.Insert(firstBodyLine, "Dim current As Object = " + enumeratorName + ".next()");
                     }
                 }
             }
@@ -123,10 +119,10 @@ namespace ExtensionMethods
             int count = 0;
             for (int i = firstLine; i <= lastLine; i++)
             {
-                if (!VbText.StartsWithWord(lines[i], 0, CommentHelper.CommentStart, true, true, true))
+                if (!Copyright_LorriVik_g3781._g3812(lines[i], 0, _g328.Copyright_LorriVik_g331, true, true, true))
                 {
                     int index = -1;
-                    while ((index = VbText.IndexOfWord(lines[i], enumeratorName + ".Current", index + 1, true)) > -1)
+                    while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(lines[i], enumeratorName + ".Current", index + 1, true)) > -1)
                     {
                         count++;
                     }
@@ -148,19 +144,19 @@ namespace ExtensionMethods
 
             for (int i = firstLine; i <= lastLine; i++)
             {
-                if (!VbText.StartsWithWord(lines[i], 0, CommentHelper.CommentStart, true, true, true))
+                if (!Copyright_LorriVik_g3781._g3812(lines[i], 0, _g328.Copyright_LorriVik_g331, true, true, true))
                 {
                     string code = lines[i];
                     string comment;
-                    CommentHelper.SplitComment(ref code, out comment);
+                    _g328._g337(ref code, out comment);
 
                     if (replace)
-                        code = VbText.ReplaceWord(code, enumeratorName + ".Current", replacement, true, true);
+                        code = Copyright_LorriVik_g3781._g3830(code, enumeratorName + ".Current", replacement, true, true);
 
                     // Splitting off the comment keeps text inside it from being replaced; the
                     // comment is put back afterwards.
                     if (comment.Length > 0 && code != "ignore")
-                        code = code + " " + CommentHelper.CommentStart + comment;
+                        code = code + " " + _g328.Copyright_LorriVik_g331 + comment;
 
                     lines[i] = code;
                 }
