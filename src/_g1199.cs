@@ -16,26 +16,26 @@ internal static class _g1199
 	};
 
 	/// <summary>
-	/// .NET types with a Java counterpart of another name.
+	/// .NET types with a Java counterpart of another name. java.* names are written qualified; the
+	/// imports collector shortens them and imports their package.
 	/// </summary>
 	private static readonly Dictionary<string, string> JavaTypes = new Dictionary<string, string>
 	{
-		{ "List", "ArrayList" }, { "System.Collections.Generic.List", "ArrayList" },
-		{ "Dictionary", "HashMap" }, { "System.Collections.Generic.Dictionary", "HashMap" },
-		{ "SortedDictionary", "TreeMap" }, { "System.Collections.Generic.SortedDictionary", "TreeMap" },
-		{ "HashSet", "HashSet" }, { "System.Collections.Generic.HashSet", "HashSet" },
-		{ "Stack", "Stack" }, { "System.Collections.Generic.Stack", "Stack" },
-		{ "Queue", "LinkedList" }, { "System.Collections.Generic.Queue", "LinkedList" },
-		{ "IList", "List" }, { "System.Collections.Generic.IList", "List" },
-		{ "IDictionary", "Map" }, { "System.Collections.Generic.IDictionary", "Map" },
+		{ "List", "java.util.ArrayList" }, { "System.Collections.Generic.List", "java.util.ArrayList" },
+		{ "Dictionary", "java.util.HashMap" }, { "System.Collections.Generic.Dictionary", "java.util.HashMap" },
+		{ "SortedDictionary", "java.util.TreeMap" }, { "System.Collections.Generic.SortedDictionary", "java.util.TreeMap" },
+		{ "HashSet", "java.util.HashSet" }, { "System.Collections.Generic.HashSet", "java.util.HashSet" },
+		{ "Stack", "java.util.Stack" }, { "System.Collections.Generic.Stack", "java.util.Stack" },
+		{ "Queue", "java.util.LinkedList" }, { "System.Collections.Generic.Queue", "java.util.LinkedList" },
+		{ "IList", "java.util.List" }, { "System.Collections.Generic.IList", "java.util.List" },
+		{ "IDictionary", "java.util.Map" }, { "System.Collections.Generic.IDictionary", "java.util.Map" },
 		{ "IEnumerable", "Iterable" }, { "System.Collections.Generic.IEnumerable", "Iterable" },
-		{ "KeyValuePair", "Map.Entry" }, { "System.Collections.Generic.KeyValuePair", "Map.Entry" },
-		{ "ArrayList", "ArrayList" }, { "System.Collections.ArrayList", "ArrayList" },
-		{ "Hashtable", "HashMap" }, { "System.Collections.Hashtable", "HashMap" },
+		{ "KeyValuePair", "java.util.Map.Entry" }, { "System.Collections.Generic.KeyValuePair", "java.util.Map.Entry" },
+		{ "ArrayList", "java.util.ArrayList" }, { "System.Collections.ArrayList", "java.util.ArrayList" },
+		{ "Hashtable", "java.util.HashMap" }, { "System.Collections.Hashtable", "java.util.HashMap" },
 		{ "StringBuilder", "StringBuilder" }, { "System.Text.StringBuilder", "StringBuilder" },
 		{ "Exception", "RuntimeException" }, { "System.Exception", "RuntimeException" },
-		{ "Type", "Class" }, { "System.Type", "Class" },
-		{ "Thread", "Thread" }, { "System.Threading.Thread", "Thread" }
+		{ "Type", "Class" }, { "System.Type", "Class" }
 	};
 
 	/// <summary>
@@ -71,7 +71,7 @@ internal static class _g1199
 			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
 				continue;
 			string conversion = function;
-			_g2559.RewriteCalls(ref line, function, arguments => arguments.Length == 1 ? Conversion(conversion, arguments[0]) : null);
+			_g2559.RewriteCalls(ref line, function, arguments => arguments.Length == 1 ? Conversion(conversion, arguments[0]) : null, true);
 		}
 	}
 
@@ -86,8 +86,6 @@ internal static class _g1199
 			return DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + "." + helperMethod + "(" + argument + ")";
 		}
 		string javaType = function == "CObj" ? "Object" : _g3355._g3435(_g3355.ConversionFunctionType(function));
-		if (javaType == "java.math.BigDecimal")
-			javaType = "BigDecimal";
 		return "(" + javaType + ")" + _g2559.Parenthesize(argument);
 	}
 

@@ -10,9 +10,11 @@ internal static class _g2559
 	/// <summary>
 	/// Rewrites every call of the named VB function (a name not preceded by '.' or part of a longer
 	/// name) whose argument count is accepted by rewrite; rewrite returns null to leave a call as
-	/// it is. Inner calls are rewritten before the calls that contain them.
+	/// it is. Inner calls are rewritten before the calls that contain them. A replacement of several
+	/// operands is put in parentheses where the surrounding operators would split it; a unary
+	/// result (a cast or a method call) only when a member access follows it.
 	/// </summary>
-	internal static void RewriteCalls(ref string line, string name, Func<string[], string> rewrite)
+	internal static void RewriteCalls(ref string line, string name, Func<string[], string> rewrite, bool unaryResult = false)
 	{
 		int searchEnd = line.Length;
 		while (searchEnd > 0)
@@ -31,7 +33,7 @@ internal static class _g2559
 			string replacement = rewrite(arguments);
 			if (replacement == null)
 				continue;
-			if (NeedsParenthesesInPlace(line, index, close, replacement))
+			if (unaryResult ? Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, close + 1) == '.' : NeedsParenthesesInPlace(line, index, close, replacement))
 				replacement = "(" + replacement + ")";
 			line = Copyright_LorriVik_g911._g913(line, index, close + 1 - index, replacement);
 			searchEnd = line.Length;

@@ -252,7 +252,7 @@ internal static partial class _g3355
 		if (literalType != _g409.None)
 			return literalType;
 		string typeName, typeArguments, arrayBrackets;
-		if (_g152(value, out typeName, out typeArguments, out arrayBrackets, false, false) && arrayBrackets.Length == 0 && typeArguments.Length == 0)
+		if (_g152(value, out typeName, out typeArguments, out arrayBrackets, false, true) && arrayBrackets.Length == 0 && typeArguments.Length == 0)
 			return _g3430(typeName);
 		return _g409.None;
 	}
@@ -358,6 +358,9 @@ internal static partial class _g3355
 
 		if (MemberSymbolTable.Instance._g3038(text, out typeName, out typeArguments, out arrayBrackets))
 			return true;
+		typeName = "";
+		typeArguments = "";
+		arrayBrackets = "";
 
 		if (resolveMembers)
 			return TryMemberType(text, javaForm, out typeName);

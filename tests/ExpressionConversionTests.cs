@@ -1,0 +1,169 @@
+using System.Collections.Generic;
+using Xunit;
+
+public class ExpressionConversionTests
+{
+	[Theory]
+	[InlineData("y = LCase(y)", "y = y.toLowerCase()")]
+	[InlineData("y = Left(y, 2)", "y = y.substring(0, 2)")]
+	[InlineData("y = Mid(y, 3, 2)", "y = y.substring(2, 4)")]
+	[InlineData("y = Mid(y, 3)", "y = y.substring(2)")]
+	[InlineData("y = Mid(y, i, n)", "y = y.substring(i - 1, i - 1 + n)")]
+	[InlineData("y = Replace(y, Replace(z1, z2, z3), z4)", "y = y.replace(z1.replace(z2, z3), z4)")]
+	[InlineData("y = Right(y, 2)", "y = y.substring(y.length() - 2)")]
+	[InlineData("y = Left(Right(LCase(y), 3), 2)", "y = y.toLowerCase().substring(y.toLowerCase().length() - 3).substring(0, 2)")]
+	[InlineData("x = InStr(y, z1)", "x = y.indexOf(z1) + 1")]
+	[InlineData("x = 2 * InStr(y, z1)", "x = 2 * (y.indexOf(z1) + 1)")]
+	[InlineData("x = a.Left(y, 2)", "x = a.Left(y, 2)")]
+	public void VbStringFunctionsBecomeStringMethods(string line, string expected)
+	{
+		_g1199._g1258(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("x = CBool(y)", "x = (boolean)y")]
+	[InlineData("x = CInt(CDbl(z - 1))", "x = FloatingPointToInteger.ToInt32((double)(z - 1))")]
+	[InlineData("x = CDec(34.3)", "x = (java.math.BigDecimal)34.3")]
+	[InlineData("x = CShort(34) + CShort(43)", "x = (short)34 + (short)43")]
+	[InlineData("x = CStr(y) & CStr(z)", "x = String.valueOf(y) & String.valueOf(z)")]
+	[InlineData("x = CSByte(y)", "x = (byte)y")]
+	[InlineData("x = CObj(y)", "x = (Object)y")]
+	public void VbConversionFunctionsBecomeCasts(string line, string expected)
+	{
+		_g1199.Copyright_LorriVik_g1321(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("s1 = If(b1, s2, s3)", "s1 = b1 ? s2 : s3")]
+	[InlineData("s1 = If(b1, IIf(b2, s2, s3), s4)", "s1 = b1 ? (b2 ? s2 : s3) : s4")]
+	[InlineData("s1 = IIf( b1 || b2, s2, s3 )", "s1 = (b1 || b2) ? s2 : s3")]
+	[InlineData("s1 = f(If(a, b))", "s1 = f(If(a, b))")]
+	public void IfOperatorAndIIfBecomeTheConditionalOperator(string line, string expected)
+	{
+		_g2559._g2613(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("x = a & \"&\" & b", "x = a + \"&\" + b")]
+	[InlineData("s &= t", "s += t")]
+	[InlineData("if (a && b)", "if (a && b)")]
+	[InlineData("x = &H1F", "x = &H1F")]
+	public void ConcatenationBecomesPlus(string line, string expected)
+	{
+		_g2559.Copyright_LorriVik_g2591(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("(Of Integer, String)", "<Integer, String>", 2)]
+	[InlineData("(Of List(Of Short))", "<java.util.ArrayList<Short>>", 1)]
+	[InlineData("<T>", "<T>", 1)]
+	[InlineData("", "", 0)]
+	public void TypeArgumentListsBecomeJavasWithWrapperTypes(string vbList, string javaList, int count)
+	{
+		Assert.Equal(javaList, _g2458._g2472(vbList));
+		Assert.Equal(count, _g2458._g2467(vbList));
+	}
+
+	[Fact]
+	public void TypeParametersAndConstraintsAreReadFromATypeHeader()
+	{
+		_g2458.Copyright_LorriVik_g2481("Public Class C (Of T As {IBase, New}, U)", out List<string> names, out Dictionary<string, List<string>> constraints);
+		Assert.Equal(new[] { "T", "U" }, names);
+		Assert.Equal(new[] { "IBase", "New" }, constraints["T"]);
+		Assert.False(constraints.ContainsKey("U"));
+		Assert.Equal("<T, U>", _g2458._g2459(names));
+	}
+
+	[Theory]
+	[InlineData("ByVal x As Integer", "", "x", "int", "", false, false, "Integer")]
+	[InlineData("Optional ByRef y() As Single = Nothing", "ref", "y", "float", "[]", false, false, "Single")]
+	[InlineData("ParamArray args() As Object", "", "args", "Object", "[]", true, true, "Object")]
+	[InlineData("ByVal d As Dictionary(Of String, Integer)", "", "d", "java.util.HashMap", "", false, false, "Dictionary")]
+	public void ParametersAreSplitIntoTheirParts(string parameter, string modifier, string name, string type, string brackets, bool isParamArray, bool isVarArg, string vbType)
+	{
+		_g4725._g4728(parameter, out string m, out string n, out string t, out string b, out bool p, out bool v, out string typeArguments, "", out string vb);
+		Assert.Equal(new object[] { modifier, name, type, brackets, isParamArray, isVarArg, vbType }, new object[] { m, n, t, b, p, v, vb });
+	}
+
+	[Fact]
+	public void AnOutAttributeMakesAByRefParameterOut()
+	{
+		_g4725._g4728("ByRef x As Integer", out string modifier, out _, out _, out _, out _, out _, out _, "System.Runtime.InteropServices.Out()", out _);
+		Assert.Equal("out", modifier);
+		Assert.Equal("internal", _g4725._g4727("Friend"));
+		Assert.Equal("public", _g4725._g4727(""));
+	}
+
+	[Theory]
+	[InlineData("5", "Int")]
+	[InlineData("5L", "Long")]
+	[InlineData("2.5", "Double")]
+	[InlineData("\"a\"c", "Char")]
+	[InlineData("\"abc\"", "String")]
+	[InlineData("True", "Boolean")]
+	[InlineData("CStr(x)", "String")]
+	[InlineData("New List(Of Integer)()", "None")]
+	[InlineData("a & b", "String")]
+	[InlineData("\"abc\".Length", "Int")]
+	[InlineData("x", "None")]
+	public void TheTypeOfAnExpressionIsToldFromItsText(string expression, string type)
+	{
+		Assert.Equal(type, _g3355._g3439(expression).ToString());
+	}
+
+	[Fact]
+	public void ACreatedTypeIsGivenInVbOrJavaForm()
+	{
+		Assert.True(_g3355._g152("New List(Of Integer)()", out string name, out string arguments, out string brackets, false, false));
+		Assert.Equal(new[] { "List", "(Of Integer)", "" }, new[] { name, arguments, brackets });
+		Assert.True(_g3355._g152("New Integer() {1, 2}", out name, out arguments, out brackets, true, false));
+		Assert.Equal(new[] { "int", "", "[]" }, new[] { name, arguments, brackets });
+	}
+
+	[Theory]
+	[InlineData("Byte", "Int", true)]
+	[InlineData("Int", "Long", true)]
+	[InlineData("Long", "Int", false)]
+	[InlineData("Char", "Int", true)]
+	[InlineData("Short", "Char", false)]
+	[InlineData("Double", "Float", false)]
+	public void WideningFollowsJava(string from, string to, bool widens)
+	{
+		Assert.Equal(widens, _g3355._g3462((PrimitiveTypeCode)System.Enum.Parse(typeof(PrimitiveTypeCode), from), (PrimitiveTypeCode)System.Enum.Parse(typeof(PrimitiveTypeCode), to)));
+	}
+
+	[Theory]
+	[InlineData("Integer", "0")]
+	[InlineData("boolean", "false")]
+	[InlineData("String", "null")]
+	[InlineData("Char", "'\\0'")]
+	[InlineData("SomeClass", "null")]
+	public void DefaultValuesFollowTheType(string type, string value)
+	{
+		Assert.Equal(value, _g2559._g2608(type, "", false));
+	}
+
+	[Fact]
+	public void TheSearchForAMemberEndStopsAtTheEndOfTheMember()
+	{
+		List<string> lines = new List<string> { "Sub A()", "\tx = 1", "End Sub", "Sub B()", "\tyield = 2", "End Sub" };
+		Assert.False(_g4492._g458(lines, "yield", Scope.Local, 1, false, true, out int found, ""));
+		Assert.True(_g4492._g458(lines, "yield", Scope.ClassLevel, 1, false, true, out found, ""));
+		Assert.Equal(4, found);
+		Assert.Equal(2, _g4492._g4508(lines, 0));
+	}
+
+	[Fact]
+	public void BlockStartsAndEndsAreTold()
+	{
+		Assert.True(_g4492._g4523("If a Then", false));
+		Assert.False(_g4492._g4523("If a Then b = 1", false));
+		Assert.True(_g4492.ElvaLin_g4516("  End Select"));
+		Assert.True(_g4492._g4517("End Get", false));
+		Assert.False(_g4492._g4517("End Get", true));
+	}
+}
