@@ -19,10 +19,10 @@ internal sealed class ModifierInfo_g : ModifierInfo
 	{
 		// Static constructors are counted elsewhere, through MarkSharedConstructor, so only
 		// instance constructors are counted here.
-		if (CsStrings.IndexOfWhole(declaration, Keywords.StaticModifier, 0, false, true) == -1)
+		if (Copyright_LorriVik_g3781._g3835(declaration, "Shared", 0, true, false) == -1)
 		{
 			InstanceConstructorCount++;
-			if (CsStrings.IndexOfWhole(declaration, Keywords.ConstructorPrefix + " new()", 0, false, true) > -1)
+			if (Copyright_LorriVik_g3781._g3835(declaration, "Sub New()", 0, true, false) > -1)
 			{
 				HasParameterlessConstructor = true;
 			}
@@ -80,7 +80,7 @@ internal sealed class ModifierInfo_g : ModifierInfo
 			if (conversion == OperatorConversion.OpExplicitCast)
 			{
 				bool isArray;
-				string targetType = TypeName_Converter.ConvertTypeName(Signature_Parser.GetReturnType(declaration, out isArray));
+				string targetType = TypeNameConversion.ConvertTypeName(DeclarationParser.GetReturnType(declaration, out isArray));
 				_Operators.Add(new OperatorInfo(targetType));
 				return;
 			}

@@ -49,3 +49,19 @@ public class DeclarationParserTests
 		Assert.Equal(isLiteral, ExpressionHelper.IsLiteral(expression));
 	}
 }
+
+public class OperatorDeclarationTests
+{
+	[Theory]
+	[InlineData("Public Shared Operator +(a As V, b As V) As V", "OpAddition")]
+	[InlineData("Public Shared Operator -(a As V) As V", "OpUnaryNegation")]
+	[InlineData("Public Shared Operator <>(a As V, b As V) As Boolean", "OpInequality")]
+	[InlineData("Public Shared Operator Mod(a As V, b As V) As V", "OpModulus")]
+	[InlineData("Public Shared Narrowing Operator CType(a As V) As Integer", "OpExplicitCast")]
+	[InlineData("Public Shared Widening Operator CType(a As V) As Double", "OpNotConverted")]
+	[InlineData("Public Shared Operator &(a As V, b As V) As V", "OpNotConverted")]
+	public void ReadsOperatorKind(string declaration, string kind)
+	{
+		Assert.Equal(kind, OperatorConversions.FromDeclaration(declaration).ToString());
+	}
+}

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Rewrites of calls that name a member through the type that declares it.
+/// </summary>
+internal static class TypeNameHelper
+{
+	/// <summary>
+	/// Turns calls of the converted code's extension methods into calls through their module:
+	/// "items.Total(2)" becomes "Helpers.Total(items, 2)". The overload is chosen by the number of
+	/// arguments; a call that no overload takes stays as it is.
+	/// </summary>
+	public static void ConvertExtensionMethodCalls(ref string line, bool isStatement, Dictionary<string, List<ConvertedMethod>> extensionMethods)
+	{
+		if (extensionMethods.Count == 0)
+			return;
+		int dotIndex = -1;
+		while ((dotIndex = Copyright_LorriVik_g3781._g3835(line, '.', dotIndex + 1)) > -1)
+		{
+			string name = Copyright_LorriVik_g2486._g2495(line, dotIndex + 1);
+			if (name.Length == 0 || !extensionMethods.TryGetValue(name, out List<ConvertedMethod> methods))
+				continue;
+			string before = line.Substring(0, dotIndex).TrimEnd();
+			string receiver = _g3062._g3125(before, before.Length, OperatorPrecedence.UnaryOps).Trim();
+			if (receiver.Length == 0)
+				continue;
+			int receiverStart = before.Length - receiver.Length;
+			int callEnd = line.IndexOf(name, dotIndex + 1, System.StringComparison.Ordinal) + name.Length;
+			string arguments = "";
+			int open = callEnd;
+			while (open < line.Length && line[open] == ' ')
+				open++;
+			if (open < line.Length && line[open] == '(')
+			{
+				int close = _g373.Copyright_LorriVik_g381(line, open);
+				if (close == -1)
+					continue;
+				arguments = _g373._g378(line, open).Trim();
+				callEnd = close + 1;
+			}
+			int argumentCount = arguments.Length == 0 ? 0 : Copyright_LorriVik_g3781._g3832(arguments, ',', false).Length;
+			ConvertedMethod method = methods.Find(candidate => candidate.FixedParameterCount <= argumentCount && (argumentCount <= candidate.ParameterCount || candidate.Signature.HasVarArgs));
+			if (method == null || Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(receiver, method.DeclaringTypeName))
+				continue;
+			string target = method.DeclaringTypeName.Length > 0 ? method.DeclaringTypeName + "." + name : name;
+			line = line.Substring(0, receiverStart) + target + "(" + receiver + (arguments.Length > 0 ? ", " + arguments : "") + ")" + line.Substring(callEnd);
+			dotIndex = receiverStart + target.Length;
+		}
+	}
+}
