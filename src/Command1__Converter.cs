@@ -69,7 +69,7 @@ internal static class Command1__Converter
 		public Dictionary<string, string> _g4759 = new Dictionary<string, string>();
 		public Dictionary<string, string> _g4760 = new Dictionary<string, string>();
 		public _g810 Copyright_LorriVik_g4761 = new _g810();
-		public _g4568 _g4762 = new _g4568();
+		public MethodDeclaration _g4762 = new MethodDeclaration();
 		public Stack<bool> _g4763 = new Stack<bool>();
 		public Stack<_g3738> _g4764 = new Stack<_g3738>();
 		public List<_g3697> _g4765 = new List<_g3697>();
@@ -237,7 +237,7 @@ internal static class Command1__Converter
 				// A type header or constructor is still waiting for its opening brace. Comment
 				// lines and blank lines are buffered in _g4779 instead of being written, and the
 				// buffer is flushed after the brace is emitted.
-				if (state._g4770 || state.Copyright_LorriVik_g4771 || state._g4772 || state._g4762._g3650)
+				if (state._g4770 || state.Copyright_LorriVik_g4771 || state._g4772 || state._g4762.IsConstructor)
 				{
 					if (Copyright_LorriVik_g3781._g3812(line, 0, _g328._g330, true, true, true))
 					{
@@ -252,9 +252,9 @@ internal static class Command1__Converter
 				}
 				if (!state._g4770 && !state.Copyright_LorriVik_g4771)
 					attributes._g4694(false);
-				if (state._g4762._g425)
+				if (state._g4762.IsProperty)
 				{
-					state._g4762._g4579(ref line, out bool consumed);
+					state._g4762.ProcessAccessorLine(ref line, out bool consumed);
 					if (consumed)
 						continue;
 				}
@@ -280,7 +280,7 @@ internal static class Command1__Converter
 						// that, optionsHandled stays true for the file.
 						if (!optionsHandled && Copyright_LorriVik_g631._g647(line, ref optionsHandled))
 							continue;
-						_g4953._g4600._g159(ref line, state._g4773);
+						MemberSymbolTable.Instance._g159(ref line, state._g4773);
 						_g4599._g4600._g159(ref line, state._g4773);
 						Copyright_LorriVik_g4171._g4212(ref line);
 						// A lone "{" line, or a line starting with "}", passes through unchanged
@@ -389,8 +389,8 @@ internal static class Command1__Converter
 						needsSemicolon = false;
 					else
 						needsSemicolon = true;
-					_g4953._g4600._g4148(ref line, state._g4759);
-					_g4953._g4600._g4148(ref line, state._g4760);
+					MemberSymbolTable.Instance._g4148(ref line, state._g4759);
+					MemberSymbolTable.Instance._g4148(ref line, state._g4760);
 					// Imports lines skip these rewrites. ConvertImportsStatement handles them
 					// further down.
 					if (!Copyright_LorriVik_g3781._g3812(line, 0, "Imports ", true, true, true))
@@ -443,7 +443,7 @@ internal static class Command1__Converter
 						if (!keywordHandled)
 							Copyright_LorriVik_g4171._g4259(ref line, state.Copyright_LorriVik_g4766.Peek());
 					}
-					if (!keywordHandled || state._g4762._g3650)
+					if (!keywordHandled || state._g4762.IsConstructor)
 					{
 						string modifier;
 						// Modifiers are not looked up for statements inside a method or an enum.
@@ -455,7 +455,7 @@ internal static class Command1__Converter
 							if (modifier.Length == 0 && Copyright_LorriVik_g4811._g4600._g2935 != TypeKind.InterfaceType)
 								Copyright_LorriVik_g4171._g4247(ref line, ref modifier);
 						}
-						if (state._g4762._g3650)
+						if (state._g4762.IsConstructor)
 						{
 							OpenConstructorBody(ref line, state, lines, index, output, ref trailingComment);
 							// A constructor whose body starts with a bare this() call returns at
@@ -524,12 +524,12 @@ internal static class Command1__Converter
 												state._g4783 = true;
 											string delegateName = _g4380._g4428(line);
 											string delegateParameters = _g4380._g4429(line);
-											_g4698 delegateInfo = _g4953._g4600.Copyright_LorriVik_g4976(delegateName, _g2458._g2467(delegateParameters));
+											DelegateSymbol delegateInfo = MemberSymbolTable.Instance.GetDelegate(delegateName, _g2458._g2467(delegateParameters));
 											// When no delegate info is available, the header is
 											// emitted as it is.
 											if (delegateInfo == null)
 												return true;
-											_g1332._g1340(delegateName, output, Copyright_LorriVik_g3781._g3804(line), _g4725._g4727(modifier), delegateInfo._g4702, delegateInfo._g4699);
+											_g1332._g1340(delegateName, output, Copyright_LorriVik_g3781._g3804(line), _g4725._g4727(modifier), delegateInfo.Invocation, delegateInfo.GenericParameters);
 											return false;
 										case DeclarationLineType.OlderStyleAPIDeclaration:
 											_g4650._g4670(modifier, line, output, apiDeclarations);
@@ -588,7 +588,7 @@ internal static class Command1__Converter
 											}
 											string fieldTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 											_g4650._g4667(modifier, ref line, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, Copyright_LorriVik_g4811._g4600._g870, out string _, fieldTypeName, false, out string _, out bool _, lines, index, attributes);
-											_g4953._g4600._g158(ref line, true);
+											MemberSymbolTable.Instance._g158(ref line, true);
 											_g4599._g4600._g158(ref line, true);
 											break;
 										case DeclarationLineType.ImportsStatement:
@@ -623,9 +623,9 @@ internal static class Command1__Converter
 									// indentation.
 									if (firstWord == "Call")
 										line = Copyright_LorriVik_g3781._g3804(line) + line.TrimStart(new char[] {}).Substring("Call".Length).TrimStart(new char[] {});
-									_g4953._g4600._g4175(ref line, isLocalDeclaration);
-									state._g4762._g4578(ref line);
-									_g4953._g4600._g158(ref line, isLocalDeclaration);
+									MemberSymbolTable.Instance.ConvertExtensionMethodCalls(ref line, isLocalDeclaration);
+									state._g4762.QualifyStaticLocals(ref line);
+									MemberSymbolTable.Instance._g158(ref line, isLocalDeclaration);
 									_g4599._g4600._g158(ref line, isLocalDeclaration);
 									if (isLocalDeclaration)
 									{
@@ -905,10 +905,10 @@ internal static class Command1__Converter
 									// Inside a setter, the VB value parameter is renamed to
 									// "value". The declared name is used when the setter has one,
 									// and "Value" otherwise.
-									if (state._g4762._g3657)
+									if (state._g4762.InSetter)
 									{
-										if (state._g4762._g3658.Length > 0)
-											line = Copyright_LorriVik_g3781._g3830(line, state._g4762._g3658, "value", true, false);
+										if (state._g4762.SetterParameterName.Length > 0)
+											line = Copyright_LorriVik_g3781._g3830(line, state._g4762.SetterParameterName, "value", true, false);
 										else
 											line = Copyright_LorriVik_g3781._g3830(line, "Value", "value", true, true);
 									}
@@ -963,18 +963,18 @@ internal static class Command1__Converter
 									// Each of these calls may write the line itself and report it
 									// as done. The first one that does ends processing of the
 									// line.
-									_g4953._g4600._g4848(ref line, output, currentTypeName, lines, index, ref insertIndex, isDeclaration, localCounters, out bool lineDone, ref emitDeferred, needsSemicolon, state);
+									MemberSymbolTable.Instance.ConvertMethodCalls(ref line, output, currentTypeName, lines, index, ref insertIndex, isDeclaration, localCounters, out bool lineDone, ref emitDeferred, needsSemicolon, state);
 									if (lineDone)
 										return false;
-									_g4953._g4600._g4849(ref line, output, currentTypeName, lines, index, ref insertIndex, isDeclaration, localCounters, out lineDone, ref emitDeferred, needsSemicolon, state);
+									MemberSymbolTable.Instance.ConvertOuterTypeMethodCalls(ref line, output, currentTypeName, lines, index, ref insertIndex, isDeclaration, localCounters, out lineDone, ref emitDeferred, needsSemicolon, state);
 									if (lineDone)
 										return false;
-									_g4953._g4600.Copyright_LorriVik_g4956(ref line, output, currentTypeName, lines, ref insertIndex, isDeclaration, localCounters, out lineDone, ref emitDeferred, needsSemicolon, state);
+									MemberSymbolTable.Instance.ConvertConstructorCalls(ref line, output, currentTypeName, lines, ref insertIndex, isDeclaration, localCounters, out lineDone, ref emitDeferred, needsSemicolon, state);
 									if (lineDone)
 										return false;
 									if (line.IndexOf('.') > -1)
 									{
-										_g4953._g4600._g4957(ref line, output, currentTypeName, lines, ref insertIndex, isDeclaration, localCounters, out lineDone, ref emitDeferred, needsSemicolon, state);
+										MemberSymbolTable.Instance.ConvertQualifiedMethodCalls(ref line, output, currentTypeName, lines, ref insertIndex, isDeclaration, localCounters, out lineDone, ref emitDeferred, needsSemicolon, state);
 										if (lineDone)
 											return false;
 									}
@@ -990,7 +990,7 @@ internal static class Command1__Converter
 								if (state._g4778)
 									state.Copyright_LorriVik_g4756.Copyright_LorriVik_g4126 = false;
 								if (state._g4762 != null)
-									state._g4762._g4575(ref line);
+									state._g4762.ConvertReturnStatement(ref line);
 							}
 							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 							{
@@ -1003,21 +1003,21 @@ internal static class Command1__Converter
 									Copyright_LorriVik_g4171._g4238(ref line);
 								// Assignment handlers run in order, and the first one that writes
 								// the line itself ends processing.
-								_g4953._g4600._g4875(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out bool assignmentDone, localCounters, state);
+								MemberSymbolTable.Instance.ConvertFieldReferences(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out bool assignmentDone, localCounters, state);
 								if (assignmentDone)
 									return false;
-								_g4953._g4600.Copyright_LorriVik_g4876(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
+								MemberSymbolTable.Instance.ConvertOuterTypeFieldReferences(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
 								if (assignmentDone)
 									return false;
 								if (line.IndexOf('.') > -1)
 								{
-									_g4953._g4600._g4963(ref line, typeName, output, lines, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
+									MemberSymbolTable.Instance.ConvertQualifiedFieldReferences(ref line, typeName, output, lines, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
 									if (assignmentDone)
 										return false;
 								}
 								if (lineKind == DeclarationLineType.Other)
 								{
-									_g4953._g4600._g4877(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
+									MemberSymbolTable.Instance.ConvertLocalVariableReferences(ref line, typeName, output, lines, index, ref insertIndex, isDeclaration, out assignmentDone, localCounters, state);
 									if (assignmentDone)
 										return false;
 								}
@@ -1114,7 +1114,7 @@ internal static class Command1__Converter
 							_g2559._g2617(ref line);
 							if (lineKind == DeclarationLineType.Other && Options._g4690._g4692 && line.IndexOf('.') > -1)
 								_g2559._g2592(ref line);
-							_g4953._g4600._g4149(ref line, state._g4759);
+							MemberSymbolTable.Instance._g4149(ref line, state._g4759);
 							if (line.IndexOf('.') > -1)
 								_g4469._g805(ref line);
 							_g2559._g2619(ref line);
@@ -1166,7 +1166,7 @@ internal static class Command1__Converter
 			{
 				state._g4773 = false;
 				// A new method object is created so nothing carries over to the next method.
-				state._g4762 = new _g4568();
+				state._g4762 = new MethodDeclaration();
 			}
 		}
 		if (!isFragment)
@@ -1422,7 +1422,7 @@ internal static class Command1__Converter
 		}
 		// Each header starts a new method object, so earlier method state does not leak into this
 		// one.
-		state._g4762 = new _g4568();
+		state._g4762 = new MethodDeclaration();
 		if (attributes._g725.Length > 0)
 			needsSemicolon = true;
 		else
@@ -1443,7 +1443,7 @@ internal static class Command1__Converter
 		{
 			isFinalizer = false;
 			Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(line);
-			state._g4762.Copyright_LorriVik_g4586(modifier, ref line, false, Copyright_LorriVik_g4811._g4600._g870, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, true, refParameters, lines, index, false, out emitLine);
+			state._g4762.ConvertHeader(modifier, ref line, false, Copyright_LorriVik_g4811._g4600._g870, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, true, refParameters, lines, index, false, out emitLine);
 			if (emitLine)
 			{
 				state._g4773 = false;
@@ -1452,38 +1452,38 @@ internal static class Command1__Converter
 			string access = _g2559.Copyright_LorriVik_g2601(line);
 			// When the method object reports the condition, and the type does not already allow
 			// it, non-private methods get "final".
-			if (state._g4762._g4588 && !Copyright_LorriVik_g4811._g4600._g4822 && access.Length > 0 && access != "private")
+			if (state._g4762.IsPlainInstanceMethod && !Copyright_LorriVik_g4811._g4600._g4822 && access.Length > 0 && access != "private")
 				line = Copyright_LorriVik_g3781._g3830(line, access, access + " final", false, true);
 			if (refParameters.Count > 0)
 				Copyright_LorriVik_g4711._g4718(_g4710.RefObject);
-			if (state._g4762.Copyright_LorriVik_g4576)
+			if (state._g4762.HasTypeParameters)
 				_g2762._g2785(_g444._g362);
 			// The flag is set only when the method contains no "yield", so iterator methods are
 			// excluded.
-			if (state._g4762.Copyright_LorriVik_g171 && !_g4492._g458(lines, "yield", Scope.Local, index, false, true, out int _, ""))
+			if (state._g4762.IsFunction && !_g4492._g458(lines, "yield", Scope.Local, index, false, true, out int _, ""))
 			{
 				state._g4778 = true;
 				state.Copyright_LorriVik_g4756 = new Copyright_LorriVik_g4121();
 			}
 		}
 		bool chainedConstructor = false;
-		if (state._g4762._g3650)
+		if (state._g4762.IsConstructor)
 			state._g4762.Copyright_LorriVik_g3681(ref line, out chainedConstructor);
-		if (state._g4762.Copyright_LorriVik_g171 || state._g4762._g3664)
+		if (state._g4762.IsFunction || state._g4762.IsParameterizedProperty)
 			state._g4762.Copyright_LorriVik_g3676(lines, index, ref insertIndex);
-		if (!state._g4762._g425 || state._g4762._g3664)
-			state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762._g425);
-		if (state._g4762._g4574 && !chainedConstructor)
-			state._g4762._g4580(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), overridesBase);
+		if (!state._g4762.IsProperty || state._g4762.IsParameterizedProperty)
+			state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762.IsProperty);
+		if (state._g4762.ParametersModified && !chainedConstructor)
+			state._g4762.CreateOptionalParameterOverloads(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), overridesBase);
 		bool propertyToMethod = false;
 		bool renamed = false;
-		if (!state._g4762._g3650)
+		if (!state._g4762.IsConstructor)
 		{
 			if (overridesBase)
 			{
-				_g4840 baseMember = _g4953._g4600._g3020;
+				ConvertedMethod baseMember = MemberSymbolTable.Instance._g3020;
 				if (baseMember != null)
-					state._g4762._g4587(ref line, output, baseMember._g173, baseMember._g175);
+					state._g4762.CreateImplementsWrappers(ref line, output, baseMember.ParameterCount, baseMember.Parameters);
 			}
 			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g4020, 0, true) > -1)
 			{
@@ -1494,33 +1494,33 @@ internal static class Command1__Converter
 				openBrace = true;
 			// These renames apply to methods that implement collection interfaces. For example,
 			// Count becomes size() and the property is turned into a method.
-			if (!state._g4762.Copyright_LorriVik_g3651 && !state._g4762._g3650 && !state._g4762.Copyright_LorriVik_g426)
+			if (!state._g4762.IsOperator && !state._g4762.IsConstructor && !state._g4762.IsShared)
 			{
 				HashSet<_g1198> interfaces = Copyright_LorriVik_g4811._g4600._g4823;
 				if (interfaces != null)
 				{
 					if (interfaces.Contains(_g1198.GenericCollection) || interfaces.Contains(_g1198.NonGenericCollection))
 					{
-						if (state._g4762._g3648 == "Clear")
+						if (state._g4762.MethodName == "Clear")
 						{
 							state._g4762._g3669("clear");
 							line = Copyright_LorriVik_g3781._g3830(line, "Clear(", "clear(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "Count")
+						else if (state._g4762.MethodName == "Count")
 						{
 							state._g4762._g3669("size");
 							propertyToMethod = true;
 							line = Copyright_LorriVik_g3781._g3830(line, "Count(", "size(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "Contains")
+						else if (state._g4762.MethodName == "Contains")
 						{
 							state._g4762._g3669("contains");
 							line = Copyright_LorriVik_g3781._g3830(line, "Contains(", "contains(", false, true);
 							renamed = true;
 						}
-						else if (!interfaces.Contains(_g1198.GenericDictionary) && !interfaces.Contains(_g1198.NonGenericDictionary) && state._g4762._g3648 == "Remove")
+						else if (!interfaces.Contains(_g1198.GenericDictionary) && !interfaces.Contains(_g1198.NonGenericDictionary) && state._g4762.MethodName == "Remove")
 						{
 							state._g4762._g3669("remove");
 							line = Copyright_LorriVik_g3781._g3830(line, "Remove(", "remove(", false, true);
@@ -1529,31 +1529,31 @@ internal static class Command1__Converter
 					}
 					if (interfaces.Contains(_g1198.GenericList) || interfaces.Contains(_g1198.NonGenericList))
 					{
-						if (state._g4762._g3648 == "Item")
+						if (state._g4762.MethodName == "Item")
 						{
 							state._g4762._g3669("get");
 							line = Copyright_LorriVik_g3781._g3830(line, "Item(", "get(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "setget")
+						else if (state._g4762.MethodName == "setget")
 						{
 							state._g4762._g3669("set");
 							line = Copyright_LorriVik_g3781._g3830(line, "setget(", "set(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "Insert")
+						else if (state._g4762.MethodName == "Insert")
 						{
 							state._g4762._g3669("add");
 							line = Copyright_LorriVik_g3781._g3830(line, "Insert(", "add(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "RemoveAt")
+						else if (state._g4762.MethodName == "RemoveAt")
 						{
 							state._g4762._g3669("remove");
 							line = Copyright_LorriVik_g3781._g3830(line, "RemoveAt(", "remove(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "IndexOf")
+						else if (state._g4762.MethodName == "IndexOf")
 						{
 							state._g4762._g3669("indexOf");
 							line = Copyright_LorriVik_g3781._g3830(line, "IndexOf(", "indexOf(", false, true);
@@ -1562,13 +1562,13 @@ internal static class Command1__Converter
 					}
 					if (interfaces.Contains(_g1198.GenericDictionary) || interfaces.Contains(_g1198.NonGenericDictionary))
 					{
-						if (state._g4762._g3648 == "ContainsKey")
+						if (state._g4762.MethodName == "ContainsKey")
 						{
 							state._g4762._g3669("containsKey");
 							line = Copyright_LorriVik_g3781._g3830(line, "ContainsKey(", "containsKey(", false, true);
 							renamed = true;
 						}
-						else if (state._g4762._g3648 == "Values")
+						else if (state._g4762.MethodName == "Values")
 						{
 							state._g4762._g3669("values");
 							propertyToMethod = true;
@@ -1576,13 +1576,13 @@ internal static class Command1__Converter
 							renamed = true;
 						}
 					}
-					if (interfaces.Contains(_g1198.GenericEnumerable) && state._g4762._g3648 == "GetEnumerator" && state._g4762.Copyright_LorriVik_g3661.Length > 0)
+					if (interfaces.Contains(_g1198.GenericEnumerable) && state._g4762.MethodName == "GetEnumerator" && state._g4762.GenericArguments.Length > 0)
 					{
 						state._g4762._g3669("iterator");
 						line = Copyright_LorriVik_g3781._g3830(line, "GetEnumerator(", "iterator(", false, true);
 						renamed = true;
 					}
-					if (interfaces.Contains(_g1198.NonGenericEnumerable) && state._g4762._g3648 == "GetEnumerator")
+					if (interfaces.Contains(_g1198.NonGenericEnumerable) && state._g4762.MethodName == "GetEnumerator")
 					{
 						state._g4762._g3669("iterator");
 						line = Copyright_LorriVik_g3781._g3830(line, "GetEnumerator(", "iterator(", false, true);
@@ -1590,21 +1590,21 @@ internal static class Command1__Converter
 					}
 					if (interfaces.Contains(_g1198.GenericComparer) || interfaces.Contains(_g1198.NonGenericComparer))
 					{
-						if (state._g4762._g3648 == "Compare")
+						if (state._g4762.MethodName == "Compare")
 						{
 							state._g4762._g3669("compare");
 							line = Copyright_LorriVik_g3781._g3830(line, "Compare(", "compare(", false, true);
 							renamed = true;
 						}
 					}
-					if (interfaces.Contains(_g1198.Comparable) && state._g4762._g3648 == "CompareTo")
+					if (interfaces.Contains(_g1198.Comparable) && state._g4762.MethodName == "CompareTo")
 					{
 						state._g4762._g3669("compareTo");
 						line = Copyright_LorriVik_g3781._g3830(line, "CompareTo(", "compareTo(", false, true);
 						renamed = true;
 					}
 					// Dispose() maps to close(), which is declared to throw java.io.IOException.
-					if (interfaces.Contains(_g1198.Disposable) && state._g4762._g3648 == "Dispose" && line.Contains("Dispose()"))
+					if (interfaces.Contains(_g1198.Disposable) && state._g4762.MethodName == "Dispose" && line.Contains("Dispose()"))
 					{
 						state._g4762._g3669("close");
 						line = Copyright_LorriVik_g3781._g3830(line, "Dispose()", "close()", false, true);
@@ -1615,11 +1615,11 @@ internal static class Command1__Converter
 			}
 		}
 		// Names that were not renamed above may still be replaced by a base member's name.
-		if (!renamed && !state._g4762._g3650 && !state._g4762.Copyright_LorriVik_g3651 && !state._g4762._g425 && _g4953._g4600.Copyright_LorriVik_g3021(out string baseName, out _g4952 baseKind))
+		if (!renamed && !state._g4762.IsConstructor && !state._g4762.IsOperator && !state._g4762.IsProperty && MemberSymbolTable.Instance.Copyright_LorriVik_g3021(out string baseName, out _g4952 baseKind))
 		{
 			if (baseKind != _g4952.None)
-				_g4953._g4600._g4970(state._g4762._g3648, baseKind);
-			line = Copyright_LorriVik_g3781._g3830(line, state._g4762._g3648, baseName, false, true);
+				MemberSymbolTable.Instance.OnNameChanged(state._g4762.MethodName, baseKind);
+			line = Copyright_LorriVik_g3781._g3830(line, state._g4762.MethodName, baseName, false, true);
 		}
 		// Extern declarations become "native" methods. "native static" is reordered to "static
 		// native". The line is written here with a semicolon and has no body.
@@ -1636,11 +1636,11 @@ internal static class Command1__Converter
 			skipLine = true;
 			return;
 		}
-		if (state._g4762._g425)
+		if (state._g4762.IsProperty)
 		{
-			state._g4762._g4582(ref line, lines, index, _g4725._g4727(modifier), propertyToMethod, output);
+			state._g4762.ConvertPropertyGetterHeader(ref line, lines, index, _g4725._g4727(modifier), propertyToMethod, output);
 			// A property whose accessors are expanded elsewhere emits no line of its own here.
-			if (state._g4762._g3665 && !state._g4762._g3664)
+			if (state._g4762._g3665 && !state._g4762.IsParameterizedProperty)
 			{
 				line = "ignore";
 				_g2762._g2778(output);
@@ -1649,18 +1649,18 @@ internal static class Command1__Converter
 				return;
 			}
 		}
-		if (state._g4762._g3650 && Copyright_LorriVik_g4811._g4600._g2934 > 0 && Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType && !Copyright_LorriVik_g4811._g4600._g4824)
+		if (state._g4762.IsConstructor && Copyright_LorriVik_g4811._g4600._g2934 > 0 && Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType && !Copyright_LorriVik_g4811._g4600._g4824)
 		{
 			_g2559._g2609(output, line);
 			Copyright_LorriVik_g4811._g4600._g4825();
 		}
-		if (state._g4762._g3650 && state._g4762.Copyright_LorriVik_g426)
+		if (state._g4762.IsConstructor && state._g4762.IsShared)
 			line = Copyright_LorriVik_g3781._g3804(line) + "static";
 		if (!isFinalizer)
 			_g2559.Copyright_LorriVik_g2576(ref line, lines, index, _g4492._g4508(lines, index));
-		if (!state._g4762._g3650 && !isFinalizer)
+		if (!state._g4762.IsConstructor && !isFinalizer)
 		{
-			string methodName = state._g4762._g3648;
+			string methodName = state._g4762.MethodName;
 			_g974._g989(ref line, ref methodName, state._g4762._g3663);
 			state._g4762._g3669(methodName);
 		}
@@ -1836,10 +1836,10 @@ internal static class Command1__Converter
 
 	private static void ConvertInterfaceMethodHeader(ref string line, ConversionState state, StringBuilder output, List<string> lines, ref int insertIndex, List<string> refParameters, bool isFragment, out bool skipRest)
 	{
-		_g4568 method = new _g4568();
+		MethodDeclaration method = new MethodDeclaration();
 		method._g3680(ref line, isFragment);
 		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(line);
-		method.Copyright_LorriVik_g4586("", ref line, true, false, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
+		method.ConvertHeader("", ref line, true, false, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
 		// The type context that was set up for the parameters is always released, including when
 		// the caller skips the rest.
 		Copyright_LorriVik_g4811._g4600._g868();
@@ -1852,37 +1852,37 @@ internal static class Command1__Converter
 			_g2762._g2785(_g444.NoEquivalentToShadows);
 			line = Copyright_LorriVik_g3781._g3830(line, _g3907._g4020 + " ", "", false, true);
 		}
-		if (method.Copyright_LorriVik_g4576)
+		if (method.HasTypeParameters)
 			_g2762._g2785(_g444._g362);
-		if (method._g425)
-			method._g4583(ref line, lines, ref insertIndex);
-		if (method._g4574)
-			method._g4580(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), false);
+		if (method.IsProperty)
+			method.ConvertPropertyDeclaration(ref line, lines, ref insertIndex);
+		if (method.ParametersModified)
+			method.CreateOptionalParameterOverloads(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), false);
 	}
 
 	private static void ConvertAbstractMethodHeader(ref string line, ConversionState state, StringBuilder output, List<string> lines, ref int insertIndex, string modifier, bool isFragment, List<string> refParameters, out bool skipRest)
 	{
-		_g4568 method = new _g4568();
+		MethodDeclaration method = new MethodDeclaration();
 		method._g3680(ref line, isFragment);
 		method._g3682(ref line, out bool overridesBase);
 		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(line);
-		method.Copyright_LorriVik_g4586(modifier, ref line, false, false, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
+		method.ConvertHeader(modifier, ref line, false, false, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, false, refParameters, null, -1, false, out skipRest);
 		Copyright_LorriVik_g4811._g4600._g868();
 		if (skipRest)
 			return;
 		if (refParameters.Count > 0)
 			Copyright_LorriVik_g4711._g4718(_g4710.RefObject);
-		if (method.Copyright_LorriVik_g4576)
+		if (method.HasTypeParameters)
 			_g2762._g2785(_g444._g362);
-		if (method._g425)
-			method._g4583(ref line, lines, ref insertIndex);
-		if (method._g4574)
-			method._g4580(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), overridesBase);
+		if (method.IsProperty)
+			method.ConvertPropertyDeclaration(ref line, lines, ref insertIndex);
+		if (method.ParametersModified)
+			method.CreateOptionalParameterOverloads(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), overridesBase);
 		if (overridesBase)
 		{
-			_g4840 baseMember = _g4953._g4600._g3020;
+			ConvertedMethod baseMember = MemberSymbolTable.Instance._g3020;
 			if (baseMember != null)
-				method._g4587(ref line, output, baseMember._g173, baseMember._g175);
+				method.CreateImplementsWrappers(ref line, output, baseMember.ParameterCount, baseMember.Parameters);
 		}
 	}
 
@@ -1920,7 +1920,7 @@ internal static class Command1__Converter
 		}
 		if (openBody)
 			OpenTypeBody(output, state);
-		if (state._g4762._g3650 && Copyright_LorriVik_g911._g917(directive, "#if"))
+		if (state._g4762.IsConstructor && Copyright_LorriVik_g911._g917(directive, "#if"))
 		{
 			int nextIndex = _g3062._g3115(lines, index + 1, true);
 			if (nextIndex > -1 && !_g4380._g4455(lines[nextIndex]))
@@ -1997,17 +1997,17 @@ internal static class Command1__Converter
 		else if (isStatic)
 		{
 			string fieldLine = line;
-			if (state._g4762._g3648.Length > 0)
+			if (state._g4762.MethodName.Length > 0)
 			{
 				string localName = Copyright_LorriVik_g2486._g2495(fieldLine.Trim().Substring("static".Length), 0);
-				state._g4762._g4577(localName);
-				string fieldName = state._g4762._g3648 + "_" + localName;
+				state._g4762.AddStaticLocal(localName);
+				string fieldName = state._g4762.MethodName + "_" + localName;
 				fieldLine = Copyright_LorriVik_g3781._g3829(fieldLine, localName, fieldName, false, false, false);
 			}
 			string declaration = fieldLine;
 			_g4650.Copyright_LorriVik_g4666(ref declaration, state, out string _, out string _, lines, index);
 			// The moved field is Shared when the method is shared or the type is a module.
-			if (state._g4762.Copyright_LorriVik_g426 || Copyright_LorriVik_g4811._g4600._g870)
+			if (state._g4762.IsShared || Copyright_LorriVik_g4811._g4600._g870)
 				fieldLine = Copyright_LorriVik_g3781._g3830(fieldLine, _g3907._g4022, "Private Shared", false, true);
 			else
 				fieldLine = Copyright_LorriVik_g3781._g3830(fieldLine, _g3907._g4022, "Private", false, true);
@@ -2352,7 +2352,7 @@ internal static class Command1__Converter
 		else
 			qualifiedName = outerName + "." + typeName;
 		HashSet<_g437> knownInterfaces = new HashSet<_g437>();
-		_g4953._g4600.Copyright_LorriVik_g2996(qualifiedName, typeParameterCount, knownInterfaces);
+		MemberSymbolTable.Instance.Copyright_LorriVik_g2996(qualifiedName, typeParameterCount, knownInterfaces);
 		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821(typeName, typeParameters, constraints, TypeKind.ClassType, typeParameterCount, lineKind == DeclarationLineType.ModuleHeader, isAbstract, Copyright_LorriVik_g3781._g3804(line), knownInterfaces);
 		_g974.Copyright_LorriVik_g986(typeName, _g2458._g2459(typeParameters));
 		needsSemicolon = false;
@@ -2406,7 +2406,7 @@ internal static class Command1__Converter
 				if (state._g4768.Count > 0 && state._g4768.Peek()._g3737)
 					line = Copyright_LorriVik_g3781._g3804(line) + "yield break";
 				else
-					state._g4762.Copyright_LorriVik_g4581(ref line, state);
+					state._g4762.ConvertExitStatement(ref line, state);
 				break;
 			case VBKeywordStatement.EndIf:
 				needsSemicolon = false;
@@ -2507,7 +2507,7 @@ internal static class Command1__Converter
 				}
 				// A constructor whose body was never opened, because it had no statements, gets
 				// its brace here.
-				if (state._g4762._g3650)
+				if (state._g4762.IsConstructor)
 				{
 					state._g4762._g3670(false);
 					if (state._g4780.Length > 0)
@@ -2519,19 +2519,19 @@ internal static class Command1__Converter
 					output.Append(state._g4779);
 					state._g4779 = "";
 				}
-				if (state._g4762._g425)
+				if (state._g4762.IsProperty)
 				{
-					state._g4762._g4584(lines, ref insertIndex, false);
+					state._g4762.InsertSetterDeclaration(lines, ref insertIndex, false);
 					state._g4773 = false;
-					if (!state._g4762._g3664)
+					if (!state._g4762.IsParameterizedProperty)
 					{
-						state._g4762 = new _g4568();
+						state._g4762 = new MethodDeclaration();
 						line = "ignore";
 						skipLine = true;
 						break;
 					}
 				}
-				if (state._g4762.Copyright_LorriVik_g171 && keyword == VBKeywordStatement.EndFunction || state._g4762.Copyright_LorriVik_g3651 && keyword == VBKeywordStatement.EndOperator)
+				if (state._g4762.IsFunction && keyword == VBKeywordStatement.EndFunction || state._g4762.IsOperator && keyword == VBKeywordStatement.EndOperator)
 					state._g4762._g3675(state, Copyright_LorriVik_g3781._g3804(line), output);
 				break;
 			case VBKeywordStatement.Get:
@@ -2539,7 +2539,7 @@ internal static class Command1__Converter
 				state._g4773 = true;
 				state._g4755.Copyright_LorriVik_g3726();
 				if (!state._g4762.Copyright_LorriVik_g3666)
-					state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762._g425);
+					state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762.IsProperty);
 				if (keyword == VBKeywordStatement.Get)
 				{
 					string trimmed = line.Trim();
@@ -2589,9 +2589,9 @@ internal static class Command1__Converter
 					openBrace = true;
 					needsSemicolon = false;
 					state._g4762.Copyright_LorriVik_g3671(Copyright_LorriVik_g3781._g3804(line).Length, _g4380._g4445(App._g0), setterParameters);
-					_g4953._g4600._g4958("value", state._g4755._g3725, state._g4762.Copyright_LorriVik_g3661, state._g4762._g3662, false, state._g4762._g4589, false, false, _g1380.None);
+					MemberSymbolTable.Instance.AddLocalVariable("value", state._g4755._g3725, state._g4762.GenericArguments, state._g4762.JavaArrayBrackets, false, state._g4762.VbReturnType, false, false, _g1380.None);
 				}
-				if (state._g4762._g425)
+				if (state._g4762.IsProperty)
 				{
 					openBrace = false;
 					line = "ignore";
@@ -2611,7 +2611,7 @@ internal static class Command1__Converter
 				}
 				else if (keyword == VBKeywordStatement.EndSet)
 					state._g4762._g3672();
-				if (state._g4762._g425)
+				if (state._g4762.IsProperty)
 				{
 					openBrace = false;
 					line = "ignore";

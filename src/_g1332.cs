@@ -65,14 +65,15 @@ internal static class _g1332
 	}
 
 	/// <summary>
-	/// A VB delegate type becomes a functional interface with one invoke method.
+	/// A VB delegate type becomes a functional interface whose one method is the delegate
+	/// record's invocation ("void invoke(int i)").
 	/// </summary>
-	public static void _g1340(string delegateName, StringBuilder output, string indentation, string modifier, string returnType, string parameters)
+	public static void _g1340(string delegateName, StringBuilder output, string indentation, string modifier, string invocation, string genericParameters)
 	{
 		output.Append("\r\n" + indentation + "@FunctionalInterface");
-		output.Append("\r\n" + indentation + (modifier.Length > 0 ? modifier + " " : "") + "interface " + delegateName);
+		output.Append("\r\n" + indentation + (modifier.Length > 0 ? modifier + " " : "") + "interface " + delegateName + genericParameters);
 		output.Append("\r\n" + indentation + "{");
-		output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + (returnType.Length > 0 ? returnType : "void") + " invoke(" + parameters + ");");
+		output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + invocation + ";");
 		output.Append("\r\n" + indentation + "}");
 	}
 

@@ -844,7 +844,7 @@ internal static class _g4650
 				}
 
 				string varType, varTypeParams, varArrayBrackets;
-				if (_g4953._g4600._g3038(expression, out varType, out varTypeParams, out varArrayBrackets))
+				if (MemberSymbolTable.Instance._g3038(expression, out varType, out varTypeParams, out varArrayBrackets))
 				{
 					// When a type is found for the expression, it is copied once into a new local,
 					// so the emitted test and cast name the local instead of repeating the
@@ -873,7 +873,7 @@ internal static class _g4650
 	/// Converts a catch line. The out flag is true only for a bare catch with no variable, which
 	/// becomes a catch of java.lang.Exception named e.
 	/// </summary>
-	public static void _g4665(ref string _p0, _g4753._g4754 Copyright_LorriVik_p1, out bool _p2)
+	public static void _g4665(ref string _p0, Command1__Converter.ConversionState Copyright_LorriVik_p1, out bool _p2)
 	{
 		if (_p0.Trim() == _g3907._g3917)
 		{
@@ -956,7 +956,7 @@ internal static class _g4650
 		if (exceptionName.Length > 0)
 		{
 			catchClause = "catch (" + type + typeParams + arrayBrackets + " " + exceptionName + ")";
-			_g4953._g4600._g4958(exceptionName, Copyright_LorriVik_p1._g4755._g3725, "", "", false, shortTypeName, false, false, _g1380.None);
+			MemberSymbolTable.Instance.AddLocalVariable(exceptionName, Copyright_LorriVik_p1._g4755._g3725, "", "", false, shortTypeName, false, false, _g1380.None);
 		}
 		else
 		{
@@ -1022,7 +1022,7 @@ internal static class _g4650
 	/// array rank brackets in the second. The statement list and index are used to look ahead for
 	/// later uses.
 	/// </summary>
-	public static void Copyright_LorriVik_g4666(ref string _p0, _g4753._g4754 Copyright_LorriVik_p1, out string _p2, out string _p3, System.Collections.Generic.List<string> _p4, int _p5)
+	public static void Copyright_LorriVik_g4666(ref string _p0, Command1__Converter.ConversionState Copyright_LorriVik_p1, out string _p2, out string _p3, System.Collections.Generic.List<string> _p4, int _p5)
 	{
 		_p3 = "";
 		_p2 = _g4380._g4392(_p0);
@@ -1247,7 +1247,7 @@ internal static class _g4650
 			// Constants are registered as final, and the method returns before the Dim keyword
 			// replacement and the "new" handling.
 			_p0 = Copyright_LorriVik_g3781._g3829(_p0, _g3907._g3919 + " ", "final " + varKeyword + " ", false, false, true);
-			_g4953._g4600._g4958(_p2, Copyright_LorriVik_p1._g4755._g3725, "", "", false, type, true, false, _g1380.None);
+			MemberSymbolTable.Instance.AddLocalVariable(_p2, Copyright_LorriVik_p1._g4755._g3725, "", "", false, type, true, false, _g1380.None);
 			return;
 		}
 
@@ -1259,14 +1259,14 @@ internal static class _g4650
 		{
 			_p0 = Copyright_LorriVik_g3781._g3829(_p0, "Dim", varKeyword + typeParams + _p3, false, false, true);
 		}
-		_g4953._g4600._g4958(_p2, Copyright_LorriVik_p1._g4755._g3725, typeParams, _p3, false, type, false, false, specialType);
+		MemberSymbolTable.Instance.AddLocalVariable(_p2, Copyright_LorriVik_p1._g4755._g3725, typeParams, _p3, false, type, false, false, specialType);
 
 		if (specialType == _g1380.FileReader && bufferedReaderName.Length > 0)
 		{
-			_g4869 variable = _g4953._g4600._g3058(_p2);
-			if (variable != null && variable._g4842 != null)
+			TypeDeclarationInfo_g variable = MemberSymbolTable.Instance.FindVariable(_p2);
+			if (variable != null && variable.ArgumentString != null)
 			{
-				variable._g4842._g4940(bufferedReaderName);
+				variable.ArgumentString._g4940(bufferedReaderName);
 			}
 		}
 
@@ -1509,7 +1509,7 @@ internal static class _g4650
 			}
 			if (Copyright_LorriVik_p6)
 			{
-				_g4953._g4600._g4959(_p4, _p5, access, "", false, "", false, type, true, false, false, _g1380.None);
+				MemberSymbolTable.Instance.AddField(_p4, _p5, access, "", false, "", false, type, true, false, false, _g1380.None);
 			}
 		}
 		else
@@ -1548,15 +1548,15 @@ internal static class _g4650
 
 			if (Copyright_LorriVik_p6)
 			{
-				_g4953._g4600._g4959(_p4, _p5, access, typeParams, isStatic, _p7, (_p0 == "Protected"), type, false, false, isConstant, specialType);
+				MemberSymbolTable.Instance.AddField(_p4, _p5, access, typeParams, isStatic, _p7, (_p0 == "Protected"), type, false, false, isConstant, specialType);
 			}
 			else
 			{
 				string varTypeForError;
 				_g4952 lineNumForError;
-				if (_g4953._g4600._g3022(_p4, out varTypeForError, out lineNumForError) && lineNumForError != _g4952.None)
+				if (MemberSymbolTable.Instance._g3022(_p4, out varTypeForError, out lineNumForError) && lineNumForError != _g4952.None)
 				{
-					_g4953._g4600._g4970(_p4, lineNumForError);
+					MemberSymbolTable.Instance.OnNameChanged(_p4, lineNumForError);
 				}
 			}
 
@@ -1729,7 +1729,7 @@ internal static class _g4650
 	/// Converts a For Each header into an enhanced for loop. The loop variable name is returned
 	/// when an existing variable is reused.
 	/// </summary>
-	public static void _g4669(ref string _p0, _g4753._g4754 Copyright_LorriVik_p1, out string _p2, out bool _p3, System.Collections.Generic.List<string> _p4, int _p5, System.Text.StringBuilder Copyright_LorriVik_p6)
+	public static void _g4669(ref string _p0, Command1__Converter.ConversionState Copyright_LorriVik_p1, out string _p2, out bool _p3, System.Collections.Generic.List<string> _p4, int _p5, System.Text.StringBuilder Copyright_LorriVik_p6)
 	{
 		_p2 = "";
 		_p3 = false;
@@ -1778,7 +1778,7 @@ internal static class _g4650
 				// the keyword, two spaces and the type name.
 				_p0 = _p0.Remove(asIndex - 1, 2 + _g3907._g3912.Length + elementType.Length);
 
-				_g4953._g4600._g4958(loopVar, Copyright_LorriVik_p1._g4755._g3725, typeParams, arrayBrackets, true, elementType, false, false, _g1380.None);
+				MemberSymbolTable.Instance.AddLocalVariable(loopVar, Copyright_LorriVik_p1._g4755._g3725, typeParams, arrayBrackets, true, elementType, false, false, _g1380.None);
 				Copyright_LorriVik_g4171._g4273(_p0, _p4, _p5, loopVar, elementType, typeParams, arrayBrackets);
 			}
 			else
@@ -1789,7 +1789,7 @@ internal static class _g4650
 					{
 						Copyright_LorriVik_p1._g4762._g3655[i]._g3723(out elementType, out _p3, out typeParams, out arrayBrackets);
 						_p2 = loopVar;
-						_g4953._g4600._g4958(loopVar + "WithinLoop", Copyright_LorriVik_p1._g4755._g3725, typeParams, arrayBrackets, true, elementType, false, false, _g1380.None);
+						MemberSymbolTable.Instance.AddLocalVariable(loopVar + "WithinLoop", Copyright_LorriVik_p1._g4755._g3725, typeParams, arrayBrackets, true, elementType, false, false, _g1380.None);
 						break;
 					}
 				}
@@ -1797,7 +1797,7 @@ internal static class _g4650
 
 			if (elementType.Length == 0)
 			{
-				elementType = _g4953._g4600.Copyright_LorriVik_g3046(loopVar);
+				elementType = MemberSymbolTable.Instance.Copyright_LorriVik_g3046(loopVar);
 			}
 
 			// Map entries are iterated through entrySet().
@@ -1853,7 +1853,7 @@ internal static class _g4650
 
 				if (elementType.Length > 0)
 				{
-					_g4953._g4600._g4958(loopVar, Copyright_LorriVik_p1._g4755._g3725, typeParams, arrayBrackets, true, elementType, false, false, _g1380.None);
+					MemberSymbolTable.Instance.AddLocalVariable(loopVar, Copyright_LorriVik_p1._g4755._g3725, typeParams, arrayBrackets, true, elementType, false, false, _g1380.None);
 				}
 				else
 				{
@@ -2250,7 +2250,7 @@ internal static class _g4650
 	/// Converts a Using header into try-with-resources. Resources are separated by commas in the
 	/// source and by "; " in the result.
 	/// </summary>
-	public static void _g4677(ref string _p0, _g4753._g4754 Copyright_LorriVik_p1, out string _p2, out string _p3)
+	public static void _g4677(ref string _p0, Command1__Converter.ConversionState Copyright_LorriVik_p1, out string _p2, out string _p3)
 	{
 		_p2 = "";
 		_p3 = "";
@@ -2279,13 +2279,13 @@ internal static class _g4650
 			else if (Copyright_LorriVik_g911._g917(Copyright_LorriVik_g911._g912(stmt), stmtTrimmedEqSign + "="))
 			{
 				// Dim with assignment
-				string declStatement = _g4753.Copyright_LorriVik_g4786(whitespace + stmt, true, Copyright_LorriVik_p1, false);
+				string declStatement = Command1__Converter.Copyright_LorriVik_g4786(whitespace + stmt, true, Copyright_LorriVik_p1, false);
 				resources += declStatement.TrimEnd(new char[]{';'});
 			}
 			else
 			{
 				// Dim without assignment
-				string declStatement = _g4753.Copyright_LorriVik_g4786(whitespace + _g3907._g3927 + " " + stmt, true, Copyright_LorriVik_p1, false);
+				string declStatement = Command1__Converter.Copyright_LorriVik_g4786(whitespace + _g3907._g3927 + " " + stmt, true, Copyright_LorriVik_p1, false);
 				resources += declStatement.Trim().TrimEnd(new char[]{';'});
 			}
 		}
@@ -2297,7 +2297,7 @@ internal static class _g4650
 	/// Adds "new Type" in front of brace initializers. The flag set by the caller turns off the
 	/// return and assignment cases.
 	/// </summary>
-	public static void _g4678(ref string _p0, bool Copyright_LorriVik_p1, _g4568 _p2)
+	public static void _g4678(ref string _p0, bool Copyright_LorriVik_p1, MethodDeclaration _p2)
 	{
 		int index = -1;
 
@@ -2455,7 +2455,7 @@ internal static class _g4650
 		bool isWriteableMember;
 		bool isReadOnly;
 		bool isClonedRefTypeArrayArg;
-		_g4953._g4600.Copyright_LorriVik_g4456(Copyright_LorriVik_p1, out isProperty, out isField, out isFunctionCall, out isArrayElement, out isWriteableMember, out isReadOnly, out isClonedRefTypeArrayArg);
+		MemberSymbolTable.Instance.ClassifyExpression(Copyright_LorriVik_p1, out isProperty, out isField, out isFunctionCall, out isArrayElement, out isWriteableMember, out isReadOnly, out isClonedRefTypeArrayArg);
 
 		bool isSimpleName = Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(_p0);
 		if (isClonedRefTypeArrayArg || isSimpleName || isProperty || isField || isArrayElement || isWriteableMember)
@@ -2468,7 +2468,7 @@ internal static class _g4650
 			string varName = GetTempRefVariableName(_p0, (isSimpleName && isField == false), _p7);
 			// A wrapper object declaration is emitted before the call, holding the current value
 			// of the argument.
-			string statementPrecedingArgList = _g4753.Copyright_LorriVik_g4786(_g3907._g3927 + " " + varName + " " + _g3907._g3912 + " " + DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified + "(Of " + _p2 + ") = new " + DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified + "(Of " + _p2 + ")(" + _p0 + ")", true, null, false);
+			string statementPrecedingArgList = Command1__Converter.Copyright_LorriVik_g4786(_g3907._g3927 + " " + varName + " " + _g3907._g3912 + " " + DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified + "(Of " + _p2 + ") = new " + DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified + "(Of " + _p2 + ")(" + _p0 + ")", true, null, false);
 			string insertBeforeFuncCallSiteArg = varName;
 
 			string statementFollowingFuncCall = "";
@@ -2654,10 +2654,10 @@ internal static class _g4650
 			// registered with their value field.
 			if (_p2)
 			{
-				_g4869 insertedTypeVariable = _g4953._g4600._g4958(name, 0, typeParams, arrayBrackets, false, vbType, false, false, specialType);
+				TypeDeclarationInfo_g insertedTypeVariable = MemberSymbolTable.Instance.AddLocalVariable(name, 0, typeParams, arrayBrackets, false, vbType, false, false, specialType);
 				if (isRef)
 				{
-					_g4953._g4600._g4958(name + "." + DotNetToJavaHelperClasses.RefArgValueFieldName, 0, typeParams, arrayBrackets, false, vbType, false, false, specialType);
+					MemberSymbolTable.Instance.AddLocalVariable(name + "." + DotNetToJavaHelperClasses.RefArgValueFieldName, 0, typeParams, arrayBrackets, false, vbType, false, false, specialType);
 				}
 
 				if (insertedTypeVariable != null && insertedTypeVariable._g4844.Length > 0)
@@ -2707,7 +2707,7 @@ internal static class _g4650
 				if (lambda.Length > 0 && Copyright_LorriVik_g3781._g3832(lambda, ',', false).Length == 1)
 				{
 					string statement = "";
-					if (_g4953._g4600._g3048(lambda))
+					if (MemberSymbolTable.Instance._g3048(lambda))
 					{
 						statement = lambda + "();";
 					}
@@ -2902,7 +2902,7 @@ internal static class _g4650
 		}
 	}
 
-	public static void _g4684(ref string _p0, System.Text.StringBuilder Copyright_LorriVik_p1, _g4753._g4754 _p2, bool _p3)
+	public static void _g4684(ref string _p0, System.Text.StringBuilder Copyright_LorriVik_p1, Command1__Converter.ConversionState _p2, bool _p3)
 	{
 		if (_p0.IndexOf(')') > -1 && _p0.IndexOf('{') > -1)
 		{
@@ -2997,7 +2997,7 @@ internal static class _g4650
 											scaffoldingVarName = "";
 										}
 
-										_g4953._g4600._g4958(scaffoldingVarName + "." + propertyName, 0, propertyTypeParams, propertyArrayBrackets, false, atomicType, false, false, _g1380.None);
+										MemberSymbolTable.Instance.AddLocalVariable(scaffoldingVarName + "." + propertyName, 0, propertyTypeParams, propertyArrayBrackets, false, atomicType, false, false, _g1380.None);
 									}
 									else
 									{
