@@ -25,6 +25,12 @@ global using BracketKind = BracketType;
 global using OperatorKind = OperatorOverloadKind;
 global using OperatorConversion = OperatorOverloadKind;
 global using DotNetTypeKind = TypeKind;
+global using BuiltInType = PrimitiveTypeCode;
+global using ObjectType = JavaStreamType;
+global using OperatorOverload = OperatorInfo;
+global using ExtensionSource = ElvaLin_g2961;
+global using IndexAccessKind = IndexedObjectKind;
+global using LibraryTypeInfo = _g297;
 // The block kind a ByRef temporary is inserted around (_g4650's _g4679, the text helpers' _g3062).
 global using Copyright_LorriVik_g3061 = EnclosingBlockType;
 global using _g3060 = OperatorPrecedence;

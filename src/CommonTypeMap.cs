@@ -162,11 +162,11 @@ public sealed class CommonTypeMap : _g155
 	{
 		if (FindMapping(name, argumentCount) is { } mapping)
 		{
-			replacement = mapping._g4699;
-			flag = mapping.Copyright_LorriVik_g171;
-			detail = mapping._g4700;
-			extraDetail = mapping._g4702;
-			note = mapping.Copyright_LorriVik_g4701;
+			replacement = mapping.GenericParameters;
+			flag = mapping.IsFunction;
+			detail = mapping.Parameters;
+			extraDetail = mapping.Invocation;
+			note = mapping.Arguments;
 			return true;
 		}
 

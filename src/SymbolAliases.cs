@@ -4,3 +4,5 @@ global using MethodDeclarationInfo_g = ConvertedMethod;
 global using VariableSymbol = TypeDeclarationInfo_g;
 global using ParameterSymbol = VBToJavaConverter.ConvertedParameter;
 global using MethodParameter = VBToJavaConverter.ConvertedParameter;
+global using _g4698 = DelegateSymbol;
+global using _g4752 = VBToJavaConverter.ConvertedParameter;

@@ -56,7 +56,7 @@ internal static class TypeNameConversion
 
 		// With this option on, unsigned types are widened to the next larger signed Java type so
 		// their full range fits, for example UShort 65535 becomes int.
-		if (Options._g2620._g2628)
+		if (Options.JavaConversion.UnsignedTypesToNextLargerSignedType)
 		{
 			switch (typeName)
 			{
@@ -108,11 +108,11 @@ internal static class TypeNameConversion
 
     public static bool IsTypeAt(string text, int position)
     {
-		if (_g4953._g4600._g4975(text, position))
+		if (MemberSymbolTable.Instance.IsDelegate(text, position))
 		{
 			return true;
 		}
-		if (_g4599._g4600.Copyright_LorriVik_g246(text, position))
+		if (CommonTypeMap.Instance.HasMapping(text, position))
 		{
 			return true;
 		}

@@ -57,6 +57,41 @@ public abstract class _g155
 	}
 
 	/// <summary>
+	/// The indexers of a library type, or null for an unknown type.
+	/// </summary>
+	internal List<Indexer> GetIndexers(string name, int arity)
+	{
+		return FindType(name, arity)?.Indexers;
+	}
+
+	/// <summary>
+	/// Whether a library type of that name (without type arguments) is a structure.
+	/// </summary>
+	internal bool IsStructType(string name)
+	{
+		_g297 type = FindType(name, 0);
+		return type != null && type.Kind == TypeKind.DotNetStructType;
+	}
+
+	/// <summary>
+	/// The library delegate of that full name and number of type parameters. Catalogues file
+	/// delegates by their short name, so the full name is checked on each candidate.
+	/// </summary>
+	internal DelegateSymbol FindDelegate(string fullName, int typeParameterCount)
+	{
+		string shortName = fullName.Substring(fullName.LastIndexOf('.') + 1);
+		foreach (_g4614 catalogue in AllCatalogues())
+		{
+			DelegateSymbol found = catalogue._g244(shortName, typeParameterCount);
+			if (found != null && (found.FullName == fullName || shortName == fullName))
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
 	/// The interfaces a library type implements, or null for an unknown type.
 	/// </summary>
 	internal HashSet<InterfaceReference> GetInterfaces(string name, int arity)

@@ -28,7 +28,7 @@ internal abstract class _g247
 	private readonly Dictionary<string, List<_g297>> typesByName = new Dictionary<string, List<_g297>>();
 	private readonly Dictionary<string, string> enums = new Dictionary<string, string>();
 	private readonly Dictionary<string, string> structs = new Dictionary<string, string>();
-	private readonly Dictionary<string, List<_g4698>> delegatesByName = new Dictionary<string, List<_g4698>>();
+	private readonly Dictionary<string, List<DelegateSymbol>> delegatesByName = new Dictionary<string, List<DelegateSymbol>>();
 	private readonly HashSet<string> delegateNames = new HashSet<string>();
 
 	/// <summary>
@@ -293,6 +293,64 @@ internal abstract class _g247
 	}
 
 	/// <summary>
+	/// The parameters of a library method or constructor. requiredCount counts those a call must
+	/// give (neither optional nor a ParamArray), and hasParamArray tells whether the last one
+	/// takes any number of arguments.
+	/// </summary>
+	protected static List<VBToJavaConverter.ConvertedParameter> ElvaLin_g576(Mono.Collections.Generic.Collection<Mono.Cecil.ParameterDefinition> parameters, Mono.Collections.Generic.Collection<Mono.Cecil.GenericParameter> methodGenericParameters, Mono.Collections.Generic.Collection<Mono.Cecil.GenericParameter> typeGenericParameters, out int requiredCount, out bool hasParamArray)
+	{
+		List<VBToJavaConverter.ConvertedParameter> converted = new List<VBToJavaConverter.ConvertedParameter>();
+		requiredCount = 0;
+		hasParamArray = false;
+		foreach (Mono.Cecil.ParameterDefinition parameter in parameters)
+		{
+			bool isByRef = parameter.ParameterType.IsByReference;
+			bool isParamArray = false;
+			foreach (Mono.Cecil.CustomAttribute attribute in parameter.CustomAttributes)
+			{
+				if (attribute.AttributeType.FullName == "System.ParamArrayAttribute")
+				{
+					isParamArray = true;
+				}
+			}
+			hasParamArray |= isParamArray;
+			bool isOptional = parameter.IsOptional || parameter.HasDefault;
+			if (!isOptional && !isParamArray)
+			{
+				requiredCount++;
+			}
+			_g483._g547(parameter.ParameterType, out string typeName, out string genericArguments, out string arraySuffix);
+			_g787 position = CommonTypeMap.Instance._g147(typeGenericParameters, methodGenericParameters, typeName, genericArguments, arraySuffix);
+			converted.Add(new VBToJavaConverter.ConvertedParameter(parameter.Name, isByRef, isByRef && parameter.IsOut, parameter.HasConstant ? ConstantText(parameter.Constant) : "", typeName, arraySuffix, genericArguments, position, isOptional));
+		}
+		return converted;
+	}
+
+	/// <summary>
+	/// The Java text of an optional parameter's default value.
+	/// </summary>
+	private static string ConstantText(object constant)
+	{
+		if (constant == null)
+		{
+			return "null";
+		}
+		if (constant is string text)
+		{
+			return "\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+		}
+		if (constant is bool flag)
+		{
+			return flag ? "true" : "false";
+		}
+		if (constant is char character)
+		{
+			return "'" + character + "'";
+		}
+		return System.Convert.ToString(constant, System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	/// <summary>
 	/// The type entry for a full name and arity, or null when this assembly has no such type.
 	/// </summary>
 	protected _g297 _g228(string fullName, int arity)
@@ -302,8 +360,8 @@ internal abstract class _g247
 	}
 
 	/// <summary>
-	/// Finds a type by the name code uses for it: its full name, or its short name when only one
-	/// type of this assembly has it.
+	/// Finds a type by the name code uses for it: its full name, or the end of it ("List",
+	/// "Dictionary.KeyCollection") when only one type of this assembly has that name.
 	/// </summary>
 	public _g297 FindType(string name, int arity)
 	{
@@ -312,11 +370,24 @@ internal abstract class _g247
 		{
 			return entry;
 		}
-		if (typesByName.TryGetValue(name + "`" + arity, out List<_g297> sameName) && sameName.Count == 1)
+		string shortName = name.Substring(name.LastIndexOf('.') + 1);
+		if (!typesByName.TryGetValue(shortName + "`" + arity, out List<_g297> sameName))
 		{
-			return sameName[0];
+			return null;
 		}
-		return null;
+		_g297 found = null;
+		foreach (_g297 candidate in sameName)
+		{
+			if (candidate.FullName == name || candidate.FullName.EndsWith("." + name))
+			{
+				if (found != null)
+				{
+					return null;
+				}
+				found = candidate;
+			}
+		}
+		return found;
 	}
 
 	/// <summary>
@@ -328,8 +399,45 @@ internal abstract class _g247
 		_g297 entry = _g228(fullName, type.HasGenericParameters ? OwnGenericParameterCount(type) : 0);
 		if (entry != null)
 		{
-			entry.Indexers = _g483._g565(type);
+			entry.Indexers = ReadIndexers(type);
 		}
+	}
+
+	/// <summary>
+	/// The type's indexers: its [DefaultMember] properties that take parameters. A dictionary's
+	/// indexer is written with put, any other with set.
+	/// </summary>
+	private static List<Indexer> ReadIndexers(Mono.Cecil.TypeDefinition type)
+	{
+		List<Indexer> indexers = new List<Indexer>();
+		List<string> defaultMembers = _g483._g565(type);
+		if (defaultMembers.Count == 0)
+		{
+			return indexers;
+		}
+		string setterName = "set";
+		foreach (Mono.Cecil.InterfaceImplementation implementation in _g483.GetInterfaces(type))
+		{
+			if (implementation.InterfaceType.Name.StartsWith("IDictionary"))
+			{
+				setterName = "put";
+			}
+		}
+		foreach (Mono.Cecil.PropertyDefinition property in _g483._g559(type))
+		{
+			if (!defaultMembers.Contains(property.Name) || !property.HasParameters)
+			{
+				continue;
+			}
+			Mono.Cecil.MethodDefinition accessor = _g483._g549(property, out bool canRead, out bool canWrite);
+			if (accessor == null || !accessor.IsPublic)
+			{
+				continue;
+			}
+			_g483._g547(property.PropertyType, out string typeName, out string genericArguments, out string arraySuffix);
+			indexers.Add(new Indexer(property.Name, typeName + genericArguments + arraySuffix, property.Parameters.Count, canWrite && property.SetMethod.IsPublic, setterName));
+		}
+		return indexers;
 	}
 
 	protected void _g235(string fullName, string shortName)
@@ -352,15 +460,15 @@ internal abstract class _g247
 		return structs.ContainsKey(fullName);
 	}
 
-	protected void _g242(string shortName, _g4698 delegateInfo)
+	protected void _g242(string shortName, DelegateSymbol delegateInfo)
 	{
-		if (delegatesByName.TryGetValue(shortName, out List<_g4698> delegates))
+		if (delegatesByName.TryGetValue(shortName, out List<DelegateSymbol> delegates))
 		{
 			delegates.Add(delegateInfo);
 		}
 		else
 		{
-			delegatesByName.Add(shortName, new List<_g4698>() { delegateInfo });
+			delegatesByName.Add(shortName, new List<DelegateSymbol>() { delegateInfo });
 		}
 		delegateNames.Add(shortName);
 	}
@@ -368,11 +476,11 @@ internal abstract class _g247
 	/// <summary>
 	/// The delegate of that short name and number of type parameters, or null.
 	/// </summary>
-	public _g4698 _g244(string name, int typeParameterCount)
+	public DelegateSymbol _g244(string name, int typeParameterCount)
 	{
-		if (delegatesByName.TryGetValue(name, out List<_g4698> delegates))
+		if (delegatesByName.TryGetValue(name, out List<DelegateSymbol> delegates))
 		{
-			foreach (_g4698 delegateInfo in delegates)
+			foreach (DelegateSymbol delegateInfo in delegates)
 			{
 				if (delegateInfo.TypeParameterCount == typeParameterCount)
 				{

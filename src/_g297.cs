@@ -17,7 +17,7 @@ internal sealed class _g297
 	/// </summary>
 	public InterfaceReference BaseType { get; private set; }
 	public HashSet<InterfaceReference> Interfaces { get; private set; }
-	public List<string> Indexers { get; set; } = new List<string>();
+	public List<Indexer> Indexers { get; set; } = new List<Indexer>();
 	public List<string> NestedTypes { get; private set; } = new List<string>();
 	public List<ElvaLin_g2961> ExtensionSources { get; private set; } = new List<ElvaLin_g2961>();
 	/// <summary>

@@ -357,7 +357,7 @@ internal sealed class _g4614 : _g247
 							returnTypeInfo = null;
 						}
 
-						var methodParameters = _g483.ElvaLin_g576(parameters, methodGenericParameters, genericParameters, out int requiredCount, out bool hasParamArray);
+						var methodParameters = ElvaLin_g576(parameters, methodGenericParameters, genericParameters, out int requiredCount, out bool hasParamArray);
 
 						int parameterCount = methodParameters == null ? 0 : methodParameters.Count;
 
@@ -584,7 +584,7 @@ internal sealed class _g4614 : _g247
 							continue;
 						}
 
-						var constructorParameters = _g483.ElvaLin_g576(parameters, null, genericParameters, out int requiredCount, out bool hasParamArray);
+						var constructorParameters = ElvaLin_g576(parameters, null, genericParameters, out int requiredCount, out bool hasParamArray);
 
 						var constructor = new _g4742(_g408.Methods, typeName, typeName, false, methodDefinitions[index].IsStatic, typeName, fullTypeName, genericParameterCount, false, false, "", "", constructorParameters, requiredCount, null, false, _g198, false, false);
 						constructor._g182(constructors);

@@ -28,7 +28,7 @@ internal sealed class _g4742
 	/// <summary>
 	/// Null for fields, properties and methods without parameters.
 	/// </summary>
-	public List<_g4752> Parameters { get; private set; }
+	public List<VBToJavaConverter.ConvertedParameter> Parameters { get; private set; }
 	public int RequiredParameterCount { get; private set; }
 	/// <summary>
 	/// Where the member's type sits among the declaring type's generic parameters.
@@ -43,7 +43,7 @@ internal sealed class _g4742
 	/// </summary>
 	public List<_g4742> EarlierOverloads { get; private set; } = new List<_g4742>();
 
-	public _g4742(MemberCategory kind, string name, string typeName, bool isProtected, bool isStatic, string declaringType, string declaringTypeFullName, int declaringTypeArity, bool canRead, bool canWrite, string genericArguments, string arraySuffix, List<_g4752> parameters, int requiredParameterCount, _g787 typePosition, bool isFunction, bool isFromSystemAssembly, bool isAbstract, bool isGeneric)
+	public _g4742(MemberCategory kind, string name, string typeName, bool isProtected, bool isStatic, string declaringType, string declaringTypeFullName, int declaringTypeArity, bool canRead, bool canWrite, string genericArguments, string arraySuffix, List<VBToJavaConverter.ConvertedParameter> parameters, int requiredParameterCount, _g787 typePosition, bool isFunction, bool isFromSystemAssembly, bool isAbstract, bool isGeneric)
 	{
 		Kind = kind;
 		Name = name;

@@ -57,6 +57,7 @@ public class OperatorDeclarationTests
 	[InlineData("Public Shared Operator -(a As V) As V", "OpUnaryNegation")]
 	[InlineData("Public Shared Operator <>(a As V, b As V) As Boolean", "OpInequality")]
 	[InlineData("Public Shared Operator Mod(a As V, b As V) As V", "OpModulus")]
+	[InlineData("Public Shared Operator Not(a As V) As V", "OpLogicalNot")]
 	[InlineData("Public Shared Narrowing Operator CType(a As V) As Integer", "OpExplicitCast")]
 	[InlineData("Public Shared Widening Operator CType(a As V) As Double", "OpNotConverted")]
 	[InlineData("Public Shared Operator &(a As V, b As V) As V", "OpNotConverted")]

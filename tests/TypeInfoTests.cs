@@ -114,3 +114,96 @@ public class MemberConversionTests
 		Assert.Equal(expected, Convert(line, "y", com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertStringMethods));
 	}
 }
+
+public class TypeConversionTests
+{
+	private static readonly System.Collections.Generic.List<OperatorInfo> AllOperators = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select((OperatorOverloadKind[])System.Enum.GetValues(typeof(OperatorOverloadKind)), kind => new OperatorInfo(kind)));
+
+	[Theory]
+	[InlineData("i = o + o;", 4, "i = SomeType.opAdd(o, o);")]
+	[InlineData("i = o % 2;", 4, "i = SomeType.opMod(o, 2);")]
+	[InlineData("o = o << 2;", 4, "o = SomeType.opLeftShift(o, 2);")]
+	[InlineData("b = o == u;", 4, "b = SomeType.opEquals(o, u);")]
+	[InlineData("b = o >= u;", 4, "b = SomeType.opGreaterThanOrEquals(o, u);")]
+	[InlineData("o = -o;", 5, "o = SomeType.opUnaryNegation(o);")]
+	[InlineData("o = !o;", 5, "o = SomeType.opLogicalNot(o);")]
+	[InlineData("i += o;", 5, "i += o;")]
+	public void OperatorUsesBecomeStaticCalls(string line, int start, string expected)
+	{
+		int end = start + 1, position = 0;
+		OperatorConversions.Convert(ref line, "o", "SomeType", AllOperators, null, ref position, ref start, ref end);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("b = d == e;", "b = d.equals(e);")]
+	[InlineData("b = d != e;", "b = !d.equals(e);")]
+	public void LibraryEqualityBecomesEquals(string line, string expected)
+	{
+		int start = 4, end = 5, position = 0;
+		OperatorConversions.Convert(ref line, "d", "java.math.BigDecimal", AllOperators, null, ref position, ref start, ref end);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("myList[0] = i;", "set", "myList.set(0, i);")]
+	[InlineData("i = myList[0];", "set", "i = myList.get(0);")]
+	[InlineData("myList[s] = 2;", "put", "myList.put(s, 2);")]
+	[InlineData("myList[k] += 1;", "put", "myList.put(k, myList.get(k) + 1);")]
+	[InlineData("myList[0, 1] = i;", "set", "myList[0, 1] = i;")]
+	public void IndexersBecomeGetAndSetCalls(string line, string setter, string expected)
+	{
+		int start = line.IndexOf("myList"), end = start + 6;
+		new Indexer("Item", "T", 1, true, setter).Convert(ref line, "myList", ref start, ref end);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("List(Of Integer)()", "List", "(Of Integer)", "()")]
+	[InlineData("ArrayList<Integer>[]", "ArrayList", "<Integer>", "[]")]
+	[InlineData("Integer(,)", "Integer", "", "(,)")]
+	[InlineData("Dictionary(Of String, List(Of Integer))", "Dictionary", "(Of String, List(Of Integer))", "")]
+	public void TypeTextsSplitIntoNameArgumentsAndRank(string text, string name, string arguments, string rank)
+	{
+		com.lorrivik.vb_to_java_converterutility.GenericTypeUtils.SplitType(text, out string n, out string a, out string r);
+		Assert.Equal((name, arguments, rank), (n, a, r));
+	}
+
+	[Theory]
+	[InlineData("()", "[]")]
+	[InlineData("(,)", "[][]")]
+	[InlineData("()()", "[][]")]
+	public void RanksTakeJavasBrackets(string rank, string expected)
+	{
+		com.lorrivik.vb_to_java_converterutility.TypeConversions.NormalizeRank(ref rank);
+		Assert.Equal(expected, rank);
+	}
+
+	[Theory]
+	[InlineData("(Of String, Map<K, V>)", 2, "String, Map<K, V>")]
+	[InlineData("<Integer>", 1, "Integer")]
+	public void TypeArgumentListsAreCountedAtTheirTopLevel(string arguments, int count, string inner)
+	{
+		Assert.Equal((count, inner), (com.lorrivik.vb_to_java_converterutility.GenericArguments.Count(arguments), com.lorrivik.vb_to_java_converterutility.GenericArguments.Unwrap(arguments)));
+	}
+
+	[Fact]
+	public void ArgumentsOfNullablesAreUnboxed()
+	{
+		string arguments = "<Integer, String>";
+		com.lorrivik.vb_to_java_converterutility.TypeMapper.UnboxArguments(ref arguments);
+		Assert.Equal("<int, String>", arguments);
+	}
+
+	[Theory]
+	[InlineData("b = s == t;", "b = s.equals(t);")]
+	[InlineData("b = s != \"x\" && c;", "b = !s.equals(\"x\") && c;")]
+	[InlineData("b = s == null;", "b = s == null;")]
+	[InlineData("c = s[i + 1];", "c = s.charAt(i + 1);")]
+	public void StringsCompareByValueAndIndexCharacters(string line, string expected)
+	{
+		int start = 4, end = 5;
+		com.lorrivik.vb_to_java_converterutility.ExpressionConversions.ConvertStringMembers(ref line, "s", ref start, ref end);
+		Assert.Equal(expected, line);
+	}
+}

@@ -19,6 +19,9 @@ internal static partial class App
 	/// <summary>The conversion's direction: Visual Basic to Java, with project files; not C#, not C++.</summary>
 	internal const bool _g14 = false, _g15 = false, _g29 = true, _g32 = true, _g34 = false;
 
+	/// <summary>Types are reported by their names in the target language, Java, never by their VB names.</summary>
+	internal const bool UseVbTypeNames = false;
+
 	/// <summary>The VB line being converted, as it was before conversion; notes quote it as the original line.</summary>
 	internal static string _g0 = "";
 }

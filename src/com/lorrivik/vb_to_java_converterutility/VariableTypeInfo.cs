@@ -12,8 +12,8 @@ namespace com.lorrivik.vb_to_java_converterutility
     {
         private readonly TypeMemberConverter typeConverter;
         private readonly bool isDelegateType;
-        private readonly DelegateInfo delegateInfo;
-        private readonly DelegateInfo genericDelegateInfo;
+        private readonly DelegateSymbol delegateInfo;
+        private readonly DelegateSymbol genericDelegateInfo;
         private readonly List<MemberMapping> memberMappings;
         private readonly bool isPrimitive;
         private readonly bool isSimpleValue;
@@ -102,7 +102,7 @@ namespace com.lorrivik.vb_to_java_converterutility
             UserTypeInfo userType;
             LibraryTypeInfo libraryType;
             string genericTypeName, constructedTypeName;
-            TypeReference baseType;
+            InterfaceReference baseType;
             string mappedTypeName, mappedTypeArguments;
             BuiltInType builtInType;
             bool isFloat, isDouble;
@@ -123,7 +123,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                 string normalizedRank = rank;
                 TypeConversions.NormalizeRank(ref normalizedRank);
                 this.ArrayRank = normalizedRank;
-                this.Dimensions = TextUtils.CountChar(this.ArrayRank, '[');
+                this.Dimensions = Copyright_LorriVik_g3781._g3849(this.ArrayRank, '[');
             }
             // Resolution fills genericTypeName or constructedTypeName only for generic library
             // types. The branches below that test their Length assume ResolveType sets both to
@@ -137,7 +137,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                 baseType = userType.BaseType;
                 if (baseType != null)
                 {
-                    this.BaseTypeName = baseType.VbName;
+                    this.BaseTypeName = baseType.Name;
                     this.BaseTypeArity = baseType.Arity;
                 }
             }
@@ -161,7 +161,7 @@ namespace com.lorrivik.vb_to_java_converterutility
             }
             else
             {
-                this.JavaTypeName = TypeNameMapper.ToJavaName(this.VbTypeName);
+                this.JavaTypeName = TypeNameConversion.ConvertTypeName(this.VbTypeName);
             }
             builtInType = BuiltInTypes.Parse(this.JavaTypeName);
             this.memberMappings = GetMemberMappings(this.VbTypeName, this.VbTypeArguments, baseType);
@@ -231,7 +231,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                     {
                         this.IsEnum = true;
                     }
-                    else if (this.JavaTypeName == "java.util.Iterator" || StringUtils.StartsWith(this.JavaTypeName, "java.util.Iterator<"))
+                    else if (this.JavaTypeName == "java.util.Iterator" || Copyright_LorriVik_g911._g917(this.JavaTypeName, "java.util.Iterator<"))
                     {
                         this.IsIterator = true;
                     }
@@ -307,7 +307,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                             {
                                 this.nullableUnboxes = true;
                             }
-                            else if (CustomTypes.Contains(innerTypeName))
+                            else if (CommonTypeMap.Instance.IsStructType(innerTypeName))
                             {
                                 this.nullableIsStruct = true;
                             }
@@ -344,7 +344,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                     else
                     {
                         SetInterfaceFlag(this.JavaTypeName, this.Arity);
-                        if (genericTypeName.Length == 0 && !StringUtils.StartsWith(this.JavaTypeName, "java."))
+                        if (genericTypeName.Length == 0 && !Copyright_LorriVik_g911._g917(this.JavaTypeName, "java."))
                         {
                             CollectInterfaceFlags(baseType, this.JavaTypeName, this.Arity, userType != null);
                         }
@@ -397,12 +397,12 @@ namespace com.lorrivik.vb_to_java_converterutility
                 {
                     if (genericTypeName.Length > 0)
                     {
-                        this.genericDelegateInfo = LibraryTypeRegistry.Instance.FindDelegate(genericTypeName, this.Arity);
+                        this.genericDelegateInfo = CommonTypeMap.Instance.FindDelegate(genericTypeName, this.Arity);
                         this.isDelegateType = this.genericDelegateInfo != null;
                     }
                     else if (constructedTypeName.Length > 0)
                     {
-                        this.genericDelegateInfo = LibraryTypeRegistry.Instance.FindConstructedDelegate(constructedTypeName, this.Arity);
+                        this.genericDelegateInfo = CommonTypeMap.Instance.FindDelegate(constructedTypeName, this.Arity);
                         this.isDelegateType = this.genericDelegateInfo != null;
                     }
                     else
@@ -426,11 +426,11 @@ namespace com.lorrivik.vb_to_java_converterutility
                     {
                         if (genericTypeName.Length > 0)
                         {
-                            this.Indexers = LibraryTypeRegistry.Instance.GetIndexers(genericTypeName, this.Arity);
+                            this.Indexers = CommonTypeMap.Instance.GetIndexers(genericTypeName, this.Arity);
                         }
                         else if (constructedTypeName.Length > 0)
                         {
-                            this.Indexers = LibraryTypeRegistry.Instance.GetConstructedIndexers(constructedTypeName, this.Arity);
+                            this.Indexers = CommonTypeMap.Instance.GetIndexers(constructedTypeName, this.Arity);
                         }
                         else if (userType != null)
                         {
@@ -438,7 +438,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         else
                         {
-                            this.Indexers = CustomTypes.GetIndexers(this.VbTypeName, this.Arity);
+                            this.Indexers = CommonTypeMap.Instance.GetIndexers(this.VbTypeName, this.Arity);
                         }
                         // A null or empty indexer list means no indexer.
                         this.HasIndexer = this.Indexers != null && this.Indexers.Count > 0;
@@ -485,7 +485,7 @@ namespace com.lorrivik.vb_to_java_converterutility
         /// Returns the user delegate in preference to the generic library one. It fails with null
         /// whenever the type is not a delegate.
         /// </summary>
-        public bool TryGetDelegateInfo(out DelegateInfo info)
+        public bool TryGetDelegateInfo(out DelegateSymbol info)
         {
             if (this.isDelegateType)
             {
@@ -514,29 +514,29 @@ namespace com.lorrivik.vb_to_java_converterutility
         /// user base types until a base is null, a System./java. type, or unknown. A library base
         /// stops the climb after its own interfaces.
         /// </summary>
-        private void CollectInterfaceFlags(TypeReference baseType, string javaTypeName, int arity, bool isUserType)
+        private void CollectInterfaceFlags(InterfaceReference baseType, string javaTypeName, int arity, bool isUserType)
         {
             if (baseType != null)
             {
-                string baseName = TypeNameMapper.ToJavaName(baseType.VbName);
+                string baseName = TypeNameConversion.ConvertTypeName(baseType.Name);
                 this.SetInterfaceFlag(baseName, baseType.Arity);
                 // Names under System. or java. are flagged by name only and never looked up in the
                 // registries.
-                if (!StringUtils.StartsWith(baseName, "System.") && !StringUtils.StartsWith(baseName, "java."))
+                if (!Copyright_LorriVik_g911._g917(baseName, "System.") && !Copyright_LorriVik_g911._g917(baseName, "java."))
                 {
                     UserTypeInfo baseTypeInfo;
-                    if (UserTypeRegistry.Instance.TryGetType(baseType.VbName, baseType.Arity, out baseTypeInfo))
+                    if (UserTypeRegistry.Instance.TryGetType(baseType.Name, baseType.Arity, out baseTypeInfo))
                     {
-                        HashSet<TypeReference> baseInterfaces = new HashSet<TypeReference>();
+                        HashSet<InterfaceReference> baseInterfaces = new HashSet<InterfaceReference>();
                         UserTypeRegistry.Instance.CollectBaseInterfaces(baseTypeInfo.Name, baseTypeInfo.Arity, baseInterfaces);
-                        foreach (TypeReference baseInterface in baseInterfaces)
+                        foreach (InterfaceReference baseInterface in baseInterfaces)
                         {
-                            string interfaceName = TypeNameMapper.ToJavaName(baseInterface.VbName);
+                            string interfaceName = TypeNameConversion.ConvertTypeName(baseInterface.Name);
                             this.SetInterfaceFlag(interfaceName, baseInterface.Arity);
                         }
                         // Checked before each recursion step, so a cancelled conversion stops
                         // climbing a long base chain. Flags already set are kept.
-                        if (App.IsCancelled)
+                        if (App._g62)
                         {
                             return;
                         }
@@ -545,12 +545,12 @@ namespace com.lorrivik.vb_to_java_converterutility
                     }
                     else
                     {
-                        HashSet<InterfaceReference> libraryInterfaces = LibraryTypeRegistry.Instance.GetInterfaces(baseType.VbName, baseType.Arity);
+                        HashSet<InterfaceReference> libraryInterfaces = CommonTypeMap.Instance.GetInterfaces(baseType.Name, baseType.Arity);
                         if (libraryInterfaces != null)
                         {
                             foreach (InterfaceReference libraryInterface in libraryInterfaces)
                             {
-                                string interfaceName = TypeNameMapper.ToJavaName(libraryInterface.Name);
+                                string interfaceName = TypeNameConversion.ConvertTypeName(libraryInterface.Name);
                                 this.SetInterfaceFlag(interfaceName, libraryInterface.Arity);
                             }
                         }
@@ -561,34 +561,34 @@ namespace com.lorrivik.vb_to_java_converterutility
             // or java. also adds the library interfaces it extends, one level deep.
             if (isUserType)
             {
-                HashSet<TypeReference> interfaces = new HashSet<TypeReference>();
+                HashSet<InterfaceReference> interfaces = new HashSet<InterfaceReference>();
                 UserTypeRegistry.Instance.CollectInterfaces(javaTypeName, arity, interfaces);
-                foreach (TypeReference typeInterface in interfaces)
+                foreach (InterfaceReference typeInterface in interfaces)
                 {
-                    string interfaceName = TypeNameMapper.ToJavaName(typeInterface.VbName);
+                    string interfaceName = TypeNameConversion.ConvertTypeName(typeInterface.Name);
                     this.SetInterfaceFlag(interfaceName, typeInterface.Arity);
-                    if (!StringUtils.StartsWith(interfaceName, "System.") && !StringUtils.StartsWith(interfaceName, "java."))
+                    if (!Copyright_LorriVik_g911._g917(interfaceName, "System.") && !Copyright_LorriVik_g911._g917(interfaceName, "java."))
                     {
-                        HashSet<InterfaceReference> inheritedInterfaces = LibraryTypeRegistry.Instance.GetInterfaces(interfaceName, typeInterface.Arity);
+                        HashSet<InterfaceReference> inheritedInterfaces = CommonTypeMap.Instance.GetInterfaces(interfaceName, typeInterface.Arity);
                         if (inheritedInterfaces != null)
                         {
                             foreach (InterfaceReference inheritedInterface in inheritedInterfaces)
                             {
-                                string inheritedName = TypeNameMapper.ToJavaName(inheritedInterface.Name);
+                                string inheritedName = TypeNameConversion.ConvertTypeName(inheritedInterface.Name);
                                 this.SetInterfaceFlag(inheritedName, inheritedInterface.Arity);
                             }
                         }
                     }
                 }
             }
-            else if (!StringUtils.StartsWith(javaTypeName, "System.") && !StringUtils.StartsWith(javaTypeName, "java."))
+            else if (!Copyright_LorriVik_g911._g917(javaTypeName, "System.") && !Copyright_LorriVik_g911._g917(javaTypeName, "java."))
             {
-                HashSet<InterfaceReference> libraryInterfaces = LibraryTypeRegistry.Instance.GetInterfaces(javaTypeName, arity);
+                HashSet<InterfaceReference> libraryInterfaces = CommonTypeMap.Instance.GetInterfaces(javaTypeName, arity);
                 if (libraryInterfaces != null)
                 {
                     foreach (InterfaceReference libraryInterface in libraryInterfaces)
                     {
-                        string interfaceName = TypeNameMapper.ToJavaName(libraryInterface.Name);
+                        string interfaceName = TypeNameConversion.ConvertTypeName(libraryInterface.Name);
                         this.SetInterfaceFlag(interfaceName, libraryInterface.Arity);
                     }
                 }
@@ -671,7 +671,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                     return;
                 default:
                     // Any name ending in "Exception" counts as an exception type by suffix alone.
-                    if (StringUtils.EndsWith(javaTypeName, "Exception"))
+                    if (Copyright_LorriVik_g911._g919(javaTypeName, "Exception"))
                     {
                         this.isException = true;
                         return;
@@ -688,7 +688,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         bool hasEqualityOperators = MemberConversions.IsReferenceComparable(javaTypeName);
                         if (!hasEqualityOperators)
                         {
-                            hasEqualityOperators = LibraryTypeRegistry.Instance.HasEqualityOperators(javaTypeName);
+                            hasEqualityOperators = CommonTypeMap.Instance.IsKnownNamespace(javaTypeName);
                         }
                         if (hasEqualityOperators)
                         {
@@ -774,7 +774,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                     }
                     // A '(' in the inner arguments means a nested VB generic, which SplitType is
                     // not given. Indexing is treated as not generic instead.
-                    if (StringUtils.Contains(innerArguments, '('))
+                    if (innerArguments.IndexOf('(') > -1)
                     {
                         this.IsGenericIndexed = false;
                         return;
@@ -796,7 +796,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                 // The flag is raised only when the return type names this same type, for example a
                 // Node indexer returning Node. The nested construction then skips indexer
                 // resolution, and finally clears the flag even if construction throws.
-                resolvingIndexer = this.JavaTypeName == simpleName || StringUtils.EndsWith(this.JavaTypeName, "." + simpleName);
+                resolvingIndexer = this.JavaTypeName == simpleName || Copyright_LorriVik_g911._g919(this.JavaTypeName, "." + simpleName);
                 try
                 {
                     ArrayRankHelper.Normalize(ref returnArguments, ref returnRank);
@@ -819,10 +819,10 @@ namespace com.lorrivik.vb_to_java_converterutility
             accessKind = IndexAccessKind.None;
             if (this.IsArray)
             {
-                if (position < line.Length && TextUtils.NextNonSpaceChar(line, position) == '[')
+                if (position < line.Length && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, position) == '[')
                 {
                     int openPos = line.IndexOf('[', position);
-                    char next = TextUtils.NextNonSpaceChar(line, openPos + 1);
+                    char next = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, openPos + 1);
                     // An empty or comma-led bracket such as "[]" or "[,]" is a rank declaration,
                     // not an index.
                     if (next != ']' && next != ',' && next != '[')
@@ -859,41 +859,41 @@ namespace com.lorrivik.vb_to_java_converterutility
                 }
                 if (position < line.Length)
                 {
-                    if (TextUtils.NextNonSpaceChar(line, position) == '[')
+                    if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, position) == '[')
                     {
                         int openPos = line.IndexOf('[', position);
-                        int closePos = BracketUtils.FindClosing(line, openPos);
+                        int closePos = _g373.Copyright_LorriVik_g381(line, openPos);
                         if (closePos > -1)
                         {
                             // The appended text starts at position, not at the bracket, so any
                             // spaces before it are kept in expression.
                             expression = expression + line.Substring(position, 1 + closePos - position);
                             position = closePos + 1;
-                            accessKind = IndexAccessKind.GenericElement;
+                            accessKind = IndexAccessKind.GenericTypeWithIndexer;
                             return this.genericElementType;
                         }
                     }
-                    else if (TextUtils.NextTextIs(line, position, ".get(", false, true, true))
+                    else if (Copyright_LorriVik_g3781._g3812(line, position, ".get(", false, true, true))
                     {
                         int openPos = line.IndexOf('(', position);
-                        int closePos = BracketUtils.FindClosing(line, openPos);
+                        int closePos = _g373.Copyright_LorriVik_g381(line, openPos);
                         if (closePos > -1)
                         {
                             expression = expression + line.Substring(position, 1 + closePos - position);
                             position = closePos + 1;
-                            accessKind = IndexAccessKind.GenericElement;
+                            accessKind = IndexAccessKind.GenericTypeWithIndexer;
                             return this.genericElementType;
                         }
                     }
                 }
             }
-            else if (this.indexerReturnType != null && position < line.Length && TextUtils.NextTextIs(line, position, ".get(", false, true, true))
+            else if (this.indexerReturnType != null && position < line.Length && Copyright_LorriVik_g3781._g3812(line, position, ".get(", false, true, true))
             {
                 int openPos = line.IndexOf('(', position);
                 // ".get()" with no argument is an ordinary call, not indexing.
-                if (TextUtils.NextNonSpaceChar(line, openPos + 1) != ')')
+                if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, openPos + 1) != ')')
                 {
-                    int closePos = BracketUtils.FindClosing(line, openPos);
+                    int closePos = _g373.Copyright_LorriVik_g381(line, openPos);
                     if (closePos > -1)
                     {
                         expression = expression + line.Substring(position, 1 + closePos - position);
@@ -947,7 +947,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         // An assignment or read of a generic element is converted as a whole,
                         // which ends the walk.
-                        if (accessKind == IndexAccessKind.GenericElement)
+                        if (accessKind == IndexAccessKind.GenericTypeWithIndexer)
                         {
                             if (MemberConversions.ConvertIndexedElementAssignment(ref line, expression, BuiltInTypes.Parse(typeInfo.JavaTypeName), false, ref start, ref end))
                             {
@@ -997,7 +997,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         else if (typeInfo.HasIndexer && typeInfo.Indexers != null)
                         {
-                            if (!typeInfo.IgnoreGenericIndex || Options.General.ConvertIgnoredIndexers)
+                            if (!typeInfo.IgnoreGenericIndex)
                             {
                                 // Every indexer is tried in turn on the same range.
                                 foreach (Indexer indexer in typeInfo.Indexers)
@@ -1235,12 +1235,12 @@ namespace com.lorrivik.vb_to_java_converterutility
             {
                 return false;
             }
-            DelegateInfo info;
+            DelegateSymbol info;
             if (!typeInfo.TryGetDelegateInfo(out info))
             {
                 return false;
             }
-            if (TextUtils.NextNonSpaceChar(line, end) == '=')
+            if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '=')
             {
                 int equalsPos = line.IndexOf('=', end);
                 // "==" is a comparison, not an assignment. equalsPos + 1 is read unchecked, so it
@@ -1256,11 +1256,11 @@ namespace com.lorrivik.vb_to_java_converterutility
                     return false;
                 }
                 // A right side that is already a method reference is left as is.
-                if (TextUtils.NextTextIs(line, equalsPos + 1, "::", true, true, true))
+                if (Copyright_LorriVik_g3781._g3812(line, equalsPos + 1, "::", true, true, true))
                 {
                     return false;
                 }
-                string firstWord = Tokenizer.NextWord(line, equalsPos + 1);
+                string firstWord = Copyright_LorriVik_g2486._g2495(line, equalsPos + 1);
                 if (firstWord.Length == 0)
                 {
                     return false;
@@ -1276,7 +1276,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                 if (firstWord == "new")
                 {
                     isNew = true;
-                    int newPos = StringUtils.IndexOfOutsideQuotes(line, "new", equalsPos + 1);
+                    int newPos = Copyright_LorriVik_g3781._g3835(line, "new", equalsPos + 1, true, true);
                     bool isArray;
                     int openPos, bodyPos;
                     bool isLambda;
@@ -1287,7 +1287,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                     }
                     else if (isLambda)
                     {
-                        arrowPos = StringUtils.IndexOfOutsideQuotes(line, "->", openPos);
+                        arrowPos = Copyright_LorriVik_g3781._g3835(line, "->", openPos, false, true);
                         if (bodyPos > -1)
                         {
                             hasLambdaBody = true;
@@ -1300,20 +1300,20 @@ namespace com.lorrivik.vb_to_java_converterutility
                 }
                 else
                 {
-                    if (firstWord == VbKeywords.IIf)
+                    if (firstWord == "IIf")
                     {
                         // IIf(method, ...): the word after IIf is taken as the method name.
-                        int afterIIf = TextUtils.IndexOfWord(line, VbKeywords.IIf, equalsPos + 1, true) + VbKeywords.IIf.Length;
-                        methodName = Tokenizer.NextWord(line, afterIIf);
+                        int afterIIf = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "IIf", equalsPos + 1, true) + "IIf".Length;
+                        methodName = Copyright_LorriVik_g2486._g2495(line, afterIIf);
                         convert = true;
                         isIIf = true;
                     }
                     if (methodName.Length == 0)
                     {
-                        int afterWord = StringUtils.IndexOfOutsideQuotes(line, firstWord, equalsPos + 1) + firstWord.Length;
-                        if (TextUtils.NextTextIs(line, afterWord, "->", true, true, true))
+                        int afterWord = Copyright_LorriVik_g3781._g3835(line, firstWord, equalsPos + 1, true, true) + firstWord.Length;
+                        if (Copyright_LorriVik_g3781._g3812(line, afterWord, "->", true, true, true))
                         {
-                            arrowPos = StringUtils.IndexOfOutsideQuotes(line, "->", afterWord);
+                            arrowPos = Copyright_LorriVik_g3781._g3835(line, "->", afterWord, false, true);
                             // A body exists only when more than the arrow and one trailing
                             // character follow, so "x -> ;" has none.
                             hasLambdaBody = arrowPos + 2 < line.Length - 1;
@@ -1321,7 +1321,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         // A single name ending the right side, such as "= Handler;", is a method
                         // to wrap.
-                        if (arrowPos == -1 && StringUtils.EndsWith(line.Substring(equalsPos + 1).TrimEnd(new char[] { ';', ' ' }), firstWord))
+                        if (arrowPos == -1 && Copyright_LorriVik_g911._g919(line.Substring(equalsPos + 1).TrimEnd(new char[] { ';', ' ' }), firstWord))
                         {
                             methodName = firstWord;
                             convert = true;
@@ -1341,7 +1341,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                     string replacement;
                     // With method references on, "A.B.M" becomes "A.B::M". A bare name becomes
                     // "::M", with no lambda or new line.
-                    if (Options.Java.UseMethodReferences && methodName.Length > 0)
+                    if (methodName.Length > 0)
                     {
                         int lastDot = methodName.LastIndexOf('.');
                         if (lastDot > -1)
@@ -1354,11 +1354,11 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         return true;
                     }
-                    replacement = line.Substring(0, equalsPos + 1) + " " + TypeConversions.BuildDelegateCreation(javaTypeName, typeArguments, TextUtils.GetIndentation(line), info.ReturnType, info.Parameters, info.ParameterTypes, info.IsFunction, info.JavaInterface, methodName, isIIf, isNew, lambdaBody, lambdaParameters);
+                    replacement = line.Substring(0, equalsPos + 1) + " " + TypeConversions.BuildDelegateCreation(javaTypeName, typeArguments, Copyright_LorriVik_g3781._g3804(line), info.Invocation, info.Parameters, info.Arguments, info.IsFunction, info.GenericParameters, methodName, isIIf, isNew, lambdaBody, lambdaParameters);
                     // The creation goes on the next line, indented to the current nesting level.
-                    if (ConversionState.Instance.IndentLevel > 0)
+                    if (Copyright_LorriVik_g4811._g4600._g2938 > 0)
                     {
-                        lines.Insert(lineIndex + 1, TextUtils.Repeat(ConversionState.Instance.IndentLevel, Indentation.Unit) + replacement);
+                        lines.Insert(lineIndex + 1, Copyright_LorriVik_g3781._g3859(Copyright_LorriVik_g4811._g4600._g2938, Copyright_LorriVik_g3871._g3883) + replacement);
                     }
                     else
                     {
@@ -1378,14 +1378,14 @@ namespace com.lorrivik.vb_to_java_converterutility
             {
                 // Array methods rewrite the text around the expression, so it is found again by
                 // word and the range reset.
-                start = TextUtils.IndexOfWord(line, expression, 0, true);
+                start = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, expression, 0, true);
                 end = start + expression.Length;
             }
-            if (end < line.Length && TextUtils.NextNonSpaceChar(line, end) == '(')
+            if (end < line.Length && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '(')
             {
                 int openPos = line.IndexOf('(', end);
                 // An empty "()" after an array is left alone and is not converted as an index.
-                if (TextUtils.NextNonSpaceChar(line, openPos + 1) == ')')
+                if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, openPos + 1) == ')')
                 {
                     return;
                 }
@@ -1400,14 +1400,14 @@ namespace com.lorrivik.vb_to_java_converterutility
         private static void ConvertVbCollection(ref string line, string expression, ref int start, ref int end)
         {
             ExpressionConversions.ConvertDefaultProperty(ref line, expression, ref start, ref end, 1, 1, "Item", false, false, true, false, false);
-            if (end < line.Length && TextUtils.NextTextIs(line, end, ".Add", false, false, false))
+            if (end < line.Length && Copyright_LorriVik_g3781._g3812(line, end, ".Add", false, false, false))
             {
                 int openPos = line.IndexOf('(', end);
                 if (openPos > -1)
                 {
-                    string arguments = BracketUtils.GetContents(line, openPos);
+                    string arguments = _g373._g378(line, openPos);
                     string paddedArguments = arguments;
-                    string[] argumentParts = TextUtils.SplitOutsideBrackets(arguments, ',', false);
+                    string[] argumentParts = Copyright_LorriVik_g3781._g3832(arguments, ',', false);
                     // Collection.Add takes item, key, before and after. Missing trailing arguments
                     // are filled with null, so Add(x) becomes Add(x, null, null, null). Four or
                     // more are left unchanged.
@@ -1417,7 +1417,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         {
                             paddedArguments += ", null";
                         }
-                        line = StringUtils.ReplaceAt(line, openPos + 1, arguments.Length, paddedArguments);
+                        line = Copyright_LorriVik_g911._g913(line, openPos + 1, arguments.Length, paddedArguments);
                     }
                 }
             }
