@@ -35,7 +35,9 @@ internal static class _g1199
 		{ "Hashtable", "java.util.HashMap" }, { "System.Collections.Hashtable", "java.util.HashMap" },
 		{ "StringBuilder", "StringBuilder" }, { "System.Text.StringBuilder", "StringBuilder" },
 		{ "Exception", "RuntimeException" }, { "System.Exception", "RuntimeException" },
-		{ "Type", "Class" }, { "System.Type", "Class" }
+		{ "IComparable", "java.lang.Comparable" }, { "System.IComparable", "java.lang.Comparable" },
+		{ "IDisposable", "java.io.Closeable" }, { "System.IDisposable", "java.io.Closeable" },
+		{ "IComparer", "java.util.Comparator" }, { "System.Collections.Generic.IComparer", "java.util.Comparator" }
 	};
 
 	/// <summary>
@@ -55,6 +57,71 @@ internal static class _g1199
 	private static string DateType()
 	{
 		return Options.DotNetConversion.ConvertDateTimeToLocalDateTime ? "java.time.LocalDateTime" : "java.util.Date";
+	}
+
+	/// <summary>
+	/// .NET interfaces whose Java counterpart is another interface, and the interface kind a
+	/// type gets from each (by its number of type arguments).
+	/// </summary>
+	private static readonly Dictionary<string, _g1198[]> InterfaceKinds = new Dictionary<string, _g1198[]>
+	{
+		{ "IComparable", new[] { _g1198.Comparable, _g1198.Comparable } },
+		{ "IDisposable", new[] { _g1198.Disposable, _g1198.Disposable } },
+		{ "IEnumerable", new[] { _g1198.NonGenericEnumerable, _g1198.GenericEnumerable } },
+		{ "IComparer", new[] { _g1198.NonGenericComparer, _g1198.GenericComparer } },
+		{ "IDictionary", new[] { _g1198.NonGenericDictionary, _g1198.GenericDictionary } },
+		{ "IList", new[] { _g1198.NonGenericList, _g1198.GenericList } },
+		{ "ICollection", new[] { _g1198.NonGenericCollection, _g1198.GenericCollection } }
+	};
+
+	/// <summary>
+	/// Adds the kind of the .NET interface named (IComparable, IEnumerable(Of T), ...) to kinds;
+	/// names of other types add nothing. A qualified name counts by its last part.
+	/// </summary>
+	internal static void _g1317(string interfaceName, int typeArgumentCount, HashSet<_g1198> kinds)
+	{
+		string name = interfaceName;
+		int lastDot = name.LastIndexOf('.');
+		if (lastDot > -1)
+			name = name.Substring(lastDot + 1);
+		_g1198[] interfaceKinds;
+		if (InterfaceKinds.TryGetValue(name, out interfaceKinds))
+			kinds.Add(interfaceKinds[typeArgumentCount > 0 ? 1 : 0]);
+	}
+
+	/// <summary>
+	/// Writes the .NET type names of a code text as their Java names ("New List(Of T)" gives
+	/// "New java.util.ArrayList(Of T)"); names after a '.' are members and stay.
+	/// </summary>
+	internal static void _g1219(ref string code)
+	{
+		foreach (KeyValuePair<string, string> type in JavaTypes)
+		{
+			if (type.Key == type.Value || Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(code, LastPart(type.Key), 0, true) < 0)
+				continue;
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781._g3835(code, type.Key, index + 1, false, true)) > -1)
+			{
+				if (_g3355._g3485(code, index, type.Key, false))
+					continue;
+				code = Copyright_LorriVik_g911._g913(code, index, type.Key.Length, type.Value);
+				index += type.Value.Length - 1;
+			}
+		}
+	}
+
+	private static string LastPart(string name)
+	{
+		return name.Substring(name.LastIndexOf('.') + 1);
+	}
+
+	/// <summary>
+	/// Marks the FloatingPointToInteger helper as needed when the converted value calls it.
+	/// </summary>
+	internal static void _g1278(ref string value)
+	{
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(value, DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName, 0, true) > -1)
+			ExtensionMethods.HelperClasses.SetNeeded(ExtensionMethods.HelperClassType.FloatingPointToIntegerHelper);
 	}
 
 	/// <summary>

@@ -166,4 +166,26 @@ public class ExpressionConversionTests
 		Assert.True(_g4492._g4517("End Get", false));
 		Assert.False(_g4492._g4517("End Get", true));
 	}
+
+	[Theory]
+	[InlineData("Dim d As New Dictionary(Of String, List(Of Integer))", "Dim d As New java.util.HashMap(Of String, java.util.ArrayList(Of Integer))")]
+	[InlineData("Implements IComparable(Of T), IDisposable", "Implements java.lang.Comparable(Of T), java.io.Closeable")]
+	[InlineData("x = a.List + MyList(b)", "x = a.List + MyList(b)")]
+	public void DotNetTypeNamesInCodeBecomeJavas(string code, string expected)
+	{
+		_g1199._g1219(ref code);
+		Assert.Equal(expected, code);
+	}
+
+	[Fact]
+	public void InterfaceKindsFollowTheTypeArgumentCount()
+	{
+		HashSet<DotNetInterfaceKind> kinds = new HashSet<DotNetInterfaceKind>();
+		_g1199._g1317("System.Collections.Generic.IEnumerable", 1, kinds);
+		_g1199._g1317("IComparer", 0, kinds);
+		_g1199._g1317("IFoo", 0, kinds);
+		Assert.Equal(2, kinds.Count);
+		Assert.Contains(DotNetInterfaceKind.GenericEnumerable, kinds);
+		Assert.Contains(DotNetInterfaceKind.NonGenericComparer, kinds);
+	}
 }
