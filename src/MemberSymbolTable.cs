@@ -55,9 +55,9 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             }
             else
             {
-                // An identifier that is not a known variable is looked up as a type name;
-                // isArrayType comes from that lookup.
-                isKnownType = KnownTypes.TryGetType(expression, out isArrayType);
+                // An identifier that is not a known variable is looked up as a known member;
+                // isArrayType tells a property.
+                isKnownType = IsKnownMember(expression, out isArrayType);
             }
         }
         else if (expression.Length > 0 && expression[expression.Length - 1] == ')')
@@ -86,10 +86,10 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                     }
                     else
                     {
-                        // The whole expression is tried as a type first; only when that fails is
-                        // the generated prefix stripped from the last called name and the lookup
-                        // repeated.
-                        isKnownType = KnownTypes.TryGetType(expression, out isArrayType);
+                        // The whole call is looked up as a known member first; only when that
+                        // fails is the getter prefix stripped from the last called name ("getCount()"
+                        // is the property Count) and the lookup repeated.
+                        isKnownType = IsKnownMember(expression, out isArrayType);
 
                         if (!isKnownType)
                         {
@@ -98,19 +98,19 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                             // The prefix followed by '_' is tested before the bare prefix, because
                             // the bare prefix also matches names that carry the underscore and
                             // would leave the '_' in the stripped name.
-                            if (Copyright_LorriVik_g911._g917(methodName, Keywords.GeneratedPrefix + '_'))
+                            if (Copyright_LorriVik_g911._g917(methodName, "get" + '_'))
                             {
-                                string strippedName = methodName.Substring((Keywords.GeneratedPrefix + '_').Length);
+                                string strippedName = methodName.Substring(("get" + '_').Length);
 
                                 // Replace swaps every occurrence of the name in the expression,
                                 // not only the one before the '(' that was matched.
-                                isKnownType = KnownTypes.TryGetType(expression.Replace(methodName, strippedName), out isArrayType);
+                                isKnownType = IsKnownMember(expression.Replace(methodName, strippedName), out isArrayType);
                             }
-                            else if (Copyright_LorriVik_g911._g917(methodName, Keywords.GeneratedPrefix))
+                            else if (Copyright_LorriVik_g911._g917(methodName, "get"))
                             {
-                                string strippedName = methodName.Substring(Keywords.GeneratedPrefix.Length);
+                                string strippedName = methodName.Substring("get".Length);
 
-                                isKnownType = KnownTypes.TryGetType(expression.Replace(methodName, strippedName), out isArrayType);
+                                isKnownType = IsKnownMember(expression.Replace(methodName, strippedName), out isArrayType);
                             }
                         }
                     }
@@ -602,8 +602,8 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         }
         else
         {
-            // An existing duplicate is removed before the new method is added, so each signature
-            // appears only once per type.
+            // A same-named method with a different need for arguments is marked before the new
+            // method is added.
             RemoveDuplicate(MethodsByType[typeKey], method);
         }
 

@@ -136,6 +136,36 @@ internal abstract class SymbolTableBase
 		return FindVariable(name) != null;
 	}
 
+	/// <summary>
+	/// True when the expression, a name or a call "F(...)", names a method or property of the
+	/// converted code: one of the current type, or one that other types may call. isProperty tells
+	/// a property, whose value a setter writes back.
+	/// </summary>
+	protected bool IsKnownMember(string expression, out bool isProperty)
+	{
+		isProperty = false;
+		string text = expression.Trim();
+		if (text.EndsWith(")"))
+		{
+			int openIndex = _g373.Copyright_LorriVik_g386(text, text.Length - 1);
+			if (openIndex <= 0)
+				return false;
+			text = text.Substring(0, openIndex);
+		}
+		string name = Copyright_LorriVik_g2486._g2492(text, -1);
+		if (name.Length == 0)
+			return false;
+		ConvertedMethod method = null;
+		if (MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<ConvertedMethod> typeMethods))
+			method = typeMethods.Find(candidate => !candidate.IsConstructor && Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(candidate.Name, name));
+		if (method == null && MethodsByName.TryGetValue(name, out List<ConvertedMethod> namedMethods) && namedMethods.Count > 0)
+			method = namedMethods[0];
+		if (method == null)
+			return false;
+		isProperty = method.IsProperty;
+		return true;
+	}
+
 	/// <summary>True when a local of that name is already declared in the current method.</summary>
 	protected bool IsVariableDeclared(string name)
 	{
@@ -198,30 +228,27 @@ internal abstract class SymbolTableBase
 	}
 
 	/// <summary>
-	/// Takes out of the list the method that has the same name and the same parameter types as
-	/// the given one, so that a redeclaration replaces the earlier entry.
+	/// Marks the clash of a method that every call can make without arguments with a same-named
+	/// one of its type that needs arguments: the one that needs none is marked (MarkReferenced), so
+	/// that a call is matched by its arguments and not by its name alone. One mark is enough.
 	/// </summary>
 	protected void RemoveDuplicate(List<ConvertedMethod> methods, ConvertedMethod method)
 	{
-		for (int index = methods.Count - 1; index >= 0; index--)
+		foreach (ConvertedMethod existing in methods)
 		{
-			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(methods[index].Name, method.Name) && SameParameterTypes(methods[index], method))
-				methods.RemoveAt(index);
+			if (method.FixedParameterCount == 0)
+			{
+				if (method.IsReferenced || existing.FixedParameterCount <= 0 || existing.Name != method.Name)
+					continue;
+				method.MarkReferenced();
+				return;
+			}
+			if (existing.FixedParameterCount == 0 && existing.Name == method.Name)
+			{
+				existing.MarkReferenced();
+				return;
+			}
 		}
-	}
-
-	private static bool SameParameterTypes(ConvertedMethod first, ConvertedMethod second)
-	{
-		int firstCount = first.Parameters == null ? 0 : first.Parameters.Count;
-		int secondCount = second.Parameters == null ? 0 : second.Parameters.Count;
-		if (firstCount != secondCount)
-			return false;
-		for (int index = 0; index < firstCount; index++)
-		{
-			if (!Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(first.Parameters[index].Type, second.Parameters[index].Type))
-				return false;
-		}
-		return true;
 	}
 
 	/// <summary>The last part of a dotted name, e.g. "Inner" for "Outer.Inner".</summary>
