@@ -41,7 +41,7 @@ internal static class Command1__Converter
 				if (Copyright_LorriVik_g4756 != null)
 					copy.Copyright_LorriVik_g4756 = Copyright_LorriVik_g4756.Copyright_LorriVik_g791;
 				if (_g4757 != null)
-					copy._g4757 = _g4757.Copyright_LorriVik_g791;
+					copy._g4757 = _g4757.Copy;
 				if (_g4762 != null)
 					copy._g4762 = _g4762.Copyright_LorriVik_g791;
 				// Items are copied through their own copy property as well, so entries on the
@@ -64,7 +64,7 @@ internal static class Command1__Converter
 		public bool _g4772;
 		public bool _g4773;
 		public Copyright_LorriVik_g4121 Copyright_LorriVik_g4756 = new Copyright_LorriVik_g4121();
-		public _g4280 _g4757 = new _g4280();
+		public HandleErrors _g4757 = new HandleErrors();
 		public string _g4758 = "";
 		public Dictionary<string, string> _g4759 = new Dictionary<string, string>();
 		public Dictionary<string, string> _g4760 = new Dictionary<string, string>();
@@ -233,7 +233,7 @@ internal static class Command1__Converter
 					}
 				}
 				if (!isFragment)
-					state._g4757._g4290(ref line);
+					state._g4757.IndentStatement(ref line);
 				// A type header or constructor is still waiting for its opening brace. Comment
 				// lines and blank lines are buffered in _g4779 instead of being written, and the
 				// buffer is flushed after the brace is emitted.
@@ -856,9 +856,9 @@ internal static class Command1__Converter
 										}
 										else if (Copyright_LorriVik_g3781._g3812(trimmed, 0, "On Error GoTo", false, false, true))
 										{
-											if (state._g4757._g4284)
+											if (state._g4757.IsActive)
 											{
-												state._g4757._g4288(ref line);
+												state._g4757.ConvertOnErrorStatement(ref line);
 												// An empty result means the On Error line was
 												// absorbed completely.
 												if (line.Length == 0)
@@ -872,7 +872,7 @@ internal static class Command1__Converter
 										else if (Copyright_LorriVik_g911.Copyright_LorriVik_g916(trimmed, ':'))
 										{
 											string label = trimmed.TrimEnd(':');
-											state._g4757._g4289(output, label, out bool labelUsed);
+											state._g4757.AppendCatchBlock(output, label, out bool labelUsed);
 											if (labelUsed && Copyright_LorriVik_g911._g917(line, Copyright_LorriVik_g3871._g3883))
 												line = line.Substring(Copyright_LorriVik_g3871._g3883.Length);
 											if (_g2837._g2838(label))
@@ -1056,7 +1056,7 @@ internal static class Command1__Converter
 								_g2559._g2613(ref line);
 								_g2559.Copyright_LorriVik_g2591(ref line);
 								if (line.IndexOf('.') > -1 && Copyright_LorriVik_g911._g922(line, ".OpRightShift(") > -1)
-									_g2762._g2783(Copyright_LorriVik_g2641._g2642);
+									_g2762._g2783(JavaTargetConversionIssues.RightShiftNotReplacedMessage);
 							}
 							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 							{
@@ -1071,7 +1071,7 @@ internal static class Command1__Converter
 									_g1199._g1303(ref line);
 							}
 							if (line.IndexOf('.') > -1 && Options._g1348._g1368 && line.Contains(DotNetToJavaHelperClasses.DateHelperClassNamePackageQualified))
-								Copyright_LorriVik_g4711._g4718(_g4710.DateHelper);
+								ExtensionMethods.HelperClasses.SetNeeded(_g4710.DateHelper);
 							if (lineKind == DeclarationLineType.Other)
 								_g1332._g1338(ref line, lines, index);
 							if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
@@ -1455,7 +1455,7 @@ internal static class Command1__Converter
 			if (state._g4762.IsPlainInstanceMethod && !Copyright_LorriVik_g4811._g4600._g4822 && access.Length > 0 && access != "private")
 				line = Copyright_LorriVik_g3781._g3830(line, access, access + " final", false, true);
 			if (refParameters.Count > 0)
-				Copyright_LorriVik_g4711._g4718(_g4710.RefObject);
+				ExtensionMethods.HelperClasses.SetNeeded(_g4710.RefObject);
 			if (state._g4762.HasTypeParameters)
 				_g2762._g2785(_g444._g362);
 			// The flag is set only when the method contains no "yield", so iterator methods are
@@ -1472,7 +1472,7 @@ internal static class Command1__Converter
 		if (state._g4762.IsFunction || state._g4762.IsParameterizedProperty)
 			state._g4762.Copyright_LorriVik_g3676(lines, index, ref insertIndex);
 		if (!state._g4762.IsProperty || state._g4762.IsParameterizedProperty)
-			state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762.IsProperty);
+			state._g4757.Initialize(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762.IsProperty);
 		if (state._g4762.ParametersModified && !chainedConstructor)
 			state._g4762.CreateOptionalParameterOverloads(line, App._g0, output, Copyright_LorriVik_g3781._g3804(line), overridesBase);
 		bool propertyToMethod = false;
@@ -1846,7 +1846,7 @@ internal static class Command1__Converter
 		if (skipRest)
 			return;
 		if (refParameters.Count > 0)
-			Copyright_LorriVik_g4711._g4718(_g4710.RefObject);
+			ExtensionMethods.HelperClasses.SetNeeded(_g4710.RefObject);
 		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g4020, 0, true) > -1)
 		{
 			_g2762._g2785(_g444.NoEquivalentToShadows);
@@ -1871,7 +1871,7 @@ internal static class Command1__Converter
 		if (skipRest)
 			return;
 		if (refParameters.Count > 0)
-			Copyright_LorriVik_g4711._g4718(_g4710.RefObject);
+			ExtensionMethods.HelperClasses.SetNeeded(_g4710.RefObject);
 		if (method.HasTypeParameters)
 			_g2762._g2785(_g444._g362);
 		if (method.IsProperty)
@@ -2488,7 +2488,7 @@ internal static class Command1__Converter
 				methodEnded = true;
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
-				state._g4757._g4287();
+				state._g4757.Reset();
 				_g990._g993();
 				state.Copyright_LorriVik_g4776 = 0;
 				state._g4777 = 0;
@@ -2539,7 +2539,7 @@ internal static class Command1__Converter
 				state._g4773 = true;
 				state._g4755.Copyright_LorriVik_g3726();
 				if (!state._g4762.Copyright_LorriVik_g3666)
-					state._g4757.Copyright_LorriVik_g4286(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762.IsProperty);
+					state._g4757.Initialize(lines, index, ref insertIndex, Copyright_LorriVik_g3781._g3860(lines, index + 1), state._g4762.IsProperty);
 				if (keyword == VBKeywordStatement.Get)
 				{
 					string trimmed = line.Trim();
@@ -2602,7 +2602,7 @@ internal static class Command1__Converter
 			case VBKeywordStatement.EndSet:
 				needsSemicolon = false;
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
-				state._g4757._g4287();
+				state._g4757.Reset();
 				if (keyword == VBKeywordStatement.EndGet)
 				{
 					if (state._g4762.Copyright_LorriVik_g3656)

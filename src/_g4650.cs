@@ -919,7 +919,7 @@ internal static class _g4650
 
 			shortTypeName = typeName;
 
-			type = _g4978.Copyright_LorriVik_g4981(typeName);
+			type = TypeNameConversion.ConvertTypeName(typeName);
 			typeParams = _g2458._g2472(rawTypeParams);
 			arrayBrackets = _g3062._g3139(rawArrayBrackets);
 		}
@@ -1144,7 +1144,7 @@ internal static class _g4650
 		}
 		else
 		{
-			varKeyword = _g4978.Copyright_LorriVik_g4981(type);
+			varKeyword = TypeNameConversion.ConvertTypeName(type);
 		}
 
 		string bufferedReaderName = "";
@@ -1427,7 +1427,7 @@ internal static class _g4650
 		}
 		else
 		{
-			varKeyword = _g4978.Copyright_LorriVik_g4981(type);
+			varKeyword = TypeNameConversion.ConvertTypeName(type);
 		}
 
 		_g1380 specialType;
@@ -1720,7 +1720,7 @@ internal static class _g4650
 			{
 				int index = line.IndexOf('{');
 				int matchingIndex = _g373.Copyright_LorriVik_g381(line, index);
-				Copyright_LorriVik_g4171._g4178(ref line, _g4978.Copyright_LorriVik_g4981(type), Copyright_LorriVik_g406.ArrayType, index, ref matchingIndex);
+				Copyright_LorriVik_g4171._g4178(ref line, TypeNameConversion.ConvertTypeName(type), Copyright_LorriVik_g406.ArrayType, index, ref matchingIndex);
 			}
 		}
 	}
@@ -1801,7 +1801,7 @@ internal static class _g4650
 			}
 
 			// Map entries are iterated through entrySet().
-			if (elementType.Length > 0 && _g4978.Copyright_LorriVik_g4981(elementType) == "java.util.Map.Entry")
+			if (elementType.Length > 0 && TypeNameConversion.ConvertTypeName(elementType) == "java.util.Map.Entry")
 			{
 				_p0 = _p0 + ".entrySet()";
 			}
@@ -1922,7 +1922,7 @@ internal static class _g4650
 		string parameters = parameterList;
 		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(parameters, DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified, 0, true) > -1)
 		{
-			Copyright_LorriVik_g4711._g4718(_g4710.RefObject);
+			ExtensionMethods.HelperClasses.SetNeeded(_g4710.RefObject);
 		}
 
 		string returnType;
@@ -1946,7 +1946,7 @@ internal static class _g4650
 
 			string typeName, rawTypeParams, rawArrayBrackets;
 			_g3062.Copyright_LorriVik_g3101(typeText, out typeName, out rawTypeParams, out rawArrayBrackets);
-			returnType = _g4978.Copyright_LorriVik_g4981(typeName);
+			returnType = TypeNameConversion.ConvertTypeName(typeName);
 			genericParams = _g2458._g2472(rawTypeParams);
 			rankSpecifiers = _g3062._g3139(rawArrayBrackets);
 			_g1199._g1328(typeName);
@@ -1997,7 +1997,7 @@ internal static class _g4650
 	public static void Copyright_LorriVik_g4671(ref string _p0)
 	{
 		_g1199._g1219(ref _p0);
-		_p0 = _g4978._g4980(_p0);
+		_p0 = TypeNameConversion.ReplaceTypeNames(_p0);
 	}
 
 	public static void _g4672(string _p0, string Copyright_LorriVik_p1, ref string _p2)
@@ -2151,12 +2151,12 @@ internal static class _g4650
 				if (index > -1)
 				{
 					string type = Copyright_LorriVik_p1.Substring(0, index).TrimEnd();
-					_g4978.Copyright_LorriVik_g4981(type);
+					TypeNameConversion.ConvertTypeName(type);
 				}
 			}
 			else
 			{
-				_g4978.Copyright_LorriVik_g4981(Copyright_LorriVik_p1);
+				TypeNameConversion.ConvertTypeName(Copyright_LorriVik_p1);
 			}
 		}
 
@@ -2982,7 +2982,7 @@ internal static class _g4650
 									{
 										propertyNames.Add(propertyName);
 										propertyValues.Add(propertyValue);
-										string propertyType = _g4978.Copyright_LorriVik_g4981(atomicType);
+										string propertyType = TypeNameConversion.ConvertTypeName(atomicType);
 										parameterNames.Add("_" + propertyName);
 										types.Add(propertyType + propertyTypeParams + propertyArrayBrackets);
 
@@ -3059,7 +3059,7 @@ internal static class _g4650
 						_g2762._g2785(_g444.NoEquivalentToObjectInitializers);
 						if (type.Length > 0 && App.Copyright_LorriVik_g6)
 						{
-							_g4978.Copyright_LorriVik_g4981(type);
+							TypeNameConversion.ConvertTypeName(type);
 						}
 						continue;
 					}
@@ -3069,7 +3069,7 @@ internal static class _g4650
 					_g2762._g2785(_g444.NoEquivalentToObjectInitializers);
 					if (type.Length > 0 && App.Copyright_LorriVik_g6)
 					{
-						_g4978.Copyright_LorriVik_g4981(type);
+						TypeNameConversion.ConvertTypeName(type);
 					}
 					continue;
 				}
@@ -3117,7 +3117,7 @@ internal static class _g4650
 					arrayRanksOrInitializerOrMemberAccessStart = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(_p0, afterTypeIndex);
 				}
 
-				string javaType = _g4978.Copyright_LorriVik_g4981(type);
+				string javaType = TypeNameConversion.ConvertTypeName(type);
 
 				switch (arrayRanksOrInitializerOrMemberAccessStart)
 				{

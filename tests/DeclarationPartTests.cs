@@ -70,4 +70,14 @@ public class DeclarationPartTests
 		Assert.NotSame(stack.Peek(), copy.Peek());
 		Assert.Null(_g997.Copyright_LorriVik_g791<int>((List<int>)null));
 	}
+
+	[Fact]
+	public void TypeNamesOfConvertedTypesAreRecordedWithoutPackageOrArguments()
+	{
+		_g320._g323("java.util.HashMap<String, Foo[]>");
+		Assert.Contains("HashMap", _g320._g321);
+		Assert.Contains("Foo", _g320._g321);
+		_g320._g323("int");
+		Assert.DoesNotContain("int", _g320._g321);
+	}
 }

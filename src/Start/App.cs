@@ -19,6 +19,9 @@ internal static partial class App
 	/// <summary>The conversion's direction: Visual Basic to Java, with project files; not C#, not C++.</summary>
 	internal const bool _g14 = false, _g15 = false, _g29 = true, _g32 = true, _g34 = false;
 
+	/// <summary>The target language has labelled break statements, so an error handler is reached with "break label;".</summary>
+	internal const bool _g28 = true;
+
 	/// <summary>Types are reported by their names in the target language, Java, never by their VB names.</summary>
 	internal const bool UseVbTypeNames = false;
 
