@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 
 /// <summary>
 /// One field, property, method or constructor of a library type as a catalogue read it: its
@@ -95,6 +96,225 @@ internal sealed class _g4742
 		arraySuffix = ArraySuffix;
 		genericArguments = GenericArguments;
 		isUnsupported = TypeName.IndexOf('*') > -1 || TypeName.IndexOf('&') > -1;
+	}
+
+	/// <summary>
+	/// Java spellings of the framework's constant fields, by declaring type and field name.
+	/// </summary>
+	private static readonly Dictionary<string, string> FrameworkFields = new Dictionary<string, string>()
+	{
+		{ "System.Int32.MaxValue", "Integer.MAX_VALUE" }, { "System.Int32.MinValue", "Integer.MIN_VALUE" },
+		{ "System.Int64.MaxValue", "Long.MAX_VALUE" }, { "System.Int64.MinValue", "Long.MIN_VALUE" },
+		{ "System.Int16.MaxValue", "Short.MAX_VALUE" }, { "System.Int16.MinValue", "Short.MIN_VALUE" },
+		{ "System.Byte.MaxValue", "255" }, { "System.Byte.MinValue", "0" },
+		{ "System.Double.MaxValue", "Double.MAX_VALUE" }, { "System.Double.MinValue", "-Double.MAX_VALUE" }, { "System.Double.Epsilon", "Double.MIN_VALUE" },
+		{ "System.Double.NaN", "Double.NaN" }, { "System.Double.PositiveInfinity", "Double.POSITIVE_INFINITY" }, { "System.Double.NegativeInfinity", "Double.NEGATIVE_INFINITY" },
+		{ "System.Single.MaxValue", "Float.MAX_VALUE" }, { "System.Single.MinValue", "-Float.MAX_VALUE" }, { "System.Single.Epsilon", "Float.MIN_VALUE" },
+		{ "System.Single.NaN", "Float.NaN" }, { "System.Single.PositiveInfinity", "Float.POSITIVE_INFINITY" }, { "System.Single.NegativeInfinity", "Float.NEGATIVE_INFINITY" },
+		{ "System.Char.MaxValue", "Character.MAX_VALUE" }, { "System.Char.MinValue", "Character.MIN_VALUE" },
+		{ "System.Math.PI", "Math.PI" }, { "System.Math.E", "Math.E" }
+	};
+
+	/// <summary>
+	/// VB's own names of framework types, as code may qualify their members with them.
+	/// </summary>
+	private static readonly Dictionary<string, string> VbTypeNames = new Dictionary<string, string>()
+	{
+		{ "Integer", "System.Int32" }, { "Long", "System.Int64" }, { "Short", "System.Int16" }, { "Byte", "System.Byte" }, { "Double", "System.Double" },
+		{ "Single", "System.Single" }, { "Char", "System.Char" }, { "String", "System.String" }
+	};
+
+	/// <summary>
+	/// Whether a call with that many arguments can reach this method or constructor.
+	/// </summary>
+	private bool Accepts(int argumentCount)
+	{
+		// Only a last parameter that is an array can take the extra arguments of a ParamArray.
+		bool takesMore = ParameterCount > 0 && Parameters[ParameterCount - 1].ArraySuffix.Length > 0;
+		return argumentCount >= RequiredParameterCount && (argumentCount <= ParameterCount || takesMore);
+	}
+
+	/// <summary>
+	/// The argument list that Java needs for a call with these arguments: the optional parameters
+	/// the call leaves out are given their default values, since Java has no optional parameters.
+	/// </summary>
+	private string CompleteArguments(List<string> arguments)
+	{
+		List<string> completed = new List<string>(arguments);
+		for (int index = 0; index < completed.Count && index < ParameterCount; index++)
+		{
+			if (completed[index].Trim().Length == 0 && Parameters[index].IsOptional && Parameters[index].DefaultValue.Length > 0)
+			{
+				completed[index] = Parameters[index].DefaultValue;
+			}
+		}
+		for (int index = completed.Count; index < ParameterCount; index++)
+		{
+			if (!Parameters[index].IsOptional || Parameters[index].DefaultValue.Length == 0)
+			{
+				break;
+			}
+			completed.Add(Parameters[index].DefaultValue);
+		}
+		for (int index = 0; index < completed.Count; index++)
+		{
+			completed[index] = completed[index].Trim();
+		}
+		return string.Join(", ", completed);
+	}
+
+	/// <summary>
+	/// Rewrites the argument list whose '(' is at open when it matches this method or constructor
+	/// by number of arguments. Returns whether it matched.
+	/// </summary>
+	private bool ConvertArgumentList(ref string text, int open, ref bool changed)
+	{
+		int close = _g373.Copyright_LorriVik_g381(text, open);
+		if (close == -1)
+		{
+			return false;
+		}
+		string argumentText = _g373._g379(text, open, close);
+		List<string> arguments = new List<string>();
+		if (argumentText.Trim().Length > 0)
+		{
+			arguments.AddRange(Copyright_LorriVik_g3781._g3832(argumentText, ',', false));
+		}
+		if (!Accepts(arguments.Count))
+		{
+			return false;
+		}
+		if (Parameters == null || Parameters.Count == 0)
+		{
+			return true;
+		}
+		string completed = CompleteArguments(arguments);
+		if (completed != string.Join(", ", arguments.ConvertAll(argument => argument.Trim())))
+		{
+			text = text.Substring(0, open + 1) + completed + text.Substring(close);
+			changed = true;
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// A constructor call "new T(arguments)" whose '(' is at position.
+	/// </summary>
+	public bool _g4749(ref string text, int start, string suffix, int position, StringBuilder output, List<string> lines, ref int lineIndex, Dictionary<string, int> counts, ref bool changed, bool flag, bool isSystem, Command1__Converter.ConversionState context)
+	{
+		if (start < 0 || position >= text.Length || text[position] != '(')
+		{
+			return false;
+		}
+		return ConvertArgumentList(ref text, position, ref changed);
+	}
+
+	/// <summary>
+	/// A call ".Name(arguments)" whose name starts at position.
+	/// </summary>
+	public bool _g4750(ref string text, int position, string qualifier, bool flag, StringBuilder output, List<string> lines, ref int lineIndex, Dictionary<string, int> counts, ref bool changed, bool secondFlag, bool isSystem, Command1__Converter.ConversionState context)
+	{
+		string name = Copyright_LorriVik_g2486._g2495(text, position);
+		if (!string.Equals(name, _g163, System.StringComparison.OrdinalIgnoreCase))
+		{
+			return false;
+		}
+		int open = text.IndexOf(name, position) + name.Length;
+		if (open >= text.Length || text[open] != '(')
+		{
+			return false;
+		}
+		return ConvertArgumentList(ref text, open, ref changed);
+	}
+
+	/// <summary>
+	/// A function that VB calls without an argument list (".Trim"); Java needs "()" and any
+	/// default arguments.
+	/// </summary>
+	public bool _g4619(ref string text, bool flag, bool isSystem, string qualifier, List<string> lines, ref int lineIndex, string memberName, ref int position)
+	{
+		int end = position + memberName.Length;
+		if (RequiredParameterCount > 0 || IsGeneric || !IsReachableFrom(text, position) || end > text.Length || (end < text.Length && (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(text, end) == '(' || Copyright_LorriVik_g2486._g2488(text[end]))))
+		{
+			return false;
+		}
+		text = text.Substring(0, end) + "(" + (ParameterCount > 0 ? CompleteArguments(new List<string>()) : "") + ")" + text.Substring(end);
+		return true;
+	}
+
+	/// <summary>
+	/// A property of an assembly that is not the framework's: the converted assembly has a getter
+	/// and a setter for it, so ".P" becomes ".getP()" and ".P = v" ".setP(v)". Framework
+	/// properties are left to the type's own rewrites.
+	/// </summary>
+	public bool _g4620(ref string text, bool flag, bool isSystem, string qualifier, List<string> lines, ref int lineIndex, string memberName, ref int position)
+	{
+		int end = position + memberName.Length;
+		if (isSystem || !IsReachableFrom(text, position) || (end < text.Length && (Copyright_LorriVik_g2486._g2488(text[end]) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(text, end) == '(')))
+		{
+			return false;
+		}
+		string rest = text.Substring(end).TrimStart();
+		if (CanWrite && rest.StartsWith("=") && !rest.StartsWith("=="))
+		{
+			string value = rest.Substring(1).Trim();
+			string terminator = value.EndsWith(";") ? ";" : "";
+			value = value.Substring(0, value.Length - terminator.Length).TrimEnd();
+			text = text.Substring(0, position) + "set" + memberName + "(" + value + ")" + terminator;
+			return true;
+		}
+		if (!CanRead)
+		{
+			return false;
+		}
+		text = text.Substring(0, position) + "get" + memberName + "()" + text.Substring(end);
+		return true;
+	}
+
+	/// <summary>
+	/// A constant field of the framework written with its type ("Integer.MaxValue", "String.Empty")
+	/// becomes its Java counterpart. Other fields keep their names.
+	/// </summary>
+	public bool ElvaLin_g4621(ref string text, bool flag, bool isSystem, string qualifier, List<string> lines, ref int lineIndex, string memberName, ref int position)
+	{
+		string java;
+		if (!isSystem || !IsStatic || !FrameworkFields.TryGetValue(DeclaringTypeFullName + "." + Name, out java) || position < 2 || text[position - 1] != '.')
+		{
+			return false;
+		}
+		string typeName = Copyright_LorriVik_g2486._g2493(text, position - 2);
+		if (!NamesDeclaringType(typeName))
+		{
+			return false;
+		}
+		int typeStart = position - 1 - typeName.Length;
+		text = text.Substring(0, typeStart) + java + text.Substring(position + memberName.Length);
+		position = typeStart;
+		return true;
+	}
+
+	/// <summary>
+	/// A shared member is reached through its type's name, so the name before the dot must be that
+	/// type (short, full, or VB's own name for it). An instance member is reached through any
+	/// expression.
+	/// </summary>
+	private bool IsReachableFrom(string text, int position)
+	{
+		if (!IsStatic)
+		{
+			return true;
+		}
+		return position >= 2 && text[position - 1] == '.' && NamesDeclaringType(Copyright_LorriVik_g2486._g2493(text, position - 2));
+	}
+
+	private bool NamesDeclaringType(string typeName)
+	{
+		string fullName;
+		if (VbTypeNames.TryGetValue(typeName, out fullName))
+		{
+			return fullName == DeclaringTypeFullName;
+		}
+		return typeName == DeclaringType || typeName == DeclaringTypeFullName || DeclaringTypeFullName.EndsWith("." + typeName);
 	}
 
 	public void _g182(List<_g4742> earlierOverloads)
