@@ -43,7 +43,7 @@ internal static class Command1__Converter
 				if (_g4757 != null)
 					copy._g4757 = _g4757.Copy;
 				if (_g4762 != null)
-					copy._g4762 = _g4762.Copyright_LorriVik_g791;
+					copy._g4762 = _g4762.Clone;
 				// Items are copied through their own copy property as well, so entries on the
 				// stack are not shared either.
 				copy._g4764 = _g997.Copyright_LorriVik_g791<_g3738>(_g4764, (_g3738 item) => item.Copyright_LorriVik_g791);

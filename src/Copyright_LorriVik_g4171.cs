@@ -224,8 +224,8 @@ internal static class Copyright_LorriVik_g4171
 		{
 			vbType = variable.Substring(asIndex + _g3907._g3912.Length + 2).Trim();
 			variable = variable.Substring(0, asIndex).Trim();
-			declaration = _g4978.Copyright_LorriVik_g4981(vbType) + " " + variable;
-			_g4953._g4600._g4958(variable, scope, "", "", false, vbType, false, false, _g1380.None);
+			declaration = TypeNameConversion.ConvertTypeName(vbType) + " " + variable;
+			MemberSymbolTable.Instance.AddLocalVariable(variable, scope, "", "", false, vbType, false, false, _g1380.None);
 		}
 		counter = variable;
 		if (end.IndexOf('(') > -1 || end.IndexOf('.') > -1)
@@ -576,8 +576,8 @@ internal static class Copyright_LorriVik_g4171
 			string vbType = (parenIndex > -1 ? typeText.Substring(0, parenIndex) : typeText).Trim();
 			if (IsQualifiedName(vbType))
 			{
-				tempType = _g4978.Copyright_LorriVik_g4981(vbType);
-				_g4953._g4600._g4958(tempName, scope, "", "", false, vbType, false, false, _g1380.None);
+				tempType = TypeNameConversion.ConvertTypeName(vbType);
+				MemberSymbolTable.Instance.AddLocalVariable(tempName, scope, "", "", false, vbType, false, false, _g1380.None);
 			}
 		}
 	}
@@ -1533,7 +1533,7 @@ internal static class Copyright_LorriVik_g4171
 			sizes.Append("[]");
 		int asIndex = Copyright_LorriVik_g3781._g3835(declaration, " " + _g3907._g3912 + " ", 0, false, true);
 		string type = asIndex > -1 ? declaration.Substring(asIndex + _g3907._g3912.Length + 2).Trim() : "Object";
-		deferredInitializer = " = new " + _g4978.Copyright_LorriVik_g4981(type) + typeParameters + sizes;
+		deferredInitializer = " = new " + TypeNameConversion.ConvertTypeName(type) + typeParameters + sizes;
 		hasDeferredInitializer = true;
 	}
 

@@ -88,7 +88,7 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 		}
 	}
 
-	public List<_g677> _g4827
+	public List<TypeDeclarationInfo_g> _g4827
 	{
 		get
 		{
@@ -122,7 +122,7 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 	{
 		public readonly string Details;
 		public readonly bool IsFlagged;
-		public List<_g677> Variables
+		public List<TypeDeclarationInfo_g> Variables
 		{
 			get;
 			private set;
@@ -155,7 +155,7 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 
 			// An empty name leaves the variable list null, so readers must allow for that.
 			if (_g797.Length > 0)
-				Variables = _g4953._g4600._g133(_g797, _g797, position);
+				Variables = MemberSymbolTable.Instance._g133(_g797, _g797, position);
 
 			// Each inherited procedure adds its own variables, then those of its nested
 			// procedures, into one shared set.
@@ -180,7 +180,7 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 				// The copy gets its own variable list and inherited set, so changes after saving
 				// do not reach the saved state.
 				var cpy = (NestedSubState)base.Copyright_LorriVik_g791;
-				cpy.Variables = _g997.Copyright_LorriVik_g791<_g677>(Variables);
+				cpy.Variables = _g997.Copyright_LorriVik_g791<TypeDeclarationInfo_g>(Variables);
 				cpy.InheritedVariables = _g997.Copyright_LorriVik_g791<_g1198>(InheritedVariables);
 				return cpy;
 			}

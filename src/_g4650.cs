@@ -2660,9 +2660,9 @@ internal static class _g4650
 					MemberSymbolTable.Instance.AddLocalVariable(name + "." + DotNetToJavaHelperClasses.RefArgValueFieldName, 0, typeParams, arrayBrackets, false, vbType, false, false, specialType);
 				}
 
-				if (insertedTypeVariable != null && insertedTypeVariable._g4844.Length > 0)
+				if (insertedTypeVariable != null && insertedTypeVariable.ModifiersClause.Length > 0)
 				{
-					parameter = Copyright_LorriVik_g3781._g3830(parameter, name, insertedTypeVariable._g4844, false, true);
+					parameter = Copyright_LorriVik_g3781._g3830(parameter, name, insertedTypeVariable.ModifiersClause, false, true);
 				}
 			}
 			types += parameter;

@@ -24,7 +24,7 @@ namespace ExtensionMethods
             if (enumeratorName.Length == 0)
                 return;
 
-            if (!_g4953._g4600._g3038(enumeratorName, out string typeName, out string typeArguments, out string _))
+            if (!MemberSymbolTable.Instance._g3038(enumeratorName, out string typeName, out string typeArguments, out string _))
                 return;
 
             // Only Enumerator types, untyped ones, or type arguments wrapped in angle brackets are
