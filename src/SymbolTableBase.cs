@@ -100,6 +100,85 @@ internal abstract class SymbolTableBase
 		return FindTypeSymbol(name, -1);
 	}
 
+	/// <summary>
+	/// The record of a user type by the name code writes (see FindTypeSymbol) and its number of
+	/// type parameters, for the type info of an expression.
+	/// </summary>
+	public bool TryGetType(string name, int arity, out ModifierInfo type)
+	{
+		type = FindTypeSymbol(name, arity);
+		return type != null;
+	}
+
+	public bool IsStruct(string name)
+	{
+		ModifierInfo type = FindType(name);
+		return type != null && type.TypeKind == TypeKind.DotNetStructType;
+	}
+
+	/// <summary>
+	/// The operators a user class or structure declares; found is false for any other name, so
+	/// that the caller tries the library types.
+	/// </summary>
+	public List<OperatorInfo> GetOperators(string name, int arity, out bool found)
+	{
+		if (FindTypeSymbol(name, arity) is ModifierInfo_g type)
+			return type.GetOperators(out found);
+		found = false;
+		return null;
+	}
+
+	/// <summary>The default properties of a user type, or null.</summary>
+	public List<Indexer> GetIndexers(string name, int arity)
+	{
+		ModifierInfo type = FindTypeSymbol(name, arity);
+		return type == null ? null : type.Indexers;
+	}
+
+	/// <summary>Adds the types that the user type itself implements.</summary>
+	public void CollectInterfaces(string name, int arity, HashSet<InterfaceReference> interfaces)
+	{
+		ModifierInfo type = FindTypeSymbol(name, arity);
+		if (type != null)
+			interfaces.UnionWith(type.Interfaces);
+	}
+
+	/// <summary>
+	/// Adds the types that the user type and its user base types implement, nearest first; a base
+	/// chain that comes back to a type already visited stops there.
+	/// </summary>
+	public void CollectBaseInterfaces(string name, int arity, HashSet<InterfaceReference> interfaces)
+	{
+		HashSet<ModifierInfo> visited = new HashSet<ModifierInfo>();
+		for (ModifierInfo type = FindTypeSymbol(name, arity); type != null && visited.Add(type); type = type.BaseType == null ? null : FindTypeSymbol(type.BaseType.Name, type.BaseType.Arity))
+			interfaces.UnionWith(type.Interfaces);
+	}
+
+	/// <summary>
+	/// Adds the library types that a user type inherits: the interfaces it and its user base types
+	/// implement, and the first base type that is no user type. A type the table does not know adds
+	/// nothing.
+	/// </summary>
+	public void Copyright_LorriVik_g2996(string qualifiedName, int typeParameterCount, HashSet<_g437> inheritedTypes)
+	{
+		HashSet<ModifierInfo> visited = new HashSet<ModifierInfo>();
+		ModifierInfo type = FindTypeSymbol(qualifiedName, typeParameterCount);
+		while (type != null && visited.Add(type))
+		{
+			foreach (InterfaceReference implementedType in type.Interfaces)
+			{
+				if (FindTypeSymbol(implementedType.Name, implementedType.Arity) == null)
+					inheritedTypes.Add(new _g437(_g3062._g3109(implementedType.Name), implementedType.Name, implementedType.TypeArguments));
+			}
+			if (type.BaseType == null)
+				return;
+			ModifierInfo baseType = FindTypeSymbol(type.BaseType.Name, type.BaseType.Arity);
+			if (baseType == null)
+				inheritedTypes.Add(new _g437(_g3062._g3109(type.BaseType.Name), type.BaseType.Name, type.BaseType.TypeArguments));
+			type = baseType;
+		}
+	}
+
 	/// <summary>The record of the type being converted, or null while outside a type.</summary>
 	protected ModifierInfo CurrentTypeSymbol
 	{

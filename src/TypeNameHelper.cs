@@ -6,6 +6,34 @@ using System.Collections.Generic;
 internal static class TypeNameHelper
 {
 	/// <summary>
+	/// Puts the type argument that a member's declared type stands for in place of the type
+	/// parameter: the call's own type arguments ("(Of String)") for a method type parameter, the
+	/// declared type arguments of the qualifying variable for a type parameter of its type. The
+	/// declared array suffix stays ("T()" with T = Integer gives "Integer()"). False, with the
+	/// type unchanged, when the type is no type parameter or its argument is not known.
+	/// </summary>
+	public static bool TryResolveGenericType(string typeArguments, _g787 reference, string qualifier, ref string typeName, ref string genericArguments, ref string arraySuffix, bool isReturnType)
+	{
+		string argument = "";
+		if (reference.MethodParameterIndex > -1)
+			argument = ArgumentAt(typeArguments, reference.MethodParameterIndex);
+		else if (reference.TypeParameterIndex > -1 && qualifier.Trim().Length > 0
+			&& MemberSymbolTable.Instance._g3038(qualifier.Trim().TrimEnd('.'), out string _, out string qualifierArguments, out string _))
+			argument = ArgumentAt(qualifierArguments, reference.TypeParameterIndex);
+		if (argument.Length == 0)
+			return false;
+		_g3062.Copyright_LorriVik_g3101(argument, out typeName, out genericArguments, out string argumentArray);
+		arraySuffix = argumentArray + arraySuffix;
+		return true;
+	}
+
+	private static string ArgumentAt(string typeArguments, int index)
+	{
+		List<string> arguments = _g2458.Copyright_LorriVik_g2466(typeArguments);
+		return index < arguments.Count ? arguments[index] : "";
+	}
+
+	/// <summary>
 	/// Turns calls of the converted code's extension methods into calls through their module:
 	/// "items.Total(2)" becomes "Helpers.Total(items, 2)". The overload is chosen by the number of
 	/// arguments; a call that no overload takes stays as it is.
