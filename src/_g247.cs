@@ -399,45 +399,8 @@ internal abstract class _g247
 		_g297 entry = _g228(fullName, type.HasGenericParameters ? OwnGenericParameterCount(type) : 0);
 		if (entry != null)
 		{
-			entry.Indexers = ReadIndexers(type);
+			entry.Indexers = _g483.GetIndexers(type);
 		}
-	}
-
-	/// <summary>
-	/// The type's indexers: its [DefaultMember] properties that take parameters. A dictionary's
-	/// indexer is written with put, any other with set.
-	/// </summary>
-	private static List<Indexer> ReadIndexers(Mono.Cecil.TypeDefinition type)
-	{
-		List<Indexer> indexers = new List<Indexer>();
-		List<string> defaultMembers = _g483._g565(type);
-		if (defaultMembers.Count == 0)
-		{
-			return indexers;
-		}
-		string setterName = "set";
-		foreach (Mono.Cecil.InterfaceImplementation implementation in _g483.GetInterfaces(type))
-		{
-			if (implementation.InterfaceType.Name.StartsWith("IDictionary"))
-			{
-				setterName = "put";
-			}
-		}
-		foreach (Mono.Cecil.PropertyDefinition property in _g483._g559(type))
-		{
-			if (!defaultMembers.Contains(property.Name) || !property.HasParameters)
-			{
-				continue;
-			}
-			Mono.Cecil.MethodDefinition accessor = _g483._g549(property, out bool canRead, out bool canWrite);
-			if (accessor == null || !accessor.IsPublic)
-			{
-				continue;
-			}
-			_g483._g547(property.PropertyType, out string typeName, out string genericArguments, out string arraySuffix);
-			indexers.Add(new Indexer(property.Name, typeName + genericArguments + arraySuffix, property.Parameters.Count, canWrite && property.SetMethod.IsPublic, setterName));
-		}
-		return indexers;
 	}
 
 	protected void _g235(string fullName, string shortName)

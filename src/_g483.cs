@@ -128,6 +128,43 @@ internal static class _g483
 	}
 
 	/// <summary>
+	/// The type's indexers: its [DefaultMember] properties that take parameters. A dictionary's
+	/// indexer is written with put, any other with set.
+	/// </summary>
+	public static List<Indexer> GetIndexers(Mono.Cecil.TypeDefinition type)
+	{
+		List<Indexer> indexers = new List<Indexer>();
+		List<string> defaultMembers = _g565(type);
+		if (defaultMembers.Count == 0)
+		{
+			return indexers;
+		}
+		string setterName = "set";
+		foreach (Mono.Cecil.InterfaceImplementation implementation in GetInterfaces(type))
+		{
+			if (implementation.InterfaceType.Name.StartsWith("IDictionary"))
+			{
+				setterName = "put";
+			}
+		}
+		foreach (Mono.Cecil.PropertyDefinition property in _g559(type))
+		{
+			if (!defaultMembers.Contains(property.Name) || !property.HasParameters)
+			{
+				continue;
+			}
+			Mono.Cecil.MethodDefinition accessor = _g549(property, out bool canRead, out bool canWrite);
+			if (accessor == null || !accessor.IsPublic)
+			{
+				continue;
+			}
+			_g547(property.PropertyType, out string typeName, out string genericArguments, out string arraySuffix);
+			indexers.Add(new Indexer(property.Name, typeName + genericArguments + arraySuffix, property.Parameters.Count, canWrite && property.SetMethod.IsPublic, setterName));
+		}
+		return indexers;
+	}
+
+	/// <summary>
 	/// The short and full name of a type definition. Both are empty for types that code cannot
 	/// name, such as "&lt;Module&gt;" and compiler-generated types.
 	/// </summary>

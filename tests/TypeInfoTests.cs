@@ -46,6 +46,21 @@ public class TypeInfoTests
 	}
 
 	[Theory]
+	[InlineData("System.Collections.Generic.List`1", "myList[0] = i;", "myList.set(0, i);")]
+	[InlineData("System.Collections.Generic.List`1", "i = myList[0];", "i = myList.get(0);")]
+	[InlineData("System.Collections.Generic.Dictionary`2", "myList[s] = 2;", "myList.put(s, 2);")]
+	[InlineData("System.Collections.Generic.Dictionary`2", "int j = myList[s];", "int j = myList.get(s);")]
+	public void IndexersReadFromTheAssemblyRewriteIndexing(string type, string line, string expected)
+	{
+		int start = line.IndexOf("myList"), end = start + 6;
+		foreach (Indexer indexer in _g483.GetIndexers(Type(type)))
+		{
+			indexer.Convert(ref line, "myList", ref start, ref end);
+		}
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
 	[InlineData("System.Func`2", true)]
 	[InlineData("System.String", false)]
 	[InlineData("System.MulticastDelegate", false)]
