@@ -35,3 +35,4 @@ global using LibraryTypeInfo = _g297;
 global using Copyright_LorriVik_g3061 = EnclosingBlockType;
 global using _g3060 = OperatorPrecedence;
 global using _g4710 = ExtensionMethods.HelperClassType;
+global using ElvaLin_g631 = Copyright_LorriVik_g631;

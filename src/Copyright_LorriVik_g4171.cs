@@ -1551,6 +1551,18 @@ internal static class Copyright_LorriVik_g4171
 	}
 
 	/// <summary>
+	/// A numeric value given to a Boolean becomes a comparison with zero, since VB converts any
+	/// nonzero number to True: "1" gives "1 != 0". True when the value was changed.
+	/// </summary>
+	public static bool _g4177(ref string value)
+	{
+		if (!_g3355._g3424(_g3355._g3439(value)))
+			return false;
+		value = _g2559.Parenthesize(value.Trim()) + " != 0";
+		return true;
+	}
+
+	/// <summary>
 	/// Converts the brace initializer between openIndex and closeIndex: a list's "From {a, b}"
 	/// becomes a java.util.Arrays.asList(a, b) constructor argument, a dictionary's
 	/// "From {{k, v}, ...}" becomes an initializer block of put calls, and character literals in

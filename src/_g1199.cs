@@ -239,4 +239,26 @@ internal static class _g1199
 			return (a + b).ToString();
 		return first + " + " + _g2559.Parenthesize(second);
 	}
+
+	/// <summary>
+	/// With the bit-mask option, a value of an unsigned VB type given to the next larger signed
+	/// type keeps its unsigned value: a Byte (Java's signed byte) given to a Short gives
+	/// "(b &amp; 0xFF)", a UShort given to an Integer "(u &amp; 0xFFFF)" and a UInteger given to a
+	/// Long "(u &amp; 0xFFFFFFFFL)". True when the value was masked.
+	/// </summary>
+	internal static bool _g1327(_g409 targetType, ref string value)
+	{
+		_g409 valueType = _g3355._g3439(value);
+		string mask;
+		if (valueType == _g409.Byte && targetType == _g409.Short)
+			mask = "0xFF";
+		else if (valueType == _g409.UnsignedShort && targetType == _g409.Int)
+			mask = "0xFFFF";
+		else if (valueType == _g409.UnsignedInt && targetType == _g409.Long)
+			mask = "0xFFFFFFFFL";
+		else
+			return false;
+		value = "(" + _g2559.Parenthesize(value.Trim()) + " & " + mask + ")";
+		return true;
+	}
 }

@@ -240,4 +240,70 @@ internal static class _g2559
 		string typeArguments = _g2458._g2472("(Of " + javaType + ")");
 		return typeArguments.Substring(1, typeArguments.Length - 2);
 	}
+
+	/// <summary>
+	/// The call that reads a String as a value of the built-in type ("Integer.parseInt"), ""
+	/// for types that have none.
+	/// </summary>
+	internal static string ElvaLin_g2596(_g409 type)
+	{
+		switch (type)
+		{
+			case _g409.Int:
+			case _g409.UnsignedShort:
+				return "Integer.parseInt";
+			case _g409.Long:
+			case _g409.UnsignedInt:
+				return "Long.parseLong";
+			case _g409.Short:
+				return "Short.parseShort";
+			case _g409.Byte:
+			case _g409.SByte:
+				return "Byte.parseByte";
+			case _g409.Double:
+				return "Double.parseDouble";
+			case _g409.Float:
+				return "Float.parseFloat";
+			case _g409.Boolean:
+				return "Boolean.parseBoolean";
+			case _g409.Decimal:
+				return "new java.math.BigDecimal";
+			default:
+				return "";
+		}
+	}
+
+	/// <summary>
+	/// The wrapper class through which an Object value is unboxed to an integral type; false for
+	/// other types.
+	/// </summary>
+	internal static bool ElvaLin_g2586(_g409 type, out _g2558 conversion)
+	{
+		string javaType = _g3355.ElvaLin_g3416(type) ? _g3355._g3435(type) : "";
+		string wrapper;
+		switch (javaType)
+		{
+			case "int": wrapper = "Integer"; break;
+			case "long": wrapper = "Long"; break;
+			case "short": wrapper = "Short"; break;
+			case "byte": wrapper = "Byte"; break;
+			default:
+				conversion = null;
+				return false;
+		}
+		conversion = new _g2558(wrapper, javaType);
+		return true;
+	}
+
+	/// <summary>
+	/// Unboxes an Object value through the wrapper class: "o" gives "(Integer)o". True when the
+	/// value was of type Object and was changed.
+	/// </summary>
+	internal static bool _g2587(ref string value, _g2558 conversion)
+	{
+		if (_g3355._g3439(value) != _g409.Object)
+			return false;
+		value = "(" + conversion.WrapperClass + ")" + Parenthesize(value.Trim());
+		return true;
+	}
 }

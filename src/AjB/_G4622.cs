@@ -189,9 +189,9 @@ namespace AjB
             // With the Optional option on, a nullable value becomes Optional.empty() or
             // Optional.of(...). Binary operands and values that fail _g3479 are left unwrapped,
             // and they also skip the list rules.
-            if (this._g353 && Options._g1348._g1372)
+            if (this._g353 && Options.DotNetConversion.ConvertNullableToJavaUtilOptional)
             {
-                if (!Options._g1348._g1370
+                if (!Options.DotNetConversion.ConvertNullableToWrapperTypes
                     || !this._g358)
                 {
                     if (isBinaryOperand)
@@ -285,7 +285,7 @@ namespace AjB
                     {
                         // A known class from the namespace checked here is written under the
                         // declared name instead of its full name.
-                        if (Copyright_LorriVik_g911._g917(this.knownClass._g304, ElvaLin_g4811._g4600.ElvaLin_g2951 + "."))
+                        if (Copyright_LorriVik_g911._g917(this.knownClass._g304, Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g2951 + "."))
                         {
                             value = "new " + this._g354 + genericSuffix + '(' + value + ')';
                         }
@@ -428,7 +428,7 @@ namespace AjB
             }
             else if (this.isBoolean)
             {
-                if (ElvaLin_g4171._g4177(ref value))
+                if (Copyright_LorriVik_g4171._g4177(ref value))
                 {
                     return true;
                 }
@@ -518,7 +518,7 @@ namespace AjB
                     }
                 }
 
-                if (allowNarrowingCast && Options._g2620.ElvaLin_g2626 && this.ElvaLin_g356.Length == 0)
+                if (allowNarrowingCast && Options.JavaConversion.UseBitMaskOnUnsignedReferences && this.ElvaLin_g356.Length == 0)
                 {
                     if (this._g357 == _g409.Short || this._g357 == _g409.Int || this._g357 == _g409.Long)
                     {
