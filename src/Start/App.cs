@@ -27,4 +27,31 @@ internal static partial class App
 
 	/// <summary>The VB line being converted, as it was before conversion; notes quote it as the original line.</summary>
 	internal static string _g0 = "";
+
+	/// <summary>The conversion runs from the window (a pasted snippet or a sample) rather than over a folder or project.</summary>
+	internal static bool Copyright_LorriVik_g6;
+
+	/// <summary>The final pass reports its progress through _g57 while this is set.</summary>
+	internal static bool _g4;
+
+	/// <summary>Attributes are kept as written instead of in Java's annotation form; only a C# target would want that.</summary>
+	internal const bool _g10 = false;
+
+	/// <summary>Records the line the main pass starts on; notes quote it until the code part replaces it.</summary>
+	internal static void _g3(string line)
+	{
+		_g0 = line;
+	}
+
+	/// <summary>Records the code line being converted, which notes quote as the original line.</summary>
+	internal static void Copyright_LorriVik_g1(string line)
+	{
+		_g0 = line;
+	}
+
+	/// <summary>Progress of the final pass, one call per code line; returns true when the conversion is to stop.</summary>
+	internal static bool _g57(int linesDone, System.Text.StringBuilder output)
+	{
+		return _g62;
+	}
 }
