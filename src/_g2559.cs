@@ -306,4 +306,121 @@ internal static class _g2559
 		value = "(" + conversion.WrapperClass + ")" + Parenthesize(value.Trim());
 		return true;
 	}
+
+	/// <summary>
+	/// The methods every object has, with Java's names.
+	/// </summary>
+	private static readonly Dictionary<string, string> ObjectMethods = new Dictionary<string, string>
+	{
+		{ "ToString", "toString" }, { "Equals", "equals" }, { "GetHashCode", "hashCode" }, { "MemberwiseClone", "clone" }
+	};
+
+	/// <summary>
+	/// Calls of the methods every object has take Java's names: "x.ToString()" gives
+	/// "x.toString()", "a.Equals(b)" gives "a.equals(b)".
+	/// </summary>
+	internal static void _g2583(ref string line)
+	{
+		foreach (KeyValuePair<string, string> method in ObjectMethods)
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781._g3835(line, "." + method.Key, index + 1, false, true)) > -1)
+			{
+				int end = index + 1 + method.Key.Length;
+				if (end < line.Length && Copyright_LorriVik_g2486._g2488(line[end]))
+					continue;
+				if (ConversionLists.IsObjectMethodName(method.Key) && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '(')
+					line = Copyright_LorriVik_g911._g913(line, index + 1, method.Key.Length, method.Value);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A ByRef parameter is a RefObject wrapper in Java, so the method body reads and writes its
+	/// value field: "y = y + 1" gives "y.refArgValue = y.refArgValue + 1".
+	/// </summary>
+	internal static void _g2602(ref string line, List<string> refParameters)
+	{
+		string field = "." + DotNetToJavaHelperClasses.RefArgValueFieldName;
+		foreach (string name in refParameters)
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, name, index + 1, true)) > -1)
+			{
+				if (index > 0 && Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
+					continue;
+				int end = index + name.Length;
+				if (string.CompareOrdinal(line, end, field, 0, field.Length) == 0)
+					continue;
+				line = line.Insert(end, field);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Writes the static block that loads a native library, once per library and type, after
+	/// the first method declared from it: "static { System.loadLibrary("kernel32"); }".
+	/// </summary>
+	internal static void _g2607(string line, string library, HashSet<string> loadedLibraries, System.Text.StringBuilder output)
+	{
+		string name = library;
+		if (name.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
+			name = name.Substring(0, name.Length - ".dll".Length);
+		if (!loadedLibraries.Add(name))
+			return;
+		string indentation = Copyright_LorriVik_g3781._g3804(line);
+		output.Append("\r\n" + indentation + "static");
+		output.Append("\r\n" + indentation + "{");
+		output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + "System.loadLibrary(\"" + name + "\");");
+		output.Append("\r\n" + indentation + "}");
+	}
+
+	/// <summary>
+	/// Before the first explicit constructor of a structure, writes the parameterless
+	/// constructor that a VB structure always has and a Java class loses once it declares one.
+	/// </summary>
+	internal static void _g2609(System.Text.StringBuilder output, string constructorHeader)
+	{
+		int open = constructorHeader.IndexOf('(');
+		if (open < 0)
+			return;
+		string name = Copyright_LorriVik_g2486._g2492(constructorHeader.Substring(0, open), -1);
+		string indentation = Copyright_LorriVik_g3781._g3804(constructorHeader);
+		output.Append("\r\n" + indentation + "public " + name + "()");
+		output.Append("\r\n" + indentation + "{");
+		output.Append("\r\n" + indentation + "}");
+		output.Append("\r\n");
+	}
+
+	/// <summary>
+	/// Completes the object creation of a declaration's initializer: a VB type argument list
+	/// after "new Type" becomes the declared type's Java list, and an argument list is added
+	/// when the creation has none ("new List(Of T)" gives "new List&lt;T&gt;()").
+	/// </summary>
+	internal static void Copyright_LorriVik_g2616(ref string declaration, string typeArguments)
+	{
+		int index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "new", 0, true);
+		if (index < 0)
+			return;
+		int end = index + "new".Length;
+		while (end < declaration.Length && declaration[end] == ' ')
+			end++;
+		while (end < declaration.Length && (Copyright_LorriVik_g2486._g2488(declaration[end]) || declaration[end] == '.'))
+			end++;
+		if (Copyright_LorriVik_g3781._g3812(declaration, end, "(Of ", true, false, true))
+		{
+			int open = declaration.IndexOf('(', end);
+			int close = _g373.Copyright_LorriVik_g381(declaration, open);
+			if (close < 0)
+				return;
+			string javaArguments = typeArguments.Length > 0 ? typeArguments : _g2458._g2472(declaration.Substring(open, close + 1 - open));
+			declaration = declaration.Substring(0, end) + javaArguments + declaration.Substring(close + 1);
+			end += javaArguments.Length;
+		}
+		else if (end < declaration.Length && declaration[end] == '<')
+			end = _g373._g403(declaration, end) + 1;
+		char next = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(declaration, end);
+		if (end > 0 && next != '(' && next != '[' && next != '{')
+			declaration = declaration.Insert(end, "()");
+	}
 }

@@ -188,4 +188,43 @@ public class ExpressionConversionTests
 		Assert.Contains(DotNetInterfaceKind.GenericEnumerable, kinds);
 		Assert.Contains(DotNetInterfaceKind.NonGenericComparer, kinds);
 	}
+
+	[Theory]
+	[InlineData("s = x.ToString() + y.Equals(z).ToString()", "s = x.toString() + y.equals(z).toString()")]
+	[InlineData("h = o.GetHashCode", "h = o.GetHashCode")]
+	public void ObjectMethodsTakeJavasNames(string line, string expected)
+	{
+		_g2559._g2583(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void ByRefParametersAreReadThroughTheirValueField()
+	{
+		string line = "y = y + x.y + 1";
+		_g2559._g2602(ref line, new List<string> { "y" });
+		Assert.Equal("y.refArgValue = y.refArgValue + x.y + 1", line);
+		_g2559._g2602(ref line, new List<string> { "y" });
+		Assert.Equal("y.refArgValue = y.refArgValue + x.y + 1", line);
+	}
+
+	[Fact]
+	public void ANativeLibraryIsLoadedOncePerType()
+	{
+		System.Text.StringBuilder output = new System.Text.StringBuilder();
+		HashSet<string> loaded = new HashSet<string>();
+		_g2559._g2607("	private static native int A();", "kernel32.dll", loaded, output);
+		_g2559._g2607("	private static native int B();", "kernel32", loaded, output);
+		Assert.Equal("\r\n\tstatic\r\n\t{\r\n\t\tSystem.loadLibrary(\"kernel32\");\r\n\t}", output.ToString());
+	}
+
+	[Theory]
+	[InlineData("private GenericClass2<Foo> Field2 = new GenericClass2(Of Foo)", "<Foo>", "private GenericClass2<Foo> Field2 = new GenericClass2<Foo>()")]
+	[InlineData("java.util.ArrayList<Integer> l = new java.util.ArrayList<Integer>()", "<Integer>", "java.util.ArrayList<Integer> l = new java.util.ArrayList<Integer>()")]
+	[InlineData("Foo f = new Foo", "", "Foo f = new Foo()")]
+	public void ObjectCreationsOfDeclarationsAreCompleted(string declaration, string typeArguments, string expected)
+	{
+		_g2559.Copyright_LorriVik_g2616(ref declaration, typeArguments);
+		Assert.Equal(expected, declaration);
+	}
 }
