@@ -24,9 +24,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 	public MethodDeclaration Clone {
 		get {
 			MethodDeclaration copy = (MethodDeclaration)(object)base.Clone;
-			copy._staticLocals = ListCopier.Copy<string>(this._staticLocals, null);
-			copy._setterLines = ListCopier.Copy<string>(this._setterLines, null);
-			copy._linesBeforeSetter = ListCopier.Copy<string>(this._linesBeforeSetter, null);
+			copy._staticLocals = _g997.Copyright_LorriVik_g791<string>(this._staticLocals, null);
+			copy._setterLines = _g997.Copyright_LorriVik_g791<string>(this._setterLines, null);
+			copy._linesBeforeSetter = _g997.Copyright_LorriVik_g791<string>(this._linesBeforeSetter, null);
 			return copy;
 		}
 	}
@@ -36,15 +36,15 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			// A VB "Return <MethodName>" returns the implicit result variable, so it becomes
 			// "return <ResultVariableName>;".
-			if (TextHelper.SameText(line.Trim(), "return " + this.MethodName))
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(line.Trim(), "return " + this.MethodName))
 			{
-				line = TextHelper.GetIndentation(line) + "return " + this.ResultVariableName + ";";
+				line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ResultVariableName + ";";
 				return;
 			}
 		}
 		if (this.IsFunction || this.IsProperty || this.IsOperator)
 		{
-			int num = StringFunctions.IndexOfToken(line, "return");
+			int num = Copyright_LorriVik_g911._g922(line, "return");
 			if (num > -1)
 			{
 				string text = line.Substring(num + "return".Length).Trim();
@@ -52,7 +52,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				// Otherwise the line is left as it was.
 				if (this._returnType != null && this._returnType.TryConvertReturnValue(ref text, "", false, false))
 				{
-					line = TextHelper.GetIndentation(line) + "return " + text;
+					line = Copyright_LorriVik_g3781._g3804(line) + "return " + text;
 				}
 			}
 		}
@@ -76,7 +76,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			for (int i = 0; i < this._staticLocals.Count; i++)
 			{
-				line = TextHelper.ReplaceWord(line, this._staticLocals[i], this.MethodName + "_" + this._staticLocals[i], true, true);
+				line = Copyright_LorriVik_g3781._g3830(line, this._staticLocals[i], this.MethodName + "_" + this._staticLocals[i], true, true);
 			}
 		}
 	}
@@ -86,16 +86,16 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		string text = line.TrimStart(Array.Empty<char>());
 		// A trailing comment is stripped before comparing with End Set or End Get, so a commented
 		// end line is still recognised. Whole-line comments are left alone.
-		if (!TextHelper.MatchesWordAt(text, 0, CommentHelper.CommentMarker, true, true, true))
+		if (!Copyright_LorriVik_g3781._g3812(text, 0, _g328._g330, true, true, true))
 		{
 			string text2;
-			CommentHelper.SplitTrailingComment(ref text, out text2);
+			_g328._g337(ref text, out text2);
 		}
 		// Setter body lines are not emitted in place. They are stored in _setterLines for
 		// InsertSetterDeclaration, and handled = true tells the caller to drop the line.
-		if (this.InSetter && text != VbKeywords.EndSet)
+		if (this.InSetter && text != _g3907.ElvaLin_g3946)
 		{
-			line = TextHelper.Indent + text;
+			line = Copyright_LorriVik_g3871._g3883 + text;
 			// Extra indentation from nesting the setter inside the property is removed. With
 			// property indent 4, setter indent 8 and a line indented 16, the line ends up with 12
 			// spaces.
@@ -115,7 +115,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		// Getter lines stay in place (handled remains false); only their indentation is reduced
 		// the same way.
-		if (this.InGetter && text != VbKeywords.EndGet && this.GetterIndent > this.PropertyIndent)
+		if (this.InGetter && text != _g3907._g3938 && this.GetterIndent > this.PropertyIndent)
 		{
 			int num3 = line.Length - text.Length;
 			int num4 = this.GetterIndent - this.PropertyIndent;
@@ -137,9 +137,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			return;
 		}
-		ConversionNotes.Add(NoteType.OverloadedMethodsCreated);
+		_g2762._g2785(_g444.OverloadedMethodsCreated);
 		int num = header.IndexOf('(');
-		string[] array = TextHelper.SplitTopLevel(BracketHelper.GetContents(header, num), ',', false);
+		string[] array = Copyright_LorriVik_g3781._g3832(_g373._g378(header, num), ',', false);
 		string text = header.Substring(0, num);
 		string text4;
 		int i;
@@ -149,7 +149,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			RenameKind renameKind;
 			if (MethodContext.Current.TryGetJavaName(out text2, out renameKind))
 			{
-				text = TextHelper.ReplaceWord(text, this.MethodName, text2, false, true);
+				text = Copyright_LorriVik_g3781._g3830(text, this.MethodName, text2, false, true);
 				text4 = text2;
 			}
 			else
@@ -240,7 +240,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							optionalParameters.Parameters[l].DefaultValue,
 							";"
 						});
-						TypeNameConverter.ConvertInLine(ref text7);
+						text7 = TypeNameConversion.ReplaceTypeNames(text7);
 						DeclarationConverter.FixIndentation(ref text7);
 					}
 					text6 += text8;
@@ -259,9 +259,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				// property name.
 				if (this.IsParameterizedProperty && this.HasGetter)
 				{
-					text9 = TextHelper.ReplaceWord(text9, this.MethodName, PropertyAccessorNames.GetterName(this.MethodName), false, false);
+					text9 = Copyright_LorriVik_g3781._g3830(text9, this.MethodName, PropertyAccessorNames.GetterName(this.MethodName), false, false);
 				}
-				TypeNameConverter.ConvertInLine(ref text9);
+				text9 = TypeNameConversion.ReplaceTypeNames(text9);
 				if (createImplementsWrappers)
 				{
 					// Wrappers for implemented members are built on a copy that carries only the
@@ -300,7 +300,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							string text11 = PropertyAccessorNames.GetterName(this.MethodName);
 							// The header is searched for " void " to decide whether the forwarded
 							// call needs a "return".
-							if (StringFunctions.IndexOfToken(header, " void ", 0) > -1)
+							if (Copyright_LorriVik_g911._g922(header, " void ", 0) > -1)
 							{
 								text10 = text11 + "(" + text6 + ");";
 							}
@@ -309,7 +309,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 								text10 = "return " + text11 + "(" + text6 + ");";
 							}
 						}
-						else if (StringFunctions.IndexOfToken(header, " void ", 0) > -1)
+						else if (Copyright_LorriVik_g911._g922(header, " void ", 0) > -1)
 						{
 							text10 = text4 + "(" + text6 + ");";
 						}
@@ -317,7 +317,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							text10 = "return " + text4 + "(" + text6 + ");";
 						}
-						TypeNameConverter.ConvertInLine(ref text10);
+						text10 = TypeNameConversion.ReplaceTypeNames(text10);
 					}
 					output.Append("\r\n" + indent + JavaWriter.IndentUnit + text10);
 					output.Append("\r\n" + indent + "}\r\n");
@@ -348,8 +348,8 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					text12,
 					")"
 				});
-				text13 = TextHelper.ReplaceWord(text13, this.JavaReturnType, "void", false, false);
-				text13 = TextHelper.ReplaceWord(text13, this.MethodName, PropertyAccessorNames.SetterName(this.MethodName), false, false);
+				text13 = Copyright_LorriVik_g3781._g3830(text13, this.JavaReturnType, "void", false, false);
+				text13 = Copyright_LorriVik_g3781._g3830(text13, this.MethodName, PropertyAccessorNames.SetterName(this.MethodName), false, false);
 				// The forwarded setter call passes the value after the defaulted arguments,
 				// matching the full setter's parameter order.
 				text6 = text6 + ", " + text12;
@@ -399,12 +399,12 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 	{
 		if (!this.IsFunction && !this.IsOperator && !this.InGetter)
 		{
-			line = TextHelper.GetIndentation(line) + "return";
+			line = Copyright_LorriVik_g3781._g3804(line) + "return";
 			return;
 		}
 		if (this.ReturnValueExpression.Length <= 0)
 		{
-			line = TextHelper.GetIndentation(line) + "return " + this.ResultVariableName;
+			line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ResultVariableName;
 			if (block.IsLastInBlock)
 			{
 				block.Owner.NeedsReturn = false;
@@ -413,12 +413,12 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		else
 		{
-			if (!TextHelper.MatchesWordAt(block.NextLine, 0, "return", true, false, true))
+			if (!Copyright_LorriVik_g3781._g3812(block.NextLine, 0, "return", true, false, true))
 			{
-				line = TextHelper.GetIndentation(line) + "return " + this.ReturnValueExpression;
+				line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ReturnValueExpression;
 				return;
 			}
-			line = TextHelper.GetIndentation(line) + "return";
+			line = Copyright_LorriVik_g3781._g3804(line) + "return";
 		}
 	}
 	public void ConvertPropertyGetterHeader(ref string header, List<string> lines, int index, string accessModifier, bool keepName, StringBuilder output)
@@ -438,7 +438,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				string line = lines[i].TrimEnd(Array.Empty<char>());
 				string text = line.TrimStart(Array.Empty<char>());
 				string text2;
-				CommentHelper.SplitTrailingComment(ref text, out text2);
+				_g328._g337(ref text, out text2);
 				// Lines buffered before Get are written to output ahead of the getter.
 				if (!flag3 && VbLineParser.IsGetAccessorStart(text))
 				{
@@ -449,7 +449,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					list.Clear();
 					flag = true;
 				}
-				else if (!flag3 && text == VbKeywords.EndGet)
+				else if (!flag3 && text == _g3907._g3938)
 				{
 					flag = false;
 					flag3 = true;
@@ -462,7 +462,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					list.Clear();
 					flag2 = true;
 				}
-				else if (!flag4 && text == VbKeywords.EndSet)
+				else if (!flag4 && text == _g3907.ElvaLin_g3946)
 				{
 					flag2 = false;
 					flag4 = true;
@@ -471,7 +471,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				{
 					// Lines left over after the accessors are re-inserted just after End Property,
 					// in their original order, and the scan stops there.
-					if (flag3 | flag4 && text == VbKeywords.EndProperty)
+					if (flag3 | flag4 && text == _g3907._g3944)
 					{
 						int num = 0;
 						foreach (string value2 in list)
@@ -506,7 +506,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			// A property whose name already starts with "get" keeps its name, and its access
 			// modifier is left unchanged.
-			if (!TextHelper.MatchesWordAt(this.MethodName, 0, "get", false, false, true))
+			if (!Copyright_LorriVik_g3781._g3812(this.MethodName, 0, "get", false, false, true))
 			{
 				int num3 = header.IndexOf('(');
 				int num4;
@@ -514,11 +514,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				{
 					// The last occurrence of the name before '(' is taken, so a return type or
 					// other word equal to the name is not replaced.
-					num4 = TextHelper.LastIndexOfWord(header, this.MethodName, num3, false);
+					num4 = Copyright_LorriVik_g3781._g3839(header, this.MethodName, num3, false);
 				}
 				else
 				{
-					num4 = TextHelper.LastIndexOfWord(header, this.MethodName, header.Length - 1, false);
+					num4 = Copyright_LorriVik_g3781._g3839(header, this.MethodName, header.Length - 1, false);
 				}
 				if (!keepName)
 				{
@@ -531,20 +531,20 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					{
 						getterName = PropertyAccessorNames.GetterName(this.MethodName);
 					}
-					header = StringFunctions.ReplaceRange(header, num4, this.MethodName.Length, getterName);
+					header = Copyright_LorriVik_g911._g913(header, num4, this.MethodName.Length, getterName);
 				}
 				string text3 = "";
 				for (int j = index + 1; j < lines.Count; j++)
 				{
 					string text4 = lines[j].Trim();
-					if (TextHelper.MatchesWordAt(text4, 0, VbKeywords.EndProperty, false, false, true) || text4 == VbKeywords.Get)
+					if (Copyright_LorriVik_g3781._g3812(text4, 0, _g3907._g3944, false, false, true) || text4 == _g3907._g3972)
 					{
 						break;
 					}
 					// A modifier written on the Get line itself, e.g. "Private Get", overrides the
 					// property's modifier in the Java header. The search stops at a bare Get or at
 					// End Property.
-					if (text4 == VbKeywords.Public + " " + VbKeywords.Get || text4 == VbKeywords.Private + " " + VbKeywords.Get || text4 == VbKeywords.Friend + " " + VbKeywords.Get || text4 == VbKeywords.Protected + " " + VbKeywords.Get || text4 == VbKeywords.Protected + " " + VbKeywords.Friend + " " + VbKeywords.Get)
+					if (text4 == _g3907.Copyright_LorriVik_g4011 + " " + _g3907._g3972 || text4 == _g3907._g4008 + " " + _g3907._g3972 || text4 == _g3907._g3970 + " " + _g3907._g3972 || text4 == "Protected" + " " + _g3907._g3972 || text4 == "Protected" + " " + _g3907._g3970 + " " + _g3907._g3972)
 					{
 						text3 = VbLineParser.GetAccessorModifier(text4);
 						break;
@@ -553,12 +553,12 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				if (text3.Length > 0)
 				{
 					string javaAccess = AccessModifiers.ToJava(text3);
-					header = TextHelper.ReplaceFirst(header, accessModifier, javaAccess, false, false, true);
+					header = Copyright_LorriVik_g3781._g3829(header, accessModifier, javaAccess, false, false, true);
 				}
 			}
 			// A Java getter always needs a parameter list, so "()" is appended when the header has
 			// none.
-			if (!StringFunctions.EndsWithChar(header, ')'))
+			if (!Copyright_LorriVik_g911.Copyright_LorriVik_g916(header, ')'))
 			{
 				header += "()";
 			}
@@ -575,23 +575,23 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		int num2;
 		if (num > -1)
 		{
-			num2 = TextHelper.LastIndexOfWord(header, this.MethodName, num, false);
+			num2 = Copyright_LorriVik_g3781._g3839(header, this.MethodName, num, false);
 		}
 		else
 		{
-			num2 = TextHelper.LastIndexOfWord(header, this.MethodName, header.Length - 1, false);
+			num2 = Copyright_LorriVik_g3781._g3839(header, this.MethodName, header.Length - 1, false);
 		}
 		if (this.HasGetter && this.HasSetter)
 		{
 			if (this.IsDefaultProperty)
 			{
-				header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, "get");
+				header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, "get");
 			}
 			else
 			{
-				header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
+				header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
 			}
-			if (!StringFunctions.EndsWithChar(header, ')'))
+			if (!Copyright_LorriVik_g911.Copyright_LorriVik_g916(header, ')'))
 			{
 				header += "()";
 			}
@@ -604,8 +604,8 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				{
 					lines.Insert(index, string.Concat(new string[]
 					{
-						TextHelper.Indent,
-						VbKeywords.Sub,
+						Copyright_LorriVik_g3871._g3883,
+						_g3907._g4025,
 						" set(",
 						this.ParameterText,
 						", ByVal value As ",
@@ -618,11 +618,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				}
 				lines.Insert(index, string.Concat(new string[]
 				{
-					TextHelper.Indent,
+					Copyright_LorriVik_g3871._g3883,
 					(this.AccessModifier.Length > 0) ? (this.AccessModifier + " ") : "",
-					VbKeywords.MustOverride,
+					"MustOverride",
 					" ",
-					VbKeywords.Sub,
+					_g3907._g4025,
 					" set(",
 					this.ParameterText,
 					", ByVal value As ",
@@ -642,8 +642,8 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					{
 						lines.Insert(index, string.Concat(new string[]
 						{
-							TextHelper.Indent,
-							VbKeywords.Sub,
+							Copyright_LorriVik_g3871._g3883,
+							_g3907._g4025,
 							" ",
 							PropertyAccessorNames.SetterName(this.MethodName),
 							"(",
@@ -658,11 +658,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					lines.Insert(index, string.Concat(new string[]
 					{
-						TextHelper.Indent,
+						Copyright_LorriVik_g3871._g3883,
 						(this.AccessModifier.Length > 0) ? (this.AccessModifier + " ") : "",
-						VbKeywords.MustOverride,
+						"MustOverride",
 						" ",
-						VbKeywords.Sub,
+						_g3907._g4025,
 						" ",
 						PropertyAccessorNames.SetterName(this.MethodName),
 						"(",
@@ -682,8 +682,8 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					{
 						lines.Insert(index, string.Concat(new string[]
 						{
-							TextHelper.Indent,
-							VbKeywords.Sub,
+							Copyright_LorriVik_g3871._g3883,
+							_g3907._g4025,
 							" ",
 							PropertyAccessorNames.SetterName(this.MethodName),
 							"(ByVal value As ",
@@ -696,11 +696,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					lines.Insert(index, string.Concat(new string[]
 					{
-						TextHelper.Indent,
+						Copyright_LorriVik_g3871._g3883,
 						(this.AccessModifier.Length > 0) ? (this.AccessModifier + " ") : "",
-						VbKeywords.MustOverride,
+						"MustOverride",
 						" ",
-						VbKeywords.Sub,
+						_g3907._g4025,
 						" ",
 						PropertyAccessorNames.SetterName(this.MethodName),
 						"(ByVal value As ",
@@ -719,13 +719,13 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			{
 				if (this.IsDefaultProperty)
 				{
-					header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, "get");
+					header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, "get");
 				}
 				else
 				{
-					header = StringFunctions.ReplaceRange(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
+					header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
 				}
-				if (!StringFunctions.EndsWithChar(header, ')'))
+				if (!Copyright_LorriVik_g911.Copyright_LorriVik_g916(header, ')'))
 				{
 					header += "()";
 					return;
@@ -743,7 +743,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						int num3 = header.IndexOf('(');
 						if (num3 > -1)
 						{
-							text = BracketHelper.GetContents(header, num3) + ", ";
+							text = _g373._g378(header, num3) + ", ";
 						}
 						else
 						{
@@ -751,7 +751,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						}
 						if (this.IsInterfaceMember)
 						{
-							header = TextHelper.GetIndentation(header) + "void set(" + text + this.JavaReturnType + " value)";
+							header = Copyright_LorriVik_g3781._g3804(header) + "void set(" + text + this.JavaReturnType + " value)";
 							return;
 						}
 						// When no access modifier is needed, the header starts with the indent
@@ -760,7 +760,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							header = string.Concat(new string[]
 							{
-								TextHelper.GetIndentation(header),
+								Copyright_LorriVik_g3781._g3804(header),
 								AccessModifiers.ToJava(this.AccessModifier),
 								" abstract void set(",
 								text,
@@ -769,7 +769,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							});
 							return;
 						}
-						header = TextHelper.GetIndentation(header) + " abstract void set(" + text + this.JavaReturnType + " value)";
+						header = Copyright_LorriVik_g3781._g3804(header) + " abstract void set(" + text + this.JavaReturnType + " value)";
 						return;
 					}
 					if (this.IsParameterizedProperty)
@@ -778,7 +778,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						int num4 = header.IndexOf('(');
 						if (num4 > -1)
 						{
-							text2 = BracketHelper.GetContents(header, num4) + ", ";
+							text2 = _g373._g378(header, num4) + ", ";
 						}
 						else
 						{
@@ -788,7 +788,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							header = string.Concat(new string[]
 							{
-								TextHelper.GetIndentation(header),
+								Copyright_LorriVik_g3781._g3804(header),
 								"void ",
 								PropertyAccessorNames.SetterName(this.MethodName),
 								"(",
@@ -802,7 +802,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							header = string.Concat(new string[]
 							{
-								TextHelper.GetIndentation(header),
+								Copyright_LorriVik_g3781._g3804(header),
 								AccessModifiers.ToJava(this.AccessModifier),
 								" abstract void ",
 								PropertyAccessorNames.SetterName(this.MethodName),
@@ -815,7 +815,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						}
 						header = string.Concat(new string[]
 						{
-							TextHelper.GetIndentation(header),
+							Copyright_LorriVik_g3781._g3804(header),
 							" abstract void ",
 							PropertyAccessorNames.SetterName(this.MethodName),
 							"(",
@@ -831,7 +831,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							header = string.Concat(new string[]
 							{
-								TextHelper.GetIndentation(header),
+								Copyright_LorriVik_g3781._g3804(header),
 								"void ",
 								PropertyAccessorNames.SetterName(this.MethodName),
 								"(",
@@ -844,7 +844,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							header = string.Concat(new string[]
 							{
-								TextHelper.GetIndentation(header),
+								Copyright_LorriVik_g3781._g3804(header),
 								AccessModifiers.ToJava(this.AccessModifier),
 								" abstract void ",
 								PropertyAccessorNames.SetterName(this.MethodName),
@@ -856,7 +856,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						}
 						header = string.Concat(new string[]
 						{
-							TextHelper.GetIndentation(header),
+							Copyright_LorriVik_g3781._g3804(header),
 							" abstract void ",
 							PropertyAccessorNames.SetterName(this.MethodName),
 							"(",
@@ -904,7 +904,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			if (this.IsShared)
 			{
-				text3 = text2 + " " + VbKeywords.Shared + " ";
+				text3 = text2 + " " + _g3907.Copyright_LorriVik_g4021 + " ";
 			}
 			else
 			{
@@ -913,7 +913,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		else if (this.IsShared)
 		{
-			text3 = VbKeywords.Shared + " ";
+			text3 = _g3907.Copyright_LorriVik_g4021 + " ";
 		}
 		else
 		{
@@ -921,26 +921,26 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		if (this.IsOverridable)
 		{
-			text3 = text3 + VbKeywords.Overridable + " ";
+			text3 = text3 + "Overridable" + " ";
 		}
 		if (this.IsNotOverridable)
 		{
-			text3 = text3 + VbKeywords.NotOverridable + " ";
+			text3 = text3 + "NotOverridable" + " ";
 		}
 		if (this.IsOverrides)
 		{
-			text3 = text3 + VbKeywords.Overrides + " ";
+			text3 = text3 + "Overrides" + " ";
 		}
 		if (this.IsMustOverride)
 		{
-			text3 = text3 + VbKeywords.MustOverride + " ";
+			text3 = text3 + "MustOverride" + " ";
 		}
 		string text4 = this.ParameterText;
 		if (this.IsParameterizedProperty)
 		{
 			// VB defaults are not allowed in the setter Sub. "Optional ByVal i As Integer = 0"
 			// becomes "ByVal i As Integer"; each "= value" is cut up to the next top-level comma.
-			text4 = TextHelper.ReplaceWord(text4, VbKeywords.Optional + " ", "", true, true);
+			text4 = Copyright_LorriVik_g3781._g3830(text4, "Optional" + " ", "", true, true);
 			int num;
 			while ((num = text4.IndexOf('=')) > -1)
 			{
@@ -956,7 +956,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					text4 = text4.Remove(num - 1, 1);
 					num--;
 				}
-				int num2 = StringFunctions.IndexOfToken(text4, ",", num);
+				int num2 = Copyright_LorriVik_g911._g922(text4, ",", num);
 				int num3;
 				if (num2 > -1)
 				{
@@ -979,7 +979,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			lines.Insert(index, value);
 		}
 		this._linesBeforeSetter.Clear();
-		string text5 = TextHelper.Indent;
+		string text5 = Copyright_LorriVik_g3871._g3883;
 		string setterDeclaration;
 		if (this.IsDefaultProperty)
 		{
@@ -1037,21 +1037,21 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 	private void ConvertOperatorDeclaration(ref string line)
 	{
 		string text = VbLineParser.GetOperatorName(line);
-		if (TextHelper.SameText(text, "CType"))
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(text, "CType"))
 		{
 			// For a CType conversion operator, the target type takes the place of the name
 			// "CType".
-			line = TextHelper.ReplaceWord(line, VbKeywords.Operator + " CType", VbKeywords.Operator + " " + this.JavaReturnType + this.JavaArrayBrackets + this.GenericArguments, false, true);
+			line = Copyright_LorriVik_g3781._g3830(line, "Operator" + " CType", "Operator" + " " + this.JavaReturnType + this.JavaArrayBrackets + this.GenericArguments, false, true);
 		}
 		else
 		{
-			line = TextHelper.ReplaceWord(line, VbKeywords.Operator, this.JavaReturnType + this.JavaArrayBrackets + this.GenericArguments + " " + VbKeywords.Operator, false, true);
+			line = Copyright_LorriVik_g3781._g3830(line, "Operator", this.JavaReturnType + this.JavaArrayBrackets + this.GenericArguments + " " + "Operator", false, true);
 		}
 		// Like, IsTrue, IsFalse, integer division and power operators are only recorded in the
 		// notes. The return type has already been inserted into the line at this point.
-		if (TextHelper.SameText(text, "Like") || TextHelper.SameText(text, "IsTrue") || TextHelper.SameText(text, "IsFalse") || TextHelper.IndexOfWord(line, VbKeywords.Operator + " \\", 0, true) > -1 || TextHelper.IndexOfWord(line, VbKeywords.Operator + " ^", 0, true) > -1)
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(text, "Like") || Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(text, "IsTrue") || Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(text, "IsFalse") || Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Operator" + " \\", 0, true) > -1 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Operator" + " ^", 0, true) > -1)
 		{
-			ConversionNotes.Add(NoteType.OperatorOverloadNotConverted);
+			_g2762._g2785(_g444.OperatorOverloadNotConverted);
 			return;
 		}
 		OperatorConverter.Convert(ref line);
@@ -1067,44 +1067,44 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		DeclarationConverter.ExtractAttributes(ref line, true, out text);
 		if (this.IsMustOverride)
 		{
-			line = TextHelper.ReplaceWord(line, VbKeywords.MustOverride + " ", "abstract ", false, true);
+			line = Copyright_LorriVik_g3781._g3830(line, "MustOverride" + " ", "abstract ", false, true);
 		}
 		if (this.IsOverrides)
 		{
-			line = TextHelper.ReplaceWord(line, VbKeywords.Overrides + " ", "override ", false, true);
+			line = Copyright_LorriVik_g3781._g3830(line, "Overrides" + " ", "override ", false, true);
 		}
 		if (this.IsNotOverridable)
 		{
-			line = TextHelper.ReplaceWord(line, VbKeywords.NotOverridable + " ", "final ", false, true);
+			line = Copyright_LorriVik_g3781._g3830(line, "NotOverridable" + " ", "final ", false, true);
 		}
 		if (this.IsOverridable)
 		{
-			line = TextHelper.ReplaceWord(line, VbKeywords.Overridable + " ", "virtual ", false, true);
+			line = Copyright_LorriVik_g3781._g3830(line, "Overridable" + " ", "virtual ", false, true);
 		}
-		line = TextHelper.ReplaceWord(line, VbKeywords.Delegate + " ", "delegate ", false, true);
+		line = Copyright_LorriVik_g3781._g3830(line, "Delegate" + " ", "delegate ", false, true);
 		bool flag = false;
 		// Only a Shared or module-level Main outside an interface is treated as the entry point. A
 		// Function Main qualifies only when it is "As Integer".
-		if ((this.IsShared || inModule) && !inInterface && (TextHelper.IndexOfWord(line, "Sub Main", 0, false) > -1 || (TextHelper.IndexOfWord(line, "Function Main", 0, false) > -1 && TextHelper.IndexOfWord(line, "As Integer", 0, true) > -1)))
+		if ((this.IsShared || inModule) && !inInterface && (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Sub Main", 0, false) > -1 || (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Function Main", 0, false) > -1 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "As Integer", 0, true) > -1)))
 		{
-			line = TextHelper.ReplaceWord(line, "Main", "main", false, true);
-			if (TextHelper.IndexOfWord(line, "As Integer", 0, true) > -1)
+			line = Copyright_LorriVik_g3781._g3830(line, "Main", "main", false, true);
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "As Integer", 0, true) > -1)
 			{
-				ConversionNotes.Add(NoteType.MainMethodReturnsInteger);
+				_g2762._g2785(_g444.MainMethodReturnsInteger);
 			}
 			if (accessModifier.Length == 0)
 			{
-				line = TextHelper.GetIndentation(line) + "public " + line.TrimStart(Array.Empty<char>());
+				line = Copyright_LorriVik_g3781._g3804(line) + "public " + line.TrimStart(Array.Empty<char>());
 			}
 			else
 			{
-				line = TextHelper.ReplaceWord(line, accessModifier, "public", false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, accessModifier, "public", false, true);
 			}
 			int num = line.IndexOf('(');
 			if (num > -1)
 			{
-				int num2 = BracketHelper.FindClosing(line, num);
-				if (num2 > -1 && BracketHelper.GetContents(line, num, num2).Trim().Length == 0)
+				int num2 = _g373.Copyright_LorriVik_g381(line, num);
+				if (num2 > -1 && _g373._g379(line, num, num2).Trim().Length == 0)
 				{
 					// An empty Main parameter list gets "args As String()" so the Java entry point
 					// has its array parameter.
@@ -1117,7 +1117,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			if (accessModifier.Length > 0)
 			{
 				flag = false;
-				line = TextHelper.ReplaceFirst(line, accessModifier + " ", AccessModifiers.ToJava(accessModifier) + " ", false, false, true);
+				line = Copyright_LorriVik_g3781._g3829(line, accessModifier + " ", AccessModifiers.ToJava(accessModifier) + " ", false, false, true);
 			}
 			else
 			{
@@ -1131,7 +1131,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		// Module members become static here, unless they already carry Shared (converted below) or
 		// static is suppressed.
-		if (inModule && !inInterface && !suppressStatic && TextHelper.IndexOfWord(line, VbKeywords.Shared + " ", 0, true) == -1)
+		if (inModule && !inInterface && !suppressStatic && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907.Copyright_LorriVik_g4021 + " ", 0, true) == -1)
 		{
 			ModifierConverter.ConvertModuleMember(ref line, flag);
 		}
@@ -1139,7 +1139,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			if (this.IsShared)
 			{
-				line = TextHelper.ReplaceWord(line, VbKeywords.Shared + " ", "static ", false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, _g3907.Copyright_LorriVik_g4021 + " ", "static ", false, true);
 			}
 		}
 		ModifierConverter.ConvertRemainingModifiers(ref line);
@@ -1147,7 +1147,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		// the ')' is at 10, so num4 is 9, the last character inside. text2 is whatever follows the
 		// ')'.
 		int num3 = line.IndexOf('(') + 1;
-		int num4 = BracketHelper.FindClosing(line, num3 - 1) - 1;
+		int num4 = _g373.Copyright_LorriVik_g381(line, num3 - 1) - 1;
 		string text2 = line.Substring(num4 + 2);
 		// Type parameters written after the closing ')' are taken out and kept in _typeParameters,
 		// and the line is rebuilt without them.
@@ -1166,10 +1166,10 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			bool parametersModified;
 			text3 = DeclarationConverter.ConvertParameters(this.ParameterText, out parametersModified, parameterOption, extraLines, allLines, lineIndex);
 			this.ParametersModified = parametersModified;
-			line = StringFunctions.ReplaceRange(line, num3, this.ParameterText.Length, text3);
+			line = Copyright_LorriVik_g911._g913(line, num3, this.ParameterText.Length, text3);
 			// The count is taken from the original VB parameter text, not the converted text, and
 			// splits on top-level commas only.
-			this.ParameterCount = ((this.ParameterText.Length == 0) ? 0 : TextHelper.SplitTopLevel(this.ParameterText, ',', false).Length);
+			this.ParameterCount = ((this.ParameterText.Length == 0) ? 0 : Copyright_LorriVik_g3781._g3832(this.ParameterText, ',', false).Length);
 		}
 		else
 		{
@@ -1179,23 +1179,23 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		if (this.IsProperty)
 		{
-			int num5 = TextHelper.IndexOfWord(line, VbKeywords.ReadOnly + " ", 0, true);
+			int num5 = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g4013 + " ", 0, true);
 			// ReadOnly or WriteOnly inside the parentheses belongs to a parameter, so it does not
 			// make the property read-only or write-only.
-			if (num5 > -1 && !BracketHelper.IsInside(line, num5, BracketKind.Round))
+			if (num5 > -1 && !_g373._g392(line, num5, BracketType.Round))
 			{
 				this.HasGetter = true;
 				this.HasSetter = false;
-				line = TextHelper.ReplaceWord(line, VbKeywords.ReadOnly + " ", "", false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, _g3907._g4013 + " ", "", false, true);
 			}
 			else
 			{
-				int num6 = TextHelper.IndexOfWord(line, VbKeywords.WriteOnly + " ", 0, true);
-				if (num6 > -1 && !BracketHelper.IsInside(line, num6, BracketKind.Round))
+				int num6 = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "WriteOnly" + " ", 0, true);
+				if (num6 > -1 && !_g373._g392(line, num6, BracketType.Round))
 				{
 					this.HasSetter = true;
 					this.HasGetter = false;
-					line = TextHelper.ReplaceWord(line, VbKeywords.WriteOnly + " ", "", false, true);
+					line = Copyright_LorriVik_g3781._g3830(line, "WriteOnly" + " ", "", false, true);
 				}
 				else
 				{
@@ -1208,14 +1208,14 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			if (this.IsOperator)
 			{
-				line = TextHelper.ReplaceWord(line, VbKeywords.Operator + " Mod", VbKeywords.Operator + " %", false, true);
-				line = TextHelper.ReplaceWord(line, VbKeywords.Operator + " =", VbKeywords.Operator + " ==", false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, "Operator" + " Mod", "Operator" + " %", false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, "Operator" + " =", "Operator" + " ==", false, true);
 			}
 			else
 			{
 				if (!this.IsFunction)
 				{
-					line = TextHelper.ReplaceWord(line, VbKeywords.Sub + " ", "void ", false, true);
+					line = Copyright_LorriVik_g3781._g3830(line, _g3907._g4025 + " ", "void ", false, true);
 				}
 			}
 		}
@@ -1229,7 +1229,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				{
 					MethodContext.Current.RegisterRename(this.MethodName, renameKind);
 				}
-				line = TextHelper.ReplaceWord(line, this.MethodName, javaName, false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, this.MethodName, javaName, false, true);
 			}
 		}
 		if (this.IsFunction || this.IsProperty || this.IsOperator)
@@ -1237,11 +1237,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			string text4 = VbLineParser.GetReturnType(line, out returnsTuple);
 			if (returnsTuple)
 			{
-				ConversionNotes.Add(NoteType.TupleReturningMethod);
+				_g2762._g2785(_g444.TupleReturningMethod);
 				// A tuple-returning member is not converted. Its header becomes a not-converted
 				// marker, every body line up to the block end is commented out, and the method
 				// returns before any return-type field is set.
-				line = CommentHelper.CommentMarker + App.NotConvertedMarker;
+				line = _g328._g330 + App.NotConvertedMarker;
 				if (allLines != null)
 				{
 					int num7 = BlockFinder.FindEndOfBlock(allLines, lineIndex);
@@ -1249,7 +1249,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					{
 						for (int i = lineIndex + 1; i <= num7; i++)
 						{
-							allLines[i] = CommentHelper.CommentMarker + allLines[i];
+							allLines[i] = _g328._g330 + allLines[i];
 						}
 					}
 				}
@@ -1268,7 +1268,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			}
 			if (flag2)
 			{
-				this.SetJavaReturnType(TypeMapper.ToJava(text4));
+				this.SetJavaReturnType(TypeNameConversion.ConvertTypeName(text4));
 				if (this.IsOperator)
 				{
 					this.ConvertOperatorDeclaration(ref line);
@@ -1286,11 +1286,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					if (this.IsFunction)
 					{
-						line = TextHelper.ReplaceFirst(line, VbKeywords.Function, text5, false, false, true);
+						line = Copyright_LorriVik_g3781._g3829(line, _g3907.ElvaLin_g3971, text5, false, false, true);
 					}
 					else
 					{
-						line = TextHelper.ReplaceFirst(line, VbKeywords.Property, text5, false, false, true);
+						line = Copyright_LorriVik_g3781._g3829(line, "Property", text5, false, false, true);
 					}
 				}
 			}
@@ -1316,7 +1316,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					int num8 = text4.IndexOf('(');
 					if (num8 > -1)
 					{
-						int num9 = BracketHelper.FindClosingParenthesis(text4, num8);
+						int num9 = _g373.Copyright_LorriVik_g381(text4, num8);
 						if (num9 > -1)
 						{
 							this.ReturnTypeBounds = text4.Substring(num8, 1 + num9 - num8);
@@ -1333,7 +1333,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						this.GenericArguments = text8;
 					}
 				}
-				this.SetJavaReturnType(TypeMapper.ToJava(text4));
+				this.SetJavaReturnType(TypeNameConversion.ConvertTypeName(text4));
 				if (this.IsOperator)
 				{
 					this.ConvertOperatorDeclaration(ref line);
@@ -1358,17 +1358,17 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					if (this.IsFunction)
 					{
-						line = TextHelper.ReplaceFirst(line, VbKeywords.Function, text9, false, false, true);
+						line = Copyright_LorriVik_g3781._g3829(line, _g3907.ElvaLin_g3971, text9, false, false, true);
 					}
 					else
 					{
-						line = TextHelper.ReplaceFirst(line, VbKeywords.Property, text9, false, false, true);
+						line = Copyright_LorriVik_g3781._g3829(line, "Property", text9, false, false, true);
 					}
 				}
 				// Removes "As <type>" using text6, the type as written, because text4 has already
 				// lost its suffix, bounds and generic arguments and would no longer match the
 				// header.
-				line = TextHelper.ReplaceFirst(line, VbKeywords.As + " " + text6, "", false, false, true);
+				line = Copyright_LorriVik_g3781._g3829(line, _g3907._g3912 + " " + text6, "", false, false, true);
 				line = line.TrimEnd(new char[]
 				{
 					' '
@@ -1383,7 +1383,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				if (VbLineParser.IsDefaultProperty(line))
 				{
 					this.IsDefaultProperty = true;
-					line = TextHelper.ReplaceWord(line, VbKeywords.Default + " ", "", false, true);
+					line = Copyright_LorriVik_g3781._g3830(line, "Default" + " ", "", false, true);
 				}
 				else
 				{
@@ -1396,7 +1396,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			// Attributes are placed before "void" on Subs.
 			if (text.Length > 0)
 			{
-				line = TextHelper.ReplaceWord(line, "void", text + " void", false, true);
+				line = Copyright_LorriVik_g3781._g3830(line, "void", text + " void", false, true);
 			}
 		}
 	}
@@ -1417,7 +1417,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			// Only the last dotted segment of each implemented member is compared. A matching name
 			// only needs the Implements clause removed, once. A different name gets one forwarding
 			// wrapper, and list stops duplicates.
-			string text = (this.ImplementedMembers[i].LastIndexOf('.') > -1) ? QualifiedNames.GetPart(this.ImplementedMembers[i], -1) : this.ImplementedMembers[i];
+			string text = (this.ImplementedMembers[i].LastIndexOf('.') > -1) ? _g3062._g3109(this.ImplementedMembers[i]) : this.ImplementedMembers[i];
 			if (text == this.MethodName)
 			{
 				if (!flag)
@@ -1431,7 +1431,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				if (text != this.MethodName && !list.Contains(text))
 				{
 					list.Add(text);
-					string text2 = TextHelper.GetIndentation(header);
+					string text2 = Copyright_LorriVik_g3781._g3804(header);
 					string text3 = header;
 					if (!this.IsDefaultProperty)
 					{
@@ -1439,10 +1439,10 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					if (this.IsMustOverride)
 					{
-						text3 = TextHelper.ReplaceWord(text3, "abstract ", "", false, true);
+						text3 = Copyright_LorriVik_g3781._g3830(text3, "abstract ", "", false, true);
 						// An abstract member's wrapper loses "abstract" and any "{...}" ending,
 						// because the wrapper supplies its own body.
-						if (TextHelper.MatchesWordEndingAt(text3, -1, '}', true))
+						if (Copyright_LorriVik_g3781._g3813(text3, -1, '}', true))
 						{
 							int num = text3.LastIndexOf('{');
 							if (num > -1)
@@ -1453,16 +1453,16 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					if (!this.IsDefaultProperty)
 					{
-						string text4 = QualifiedNames.GetPart(this.ImplementedMembers[i], -1);
+						string text4 = _g3062._g3109(this.ImplementedMembers[i]);
 						int num2 = -1;
-						if (StringFunctions.EndsWithChar(text3, ')'))
+						if (Copyright_LorriVik_g911.Copyright_LorriVik_g916(text3, ')'))
 						{
-							int num3 = BracketHelper.FindOpening(text3, text3.Length - 1);
+							int num3 = _g373.Copyright_LorriVik_g386(text3, text3.Length - 1);
 							// The member name must sit directly before the final '('. Otherwise
 							// num2 stays -1 and no wrapper is written.
-							if (num3 > -1 && TextHelper.MatchesWordEndingAt(text3, num3 - 1, this.MethodName, true, false, true))
+							if (num3 > -1 && Copyright_LorriVik_g3781._g3813(text3, num3 - 1, this.MethodName, true, false, true))
 							{
-								num2 = TextHelper.LastIndexOfWordBefore(text3, this.MethodName, num3, true);
+								num2 = Copyright_LorriVik_g3781._g3839(text3, this.MethodName, num3, true);
 							}
 						}
 						if (num2 > -1)
@@ -1472,7 +1472,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 								if (this.HasGetter)
 								{
 									string getterHeader = text3;
-									getterHeader = StringFunctions.ReplaceRange(getterHeader, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(text4));
+									getterHeader = Copyright_LorriVik_g911._g913(getterHeader, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(text4));
 									string text5 = "\r\n" + getterHeader + "\r\n" + text2 + "{";
 									text5 = text5 + "\r\n" + text2 + JavaWriter.IndentUnit + "return this." + PropertyAccessorNames.GetterName(this.MethodName) + "();";
 									DeclarationConverter.FixIndentation(ref text5);
@@ -1482,7 +1482,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 								if (this.HasSetter)
 								{
 									string setterHeader = text3;
-									setterHeader = StringFunctions.ReplaceRange(setterHeader, num2, this.MethodName.Length, PropertyAccessorNames.SetterName(text4));
+									setterHeader = Copyright_LorriVik_g911._g913(setterHeader, num2, this.MethodName.Length, PropertyAccessorNames.SetterName(text4));
 									string text6 = "\r\n" + setterHeader + "\r\n" + text2 + "{";
 									// The setter wrapper always forwards the literal argument
 									// "value".
@@ -1494,7 +1494,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							}
 							else
 							{
-								text3 = StringFunctions.ReplaceRange(text3, num2, this.MethodName.Length, text4);
+								text3 = Copyright_LorriVik_g911._g913(text3, num2, this.MethodName.Length, text4);
 								string text7 = "\r\n" + text3 + "\r\n" + text2 + "{";
 								if (this.IsFunction)
 								{

@@ -330,6 +330,43 @@ internal abstract class SymbolTableBase
 		}
 	}
 
+	/// <summary>
+	/// Writes out the import aliases ("Imports WF = System.Windows.Forms") that qualify a name in
+	/// the line: "WF.Form" becomes "System.Windows.Forms.Form", so that the later rewrites and
+	/// lookups see the real name. A member of that name ("x.WF.y") is left alone.
+	/// </summary>
+	public void _g4148(ref string line, Dictionary<string, string> aliases)
+	{
+		foreach (KeyValuePair<string, string> alias in aliases)
+			line = ReplaceAlias(line, alias.Key, alias.Value, true);
+	}
+
+	/// <summary>
+	/// Writes out the remaining uses of an import alias as a name of its own, such as a type
+	/// ("As Lst", "new Lst()"), after the statement's rewrites.
+	/// </summary>
+	public void _g4149(ref string line, Dictionary<string, string> aliases)
+	{
+		foreach (KeyValuePair<string, string> alias in aliases)
+			line = ReplaceAlias(line, alias.Key, alias.Value, false);
+	}
+
+	private static string ReplaceAlias(string line, string alias, string target, bool qualifiersOnly)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, alias, index + 1, true, false)) > -1)
+		{
+			if (Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
+				continue;
+			bool qualifies = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + alias.Length) == '.';
+			if (qualifies != qualifiersOnly)
+				continue;
+			line = line.Substring(0, index) + target + line.Substring(index + alias.Length);
+			index += target.Length - 1;
+		}
+		return line;
+	}
+
 	/// <summary>The last part of a dotted name, e.g. "Inner" for "Outer.Inner".</summary>
 	private static string SimpleName(string name)
 	{
