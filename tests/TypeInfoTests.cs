@@ -124,6 +124,7 @@ public class MemberConversionTests
 	[InlineData("y = y.ToLower();", "y = y.toLowerCase();")]
 	[InlineData("c = y.Chars(0);", "c = y.charAt(0);")]
 	[InlineData("x = y.IndexOf(z1);", "x = y.indexOf(z1);")]
+	[InlineData("y = y.Trim();", "y = y.strip();")]
 	public void StringMembersBecomeJavaStringMembers(string line, string expected)
 	{
 		Assert.Equal(expected, Convert(line, "y", com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertStringMethods));

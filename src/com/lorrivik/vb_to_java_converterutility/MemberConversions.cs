@@ -20,6 +20,7 @@ namespace com.lorrivik.vb_to_java_converterutility
 		private static readonly Dictionary<string, string> IteratorRules = MemberRewrite.Rules("MoveNext:hasNext()", "Current:next()");
 		private static readonly Dictionary<string, string> StackRules = MemberRewrite.Rules("Push:push", "Pop:pop", "Peek:peek", "Count:size()", "Clear:clear", "Contains:contains");
 		private static readonly Dictionary<string, string> StringRules = MemberRewrite.Rules("Length:length()", "ToUpper:toUpperCase", "ToUpperInvariant:toUpperCase", "ToLower:toLowerCase", "ToLowerInvariant:toLowerCase", "Chars:charAt", "Trim:trim", "TrimStart:=({0}.replaceAll(\"^\\\\s+\", \"\"))", "TrimEnd:=({0}.replaceAll(\"\\\\s+$\", \"\"))", "IndexOf:indexOf", "LastIndexOf:lastIndexOf", "StartsWith:startsWith", "EndsWith:endsWith", "Contains:contains", "Replace:replace", "Equals:equals", "CompareTo:compareTo", "ToCharArray:toCharArray", "Split:split", "PadLeft:=String.format(\"%\" + {1} + \"s\", {0})", "PadRight:=String.format(\"%-\" + {1} + \"s\", {0})", "Insert:=({0}.substring(0, {1}) + {2} + {0}.substring({1}))");
+		private static readonly Dictionary<string, string> StripRules = MemberRewrite.Rules("Trim:strip", "TrimStart:stripLeading", "TrimEnd:stripTrailing");
 		private static readonly Dictionary<string, string> StringBuilderRules = MemberRewrite.Rules("Append:append", "AppendLine:=({0}.append({1}).append(System.lineSeparator()))", "Insert:insert", "Remove:=({0}.delete({1}, {1} + {2}))", "Replace:=({0}.replace(0, {0}.length(), {0}.toString().replace({1}, {2})))", "Length:length()", "Clear:=({0}.setLength(0))", "Chars:charAt");
 		private static readonly Dictionary<string, string> ThreadRules = MemberRewrite.Rules("Start:start", "Join:join", "Abort:interrupt", "Interrupt:interrupt", "IsAlive:isAlive()", "Name:getName()", "IsBackground:isDaemon()", "Priority:getPriority()", "ManagedThreadId:getId()");
 		private static readonly Dictionary<string, string> ExceptionRules = MemberRewrite.Rules("Message:getMessage()", "InnerException:getCause()", "StackTrace:getStackTrace()", "Source:getStackTrace()", "GetBaseException:=({0}.getCause() == null ? {0} : {0}.getCause())");
@@ -156,6 +157,11 @@ namespace com.lorrivik.vb_to_java_converterutility
 					member.Arguments[1] = AddToIndex(member.Arguments[0], member.Arguments[1]);
 				}
 				member.Replace(ref line, start, "substring");
+				return;
+			}
+			// Java 11's strip methods trim the same whitespace as .NET's Trim, unlike trim().
+			if (member.ArgumentCount == 0 && Options.DotNetConversion.ConvertTrimMethodsToJavaStripMethods && member.Apply(ref line, start, StripRules))
+			{
 				return;
 			}
 			member.Apply(ref line, start, StringRules);
