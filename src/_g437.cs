@@ -1,15 +1,16 @@
 /// <summary>
 /// A library interface or base type that a user type inherits: the name as the source wrote it,
-/// its qualified name and its type argument text. Two references are equal when they name the
-/// same qualified type with the same type arguments.
+/// its qualified name and its number of type arguments, by which the libraries look it up. Two
+/// references are equal when they name the same qualified type with the same number of type
+/// arguments.
 /// </summary>
 internal sealed class _g437
 {
-	public _g437(string name, string qualifiedName, string typeArguments)
+	public _g437(string name, string qualifiedName, int typeArgumentCount)
 	{
 		_g439 = name ?? "";
 		_g440 = qualifiedName ?? "";
-		_g303 = typeArguments ?? "";
+		_g303 = typeArgumentCount;
 	}
 
 	/// <summary>
@@ -23,9 +24,9 @@ internal sealed class _g437
 	public readonly string _g440;
 
 	/// <summary>
-	/// The type argument text ("(Of String)"), or "".
+	/// The number of type arguments (1 for "IComparable(Of T)").
 	/// </summary>
-	public readonly string _g303;
+	public readonly int _g303;
 
 	public override bool Equals(object obj)
 	{
@@ -34,6 +35,6 @@ internal sealed class _g437
 
 	public override int GetHashCode()
 	{
-		return (_g440 + "|" + _g303).GetHashCode();
+		return (_g440 + "`" + _g303).GetHashCode();
 	}
 }
