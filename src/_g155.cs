@@ -100,6 +100,17 @@ public abstract class _g155
 	}
 
 	/// <summary>
+	/// The interfaces of a library type that a type of the converted code inherits, by its qualified
+	/// name and its type argument text ("System.Collections.Generic.IList", "(Of String)"), or null
+	/// for an unknown type.
+	/// </summary>
+	internal HashSet<InterfaceReference> _g145(string qualifiedName, string typeArguments)
+	{
+		int arity = typeArguments.Length > 0 ? com.lorrivik.vb_to_java_converterutility.GenericArguments.Count(typeArguments) : 0;
+		return GetInterfaces(qualifiedName, arity);
+	}
+
+	/// <summary>
 	/// The positions that a member's type takes among the declaring type's and the method's generic
 	/// parameters: T of List(Of T) gives (0, -1), TOutput of ConvertAll(Of TOutput) gives (-1, 0).
 	/// Only a bare parameter name, without arguments or array suffix, has a position.
