@@ -307,7 +307,7 @@ internal sealed class ConvertedMethod : MemberBase
                     // If the name is still at the position after conversion, any chained calls
                     // that follow it are converted too.
                     if (qualifier.Length == 0 && scope == Scope.ClassLevel && position < code.Length &&
-                            TextSearch.IsWordAt(code, position, name, false, false, false))
+                            Copyright_LorriVik_g3781._g3812(code, position, name, false, false, false))
                     {
                         ChainedCallConverter.Instance.ConvertChainedCall(ref code, position, contextTypeName, output, pendingLines, currentLine, ref lineIndex, isStaticContext, tempCounters, state);
                     }
@@ -330,7 +330,7 @@ internal sealed class ConvertedMethod : MemberBase
     {
         if (ReturnType != null)
         {
-            string setterName = AccessorNames.Setter(Name);
+            string setterName = _g2499.Copyright_LorriVik_g2521(Name);
 
             if (ReturnType.IsBoolean)
             {
@@ -348,7 +348,7 @@ internal sealed class ConvertedMethod : MemberBase
                     }
 
                     int openParen = code.IndexOf('(', callIndex);
-                    int closeParen = Brackets.FindClosing(code, openParen);
+                    int closeParen = _g373.Copyright_LorriVik_g381(code, openParen);
 
                     if (closeParen > -1)
                     {
@@ -385,7 +385,7 @@ internal sealed class ConvertedMethod : MemberBase
                     }
 
                     int openParen = code.IndexOf('(', callIndex);
-                    int closeParen = Brackets.FindClosing(code, openParen);
+                    int closeParen = _g373.Copyright_LorriVik_g381(code, openParen);
 
                     if (closeParen > -1)
                     {
@@ -465,13 +465,13 @@ internal sealed class ConvertedMethod : MemberBase
                 return false;
             }
 
-            int closeParen = Brackets.FindClosing(code, openParen);
+            int closeParen = _g373.Copyright_LorriVik_g381(code, openParen);
             if (closeParen == -1)
             {
                 return false;
             }
 
-            string arguments = Brackets.GetContents(code, openParen, closeParen);
+            string arguments = _g373._g379(code, openParen, closeParen);
             if (arguments.Length > 0)
             {
                 string convertedArguments;
@@ -513,19 +513,19 @@ internal sealed class ConvertedMethod : MemberBase
                     }
 
                     openParen = CodeScanner.FindArgumentListStart(code, callStart, callName, out argumentTypeArguments);
-                    callEnd = Brackets.FindClosing(code, openParen) + 1;
+                    callEnd = _g373.Copyright_LorriVik_g381(code, openParen) + 1;
                 }
 
                 // Replaces the original argument text, which starts just after the open
                 // parenthesis, and then grows or shrinks callEnd by the change in length.
-                code = StringEdit.Replace(code, openParen + 1, arguments.Length, convertedArguments);
+                code = Copyright_LorriVik_g911._g913(code, openParen + 1, arguments.Length, convertedArguments);
                 callEnd = callEnd + (convertedArguments.Length - arguments.Length);
             }
 
             if (!Options.Arguments.OmitDefaults)
             {
-                closeParen = Brackets.FindClosing(code, openParen);
-                string currentArguments = Brackets.GetTrimmedContents(code, openParen, closeParen);
+                closeParen = _g373.Copyright_LorriVik_g381(code, openParen);
+                string currentArguments = _g373._g379(code, openParen, closeParen).Trim();
 
                 int suppliedCount;
                 if (currentArguments.Length == 0)
@@ -536,7 +536,7 @@ internal sealed class ConvertedMethod : MemberBase
                 {
                     // Splits on top-level commas only, so commas inside nested calls or generics
                     // are not counted as argument separators.
-                    suppliedCount = TextSearch.SplitTopLevel(currentArguments, ',', false).Length;
+                    suppliedCount = Copyright_LorriVik_g3781._g3832(currentArguments, ',', false).Length;
                 }
 
                 // Missing trailing arguments are filled from the parameters' default values in
@@ -565,7 +565,7 @@ internal sealed class ConvertedMethod : MemberBase
                 {
                     if (UsesSetter)
                     {
-                        string setterName = AccessorNames.Setter(callName);
+                        string setterName = _g2499.Copyright_LorriVik_g2521(callName);
 
                         PropertyRewriter.RewriteAssignment(ref code, callName, callStart, assignmentOperator, assignedValue, setterName);
                         // Keeps openParen on the same parenthesis after the accessor name is
@@ -578,11 +578,11 @@ internal sealed class ConvertedMethod : MemberBase
                         callEnd = callEnd + (setterName.Length - callName.Length);
                     }
                 }
-                else if (UsesGetter && !TextSearch.IsWordAt(callName, 0, AccessorPrefixes.Get, false, false, true))
+                else if (UsesGetter && !Copyright_LorriVik_g3781._g3812(callName, 0, "get", false, false, true))
                 {
-                    string getterName = AccessorNames.Getter(callName);
+                    string getterName = "get" + callName;
 
-                    code = StringEdit.Replace(code, callStart, callName.Length, getterName);
+                    code = Copyright_LorriVik_g911._g913(code, callStart, callName.Length, getterName);
                     // The getter name replaces the bare name in place, so openParen and callEnd
                     // move by the difference in length. For example, a name of 5 characters
                     // becoming a getter of 8 moves both by 3.
@@ -604,16 +604,16 @@ internal sealed class ConvertedMethod : MemberBase
         // on the resolved type arguments.
         if (IsGeneric || (IsProperty && UsesGetter))
         {
-            if (callStart < code.Length && TextSearch.IsWordAt(code, callStart, callName, false, false, false))
+            if (callStart < code.Length && Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, false, false))
             {
-                string resolvedName = ReturnType.OriginalTypeName;
-                string resolvedGenerics = ReturnType.OriginalGenericArguments;
-                string resolvedArray = ReturnType.ArraySuffix;
+                string resolvedName = ReturnType.VbTypeName;
+                string resolvedGenerics = ReturnType.VbTypeArguments;
+                string resolvedArray = ReturnType.ArrayRank;
 
                 TypeDescriptor resultType;
                 // Substitutes the call's type arguments into the declared return type. If that
                 // fails, the declared type is used unchanged.
-                if (TypeNameHelper.TryResolveGenericType(typeArguments, ReturnType.Reference, qualifier, ref resolvedName, ref resolvedGenerics, ref resolvedArray, true))
+                if (TypeNameHelper.TryResolveGenericType(typeArguments, ReturnType.Usage, qualifier, ref resolvedName, ref resolvedGenerics, ref resolvedArray, true))
                 {
                     resultType = new TypeDescriptor(resolvedName, resolvedGenerics, resolvedArray, new _g787(), false, TypeFlags.None);
                 }
@@ -639,7 +639,7 @@ internal sealed class ConvertedMethod : MemberBase
                 // the same amount so that it still points at the name.
                 callStart = callStart + (statementStart - previousStatementStart);
 
-                if (callStart < code.Length && !TextSearch.IsWordAt(code, callStart, callName, false, false, false))
+                if (callStart < code.Length && !Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, false, false))
                 {
                     return true;
                 }
@@ -648,15 +648,15 @@ internal sealed class ConvertedMethod : MemberBase
 
         // Rewrites the name with its declared spelling when it only matches without regard to
         // case.
-        if (callStart < code.Length && !TextSearch.IsWordAt(code, callStart, callName, false, true, true)
-                && TextSearch.IsWordAt(code, callStart, callName, false, false, false))
+        if (callStart < code.Length && !Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, true, true)
+                && Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, false, false))
         {
-            code = StringEdit.Replace(code, callStart, callName.Length, callName);
+            code = Copyright_LorriVik_g911._g913(code, callStart, callName.Length, callName);
         }
 
         if (IsProperty && !treatAsAccessor && !excludeFromConversion && callStart < code.Length
-                && TextSearch.IsWordAt(code, callStart, callName, false, false, false)
-                && !TextSearch.EqualsIgnoreCase(callName, "Item"))
+                && Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, false, false)
+                && !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(callName, "Item"))
         {
             if (!ReturnType.IsPrimitive || Options.Properties.ConvertPrimitive)
             {
@@ -666,7 +666,7 @@ internal sealed class ConvertedMethod : MemberBase
                     string getterName;
                     if (UsesGetter)
                     {
-                        getterName = AccessorNames.Getter(callName);
+                        getterName = "get" + callName;
                     }
                     else
                     {
@@ -676,7 +676,7 @@ internal sealed class ConvertedMethod : MemberBase
                     string setterName;
                     if (UsesSetter)
                     {
-                        setterName = AccessorNames.Setter(callName);
+                        setterName = _g2499.Copyright_LorriVik_g2521(callName);
                     }
                     else
                     {
@@ -688,7 +688,7 @@ internal sealed class ConvertedMethod : MemberBase
 
                 // After a setter rewrite, the property type's default value is appended as its
                 // argument.
-                if (UsesSetter && TextSearch.IsWordAt(code, callStart, AccessorNames.Setter(callName), false, false, false))
+                if (UsesSetter && Copyright_LorriVik_g3781._g3812(code, callStart, _g2499.Copyright_LorriVik_g2521(callName), false, false, false))
                 {
                     DefaultValueRewriter.AppendDefault(ref code, ReturnType.DefaultValue, callStart, ref callEnd);
                 }
@@ -699,17 +699,17 @@ internal sealed class ConvertedMethod : MemberBase
         {
             // A delegate call through ".Invoke" is renamed. A predicate type uses ".test", and
             // every other type uses ".invoke".
-            if (StringEdit.EndsWithOrdinal(callName, ".Invoke"))
+            if (Copyright_LorriVik_g911._g919(callName, ".Invoke"))
             {
-                int invokeIndex = StringEdit.IndexOfFrom(code, ".Invoke", callStart);
+                int invokeIndex = Copyright_LorriVik_g911._g922(code, ".Invoke", callStart);
 
                 if (ReturnType != null && ReturnType.IsPredicate)
                 {
-                    code = StringEdit.Replace(code, invokeIndex, ".Invoke".Length, ".test");
+                    code = Copyright_LorriVik_g911._g913(code, invokeIndex, ".Invoke".Length, ".test");
                 }
                 else
                 {
-                    code = StringEdit.Replace(code, invokeIndex, ".Invoke".Length, ".invoke");
+                    code = Copyright_LorriVik_g911._g913(code, invokeIndex, ".Invoke".Length, ".invoke");
                 }
             }
             else if (ReturnType != null && ReturnType.IsPredicate)
@@ -725,9 +725,9 @@ internal sealed class ConvertedMethod : MemberBase
 
         // The rename to the target name comes last, because every earlier step locates the call by
         // its current name.
-        if (!IsConstructor && TargetName.Length > 0 && callStart < code.Length && TextSearch.IsWordAt(code, callStart, callName, false, false, false))
+        if (!IsConstructor && TargetName.Length > 0 && callStart < code.Length && Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, false, false))
         {
-            code = StringEdit.Replace(code, callStart, callName.Length, TargetName);
+            code = Copyright_LorriVik_g911._g913(code, callStart, callName.Length, TargetName);
         }
 
         return true;
@@ -750,7 +750,7 @@ internal sealed class ConvertedMethod : MemberBase
             return "";
         }
 
-        argumentList = TextSearch.SplitTopLevel(arguments, ',', false);
+        argumentList = Copyright_LorriVik_g3781._g3832(arguments, ',', false);
 
         // Optional parameters are only applied when the method has more parameters than fixed
         // ones.
@@ -824,7 +824,7 @@ internal sealed class ConvertedMethod : MemberBase
             {
                 // Arguments already rewritten into a "tempRef_" temporary are left alone, so they
                 // are never wrapped twice.
-                if (!StringEdit.StartsWithOrdinal(argumentList[i], "tempRef_"))
+                if (!Copyright_LorriVik_g911._g917(argumentList[i], "tempRef_"))
                 {
                     BlockKind blockKind = CodeScanner.GetEnclosingBlock(code, inCondition);
                     // Do-while and switch blocks are skipped, so no temporaries are inserted
@@ -882,9 +882,9 @@ internal sealed class ConvertedMethod : MemberBase
     /// </summary>
     public void ResolveReturnType()
     {
-        if (ReturnType.Reference.DeclarationIndex > -1)
+        if (ReturnType.Usage.DeclarationIndex > -1)
         {
-            string typeName = TypeRegistry.Instance.GetTypeName(ReturnType.Reference.DeclarationIndex);
+            string typeName = TypeRegistry.Instance.GetTypeName(ReturnType.Usage.DeclarationIndex);
             if (typeName.Length > 0)
             {
                 string baseName, genericArguments, arraySuffix;
