@@ -37,4 +37,31 @@ public class ExpressionTests
 		Assert.Equal(plain, _g2837._g2838(text));
 		Assert.Equal(suffixed, _g2837.ElvaLin_g2841(text));
 	}
+
+	[Theory]
+	[InlineData("s = \"a\" & vbCrLf & ControlChars.Tab", "s = \"a\" & \"\\r\\n\" & \"\\t\"")]
+	[InlineData("s = \"vbCrLf\"", "s = \"vbCrLf\"")]
+	public void VbCharacterConstantsBecomeJavaLiterals(string line, string expected)
+	{
+		_g4292._g4324(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("s = \"a\" + \"\\r\\n\";", "s = \"a\\r\\n\";")]
+	[InlineData("s = x.y(\"a\" + \"b\" + \"c\")", "s = x.y(\"abc\")")]
+	[InlineData("s = \"a\" + \"b\".length()", "s = \"a\" + \"b\".length()")]
+	public void AddedStringLiteralsAreJoined(string line, string expected)
+	{
+		_g4292._g4335(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void FileSystemCallsBecomeFileCalls()
+	{
+		string line = "If My.Computer.FileSystem.FileExists(path) Then";
+		_g4292._g4333(ref line, DeclarationLineType.Other, false);
+		Assert.Equal("If new java.io.File(path).isFile() Then", line);
+	}
 }
