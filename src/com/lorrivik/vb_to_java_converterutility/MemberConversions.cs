@@ -15,7 +15,7 @@ namespace com.lorrivik.vb_to_java_converterutility
 		private static readonly Dictionary<string, string> MapRules = MemberRewrite.Rules("Add:put", "Item:get", "ContainsKey:containsKey", "ContainsValue:containsValue", "Keys:keySet()", "Values:values()", "Clear:clear", "Remove:remove");
 		private static readonly Dictionary<string, string> SetRules = MemberRewrite.Rules("Add:add", "Remove:remove", "Contains:contains", "Clear:clear", "UnionWith:addAll", "IntersectWith:retainAll", "ExceptWith:removeAll", "IsSubsetOf:=({1}.containsAll({0}))", "IsSupersetOf:containsAll", "Overlaps:=(!java.util.Collections.disjoint({0}, {1}))");
 		private static readonly Dictionary<string, string> TreeSetRules = MemberRewrite.Rules("Min:first()", "Max:last()", "Reverse:=({0}.descendingSet())");
-		private static readonly Dictionary<string, string> LinkedListRules = MemberRewrite.Rules("AddFirst:addFirst", "AddLast:addLast", "RemoveFirst:removeFirst", "RemoveLast:removeLast", "First:getFirst()", "Last:getLast()", "Find:=({0}.contains({1}) ? {1} : null)");
+		private static readonly Dictionary<string, string> LinkedListRules = MemberRewrite.Rules("AddFirst:addFirst", "AddLast:addLast", "RemoveFirst:removeFirst", "RemoveLast:removeLast", "First:getFirst()", "Last:getLast()", "Find:=({0}.contains({1}) ? {1} : null)", "Enqueue:add", "Dequeue:remove", "Peek:peek");
 		private static readonly Dictionary<string, string> MapEntryRules = MemberRewrite.Rules("Key:getKey()", "Value:getValue()");
 		private static readonly Dictionary<string, string> IteratorRules = MemberRewrite.Rules("MoveNext:hasNext()", "Current:next()");
 		private static readonly Dictionary<string, string> StackRules = MemberRewrite.Rules("Push:push", "Pop:pop", "Peek:peek", "Count:size()", "Clear:clear", "Contains:contains");
@@ -40,7 +40,7 @@ namespace com.lorrivik.vb_to_java_converterutility
 		private static readonly Dictionary<string, string> CloseableRules = MemberRewrite.Rules("Close:close", "Dispose:close");
 		private static readonly Dictionary<string, string> IterableRules = MemberRewrite.Rules("GetEnumerator:iterator");
 		private static readonly Dictionary<string, string> ObjectRules = MemberRewrite.Rules("GetType:getClass", "ToString:toString", "Equals:equals", "GetHashCode:hashCode");
-		private static readonly Dictionary<string, string> ArrayRules = MemberRewrite.Rules("Length:=({0}.length)", "LongLength:=({0}.length)", "Clone:clone", "CopyTo:=System.arraycopy({0}, 0, {1}, {2}, {0}.length)");
+		private static readonly Dictionary<string, string> ArrayRules = MemberRewrite.Rules("Length:={0}.length", "LongLength:={0}.length", "Clone:clone", "CopyTo:=System.arraycopy({0}, 0, {1}, {2}, {0}.length)");
 
 		/// <summary>
 		/// The method that reads a boxed value of the primitive type ("intValue" for int); "" for

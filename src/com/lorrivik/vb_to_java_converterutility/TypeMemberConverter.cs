@@ -28,10 +28,17 @@ namespace com.lorrivik.vb_to_java_converterutility
 				return;
 			}
 			MemberRewrite member = MemberRewrite.Read(line, end);
-			if (member != null)
+			if (member == null)
 			{
-				member.Apply(ref line, start, arrayRank.Length > 0 ? ArrayRules : ObjectRules);
+				return;
 			}
+			if (arrayRank.Length == 0 && member.Member == "GetType")
+			{
+				// Also reads "x.GetType().Name" as the class's simple name.
+				ExpressionConversions.ConvertObjectMembers(ref line, line.Substring(start, end - start), ref start, ref end);
+				return;
+			}
+			member.Apply(ref line, start, arrayRank.Length > 0 ? ArrayRules : ObjectRules);
 		}
 	}
 }
