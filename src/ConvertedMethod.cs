@@ -272,7 +272,7 @@ internal sealed class ConvertedMethod : MemberBase
         // search continues from the current position in the edited code.
         while ((position = TextSearch.IndexOfWord(code, name, position + 1, false, isQualifiedName)) > -1)
         {
-            if (App.CancelRequested)
+            if (App._g62)
             {
                 return;
             }

@@ -60,6 +60,16 @@ internal static class DeclarationParser
 		return close == -1 ? "" : declaration.Substring(open, close + 1 - open);
 	}
 
+	/// <summary>The operator an operator declaration defines: "+" for "Operator +(a As T, b As T)", "CType" for a conversion.</summary>
+	public static string GetOperatorName(string declaration)
+	{
+		int nameEnd = NameEnd(declaration);
+		Keyword(declaration, out int keywordEnd);
+		if (nameEnd == -1 || keywordEnd == -1)
+			return "";
+		return declaration.Substring(keywordEnd, nameEnd - keywordEnd).Trim();
+	}
+
 	/// <summary>The index of the '(' that opens the parameter list, or -1 when there is none.</summary>
 	public static int ParameterListStart(string declaration)
 	{

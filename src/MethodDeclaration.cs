@@ -147,7 +147,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			string text2;
 			RenameKind renameKind;
-			if (MethodContext.Current.TryGetJavaName(out text2, out renameKind))
+			if (MemberSymbolTable.Instance.Copyright_LorriVik_g3021(out text2, out renameKind))
 			{
 				text = Copyright_LorriVik_g3781._g3830(text, this.MethodName, text2, false, true);
 				text4 = text2;
@@ -228,7 +228,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							text7,
 							"\r\n",
 							indent,
-							JavaWriter.IndentUnit,
+							Copyright_LorriVik_g3871._g3883,
 							DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified,
 							"<",
 							optionalParameters.Parameters[l].TypeName,
@@ -259,7 +259,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				// property name.
 				if (this.IsParameterizedProperty && this.HasGetter)
 				{
-					text9 = Copyright_LorriVik_g3781._g3830(text9, this.MethodName, PropertyAccessorNames.GetterName(this.MethodName), false, false);
+					text9 = Copyright_LorriVik_g3781._g3830(text9, this.MethodName, "get" + this.MethodName, false, false);
 				}
 				text9 = TypeNameConversion.ReplaceTypeNames(text9);
 				if (createImplementsWrappers)
@@ -297,7 +297,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						}
 						if (this.IsParameterizedProperty && this.HasGetter)
 						{
-							string text11 = PropertyAccessorNames.GetterName(this.MethodName);
+							string text11 = "get" + this.MethodName;
 							// The header is searched for " void " to decide whether the forwarded
 							// call needs a "return".
 							if (Copyright_LorriVik_g911._g922(header, " void ", 0) > -1)
@@ -319,7 +319,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						}
 						text10 = TypeNameConversion.ReplaceTypeNames(text10);
 					}
-					output.Append("\r\n" + indent + JavaWriter.IndentUnit + text10);
+					output.Append("\r\n" + indent + Copyright_LorriVik_g3871._g3883 + text10);
 					output.Append("\r\n" + indent + "}\r\n");
 				}
 			}
@@ -349,7 +349,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					")"
 				});
 				text13 = Copyright_LorriVik_g3781._g3830(text13, this.JavaReturnType, "void", false, false);
-				text13 = Copyright_LorriVik_g3781._g3830(text13, this.MethodName, PropertyAccessorNames.SetterName(this.MethodName), false, false);
+				text13 = Copyright_LorriVik_g3781._g3830(text13, this.MethodName, _g2499.Copyright_LorriVik_g2521(this.MethodName), false, false);
 				// The forwarded setter call passes the value after the defaulted arguments,
 				// matching the full setter's parameter order.
 				text6 = text6 + ", " + text12;
@@ -378,7 +378,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					string text14 = string.Concat(new string[]
 					{
-						PropertyAccessorNames.SetterName(this.MethodName),
+						_g2499.Copyright_LorriVik_g2521(this.MethodName),
 						"(",
 						text6,
 						");"
@@ -387,7 +387,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					{
 						"\r\n",
 						indent,
-						JavaWriter.IndentUnit,
+						Copyright_LorriVik_g3871._g3883,
 						text14
 					}));
 					output.Append("\r\n" + indent + "}\r\n");
@@ -440,7 +440,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				string text2;
 				_g328._g337(ref text, out text2);
 				// Lines buffered before Get are written to output ahead of the getter.
-				if (!flag3 && VbLineParser.IsGetAccessorStart(text))
+				if (!flag3 && _g4380.Copyright_LorriVik_g4466(text, true) == VBKeywordStatement.Get)
 				{
 					foreach (string value in list)
 					{
@@ -454,7 +454,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					flag = false;
 					flag3 = true;
 				}
-				else if (!flag4 && VbLineParser.IsSetAccessorStart(text))
+				else if (!flag4 && _g4380.Copyright_LorriVik_g4466(text, true) == VBKeywordStatement.Set)
 				{
 					// Lines buffered before Set are kept and re-inserted by
 					// InsertSetterDeclaration in front of the setter.
@@ -529,7 +529,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					}
 					else
 					{
-						getterName = PropertyAccessorNames.GetterName(this.MethodName);
+						getterName = "get" + this.MethodName;
 					}
 					header = Copyright_LorriVik_g911._g913(header, num4, this.MethodName.Length, getterName);
 				}
@@ -546,13 +546,13 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					// End Property.
 					if (text4 == _g3907.Copyright_LorriVik_g4011 + " " + _g3907._g3972 || text4 == _g3907._g4008 + " " + _g3907._g3972 || text4 == _g3907._g3970 + " " + _g3907._g3972 || text4 == "Protected" + " " + _g3907._g3972 || text4 == "Protected" + " " + _g3907._g3970 + " " + _g3907._g3972)
 					{
-						text3 = VbLineParser.GetAccessorModifier(text4);
+						text3 = _g4380._g4445(text4);
 						break;
 					}
 				}
 				if (text3.Length > 0)
 				{
-					string javaAccess = AccessModifiers.ToJava(text3);
+					string javaAccess = _g4725._g4727(text3);
 					header = Copyright_LorriVik_g3781._g3829(header, accessModifier, javaAccess, false, false, true);
 				}
 			}
@@ -589,7 +589,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			}
 			else
 			{
-				header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
+				header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, "get" + this.MethodName);
 			}
 			if (!Copyright_LorriVik_g911.Copyright_LorriVik_g916(header, ')'))
 			{
@@ -645,7 +645,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							Copyright_LorriVik_g3871._g3883,
 							_g3907._g4025,
 							" ",
-							PropertyAccessorNames.SetterName(this.MethodName),
+							_g2499.Copyright_LorriVik_g2521(this.MethodName),
 							"(",
 							this.ParameterText,
 							", ByVal value As ",
@@ -664,7 +664,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						" ",
 						_g3907._g4025,
 						" ",
-						PropertyAccessorNames.SetterName(this.MethodName),
+						_g2499.Copyright_LorriVik_g2521(this.MethodName),
 						"(",
 						this.ParameterText,
 						", ByVal value As ",
@@ -685,7 +685,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							Copyright_LorriVik_g3871._g3883,
 							_g3907._g4025,
 							" ",
-							PropertyAccessorNames.SetterName(this.MethodName),
+							_g2499.Copyright_LorriVik_g2521(this.MethodName),
 							"(ByVal value As ",
 							this.ReturnTypeName,
 							this.ReturnTypeSuffix,
@@ -702,7 +702,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						" ",
 						_g3907._g4025,
 						" ",
-						PropertyAccessorNames.SetterName(this.MethodName),
+						_g2499.Copyright_LorriVik_g2521(this.MethodName),
 						"(ByVal value As ",
 						this.ReturnTypeName,
 						this.ReturnTypeSuffix,
@@ -723,7 +723,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				}
 				else
 				{
-					header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(this.MethodName));
+					header = Copyright_LorriVik_g911._g913(header, num2, this.MethodName.Length, "get" + this.MethodName);
 				}
 				if (!Copyright_LorriVik_g911.Copyright_LorriVik_g916(header, ')'))
 				{
@@ -761,7 +761,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							header = string.Concat(new string[]
 							{
 								Copyright_LorriVik_g3781._g3804(header),
-								AccessModifiers.ToJava(this.AccessModifier),
+								_g4725._g4727(this.AccessModifier),
 								" abstract void set(",
 								text,
 								this.JavaReturnType,
@@ -790,7 +790,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							{
 								Copyright_LorriVik_g3781._g3804(header),
 								"void ",
-								PropertyAccessorNames.SetterName(this.MethodName),
+								_g2499.Copyright_LorriVik_g2521(this.MethodName),
 								"(",
 								text2,
 								this.JavaReturnType,
@@ -803,9 +803,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							header = string.Concat(new string[]
 							{
 								Copyright_LorriVik_g3781._g3804(header),
-								AccessModifiers.ToJava(this.AccessModifier),
+								_g4725._g4727(this.AccessModifier),
 								" abstract void ",
-								PropertyAccessorNames.SetterName(this.MethodName),
+								_g2499.Copyright_LorriVik_g2521(this.MethodName),
 								"(",
 								text2,
 								this.JavaReturnType,
@@ -817,7 +817,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							Copyright_LorriVik_g3781._g3804(header),
 							" abstract void ",
-							PropertyAccessorNames.SetterName(this.MethodName),
+							_g2499.Copyright_LorriVik_g2521(this.MethodName),
 							"(",
 							text2,
 							this.JavaReturnType,
@@ -833,7 +833,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							{
 								Copyright_LorriVik_g3781._g3804(header),
 								"void ",
-								PropertyAccessorNames.SetterName(this.MethodName),
+								_g2499.Copyright_LorriVik_g2521(this.MethodName),
 								"(",
 								this.JavaReturnType,
 								" value)"
@@ -845,9 +845,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							header = string.Concat(new string[]
 							{
 								Copyright_LorriVik_g3781._g3804(header),
-								AccessModifiers.ToJava(this.AccessModifier),
+								_g4725._g4727(this.AccessModifier),
 								" abstract void ",
-								PropertyAccessorNames.SetterName(this.MethodName),
+								_g2499.Copyright_LorriVik_g2521(this.MethodName),
 								"(",
 								this.JavaReturnType,
 								" value)"
@@ -858,7 +858,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						{
 							Copyright_LorriVik_g3781._g3804(header),
 							" abstract void ",
-							PropertyAccessorNames.SetterName(this.MethodName),
+							_g2499.Copyright_LorriVik_g2521(this.MethodName),
 							"(",
 							this.JavaReturnType,
 							" value)"
@@ -946,7 +946,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			{
 				// The loop can be stopped by a cancel request, in which case no setter is
 				// inserted.
-				if (App.CancelRequested)
+				if (App._g62)
 				{
 					return;
 				}
@@ -1005,7 +1005,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				text5,
 				text3,
 				"Sub ",
-				PropertyAccessorNames.SetterName(this.MethodName),
+				_g2499.Copyright_LorriVik_g2521(this.MethodName),
 				"(",
 				this.IsParameterizedProperty ? (text4 + ", ") : "",
 				"ByVal ",
@@ -1036,7 +1036,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 	}
 	private void ConvertOperatorDeclaration(ref string line)
 	{
-		string text = VbLineParser.GetOperatorName(line);
+		string text = DeclarationParser.GetOperatorName(line);
 		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(text, "CType"))
 		{
 			// For a CType conversion operator, the target type takes the place of the name
@@ -1117,7 +1117,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			if (accessModifier.Length > 0)
 			{
 				flag = false;
-				line = Copyright_LorriVik_g3781._g3829(line, accessModifier + " ", AccessModifiers.ToJava(accessModifier) + " ", false, false, true);
+				line = Copyright_LorriVik_g3781._g3829(line, accessModifier + " ", _g4725._g4727(accessModifier) + " ", false, false, true);
 			}
 			else
 			{
@@ -1223,18 +1223,18 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			string javaName;
 			RenameKind renameKind;
-			if (this.MethodName.Length > 0 && !this.IsConstructor && !this.IsOperator && !this.IsProperty && !skipRename && MethodContext.Current.TryGetJavaName(out javaName, out renameKind))
+			if (this.MethodName.Length > 0 && !this.IsConstructor && !this.IsOperator && !this.IsProperty && !skipRename && MemberSymbolTable.Instance.Copyright_LorriVik_g3021(out javaName, out renameKind))
 			{
 				if (renameKind != RenameKind.None)
 				{
-					MethodContext.Current.RegisterRename(this.MethodName, renameKind);
+					MemberSymbolTable.Instance.OnNameChanged(this.MethodName, renameKind);
 				}
 				line = Copyright_LorriVik_g3781._g3830(line, this.MethodName, javaName, false, true);
 			}
 		}
 		if (this.IsFunction || this.IsProperty || this.IsOperator)
 		{
-			string text4 = VbLineParser.GetReturnType(line, out returnsTuple);
+			string text4 = DeclarationParser.GetReturnType(line, out returnsTuple);
 			if (returnsTuple)
 			{
 				_g2762._g2785(_g444.TupleReturningMethod);
@@ -1244,7 +1244,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				line = _g328._g330 + App.NotConvertedMarker;
 				if (allLines != null)
 				{
-					int num7 = BlockFinder.FindEndOfBlock(allLines, lineIndex);
+					int num7 = _g4492._g4509(allLines, lineIndex);
 					if (num7 > -1)
 					{
 						for (int i = lineIndex + 1; i <= num7; i++)
@@ -1380,7 +1380,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			// or a parameterized property.
 			if (this.IsProperty && text3.Length > 0)
 			{
-				if (VbLineParser.IsDefaultProperty(line))
+				if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Default", 0, false) > -1)
 				{
 					this.IsDefaultProperty = true;
 					line = Copyright_LorriVik_g3781._g3830(line, "Default" + " ", "", false, true);
@@ -1472,9 +1472,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 								if (this.HasGetter)
 								{
 									string getterHeader = text3;
-									getterHeader = Copyright_LorriVik_g911._g913(getterHeader, num2, this.MethodName.Length, PropertyAccessorNames.GetterName(text4));
+									getterHeader = Copyright_LorriVik_g911._g913(getterHeader, num2, this.MethodName.Length, "get" + text4);
 									string text5 = "\r\n" + getterHeader + "\r\n" + text2 + "{";
-									text5 = text5 + "\r\n" + text2 + JavaWriter.IndentUnit + "return this." + PropertyAccessorNames.GetterName(this.MethodName) + "();";
+									text5 = text5 + "\r\n" + text2 + Copyright_LorriVik_g3871._g3883 + "return this." + "get" + this.MethodName + "();";
 									DeclarationConverter.FixIndentation(ref text5);
 									text5 = text5 + "\r\n" + text2 + "}";
 									output.Append(text5);
@@ -1482,11 +1482,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 								if (this.HasSetter)
 								{
 									string setterHeader = text3;
-									setterHeader = Copyright_LorriVik_g911._g913(setterHeader, num2, this.MethodName.Length, PropertyAccessorNames.SetterName(text4));
+									setterHeader = Copyright_LorriVik_g911._g913(setterHeader, num2, this.MethodName.Length, _g2499.Copyright_LorriVik_g2521(text4));
 									string text6 = "\r\n" + setterHeader + "\r\n" + text2 + "{";
 									// The setter wrapper always forwards the literal argument
 									// "value".
-									text6 = text6 + "\r\n" + text2 + JavaWriter.IndentUnit + "this." + PropertyAccessorNames.SetterName(this.MethodName) + "(value);";
+									text6 = text6 + "\r\n" + text2 + Copyright_LorriVik_g3871._g3883 + "this." + _g2499.Copyright_LorriVik_g2521(this.MethodName) + "(value);";
 									DeclarationConverter.FixIndentation(ref text6);
 									text6 = text6 + "\r\n" + text2 + "}";
 									output.Append(text6);
@@ -1498,11 +1498,11 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 								string text7 = "\r\n" + text3 + "\r\n" + text2 + "{";
 								if (this.IsFunction)
 								{
-									text7 = text7 + "\r\n" + text2 + JavaWriter.IndentUnit + "return this." + this.MethodName + "(";
+									text7 = text7 + "\r\n" + text2 + Copyright_LorriVik_g3871._g3883 + "return this." + this.MethodName + "(";
 								}
 								else
 								{
-									text7 = text7 + "\r\n" + text2 + JavaWriter.IndentUnit + "this." + this.MethodName + "(";
+									text7 = text7 + "\r\n" + text2 + Copyright_LorriVik_g3871._g3883 + "this." + this.MethodName + "(";
 								}
 								// Only the first parameterCount parameters are forwarded, which
 								// matches the reduced header of an optional-parameter overload.

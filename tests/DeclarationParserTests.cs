@@ -66,3 +66,15 @@ public class OperatorDeclarationTests
 		Assert.Equal(kind, OperatorConversions.FromDeclaration(declaration).ToString());
 	}
 }
+
+public class OperatorNameTests
+{
+	[Theory]
+	[InlineData("Public Shared Operator +(a As V, b As V) As V", "+")]
+	[InlineData("Public Shared Operator <>(a As V, b As V) As Boolean", "<>")]
+	[InlineData("Public Shared Narrowing Operator CType(a As V) As Integer", "CType")]
+	public void ReadsOperatorName(string declaration, string name)
+	{
+		Assert.Equal(name, DeclarationParser.GetOperatorName(declaration));
+	}
+}
