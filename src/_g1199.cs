@@ -261,4 +261,47 @@ internal static class _g1199
 		value = "(" + _g2559.Parenthesize(value.Trim()) + " & " + mask + ")";
 		return true;
 	}
+
+	/// <summary>
+	/// VB's array bound functions: UBound(a) gives "a.length - 1" (Java arrays start at 0, as VB's
+	/// do, so LBound(a) gives 0). UBound(a, 2) measures the second dimension, "a[0].length - 1".
+	/// </summary>
+	internal static void _g1257(ref string line)
+	{
+		if (line.IndexOf('(') < 0)
+			return;
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "UBound", 0, true) > -1)
+		{
+			_g2559.RewriteCalls(ref line, "UBound", arguments =>
+			{
+				string array = _g2559.Parenthesize(arguments[0]);
+				int dimension;
+				if (arguments.Length == 1)
+					return array + ".length - 1";
+				if (arguments.Length == 2 && int.TryParse(arguments[1], out dimension) && dimension > 0)
+					return array + Copyright_LorriVik_g3781._g3859(dimension - 1, "[0]") + ".length - 1";
+				return null;
+			});
+		}
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "LBound", 0, true) > -1)
+			_g2559.RewriteCalls(ref line, "LBound", arguments => arguments.Length <= 2 ? "0" : null, true);
+	}
+
+	/// <summary>
+	/// VB's Err object has no Java counterpart: its uses call the VB runtime's Information.Err()
+	/// and are reported ("Err.Number" gives "Microsoft.VisualBasic.Information.Err().Number").
+	/// </summary>
+	internal static void _g1273(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Err", index + 1, true)) > -1)
+		{
+			if (index > 0 && Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
+				continue;
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + "Err".Length) != '.')
+				continue;
+			line = Copyright_LorriVik_g911._g913(line, index, "Err".Length, "Microsoft.VisualBasic.Information.Err()");
+			_g2762._g2785(_g444.CallToVBErrFunction);
+		}
+	}
 }

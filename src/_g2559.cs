@@ -63,9 +63,41 @@ internal static class _g2559
 			return false;
 		char before = Copyright_LorriVik_g3781._g3853(line, start - 1);
 		char after = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end + 1);
-		bool openLeft = before == '\0' || before == '(' || before == ',' || (before == '=' && !IsComparison(line, start));
-		bool openRight = after == '\0' || after == ')' || after == ',' || after == ';';
-		return !(openLeft && openRight);
+		bool openLeft = before == '\0' || before == '(' || before == ',' || before == '[' || (before == '=' && !IsComparison(line, start));
+		bool openRight = after == '\0' || after == ')' || after == ',' || after == ';' || after == ']';
+		if (openLeft && openRight)
+			return false;
+		// An addition or subtraction keeps its meaning after a "+" and before a "+" or "-".
+		if (IsAdditive(replacement))
+			return !((openLeft || before == '+') && (openRight || after == '+' || after == '-'));
+		return true;
+	}
+
+	/// <summary>
+	/// True when the loosest operator at the top level of the expression is "+" or "-".
+	/// </summary>
+	private static bool IsAdditive(string expression)
+	{
+		int depth = 0;
+		bool additive = false;
+		for (int i = 0; i < expression.Length; i++)
+		{
+			char c = expression[i];
+			if (c == '"' || c == '\'')
+			{
+				int close = expression.IndexOf(c, i + 1);
+				i = close < 0 ? expression.Length : close;
+			}
+			else if (c == '(' || c == '[')
+				depth++;
+			else if (c == ')' || c == ']')
+				depth--;
+			else if (depth == 0 && (c == '?' || c == '<' || c == '>' || c == '=' || c == '&' || c == '|'))
+				return false;
+			else if (depth == 0 && (c == '+' || c == '-') && i > 0 && expression[i - 1] == ' ')
+				additive = true;
+		}
+		return additive;
 	}
 
 	private static bool IsComparison(string line, int start)

@@ -227,4 +227,22 @@ public class ExpressionConversionTests
 		_g2559.Copyright_LorriVik_g2616(ref declaration, typeArguments);
 		Assert.Equal(expected, declaration);
 	}
+
+	[Theory]
+	[InlineData("x = new int[UBound(x) + 1 + 1]", "x = new int[x.length - 1 + 1 + 1]")]
+	[InlineData("n = 2 * UBound(a, 2)", "n = 2 * (a[0].length - 1)")]
+	[InlineData("n = LBound(a)", "n = 0")]
+	public void ArrayBoundFunctionsUseTheLength(string line, string expected)
+	{
+		_g1199._g1257(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void TheErrObjectGoesThroughTheVbRuntime()
+	{
+		string line = "if (Err.Number == 10000)";
+		_g1199._g1273(ref line);
+		Assert.Equal("if (Microsoft.VisualBasic.Information.Err().Number == 10000)", line);
+	}
 }
