@@ -502,7 +502,7 @@ internal static class Command1__Converter
 									// Automatic properties are rewritten into a different line
 									// kind when the option is set and the line has no implements
 									// clause. The modifier is then read again from the new text.
-									if (lineKind == DeclarationLineType.AutomaticProperty && Options._g1348._g1358 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g3975, 0, true) == -1)
+									if (lineKind == DeclarationLineType.AutomaticProperty && Options.DotNetConversion.ConvertAutomaticPropertiesToFields && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g3975, 0, true) == -1)
 									{
 										Copyright_LorriVik_g4171._g4243(ref line, ref lineKind);
 										modifier = _g4380._g4445(line);
@@ -1070,7 +1070,7 @@ internal static class Command1__Converter
 								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 									_g1199._g1303(ref line);
 							}
-							if (line.IndexOf('.') > -1 && Options._g1348._g1368 && line.Contains(DotNetToJavaHelperClasses.DateHelperClassNamePackageQualified))
+							if (line.IndexOf('.') > -1 && Options.DotNetConversion.ConvertDateTimeToJavaUtilDate && line.Contains(DotNetToJavaHelperClasses.DateHelperClassNamePackageQualified))
 								ExtensionMethods.HelperClasses.SetNeeded(_g4710.DateHelper);
 							if (lineKind == DeclarationLineType.Other)
 								_g1332._g1338(ref line, lines, index);
@@ -1112,7 +1112,7 @@ internal static class Command1__Converter
 							if (lineKind == DeclarationLineType.Other && line.IndexOf('.') > -1)
 								_g2559._g2578(ref line);
 							_g2559._g2617(ref line);
-							if (lineKind == DeclarationLineType.Other && Options._g4690._g4692 && line.IndexOf('.') > -1)
+							if (lineKind == DeclarationLineType.Other && Options.LocalJavaConversion.UseRefObject && line.IndexOf('.') > -1)
 								_g2559._g2592(ref line);
 							MemberSymbolTable.Instance._g4149(ref line, state._g4759);
 							if (line.IndexOf('.') > -1)
@@ -1208,8 +1208,8 @@ internal static class Command1__Converter
 						packageName = state._g4767.Pop() + "." + packageName;
 				}
 			}
-			else if (Options._g2620._g2640.Length > 0)
-				packageName = Options._g2620._g2640;
+			else if (Options.JavaConversion.PackageNameIfNoNamespace.Length > 0)
+				packageName = Options.JavaConversion.PackageNameIfNoNamespace;
 		}
 		if (profiling)
 			Copyright_LorriVik_g1146._g1163(fileName, Environment.TickCount - startTicks, "MP");
@@ -1305,7 +1305,7 @@ internal static class Command1__Converter
 										if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "override", 0, true) > -1)
 										{
 											line = Copyright_LorriVik_g3781._g3830(line, "override ", "", false, true);
-											if (!Options._g1348._g1374)
+											if (!Options.DotNetConversion.BypassAttributeConversion)
 												output.Append("\r\n" + Copyright_LorriVik_g3781._g3862(Copyright_LorriVik_g3781._g3804(line) + "@Override"));
 										}
 										// "protected internal" must be checked before the plain
@@ -1935,12 +1935,12 @@ internal static class Command1__Converter
 		{
 			// Region lines are dropped or kept depending on the option. Other directives report a
 			// message, except #else, #elif and #endif.
-			if (Options._g1348._g1377 == _g1347.RemoveRegion)
+			if (Options.DotNetConversion.RegionConversion == RegionDirectiveManagementChoice.RemoveRegion)
 			{
 				skipLine = true;
 				return;
 			}
-			else if (Options._g1348._g1377 == _g1347.Keep)
+			else if (Options.DotNetConversion.RegionConversion == RegionDirectiveManagementChoice.Keep)
 				_g2762._g2785(_g444.NoPreprocessor);
 		}
 		else if (!Copyright_LorriVik_g911._g917(directive, "#else") && !Copyright_LorriVik_g911._g917(directive, "#elif") && !Copyright_LorriVik_g911._g917(directive, "#endif"))
@@ -2232,7 +2232,7 @@ internal static class Command1__Converter
 				return;
 		}
 		Copyright_LorriVik_g4811._g4600._g2939(namespaceName);
-		if (Options._g2620._g2638)
+		if (Options.JavaConversion.LowercasePackageNames)
 			_g2499._g2508(Copyright_LorriVik_g4811._g4600._g2948);
 		// Once a type has been seen, the namespace is written as a new package line with its
 		// imports. Before that, the name is stacked and later becomes the file's package line.
@@ -2243,7 +2243,7 @@ internal static class Command1__Converter
 			{
 				if (!Copyright_LorriVik_g911._g919(output.ToString(), "\r\n"))
 					output.Append("\r\n");
-				if (App.Copyright_LorriVik_g6 && Options._g2620._g2634)
+				if (App.Copyright_LorriVik_g6 && Options.JavaConversion.FilePerType)
 				{
 					_g2762._g2785(_g444.FollowingPackageShouldBeSavedToSeparateFile);
 					_g2762._g2778(output);

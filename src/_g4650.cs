@@ -2407,7 +2407,7 @@ internal static class _g4650
 			foreach (string attribute in Copyright_LorriVik_g3781._g3832(contents, ',', false))
 			{
 				string attributeTrimmed = attribute.Trim();
-				if (Options._g1348._g1374)
+				if (Options.DotNetConversion.BypassAttributeConversion)
 				{
 					if (attributes.Length > 0)
 					{
@@ -3466,7 +3466,7 @@ internal static class _g4650
 			int contentEnd = markerEndIndex; 
 			string data = _p0.Substring(contentStart, contentEnd - contentStart);
 
-			if (Options._g2620._g2624)
+			if (Options.JavaConversion.UseTextBlocks)
 			{
 				data = data.Replace("TangibleTempMultilineDoubleQuote", "\"");
 
@@ -3561,7 +3561,7 @@ internal static class _g4650
 
 		// Only in the concatenation form, each CRLF piece is followed by a real line break, so
 		// every joined line starts on its own line.
-		if (isMultipleLine && Options._g2620._g2624 == false)
+		if (isMultipleLine && Options.JavaConversion.UseTextBlocks == false)
 		{
 			_p0 = _p0.Replace("\"\\r\\n\" + ", "\"\\r\\n\" + \r\n");
 		}

@@ -29,5 +29,13 @@ namespace Options
 			get { return User.GetOption(IndentUnitsKey, 1); }
 			set { User.SetOption(IndentUnitsKey, value); }
 		}
+
+		/// <summary>
+		/// The final pass's step for the file options on a code line. No file option changes a
+		/// line's text, so the line is left as it is.
+		/// </summary>
+		public static void _g1105(ref string line, System.Collections.Generic.List<string> lines, int index)
+		{
+		}
 	}
 }

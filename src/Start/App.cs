@@ -54,4 +54,7 @@ internal static partial class App
 	{
 		return _g62;
 	}
+
+	/// <summary>Set while a snippet or sample converts, so the window starts no other conversion.</summary>
+	internal static bool _g74;
 }

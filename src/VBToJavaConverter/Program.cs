@@ -21,36 +21,9 @@ internal class Conversion
     private static void Worker_DoWork(object sender, DoWorkEventArgs e)
     {
         var job = e.Argument as ConversionJob;
-            
-        App.ElvaLin_g1 = App._g8;
-
-        string code = _g3939.ElvaLin_g3961(job.SourceCode, out int count, true, job.ConvertFlag, job.Context);
-
-        App.ElvaLin_g1 = App._g9;
-
-        // App._g79 is checked between passes so work stops early; after a stop, no result is set
-        // and Convert returns "".
-        if (App._g79) return;
-        // An empty first-pass result skips all later passes, leaving the job result "".
-        if (code.Length > 0)
-        {
-            bool isInDesignMode = _g4252.ElvaLin_g4336(code);
-            // These four passes run in this fixed order over the same code and context.
-            _g4252._g4353(code, _g4249.TypesIndexersStaticsAndAssemblyBaseClassMembers, isInDesignMode, job.Context);
-            if (App._g79) return;
-            _g4252._g4353(code, _g4249.BaseClasses, isInDesignMode, job.Context);
-            if (App._g79) return;
-            _g4252._g4353(code, _g4249.Members, isInDesignMode, job.Context);
-            if (App._g79) return;
-            _g4252._g4353(code, _g4249.UserBaseClassMembers, isInDesignMode, job.Context);
-            if (App._g79) return;
-            code = _g4674._g4707(code, false, false, null, isInDesignMode, job.Context);
-            if (App._g79) return;
-            string output = _g4674._g4708(code, job.Context, job.ConvertFlag);
-            if (App._g79) return;
-            _g4622._g4633(ref output);
-            job.SetResult(output);
-        }
+        var converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter(job.SourceCode, job.ConvertFlag, job.Context);
+        converter.Convert();
+        job.SetResult(converter.ConvertedCode);
     }
 
     public static string Convert(string sourceCode, bool convertFlag, string context)
@@ -64,7 +37,7 @@ internal class Conversion
         {
             var job = new ConversionJob(sourceCode, convertFlag, context);
 
-            if (_g3307.ElvaLin_g3326)
+            if (_g3488._g3494)
             {
                 // Run on this thread.
                 Worker_DoWork(null, new DoWorkEventArgs(job));
