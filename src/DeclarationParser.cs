@@ -60,6 +60,19 @@ internal static class DeclarationParser
 		return close == -1 ? "" : declaration.Substring(open, close + 1 - open);
 	}
 
+	/// <summary>The declaring keyword after the attributes and modifiers: "Sub", "Function", "Property", "Operator", ...</summary>
+	public static string GetKeyword(string declaration)
+	{
+		return Keyword(declaration, out int _);
+	}
+
+	/// <summary>The declared name after the keyword: "F" for "Public Function F(Of T)(a As T) As T".</summary>
+	public static string GetName(string declaration)
+	{
+		Keyword(declaration, out int keywordEnd);
+		return keywordEnd == -1 ? "" : Copyright_LorriVik_g2486._g2495(declaration, keywordEnd);
+	}
+
 	/// <summary>The operator an operator declaration defines: "+" for "Operator +(a As T, b As T)", "CType" for a conversion.</summary>
 	public static string GetOperatorName(string declaration)
 	{

@@ -168,13 +168,13 @@ internal abstract class SymbolTableBase
 			foreach (InterfaceReference implementedType in type.Interfaces)
 			{
 				if (FindTypeSymbol(implementedType.Name, implementedType.Arity) == null)
-					inheritedTypes.Add(new _g437(_g3062._g3109(implementedType.Name), implementedType.Name, implementedType.TypeArguments));
+					inheritedTypes.Add(new _g437(_g3062._g3109(implementedType.Name), implementedType.Name, implementedType.Arity));
 			}
 			if (type.BaseType == null)
 				return;
 			ModifierInfo baseType = FindTypeSymbol(type.BaseType.Name, type.BaseType.Arity);
 			if (baseType == null)
-				inheritedTypes.Add(new _g437(_g3062._g3109(type.BaseType.Name), type.BaseType.Name, type.BaseType.TypeArguments));
+				inheritedTypes.Add(new _g437(_g3062._g3109(type.BaseType.Name), type.BaseType.Name, type.BaseType.Arity));
 			type = baseType;
 		}
 	}
@@ -365,6 +365,50 @@ internal abstract class SymbolTableBase
 			index += target.Length - 1;
 		}
 		return line;
+	}
+
+	/// <summary>The declaration of the method, property or constructor the main pass is converting.</summary>
+	private MemberDeclarationBase currentMethod;
+
+	/// <summary>The main pass starts converting a member (its header was read).</summary>
+	public void EnterMethod(MemberDeclarationBase method)
+	{
+		currentMethod = method;
+	}
+
+	/// <summary>
+	/// The symbol of the method being converted: the one of its name in the current type, among
+	/// overloads the one with its number of parameters; null when the table does not know it.
+	/// </summary>
+	public ConvertedMethod _g3020
+	{
+		get
+		{
+			if (currentMethod == null || !MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<ConvertedMethod> methods))
+				return null;
+			List<ConvertedMethod> named = methods.FindAll(method => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(method.Name, currentMethod.MethodName));
+			if (named.Count == 0)
+				return null;
+			return named.Find(method => method.ParameterCount == currentMethod.ParameterCount) ?? named[0];
+		}
+	}
+
+	/// <summary>
+	/// The Java name the table gave the method being converted (a name Java reserves gets the
+	/// renaming tag), with the kind of the rename; false when it keeps its name.
+	/// </summary>
+	public bool Copyright_LorriVik_g3021(out string javaName, out IdentifierKind kind)
+	{
+		ConvertedMethod method = _g3020;
+		if (method != null && method.TargetName.Length > 0 && method.TargetName != method.Name)
+		{
+			javaName = method.TargetName;
+			kind = method.Owner;
+			return true;
+		}
+		javaName = "";
+		kind = IdentifierKind.None;
+		return false;
 	}
 
 	/// <summary>The last part of a dotted name, e.g. "Inner" for "Outer.Inner".</summary>
