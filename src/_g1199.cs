@@ -304,4 +304,49 @@ internal static class _g1199
 			_g2762._g2785(_g444.CallToVBErrFunction);
 		}
 	}
+
+	/// <summary>
+	/// The qualifiers under which VB runtime functions may be called.
+	/// </summary>
+	private static readonly string[] RuntimeQualifiers =
+	{
+		"Microsoft.VisualBasic.Strings.", "Microsoft.VisualBasic.Conversion.", "Microsoft.VisualBasic.Information.",
+		"Microsoft.VisualBasic.", "Strings.", "Conversion.", "Information."
+	};
+
+	/// <summary>
+	/// Qualified calls of the VB runtime's string, conversion and array functions
+	/// ("Strings.Left(s, 2)", "Microsoft.VisualBasic.UBound(a)") are converted as the unqualified
+	/// calls are.
+	/// </summary>
+	internal static void _g1220(ref string line)
+	{
+		string original = line;
+		foreach (string function in new[] { "LCase", "UCase", "Trim", "Len", "Left", "Right", "Mid", "Replace", "InStr", "UBound", "LBound" })
+		{
+			foreach (string qualifier in RuntimeQualifiers)
+			{
+				if (Copyright_LorriVik_g3781._g3835(line, qualifier + function, 0, true, true) > -1)
+					line = Copyright_LorriVik_g3781._g3829(line, qualifier + function, function, true, true, true);
+			}
+		}
+		if (line == original)
+			return;
+		_g1258(ref line);
+		_g1257(ref line);
+	}
+
+	/// <summary>
+	/// Drops VB's "Global." qualifier, which names the root namespace and has no Java counterpart.
+	/// </summary>
+	internal static void _g1252(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, "Global.", index + 1, false, true)) > -1)
+		{
+			if (index > 0 && (Copyright_LorriVik_g2486._g2488(line[index - 1]) || line[index - 1] == '.'))
+				continue;
+			line = line.Remove(index, "Global.".Length);
+		}
+	}
 }

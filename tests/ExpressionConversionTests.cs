@@ -245,4 +245,22 @@ public class ExpressionConversionTests
 		_g1199._g1273(ref line);
 		Assert.Equal("if (Microsoft.VisualBasic.Information.Err().Number == 10000)", line);
 	}
+
+	[Theory]
+	[InlineData("y = Strings.Left(y, 2) & Microsoft.VisualBasic.UBound(a)", "y = y.substring(0, 2) & (a.length - 1)")]
+	[InlineData("y = x.Left(y, 2)", "y = x.Left(y, 2)")]
+	public void QualifiedRuntimeCallsAreConvertedAsUnqualifiedOnes(string line, string expected)
+	{
+		_g1199._g1220(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("Global.Acme.Tools.Run()", "Acme.Tools.Run()")]
+	[InlineData("x = MyGlobal.Value", "x = MyGlobal.Value")]
+	public void TheGlobalQualifierIsDropped(string line, string expected)
+	{
+		_g1199._g1252(ref line);
+		Assert.Equal(expected, line);
+	}
 }
