@@ -1061,7 +1061,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		returnsTuple = false;
 		extraLines.Clear();
 		this.Initialize(line, accessModifier, inInterface, suppressStatic, inModule);
-		ModifierConverter.RemoveHandlesClause(ref line);
+		Copyright_LorriVik_g4171._g4272(ref line, out bool _, out string _);
 		ModifierConverter.RemoveOverloadsKeyword(ref line);
 		string text;
 		DeclarationConverter.ExtractAttributes(ref line, true, out text);
@@ -1164,7 +1164,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			int length = 1 + num4 - num3;
 			this.ParameterText = line.Substring(num3, length);
 			bool parametersModified;
-			text3 = DeclarationConverter.ConvertParameters(this.ParameterText, out parametersModified, parameterOption, extraLines, allLines, lineIndex);
+			text3 = _g4650._g4680(this.ParameterText, out parametersModified, parameterOption, extraLines, allLines, lineIndex);
 			this.ParametersModified = parametersModified;
 			line = Copyright_LorriVik_g911._g913(line, num3, this.ParameterText.Length, text3);
 			// The count is taken from the original VB parameter text, not the converted text, and

@@ -123,7 +123,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			int nextItemStartPos, nextItemEndPos;
 			// Global scope matches occurrences inside dotted expressions, while the other scopes
 			// only accept whole-word matches that pass ItemIsForContainingMember.
-			while ((pos = CsStrings.GetNextIndexOf(item, NameChangeFromItem, pos + 1, IdentifierContainsGeneral)) > -1)
+			while ((pos = Copyright_LorriVik_g3781._g3835(item, NameChangeFromItem, pos + 1, false, IdentifierContainsGeneral)) > -1)
 			{
 				// Returning here leaves the item partly converted, which is accepted when the user
 				// has asked to exit.
@@ -147,7 +147,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		{
 			int nextItemStartPos2, nextItemEndPos2;
 			string nextItem;
-			while ((pos = CsStrings.IndexOfWhole(item, NameChangeFromItem, pos + 1, false, IdentifierContainsGeneral)) > -1)
+			while ((pos = Copyright_LorriVik_g3781._g3835(item, NameChangeFromItem, pos + 1, true, IdentifierContainsGeneral)) > -1)
 			{
 				if (App.ExitWithPartialConversion)
 					return;
@@ -158,7 +158,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 						return;
 					// A bare class-level use with nothing following it, other than "this" or
 					// "super", may be a delegate method reference whose callers need correcting.
-					if (nextItem.Length == 0 && scope == Scope.ClassLevel && NameChangeFromItem != "this" && NameChangeFromItem != "super" && pos < item.Length && CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, false, false))
+					if (nextItem.Length == 0 && scope == Scope.ClassLevel && NameChangeFromItem != "this" && NameChangeFromItem != "super" && pos < item.Length && Copyright_LorriVik_g3781._g3812(item, pos, NameChangeFromItem, false, false, false))
 					{
 						Conversion_Context.Current.Correct_Delegate_Method_Callers(ref item, pos, precedingDelimiter, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingMemberAccessually, localVariableHiddenNames, checkForCatchVariable);
 					}
@@ -211,11 +211,11 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		pos = pos + (nextItemStartPos - originalStartPos);
 		// Rewrites the name at pos only when it fails the stricter token test but passes the
 		// looser one, which normalises the spelling to NameChangeFromItem.
-		if (pos < item.Length && !CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, true, true) && CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, false, false))
+		if (pos < item.Length && !Copyright_LorriVik_g3781._g3812(item, pos, NameChangeFromItem, false, true, true) && Copyright_LorriVik_g3781._g3812(item, pos, NameChangeFromItem, false, false, false))
 		{
-			item = String_Functions.ReplaceAt(item, pos, NameChangeFromItem.Length, NameChangeFromItem);
+			item = Copyright_LorriVik_g911._g913(item, pos, NameChangeFromItem.Length, NameChangeFromItem);
 		}
-		if (pos < item.Length && CsStrings.ItemStartIsOnIndependentToken(item, pos, NameChangeFromItem, false, false, false))
+		if (pos < item.Length && Copyright_LorriVik_g3781._g3812(item, pos, NameChangeFromItem, false, false, false))
 		{
 			string qualifier = "";
 			// A non-empty ModifiersClause is used as the replacement name for the member.
@@ -234,7 +234,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 							qualifier = "this";
 					}
 				}
-				item = String_Functions.ReplaceAt(item, pos, NameChangeFromItem.Length, ModifiersClause);
+				item = Copyright_LorriVik_g911._g913(item, pos, NameChangeFromItem.Length, ModifiersClause);
 			}
 			else if (IsClassField && nextItem.Length == 0 && Conversion_Context.Current.IsLocalVariableName(NameChangeFromItem))
 			{
