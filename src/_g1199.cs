@@ -349,4 +349,53 @@ internal static class _g1199
 			line = line.Remove(index, "Global.".Length);
 		}
 	}
+
+	/// <summary>
+	/// Chr(n) and ChrW(n), the character of a code, become a char cast: "(char)n".
+	/// </summary>
+	internal static void _g1303(ref string line)
+	{
+		if (line.IndexOf('(') < 0)
+			return;
+		foreach (string function in new[] { "ChrW", "Chr" })
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) > -1)
+				_g2559.RewriteCalls(ref line, function, arguments => arguments.Length == 1 ? "(char)" + _g2559.Parenthesize(arguments[0]) : null, true);
+		}
+	}
+
+	/// <summary>
+	/// IsNothing(x) becomes "x == null", Val(s) "Double.parseDouble(s)" and Str(n)
+	/// "String.valueOf(n)".
+	/// </summary>
+	internal static void _g1292(ref string line)
+	{
+		if (line.IndexOf('(') < 0)
+			return;
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "IsNothing", 0, true) > -1)
+			_g2559.RewriteCalls(ref line, "IsNothing", arguments => arguments.Length == 1 ? _g2559.Parenthesize(arguments[0]) + " == " + _g2643._g2685 : null);
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Val", 0, true) > -1)
+			_g2559.RewriteCalls(ref line, "Val", arguments => arguments.Length == 1 ? "Double.parseDouble(" + arguments[0] + ")" : null, true);
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Str", 0, true) > -1)
+			_g2559.RewriteCalls(ref line, "Str", arguments => arguments.Length == 1 ? "String.valueOf(" + arguments[0] + ")" : null, true);
+	}
+
+	/// <summary>
+	/// .NET's constant strings: String.Empty gives "\"\"" and Environment.NewLine gives
+	/// "System.lineSeparator()".
+	/// </summary>
+	internal static void Copyright_LorriVik_g1256(ref string line)
+	{
+		foreach (string[] constant in new[] { new[] { "String.Empty", "\"\"" }, new[] { "System.String.Empty", "\"\"" }, new[] { "Environment.NewLine", "System.lineSeparator()" }, new[] { "System.Environment.NewLine", "System.lineSeparator()" } })
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781._g3835(line, constant[0], index + 1, false, true)) > -1)
+			{
+				int end = index + constant[0].Length;
+				if ((index > 0 && (Copyright_LorriVik_g2486._g2488(line[index - 1]) || line[index - 1] == '.')) || (end < line.Length && Copyright_LorriVik_g2486._g2488(line[end])))
+					continue;
+				line = Copyright_LorriVik_g911._g913(line, index, constant[0].Length, constant[1]);
+			}
+		}
+	}
 }

@@ -455,4 +455,66 @@ internal static class _g2559
 		if (end > 0 && next != '(' && next != '[' && next != '{')
 			declaration = declaration.Insert(end, "()");
 	}
+
+	/// <summary>
+	/// VB's integer division operator "\" becomes Java's "/", which divides integers the same
+	/// way.
+	/// </summary>
+	internal static void _g2618(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, '\\', index + 1)) > -1)
+		{
+			bool assignment = index + 1 < line.Length && line[index + 1] == '=';
+			line = Copyright_LorriVik_g911._g913(line, index, 1, "/");
+			if (assignment)
+				index++;
+		}
+	}
+
+	/// <summary>
+	/// A negated comparison is written as the opposite comparison: "!(a == null)" gives
+	/// "a != null" and "!(x != y)" gives "x == y".
+	/// </summary>
+	internal static void _g2619(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, "!(", index + 1, false, true)) > -1)
+		{
+			int close = _g373.Copyright_LorriVik_g381(line, index + 1);
+			if (close < 0)
+				continue;
+			string inner = _g373._g379(line, index + 1, close).Trim();
+			string opposite = OppositeComparison(inner);
+			if (opposite == null)
+				continue;
+			char after = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, close + 1);
+			char before = Copyright_LorriVik_g3781._g3853(line, index - 1);
+			bool standsAlone = (before == '\0' || before == '(' || before == '=' || before == ',' || before == '?' || before == ':')
+				&& (after == '\0' || after == ')' || after == ';' || after == ',' || after == '?' || after == ':');
+			if (!standsAlone)
+				opposite = "(" + opposite + ")";
+			line = Copyright_LorriVik_g911._g913(line, index, close + 1 - index, opposite);
+		}
+	}
+
+	/// <summary>
+	/// "a != b" for "a == b" and the reverse, when the expression is one equality comparison of
+	/// two simple operands; null otherwise.
+	/// </summary>
+	private static string OppositeComparison(string comparison)
+	{
+		foreach (string[] pair in new[] { new[] { "==", "!=" }, new[] { "!=", "==" } })
+		{
+			int index = Copyright_LorriVik_g3781._g3835(comparison, " " + pair[0] + " ", 0, false, true);
+			if (index < 0)
+				continue;
+			string left = comparison.Substring(0, index).Trim();
+			string right = comparison.Substring(index + pair[0].Length + 2).Trim();
+			if (left.Length == 0 || right.Length == 0 || _g3062._g3137(left) || _g3062._g3137(right))
+				return null;
+			return left + " " + pair[1] + " " + right;
+		}
+		return null;
+	}
 }

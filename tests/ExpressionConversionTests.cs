@@ -263,4 +263,44 @@ public class ExpressionConversionTests
 		_g1199._g1252(ref line);
 		Assert.Equal(expected, line);
 	}
+
+	[Theory]
+	[InlineData("while (!(o1 == null))", "while (o1 != null)")]
+	[InlineData("b = !(x != y) && z", "b = (x == y) && z")]
+	[InlineData("b = !(a == b || c)", "b = !(a == b || c)")]
+	public void NegatedComparisonsBecomeTheOppositeComparison(string line, string expected)
+	{
+		_g2559._g2619(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("i = j \\ 2", "i = j / 2")]
+	[InlineData("i \\= 2", "i /= 2")]
+	[InlineData("s = \"a\\\\b\"", "s = \"a\\\\b\"")]
+	public void IntegerDivisionBecomesJavasDivision(string line, string expected)
+	{
+		_g2559._g2618(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("c = Chr(65)", "c = (char)65")]
+	[InlineData("b = IsNothing(o)", "b = o == null")]
+	[InlineData("d = Val(s) + 1", "d = Double.parseDouble(s) + 1")]
+	public void MoreVbRuntimeFunctions(string line, string expected)
+	{
+		_g1199._g1303(ref line);
+		_g1199._g1292(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("s = String.Empty & Environment.NewLine", "s = \"\" & System.lineSeparator()")]
+	[InlineData("s = x.String.Empty", "s = x.String.Empty")]
+	public void ConstantStringsOfDotNetAreWrittenInJava(string line, string expected)
+	{
+		_g1199.Copyright_LorriVik_g1256(ref line);
+		Assert.Equal(expected, line);
+	}
 }
