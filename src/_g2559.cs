@@ -517,4 +517,126 @@ internal static class _g2559
 		}
 		return null;
 	}
+
+	/// <summary>
+	/// "AddressOf M" becomes the method reference "::M" ("AddressOf o.M" gives "o::M"); a
+	/// delegate creation around it ("New D(AddressOf M)") is left out, since Java converts the
+	/// reference to the functional interface itself.
+	/// </summary>
+	internal static void _g2570(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "AddressOf", index + 1, true)) > -1)
+		{
+			int nameStart = index + "AddressOf".Length;
+			while (nameStart < line.Length && line[nameStart] == ' ')
+				nameStart++;
+			int nameEnd = nameStart;
+			while (nameEnd < line.Length && (Copyright_LorriVik_g2486._g2488(line[nameEnd]) || line[nameEnd] == '.'))
+				nameEnd++;
+			string target = line.Substring(nameStart, nameEnd - nameStart);
+			if (target.Length == 0)
+				continue;
+			int lastDot = target.LastIndexOf('.');
+			string reference = lastDot < 0 ? "::" + target : target.Substring(0, lastDot) + "::" + target.Substring(lastDot + 1);
+
+			int start = index;
+			int end = nameEnd;
+			// A delegate creation whose only argument is the AddressOf: "New D(AddressOf M)".
+			char before = Copyright_LorriVik_g3781._g3853(line, index - 1);
+			if (before == '(' && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, nameEnd) == ')')
+			{
+				int open = line.LastIndexOf('(', index);
+				int close = line.IndexOf(')', nameEnd);
+				int typeStart = open;
+				while (typeStart > 0 && (Copyright_LorriVik_g2486._g2488(line[typeStart - 1]) || line[typeStart - 1] == '.'))
+					typeStart--;
+				string creation = line.Substring(0, typeStart).TrimEnd();
+				if (Copyright_LorriVik_g3781._g3813(creation, -1, "New", false, true, false))
+				{
+					start = creation.Length - "New".Length;
+					end = close + 1;
+				}
+			}
+			line = Copyright_LorriVik_g911._g913(line, start, end - start, reference);
+			index = start;
+		}
+	}
+
+	/// <summary>
+	/// Single-line lambdas become Java lambdas: "Sub(i) M(i)" gives "(i) -&gt; M(i)" and
+	/// "Function(x As Integer) x * 2" gives "(x) -&gt; x * 2". A lambda whose body follows on the
+	/// next lines (the header ends the line) is left to the multi-line lambda conversion.
+	/// </summary>
+	internal static void _g2617(ref string line)
+	{
+		foreach (string keyword in new[] { "Function", "Sub" })
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, keyword, index + 1, true)) > -1)
+			{
+				if (index > 0 && Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
+					continue;
+				int open = index + keyword.Length;
+				if (open >= line.Length || line[open] != '(')
+					continue;
+				int close = _g373.Copyright_LorriVik_g381(line, open);
+				if (close < 0)
+					continue;
+				int bodyStart = close + 1;
+				while (bodyStart < line.Length && line[bodyStart] == ' ')
+					bodyStart++;
+				int bodyEnd = LambdaBodyEnd(line, bodyStart);
+				if (bodyEnd <= bodyStart)
+					continue;
+				List<string> names = new List<string>();
+				foreach (string parameter in Copyright_LorriVik_g3781._g3832(_g373._g379(line, open, close), ',', false))
+				{
+					string name = parameter.Trim();
+					foreach (string modifier in new[] { "ByVal ", "ByRef " })
+					{
+						if (name.StartsWith(modifier))
+							name = name.Substring(modifier.Length).Trim();
+					}
+					int asIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(name, _g3907._g3912, 0, true);
+					if (asIndex > -1)
+						name = name.Substring(0, asIndex).Trim();
+					if (name.Length > 0)
+						names.Add(name);
+				}
+				string body = line.Substring(bodyStart, bodyEnd - bodyStart).TrimEnd();
+				string lambda = "(" + string.Join(", ", names) + ") -> " + body;
+				line = line.Substring(0, index) + lambda + line.Substring(bodyStart + body.Length);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The end of a lambda body: the end of the line, or a ',' or unmatched ')' of the call the
+	/// lambda is an argument of.
+	/// </summary>
+	private static int LambdaBodyEnd(string line, int start)
+	{
+		int depth = 0;
+		for (int i = start; i < line.Length; i++)
+		{
+			char c = line[i];
+			if (c == '"')
+			{
+				int close = line.IndexOf('"', i + 1);
+				i = close < 0 ? line.Length : close;
+			}
+			else if (c == '(' || c == '[' || c == '{')
+				depth++;
+			else if (c == ')' || c == ']' || c == '}')
+			{
+				if (depth == 0)
+					return i;
+				depth--;
+			}
+			else if (c == ',' && depth == 0)
+				return i;
+		}
+		return line.Length;
+	}
 }

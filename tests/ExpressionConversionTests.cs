@@ -303,4 +303,24 @@ public class ExpressionConversionTests
 		_g1199.Copyright_LorriVik_g1256(ref line);
 		Assert.Equal(expected, line);
 	}
+
+	[Theory]
+	[InlineData("voidDelegateVar = New myVoidDelegate(AddressOf instanceMethod)", "voidDelegateVar = ::instanceMethod")]
+	[InlineData("AddHandler(AddressOf o.Handle, x)", "AddHandler(o::Handle, x)")]
+	public void AddressOfBecomesAMethodReference(string line, string expected)
+	{
+		_g2559._g2570(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("voidDelegateVar = Sub(i) instanceMethod(i)", "voidDelegateVar = (i) -> instanceMethod(i)")]
+	[InlineData("list.ForEach(Sub(ByVal x As Integer) Print(x), y)", "list.ForEach((x) -> Print(x), y)")]
+	[InlineData("f = Function(a, b) a + b", "f = (a, b) -> a + b")]
+	[InlineData("AddHandler x, Sub(s)", "AddHandler x, Sub(s)")]
+	public void SingleLineLambdasBecomeJavaLambdas(string line, string expected)
+	{
+		_g2559._g2617(ref line);
+		Assert.Equal(expected, line);
+	}
 }
