@@ -132,7 +132,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			return;
 		}
-		OptionalParameterSet optionalParameters = MethodContext.Current.OptionalParameters;
+		ConvertedMethod optionalParameters = MemberSymbolTable.Instance._g3020;
 		if (optionalParameters == null)
 		{
 			return;
@@ -163,7 +163,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		// One overload per optional parameter. With 4 parameters of which 2 are required, j runs
 		// 1..2 and the overloads keep 3 and then 2 leading parameters.
-		i = optionalParameters.TotalCount - optionalParameters.RequiredCount;
+		i = optionalParameters.ParameterCount - optionalParameters.FixedParameterCount;
 		for (int j = 1; j <= i; j++)
 		{
 			// Holder names restart for each overload, so every generated body numbers its holders
@@ -192,17 +192,17 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				// shared parameter set, so later overloads see the replaced value.
 				if (!(optionalParameters.Parameters[l].DefaultValue != "null") && optionalParameters.Parameters[l].ArraySuffix.Length == 0)
 				{
-					TypeDescriptor typeDescriptor = optionalParameters.Parameters[l].TypeDescriptor;
+					TypeDescriptor typeDescriptor = optionalParameters.Parameters[l].ConvertedType;
 					if (!(typeDescriptor != null && typeDescriptor.IsNullable))
 					{
 						string defaultValue;
-						if (optionalParameters.Parameters[l].PrimitiveKind != 0)
+						if (_g3355._g3430(optionalParameters.Parameters[l].TypeName) != _g409.None)
 						{
-							defaultValue = TypeDefaults.DefaultValue(optionalParameters.Parameters[l].PrimitiveKind);
+							defaultValue = _g2559._g2608(_g3355._g3430(optionalParameters.Parameters[l].TypeName));
 						}
 						else
 						{
-							defaultValue = TypeDefaults.DefaultValue(optionalParameters.Parameters[l].TypeName, optionalParameters.Parameters[l].GenericSuffix, true);
+							defaultValue = _g2559._g2608(optionalParameters.Parameters[l].TypeName, optionalParameters.Parameters[l].GenericArguments, true);
 						}
 						optionalParameters.Parameters[l].SetDefaultValue(defaultValue);
 					}
@@ -232,7 +232,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							DotNetToJavaHelperClasses.RefObjectClassNamePackageQualified,
 							"<",
 							optionalParameters.Parameters[l].TypeName,
-							optionalParameters.Parameters[l].GenericSuffix,
+							optionalParameters.Parameters[l].GenericArguments,
 							optionalParameters.Parameters[l].ArraySuffix,
 							"> ",
 							text8,
@@ -756,7 +756,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 						}
 						// When no access modifier is needed, the header starts with the indent
 						// followed by " abstract".
-						if (TypeDefaults.NeedsAccessModifier(header))
+						if (_g2559.Copyright_LorriVik_g2601(header).Length > 0)
 						{
 							header = string.Concat(new string[]
 							{
@@ -798,7 +798,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							});
 							return;
 						}
-						if (TypeDefaults.NeedsAccessModifier(header))
+						if (_g2559.Copyright_LorriVik_g2601(header).Length > 0)
 						{
 							header = string.Concat(new string[]
 							{
@@ -840,7 +840,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 							});
 							return;
 						}
-						if (TypeDefaults.NeedsAccessModifier(header))
+						if (_g2559.Copyright_LorriVik_g2601(header).Length > 0)
 						{
 							header = string.Concat(new string[]
 							{

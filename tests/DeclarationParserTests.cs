@@ -78,3 +78,27 @@ public class OperatorNameTests
 		Assert.Equal(name, DeclarationParser.GetOperatorName(declaration));
 	}
 }
+
+public class DeclarationConverterTests
+{
+	[Theory]
+	[InlineData("Integer()", "Integer", "[]", "()")]
+	[InlineData("List(Of T)(,)", "List(Of T)", "[][]", "(,)")]
+	[InlineData("String", "String", "", "")]
+	public void SplitsArrayBrackets(string type, string elementType, string javaBrackets, string suffix)
+	{
+		Assert.Equal(suffix, TypeSuffixHelper.GetSuffix(type));
+		DeclarationConverter.SplitArrayBrackets(ref type, out string brackets, true, -1, -1);
+		Assert.Equal(elementType, type);
+		Assert.Equal(javaBrackets, brackets);
+	}
+
+	[Fact]
+	public void TakesOutTypeParameters()
+	{
+		string text = " <T, U> throws X";
+		DeclarationConverter.ExtractTypeParameters(ref text, out TypeParameterInfo typeParameters);
+		Assert.Equal("<T, U>", typeParameters.Text);
+		Assert.Equal(" throws X", text);
+	}
+}

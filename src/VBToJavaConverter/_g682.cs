@@ -50,6 +50,12 @@ namespace VBToJavaConverter
 			}
 		}
 
+		/// <summary>An optional parameter's default, replaced by its type's default value where "null" cannot stand.</summary>
+		public void SetDefaultValue(string defaultValue)
+		{
+			DefaultValue = defaultValue;
+		}
+
 		/// <summary>A shallow copy: it shares Reference with the original until Detach is called.</summary>
 		public _g682 Copy
 		{
