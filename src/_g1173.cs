@@ -45,6 +45,25 @@ internal static class _g1173
 	}
 
 	/// <summary>
+	/// The parameterless LINQ functions that share their name with common properties (a list's
+	/// Count, ...). The library catalogue does not file them as functions by name, so that an
+	/// access of such a property is not read as a call of the function.
+	/// </summary>
+	private static readonly HashSet<string> PropertyLikeFunctions = new HashSet<string>(System.StringComparer.OrdinalIgnoreCase)
+	{
+		"Count", "LongCount", "First", "FirstOrDefault", "Last", "LastOrDefault", "Single", "SingleOrDefault", "Max", "Min", "Sum", "Average", "Any"
+	};
+
+	/// <summary>
+	/// True for a parameterless function name that the library catalogue leaves out of its
+	/// function index (see PropertyLikeFunctions).
+	/// </summary>
+	internal static bool _g1184(string functionName)
+	{
+		return PropertyLikeFunctions.Contains(functionName);
+	}
+
+	/// <summary>
 	/// True for the methods every object inherits (ToString, Equals, ...), which a library type's
 	/// member table leaves out.
 	/// </summary>
