@@ -102,3 +102,16 @@ public class DeclarationConverterTests
 		Assert.Equal(" throws X", text);
 	}
 }
+
+public class OperatorConverterTests
+{
+	[Theory]
+	[InlineData("public static V Operator +(V a, V b)", "public static V opAdd(V a, V b)")]
+	[InlineData("public static boolean Operator <>(V a, V b)", "public static boolean opNotEquals(V a, V b)")]
+	[InlineData("public static V Operator -(V a)", "public static V opUnaryNegation(V a)")]
+	public void DeclaresTheOperatorMethod(string line, string expected)
+	{
+		OperatorConverter.Convert(ref line);
+		Assert.Equal(expected, line);
+	}
+}
