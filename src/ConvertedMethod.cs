@@ -28,7 +28,7 @@ internal sealed class ConvertedMethod : MemberBase
     {
         // The current file is recorded unless omitted. The value is trimmed, and an omitted file
         // leaves an empty string.
-        SourceFileName = omitSourceFileName ? "" : App.CurrentFileName.Trim();
+        SourceFileName = omitSourceFileName ? "" : Copyright_LorriVik_g4811._g4600.FileName.Trim();
         IsImplicit = isImplicit;
         // The getter and setter flags are only stored for properties and stay false for every
         // other member.
@@ -84,7 +84,7 @@ internal sealed class ConvertedMethod : MemberBase
         Signature.SetTypeParameters(typeParameters);
 
         // A move into an interface marks the signature as an interface member.
-        if (TypeRegistry.Instance.IsInterface(typeName))
+        if (MemberSymbolTable.Instance.IsInterface(typeName))
         {
             Signature.MarkInterface();
         }
@@ -233,7 +233,7 @@ internal sealed class ConvertedMethod : MemberBase
         // Only constructors with a qualified prefix are converted through their qualified name.
         if (IsConstructor && QualifiedPrefix.Length > 0)
         {
-            int position = TextSearch.IndexOfWord(code, qualifiedName, startIndex, false, true);
+            int position = Copyright_LorriVik_g3781._g3835(code, qualifiedName, startIndex, true, true);
             string qualifier;
             int statementStart, callEnd;
             string typeArguments;
@@ -267,10 +267,10 @@ internal sealed class ConvertedMethod : MemberBase
         }
 
         int position = -1;
-        bool isQualifiedName = Identifiers.IsQualified(name);
+        bool isQualifiedName = name.IndexOf('.') > -1;
         // Searches from one past the last match. Because rewrites can change the text, the next
         // search continues from the current position in the edited code.
-        while ((position = TextSearch.IndexOfWord(code, name, position + 1, false, isQualifiedName)) > -1)
+        while ((position = Copyright_LorriVik_g3781._g3835(code, name, position + 1, true, isQualifiedName)) > -1)
         {
             if (App._g62)
             {
@@ -334,11 +334,11 @@ internal sealed class ConvertedMethod : MemberBase
 
             if (ReturnType.IsBoolean)
             {
-                int callIndex = TextSearch.IndexOfWord(code, setterName + "(", 0, false, true);
+                int callIndex = Copyright_LorriVik_g3781._g3835(code, setterName + "(", 0, true, true);
                 if (callIndex > -1)
                 {
                     string qualifier;
-                    if (Qualification.IsQualified(code, callIndex))
+                    if (Copyright_LorriVik_g3781._g3853(code, callIndex - 1) == '.')
                     {
                         qualifier = CodeScanner.ReadQualifierBefore(code, callIndex - 1, ScanOptions.None).Trim();
                     }
@@ -371,11 +371,11 @@ internal sealed class ConvertedMethod : MemberBase
             }
             else if (ReturnType.IsNullable)
             {
-                int callIndex = TextSearch.IndexOfWord(code, setterName + "(", 0, false, true);
+                int callIndex = Copyright_LorriVik_g3781._g3835(code, setterName + "(", 0, true, true);
                 if (callIndex > -1)
                 {
                     string qualifier;
-                    if (Qualification.IsQualified(code, callIndex))
+                    if (Copyright_LorriVik_g3781._g3853(code, callIndex - 1) == '.')
                     {
                         qualifier = CodeScanner.ReadQualifierBefore(code, callIndex - 1, ScanOptions.None).Trim();
                     }
@@ -506,7 +506,7 @@ internal sealed class ConvertedMethod : MemberBase
                 // again from the start of the code before the argument text is replaced.
                 if (blockChanged | statementMoved)
                 {
-                    callStart = TextSearch.IndexOfWord(code, callName, 0, false, false);
+                    callStart = Copyright_LorriVik_g3781._g3835(code, callName, 0, true, false);
                     if (callStart == -1)
                     {
                         return false;
@@ -811,7 +811,7 @@ internal sealed class ConvertedMethod : MemberBase
             }
             else
             {
-                caster = Parameters[i].Caster;
+                caster = Parameters[i].ConvertedType;
             }
 
             // By-reference and out arguments are not cast, because they must stay assignable.

@@ -110,6 +110,12 @@ internal abstract class SymbolTableBase
 		return type != null;
 	}
 
+	public bool IsInterface(string name)
+	{
+		ModifierInfo type = FindType(name);
+		return type != null && type.TypeKind == TypeKind.InterfaceType;
+	}
+
 	public bool IsStruct(string name)
 	{
 		ModifierInfo type = FindType(name);
