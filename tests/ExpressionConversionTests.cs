@@ -323,4 +323,25 @@ public class ExpressionConversionTests
 		_g2559._g2617(ref line);
 		Assert.Equal(expected, line);
 	}
+
+	[Theory]
+	[InlineData("Dim sr As New StreamReader(\"a.txt\")", "Dim sr As new java.io.FileReader(\"a.txt\")")]
+	[InlineData("w = New System.IO.StreamWriter(s)", "w = new java.io.OutputStreamWriter(s)")]
+	[InlineData("f = New FileStream(p, FileMode.Append)", "f = new java.io.FileOutputStream(p, true)")]
+	[InlineData("m = New MemoryStream()", "m = new java.io.ByteArrayOutputStream()")]
+	public void StreamCreationsBecomeJavaIoCreations(string line, string expected)
+	{
+		Copyright_LorriVik_g1381._g1389(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void AStreamTypeFollowsHowTheVariableIsUsed()
+	{
+		List<string> lines = new List<string> { "Sub A()", "\tDim f As FileStream = File.Open(p)", "\tf.Write(b, 0, 1)", "End Sub" };
+		Assert.Equal(JavaStreamType.FileOutputStream, Copyright_LorriVik_g1381._g1383("System.IO.FileStream", "f", lines, 1));
+		Assert.Equal(JavaStreamType.FileReader, Copyright_LorriVik_g1381._g1383("StreamReader", "r", new List<string> { "Dim r As New StreamReader(\"x\")" }, 0));
+		Assert.Equal(JavaStreamType.None, Copyright_LorriVik_g1381._g1383("Integer", "i", lines, 1));
+		Assert.Equal("java.io.FileReader", Copyright_LorriVik_g1381._g1382(JavaStreamType.FileReader));
+	}
 }
