@@ -327,12 +327,18 @@ internal abstract class MemberDeclarationBase
 			line = indentation + ResultVariableName + " = " + value;
 	}
 
-	/// <summary>At the end of a function, operator or getter that uses the result variable: returns it.</summary>
+	/// <summary>
+	/// At the end of a function, operator or getter whose end can still be reached (the state's
+	/// return-path tracker): returns the result variable, or the return type's default value, as
+	/// VB returns it when nothing was assigned.
+	/// </summary>
 	public void _g3675(Command1__Converter.ConversionState state, string indentation, System.Text.StringBuilder output)
 	{
-		if (usesResultVariable)
-			output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + "return " + ResultVariableName + ";");
 		ReturnValueExpression = "";
+		if (state.Copyright_LorriVik_g4756 != null && !state.Copyright_LorriVik_g4756.Copyright_LorriVik_g4126)
+			return;
+		string value = usesResultVariable ? ResultVariableName : _g2559._g2608(ReturnTypeName.Length > 0 ? ReturnTypeName : "Object", "", true);
+		output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + "return " + value + ";");
 	}
 
 	private string ResultVariableDeclaration()
