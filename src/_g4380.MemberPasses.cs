@@ -14,7 +14,7 @@ internal static partial class _g4380
 	/// </summary>
 	private static readonly Dictionary<string, ModifierInfo_g> userTypes = new Dictionary<string, ModifierInfo_g>(StringComparer.OrdinalIgnoreCase);
 
-	/// <summary>The base type (Inherits) of each user type, by full name, as written ("Base(Of T)").</summary>
+	/// <summary>The base type (Inherits) of each class, by full name, without type arguments.</summary>
 	private static readonly Dictionary<string, string> baseTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
 	/// <summary>The inheritable members of each user type, kept by the Members pass for the derived types.</summary>
@@ -113,14 +113,11 @@ internal static partial class _g4380
 					AddEnumMember(statement, current, path);
 				continue;
 			}
-			if (current != null && phase == ResolutionPass.BaseClasses)
+			if (current != null && (Same(FirstWord(statement), "Inherits") || Same(FirstWord(statement), "Implements")))
 			{
-				if (Same(FirstWord(statement), "Inherits"))
-				{
-					if (current.Kind == DeclarationLineType.ClassHeader)
-						baseTypes[current.FullName] = statement.Substring("Inherits".Length).Trim();
-					continue;
-				}
+				if (phase == ResolutionPass.BaseClasses)
+					AddBaseTypes(statement, current);
+				continue;
 			}
 			bool isInterface = current != null && current.Kind == DeclarationLineType.InterfaceHeader;
 			string modifier = _g4445(statement);
@@ -237,6 +234,15 @@ internal static partial class _g4380
 			record.AddOperator(statement);
 			return;
 		}
+		if (Same(keyword, "Property") && HasWord(words, keywordIndex, "Default"))
+		{
+			// A default property is the type's indexer: "y(3)" becomes "y.get(3)".
+			CountParameters(statement, out int _, out int indexCount);
+			string text = StripAttributes(statement);
+			int open = ParameterListStart(text);
+			string returnType = TypeText(open == -1 ? text : text.Substring(_g373.Copyright_LorriVik_g381(text, open) + 1));
+			record.AddIndexer(new Indexer(keywordIndex + 1 < words.Count ? words[keywordIndex + 1] : "", returnType, indexCount, !HasWord(words, keywordIndex, "ReadOnly"), "set"));
+		}
 		if (!isShared)
 			return;
 		if (Same(keyword, "Declare"))
@@ -276,6 +282,47 @@ internal static partial class _g4380
 		string type = declaration.Substring(asIndex + "As".Length);
 		int equals = Copyright_LorriVik_g3781._g3835(type, '=', 0);
 		return (equals > -1 ? type.Substring(0, equals) : type).Trim();
+	}
+
+	/// <summary>
+	/// Records what a type inherits and implements: "Inherits Base(Of T)" of a class gives its base
+	/// type, "Implements I, J" (and "Inherits I" of an interface) its interfaces.
+	/// </summary>
+	private static void AddBaseTypes(string statement, TypeScope type)
+	{
+		if (!userTypes.TryGetValue(type.FullName, out ModifierInfo_g record))
+			return;
+		bool isBase = Same(FirstWord(statement), "Inherits") && type.Kind == DeclarationLineType.ClassHeader;
+		string list = statement.Substring(FirstWord(statement).Length).Trim();
+		foreach (string part in Copyright_LorriVik_g3781._g3832(list, ',', false))
+		{
+			string name = part.Trim();
+			if (name.StartsWith("Global.", StringComparison.OrdinalIgnoreCase))
+				name = name.Substring("Global.".Length);
+			string typeArguments = "";
+			int arity = 0;
+			int open = name.IndexOf('(');
+			if (open > -1)
+			{
+				string typeParameterList = TypeParameterList(name, open);
+				name = name.Substring(0, open).Trim();
+				if (typeParameterList.Length > 0)
+				{
+					string inside = _g373._g378(typeParameterList, 0).Trim().Substring("Of".Length).Trim();
+					arity = Copyright_LorriVik_g3781._g3832(inside, ',', false).Length;
+					typeArguments = "<" + inside + ">";
+				}
+			}
+			if (name.Length == 0)
+				continue;
+			if (isBase)
+			{
+				baseTypes[type.FullName] = name;
+				record.SetBaseType(new InterfaceReference(name, arity, typeArguments));
+			}
+			else
+				record.AddInterface(new InterfaceReference(name, arity, typeArguments));
+		}
 	}
 
 	/// <summary>
@@ -454,12 +501,8 @@ internal static partial class _g4380
 	/// </summary>
 	private static string UserBaseType(string typeName)
 	{
-		if (!baseTypes.TryGetValue(typeName, out string baseText))
+		if (!baseTypes.TryGetValue(typeName, out string baseName))
 			return "";
-		int open = baseText.IndexOf('(');
-		string baseName = (open > -1 ? baseText.Substring(0, open) : baseText).Trim();
-		if (baseName.StartsWith("Global.", StringComparison.OrdinalIgnoreCase))
-			baseName = baseName.Substring("Global.".Length);
 		// A simple name means the type nested in the same outer type first, then a top-level one.
 		string outer = typeName.Contains(".") ? typeName.Substring(0, typeName.LastIndexOf('.')) : "";
 		while (true)
