@@ -1079,13 +1079,13 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             javaGenericParameters = "";
         }
 
-        StatementConverter converter = new StatementConverter();
+        MethodDeclaration converter = new MethodDeclaration();
 
-        converter.Prepare(ref declarationText, false);
+        converter._g3680(ref declarationText, false);
 
         List<string> extraLines = new List<string>();
 
-        converter.Convert("", ref declarationText, true, false, false, false, extraLines, null, -1, true, out bool errorOccurred);
+        converter.ConvertHeader("", ref declarationText, true, false, false, false, extraLines, null, -1, true, out bool errorOccurred);
 
         // The delegate's own name is replaced with "invoke" before the error check, so the stored
         // invocation reads as a call to invoke.
