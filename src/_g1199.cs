@@ -398,4 +398,63 @@ internal static class _g1199
 			}
 		}
 	}
+
+	/// <summary>
+	/// The wrapper class of each value type that may be written nullable ("Integer?", "int?").
+	/// </summary>
+	private static readonly Dictionary<string, string> NullableWrappers = new Dictionary<string, string>
+	{
+		{ "Integer", "Integer" }, { "int", "Integer" }, { "Long", "Long" }, { "long", "Long" }, { "Short", "Short" }, { "short", "Short" },
+		{ "Byte", "Byte" }, { "byte", "Byte" }, { "Double", "Double" }, { "double", "Double" }, { "Single", "Float" }, { "float", "Float" },
+		{ "Boolean", "Boolean" }, { "boolean", "Boolean" }, { "Char", "Character" }, { "char", "Character" },
+		{ "Decimal", "java.math.BigDecimal" }, { "java.math.BigDecimal", "java.math.BigDecimal" }
+	};
+
+	/// <summary>
+	/// Nullable value types in declarations ("int? x", "Nullable(Of Integer)") become their
+	/// wrapper class, or java.util.Optional of it when that option is chosen. Parameters of
+	/// member headers always take the wrapper class, since Java code does not pass Optional
+	/// arguments.
+	/// </summary>
+	internal static void _g1290(ref string line, bool isMemberHeader)
+	{
+		bool useOptional = !isMemberHeader && Options.DotNetConversion.ConvertNullableToJavaUtilOptional && !Options.DotNetConversion.ConvertNullableToWrapperTypes;
+		if (line.IndexOf('?') > -1)
+		{
+			foreach (KeyValuePair<string, string> type in NullableWrappers)
+			{
+				int index = -1;
+				while ((index = Copyright_LorriVik_g3781._g3835(line, type.Key + "?", index + 1, false, true)) > -1)
+				{
+					if ((index > 0 && (Copyright_LorriVik_g2486._g2488(line[index - 1]) || line[index - 1] == '.')) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + type.Key.Length + 1) == '?')
+						continue;
+					line = Copyright_LorriVik_g911._g913(line, index, type.Key.Length + 1, NullableType(type.Value, useOptional));
+				}
+			}
+		}
+		foreach (string nullable in new[] { "Nullable(Of ", "Nullable<" })
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781._g3835(line, nullable, index + 1, false, true)) > -1)
+			{
+				if (index > 0 && (Copyright_LorriVik_g2486._g2488(line[index - 1]) || (line[index - 1] == '.' && !Copyright_LorriVik_g911._g919(line.Substring(0, index), "System."))))
+					continue;
+				int start = Copyright_LorriVik_g911._g919(line.Substring(0, index), "System.") ? index - "System.".Length : index;
+				int open = index + "Nullable".Length;
+				int close = line[open] == '<' ? _g373._g403(line, open) : _g373.Copyright_LorriVik_g381(line, open);
+				if (close < 0)
+					continue;
+				string argument = _g2458._g2473(line.Substring(open, close + 1 - open));
+				string wrapper;
+				if (!NullableWrappers.TryGetValue(argument, out wrapper))
+					wrapper = argument;
+				line = line.Substring(0, start) + NullableType(wrapper, useOptional) + line.Substring(close + 1);
+			}
+		}
+	}
+
+	private static string NullableType(string wrapper, bool useOptional)
+	{
+		return useOptional ? "java.util.Optional<" + wrapper + ">" : wrapper;
+	}
 }

@@ -344,4 +344,14 @@ public class ExpressionConversionTests
 		Assert.Equal(JavaStreamType.None, Copyright_LorriVik_g1381._g1383("Integer", "i", lines, 1));
 		Assert.Equal("java.io.FileReader", Copyright_LorriVik_g1381._g1382(JavaStreamType.FileReader));
 	}
+
+	[Theory]
+	[InlineData("int? x = null", "Integer x = null")]
+	[InlineData("public void F(Nullable(Of Boolean) b, double? d)", "public void F(Boolean b, Double d)")]
+	[InlineData("x = a ? b : c", "x = a ? b : c")]
+	public void NullableValueTypesTakeTheirWrapperClass(string line, string expected)
+	{
+		_g1199._g1290(ref line, true);
+		Assert.Equal(expected, line);
+	}
 }
