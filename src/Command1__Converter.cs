@@ -1576,7 +1576,7 @@ internal static class Command1__Converter
 							renamed = true;
 						}
 					}
-					if (interfaces.Contains(_g1198.GenericEnumerable) && state._g4762.MethodName == "GetEnumerator" && state._g4762.GenericArguments.Length > 0)
+					if (interfaces.Contains(_g1198.GenericEnumerable) && state._g4762.MethodName == "GetEnumerator" && state._g4762.JavaArrayBrackets.Length > 0)
 					{
 						state._g4762._g3669("iterator");
 						line = Copyright_LorriVik_g3781._g3830(line, "GetEnumerator(", "iterator(", false, true);
@@ -2589,7 +2589,7 @@ internal static class Command1__Converter
 					openBrace = true;
 					needsSemicolon = false;
 					state._g4762.Copyright_LorriVik_g3671(Copyright_LorriVik_g3781._g3804(line).Length, _g4380._g4445(App._g0), setterParameters);
-					MemberSymbolTable.Instance.AddLocalVariable("value", state._g4755._g3725, state._g4762.GenericArguments, state._g4762.JavaArrayBrackets, false, state._g4762.VbReturnType, false, false, _g1380.None);
+					MemberSymbolTable.Instance.AddLocalVariable("value", state._g4755._g3725, state._g4762.JavaArrayBrackets, state._g4762.GenericArguments, false, state._g4762.VbReturnType, false, false, _g1380.None);
 				}
 				if (state._g4762.IsProperty)
 				{

@@ -3,17 +3,6 @@
 /// </summary>
 internal static class DeclarationConverter
 {
-	/// <summary>
-	/// Takes the array ranks off a VB type and gives them as Java brackets: "Integer(,)" becomes
-	/// "Integer" and "[][]". The other arguments are the callers' (whether to convert, bounds).
-	/// </summary>
-	public static void SplitArrayBrackets(ref string type, out string javaBrackets, bool convert, int lowerBound, int upperBound)
-	{
-		_g3062.Copyright_LorriVik_g3101(type, out string typeName, out string typeArguments, out string ranks);
-		type = typeName + typeArguments;
-		javaBrackets = _g3062._g3139(ranks);
-	}
-
 	/// <summary>Takes the first "&lt;...&gt;" list out of the text and keeps it.</summary>
 	public static void ExtractTypeParameters(ref string text, out TypeParameterInfo typeParameters)
 	{

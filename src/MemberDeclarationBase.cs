@@ -73,21 +73,27 @@ internal abstract class MemberDeclarationBase
 
 	public bool IsParameterizedProperty { get; protected set; }
 
-	/// <summary>The VB return type without its array suffix, type arguments and bounds.</summary>
+	/// <summary>The VB return type without its type arguments and array ranks.</summary>
 	public string ReturnTypeName { get; protected set; } = "";
 
-	/// <summary>The array suffix of the VB return type ("()"), or "".</summary>
+	/// <summary>The type arguments of the VB return type as written ("(Of T)"), or "".</summary>
 	public string ReturnTypeSuffix { get; protected set; } = "";
 
-	/// <summary>The first parenthesized part of the return type as written ("(Of T)" or "(5)"), or "".</summary>
+	/// <summary>The array ranks of the VB return type as written ("()"), or "".</summary>
 	public string ReturnTypeBounds { get; protected set; } = "";
 
-	/// <summary>The Java type arguments of the return type ("&lt;T&gt;"), or "".</summary>
+	/// <summary>
+	/// The Java array brackets of the return type ("[]"), or "". MethodDeclaration's names for this
+	/// and JavaArrayBrackets are the other way round: its header conversion fills this one from
+	/// the array ranks (Copyright_LorriVik_g4171._g4269) and JavaArrayBrackets from the type
+	/// arguments (_g4650._g4685), and writes "type + JavaArrayBrackets + GenericArguments".
+	/// </summary>
 	public string GenericArguments { get; protected set; } = "";
 
+	/// <summary>True when the return type is an array (GenericArguments holds its brackets).</summary>
 	public bool HasGenericReturnType { get; protected set; }
 
-	/// <summary>The Java array brackets of the return type ("[]"), or "".</summary>
+	/// <summary>The Java type arguments of the return type ("&lt;T&gt;"), or "" (see GenericArguments).</summary>
 	public string JavaArrayBrackets { get; protected set; } = "";
 
 	public string JavaReturnType { get; private set; } = "";
@@ -343,7 +349,7 @@ internal abstract class MemberDeclarationBase
 
 	private string ResultVariableDeclaration()
 	{
-		string type = ReturnTypeName.Length > 0 ? ReturnTypeName + ReturnTypeBounds + ReturnTypeSuffix : "Object";
+		string type = ReturnTypeName.Length > 0 ? ReturnTypeName + ReturnTypeSuffix + ReturnTypeBounds : "Object";
 		return _g3907._g3927 + " " + ResultVariableName + " " + _g3907._g3912 + " " + type;
 	}
 

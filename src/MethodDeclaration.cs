@@ -1064,7 +1064,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		Copyright_LorriVik_g4171._g4272(ref line, out bool _, out string _);
 		ModifierConverter.RemoveOverloadsKeyword(ref line);
 		string text;
-		DeclarationConverter.ExtractAttributes(ref line, true, out text);
+		_g4650.Copyright_LorriVik_g4661(ref line, true, out text);
 		if (this.IsMustOverride)
 		{
 			line = Copyright_LorriVik_g3781._g3830(line, "MustOverride" + " ", "abstract ", false, true);
@@ -1303,7 +1303,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				if (this.ReturnTypeSuffix.Length > 0)
 				{
 					string text7;
-					DeclarationConverter.SplitArrayBrackets(ref text4, out text7, true, -1, -1);
+					_g4650._g4685(ref text4, out text7, true, -1, -1);
 					this.JavaArrayBrackets = text7;
 				}
 				else
@@ -1326,7 +1326,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				string text8 = "";
 				if (!returnsTuple)
 				{
-					ModifierConverter.ExtractGenericArguments(ref text4, out text8, "");
+					Copyright_LorriVik_g4171._g4269(ref text4, out text8, "");
 					if (text8.Length > 0)
 					{
 						this.HasGenericReturnType = true;

@@ -47,19 +47,4 @@ internal static class ModifierConverter
 			header = header.Substring(0, implementsIndex).TrimEnd();
 	}
 
-	/// <summary>
-	/// Takes the type arguments off a VB type and gives them in Java form: "List(Of Integer)"
-	/// becomes "List" and "&lt;Integer&gt;".
-	/// </summary>
-	public static void ExtractGenericArguments(ref string type, out string javaTypeArguments, string defaultArguments)
-	{
-		_g3062.Copyright_LorriVik_g3101(type, out string typeName, out string typeArguments, out string ranks);
-		if (typeArguments.Length == 0)
-		{
-			javaTypeArguments = defaultArguments;
-			return;
-		}
-		type = typeName + ranks;
-		javaTypeArguments = _g2458._g2472(typeArguments);
-	}
 }

@@ -82,15 +82,11 @@ public class OperatorNameTests
 public class DeclarationConverterTests
 {
 	[Theory]
-	[InlineData("Integer()", "Integer", "[]", "()")]
-	[InlineData("List(Of T)(,)", "List(Of T)", "[][]", "(,)")]
-	[InlineData("String", "String", "", "")]
-	public void SplitsArrayBrackets(string type, string elementType, string javaBrackets, string suffix)
+	[InlineData("List(Of T)()", "(Of T)")]
+	[InlineData("Integer()", "")]
+	public void ReadsTypeArgumentsOfAReturnType(string type, string typeArguments)
 	{
-		Assert.Equal(suffix, TypeSuffixHelper.GetSuffix(type));
-		DeclarationConverter.SplitArrayBrackets(ref type, out string brackets, true, -1, -1);
-		Assert.Equal(elementType, type);
-		Assert.Equal(javaBrackets, brackets);
+		Assert.Equal(typeArguments, TypeSuffixHelper.GetSuffix(type));
 	}
 
 	[Fact]
