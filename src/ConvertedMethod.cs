@@ -340,7 +340,7 @@ internal sealed class ConvertedMethod : MemberBase
                     string qualifier;
                     if (Copyright_LorriVik_g3781._g3853(code, callIndex - 1) == '.')
                     {
-                        qualifier = CodeScanner.ReadQualifierBefore(code, callIndex - 1, ScanOptions.None).Trim();
+                        qualifier = _g3062._g3125(code, callIndex - 1, OperatorPrecedence.UnaryOps).Trim();
                     }
                     else
                     {
@@ -377,7 +377,7 @@ internal sealed class ConvertedMethod : MemberBase
                     string qualifier;
                     if (Copyright_LorriVik_g3781._g3853(code, callIndex - 1) == '.')
                     {
-                        qualifier = CodeScanner.ReadQualifierBefore(code, callIndex - 1, ScanOptions.None).Trim();
+                        qualifier = _g3062._g3125(code, callIndex - 1, OperatorPrecedence.UnaryOps).Trim();
                     }
                     else
                     {
@@ -441,7 +441,7 @@ internal sealed class ConvertedMethod : MemberBase
             int lengthBefore = code.Length;
 
             string namedArguments;
-            if (ArgumentRewriter.ExpandNamedArguments(ref code, out namedArguments, false, callStart, callStart + callName.Length + 1))
+            if (_g4650._g4685(ref code, out namedArguments, false, callStart, callStart + callName.Length + 1))
             {
                 callEnd = callEnd + (code.Length - lengthBefore);
             }
@@ -888,8 +888,8 @@ internal sealed class ConvertedMethod : MemberBase
             if (typeName.Length > 0)
             {
                 string baseName, genericArguments, arraySuffix;
-                CodeScanner.SplitTypeName(typeName, out baseName, out genericArguments, out arraySuffix);
-                GenericSuffix.Normalize(ref genericArguments, ref arraySuffix);
+                _g3062.Copyright_LorriVik_g3101(typeName, out baseName, out genericArguments, out arraySuffix);
+                _g4492._g4499(ref genericArguments, ref arraySuffix);
                 ReturnType = new TypeDescriptor(baseName, genericArguments, arraySuffix, new _g787(), false, TypeFlags.None);
             }
         }
