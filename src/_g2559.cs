@@ -639,4 +639,30 @@ internal static class _g2559
 		}
 		return line.Length;
 	}
+
+	/// <summary>
+	/// The unsigned and signed-byte type names that earlier steps write in C# spelling, and the
+	/// Java type of the same size each becomes.
+	/// </summary>
+	private static readonly Dictionary<string, string> UnsignedTypes = new Dictionary<string, string>
+	{
+		{ "sbyte", "byte" }, { "ushort", "short" }, { "uint", "int" }, { "ulong", "long" }
+	};
+
+	/// <summary>
+	/// Java has no unsigned integer types: "uint", "ushort" and "ulong" become the signed type of
+	/// the same size (reported, since large values change sign), and "sbyte" becomes Java's
+	/// signed byte.
+	/// </summary>
+	internal static void _g2605(ref string line)
+	{
+		foreach (KeyValuePair<string, string> type in UnsignedTypes)
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, type.Key, 0, true) < 0)
+				continue;
+			line = Copyright_LorriVik_g3781._g3830(line, type.Key, type.Value, true, true);
+			if (type.Key != "sbyte")
+				_g2762._g2785(_g444.UnsignedTypeConversion);
+		}
+	}
 }

@@ -354,4 +354,14 @@ public class ExpressionConversionTests
 		_g1199._g1290(ref line, true);
 		Assert.Equal(expected, line);
 	}
+
+	[Theory]
+	[InlineData("private uint x = (uint)y;", "private int x = (int)y;")]
+	[InlineData("sbyte b = (sbyte)c; ulong z;", "byte b = (byte)c; long z;")]
+	[InlineData("String uintName = \"uint\";", "String uintName = \"uint\";")]
+	public void UnsignedTypesBecomeSignedJavaTypes(string line, string expected)
+	{
+		_g2559._g2605(ref line);
+		Assert.Equal(expected, line);
+	}
 }
