@@ -13,6 +13,11 @@ internal abstract class MemberBase
 
 	public bool IsAbstract { get; private set; }
 
+	/// <summary>
+	/// What the callers pass at the method symbol's 11th position: whether the member returns a
+	/// value (library methods pass IsFunction, delegates their function flag). ConvertedMethod
+	/// hands it on to the call matcher under this name.
+	/// </summary>
 	public bool IsOverride { get; private set; }
 
 	public bool IsVirtual { get; private set; }

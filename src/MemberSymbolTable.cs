@@ -552,7 +552,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         bool hasSetter = isProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "ReadOnly", 0, false) == -1;
         bool isGeneric = DeclarationParser.GetGenericParameters(declaration).Length > 0;
 
-        MethodSymbol method = new MethodSymbol(name, declaringType, isPrivate ? "Private" : "Public", returnType, genericArguments, arraySuffix, false, isShared, isMustOverride, isProperty, isOverride, false, isInterface,
+        MethodSymbol method = new MethodSymbol(name, declaringType, isPrivate ? "Private" : "Public", returnType, genericArguments, arraySuffix, false, isShared, isMustOverride, isProperty, isFunction, false, isInterface,
             false, false, hasGetter, hasSetter, false, parameterCount, requiredCount, parameters, hasParamArrayParameter, javaName, changeKind, false, false, false, isGeneric);
 
         DuplicateChecker.CheckMethod(method, MethodsByType);
@@ -570,7 +570,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             remainingParameters.RemoveAt(0);
 
             MethodSymbol extensionMethod = new MethodSymbol(name, Copyright_LorriVik_g4811._g4600._g2942(), isPrivate ? "Private" : "Public",
-                returnType, genericArguments, arraySuffix, false, isShared, false, isProperty, isOverride, false, false, false, false, hasGetter, hasSetter, 
+                returnType, genericArguments, arraySuffix, false, isShared, false, isProperty, isFunction, false, false, false, false, hasGetter, hasSetter, 
                 false, parameterCount - 1, requiredCount - 1, remainingParameters, hasParamArrayParameter, javaName, changeKind, false, false, false, isGeneric);
 
             extensionMethod.SetExtensionParameter(parameters[0].Name, parameters[0].Type, parameters[0].Modifier);
@@ -811,7 +811,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             }
 
             MethodSymbol method = new MethodSymbol(member.Name, Copyright_LorriVik_g4811._g4600._g2942(), member.IsProtected ? "Protected" : "Public",
-                returnType, genericArguments, arraySuffix, !isConvertible, member.IsStatic, false, false, false, false, false, false, false, false, false, false, 
+                returnType, genericArguments, arraySuffix, !isConvertible, member.IsStatic, false, false, member.IsFunction, false, false, false, false, false, false, false, 
                 member.ParameterCount, member.RequiredParameterCount, parameters, false, "", NameChangeKind.None, false, true, false, member.IsGeneric);
                             
             method.SetDeclaringType(member.DeclaringType);
