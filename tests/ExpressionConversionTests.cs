@@ -364,4 +364,27 @@ public class ExpressionConversionTests
 		_g2559._g2605(ref line);
 		Assert.Equal(expected, line);
 	}
+
+	[Fact]
+	public void MethodsOfJavaInterfacesAndObjectTakeJavasNamesInHeadersAndCalls()
+	{
+		_g974.Copyright_LorriVik_g986("C", "");
+		_g974._g988(new List<string> { "java.lang.Comparable<C>" });
+		string header = "public int CompareTo(C other)";
+		string name = "CompareTo";
+		_g974._g989(ref header, ref name, null);
+		Assert.Equal("public int compareTo(C other)", header);
+		Assert.Equal("compareTo", name);
+		header = "public override String ToString()";
+		name = "ToString";
+		_g974._g989(ref header, ref name, null);
+		Assert.Equal("public override String toString()", header);
+		header = "public void Dispose()";
+		name = "Dispose";
+		_g974._g989(ref header, ref name, null);
+		Assert.Equal("Dispose", name);
+		string line = "If a.CompareTo(b) > 0 AndAlso CompareTo(c) = 0 Then";
+		_g974._g982(ref line, false);
+		Assert.Equal("If a.compareTo(b) > 0 AndAlso compareTo(c) = 0 Then", line);
+	}
 }
