@@ -26,9 +26,9 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 
 		// DotNetClassInfo is only built when the argument string reports a type name change, and
 		// every delegate-style path below is skipped while it stays null.
-		if (ArgumentString.GetTypeNameChange(out TypeNameChange nameChange))
+		if (ArgumentString.TryGetDelegateInfo(out DelegateSymbol nameChange))
 		{
-			DotNetClassInfo = new MethodDeclarationInfo_g(NameChangeFromItem, accessModifier, nonAccessModifier, argumentString, typeName1, typeName2, false, isNew, isVolatile, false, nameChange.ReturnType, false, false, false, false, false, false, false, nameChange.Prefix, nameChange.Suffix, nameChange.FirstTypeParameter, false, interfaceNames, TypeOfMember.None, false, false, isEvent, nameChange.TypeParameterCount > 0);
+			DotNetClassInfo = new MethodDeclarationInfo_g(NameChangeFromItem, accessModifier, nonAccessModifier, argumentString, typeName1, typeName2, false, isNew, isVolatile, false, nameChange.IsFunction, false, false, false, false, false, false, false, nameChange.ParameterCount, nameChange.RequiredParameterCount, nameChange.ParameterList, false, interfaceNames, TypeOfMember.None, false, false, isEvent, nameChange.TypeParameterCount > 0);
 		}
 	}
 
@@ -75,13 +75,13 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			if (Item_Handler.TakeNextItem(item, NameChangeFromItem + ".Invoke", pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem + ".Invoke", pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
 			{
 				bool identifiesTarget = false;
-				if (DotNetClassInfo.ConvertIdentifierInstance(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem + ".Invoke", nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
+				if (DotNetClassInfo.ConvertCall(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem + ".Invoke", nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
 					return true;
 			}
 			else if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
 			{
 				bool identifiesTarget = false;
-				if (DotNetClassInfo.ConvertIdentifierInstance(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem, nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
+				if (DotNetClassInfo.ConvertCall(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem, nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
 					return true;
 			}
 		}
@@ -127,7 +127,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			{
 				// Returning here leaves the item partly converted, which is accepted when the user
 				// has asked to exit.
-				if (App.ExitWithPartialConversion)
+				if (App._g62)
 					return;
 				nextItemStartPos = pos;
 				nextItemEndPos = pos + NameChangeFromItem.Length;
@@ -149,7 +149,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			string nextItem;
 			while ((pos = Copyright_LorriVik_g3781._g3835(item, NameChangeFromItem, pos + 1, true, IdentifierContainsGeneral)) > -1)
 			{
-				if (App.ExitWithPartialConversion)
+				if (App._g62)
 					return;
 				if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
 				{
@@ -172,10 +172,10 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			// The ".Invoke" form goes first for the same reason as in
 			// TryConvertMemberDelegateInstance, and the bare-name pass is skipped if it already
 			// converted the whole member.
-			DotNetClassInfo.ConvertIdentifierInstances(ref item, NameChangeFromItem + ".Invoke", scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
+			DotNetClassInfo.ConvertAllCalls(ref item, NameChangeFromItem + ".Invoke", scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
 			if (wholeMemberWasConverted)
 				return;
-			DotNetClassInfo.ConvertIdentifierInstances(ref item, NameChangeFromItem, scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
+			DotNetClassInfo.ConvertAllCalls(ref item, NameChangeFromItem, scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
 		}
 	}
 
@@ -185,13 +185,13 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	/// </summary>
 	private void ConvertSingleMemberInstance(ref string item, string nextItem, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int descendantAndSiblingMemberAccessCount, ref int nextItemStartPos, ref int pos, ref int nextItemEndPos, out bool wholeMemberWasConverted)
 	{
-		string argumentText = ArgumentString.ArgumentText;
-		string typeName1 = ArgumentString.TypeName1;
-		string typeName2 = ArgumentString.TypeName2;
+		string argumentText = ArgumentString.VbTypeName;
+		string typeName1 = ArgumentString.VbTypeArguments;
+		string typeName2 = ArgumentString.ArrayRank;
 		ArgumentString_g1 argumentString;
 		// Type arguments written at the use site, taken from nextItem, produce a one-off argument
 		// string, so the stored ArgumentString is never changed.
-		if (TypeArgument_Handler.TryApplyTypeArguments("", ArgumentString.SourceLine, nextItem, ref argumentText, ref typeName1, ref typeName2, true))
+		if (TypeNameHelper.TryResolveGenericType("", ArgumentString.Usage, nextItem, ref argumentText, ref typeName1, ref typeName2, true))
 		{
 			argumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(), false, ConversionType.None);
 		}
@@ -202,7 +202,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 
 		int originalStartPos = nextItemStartPos;
 		bool conversionStopped;
-		ArgumentString_g1.ConvertIdentifierInstance(argumentString, ref item, false, ref nextItemStartPos, ref nextItemEndPos, "", WithinClassNotInStructure, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, out wholeMemberWasConverted, out conversionStopped);
+		ArgumentString_g1.ConvertMemberAccess(argumentString, ref item, false, ref nextItemStartPos, ref nextItemEndPos, "", WithinClassNotInStructure, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, out wholeMemberWasConverted, out conversionStopped);
 		if (wholeMemberWasConverted || conversionStopped)
 			return;
 
@@ -254,19 +254,19 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	}
 
 	/// <summary>
-	/// Re-reads the declaration line so that later uses see any edits made to that line. Nothing is
-	/// done if there is no line index or the line is empty.
+	/// For a member inherited from a generic base type whose type is one of the base type's type
+	/// parameters: re-reads the type from the derived type's base type arguments.
 	/// </summary>
 	public void RefreshArgumentString()
 	{
-		if (ArgumentString.SourceLine.LineIndex > -1)
+		if (ArgumentString.Usage.TypeParameterIndex > -1)
 		{
-			string line = Source_Context.Current.GetLine(ArgumentString.SourceLine.LineIndex);
+			string line = TypeNameHelper.ArgumentAt(Copyright_LorriVik_g4811._g4600.BaseTypeArguments, ArgumentString.Usage.TypeParameterIndex);
 			if (line.Length > 0)
 			{
 				string argumentText, typeName1, typeName2;
-				Declaration_Parser.SplitDeclaration(line, out argumentText, out typeName1, out typeName2);
-				TypeName_Handler.NormalizeTypeNames(ref typeName1, ref typeName2);
+				_g3062.Copyright_LorriVik_g3101(line, out argumentText, out typeName1, out typeName2);
+				_g4492._g4499(ref typeName1, ref typeName2);
 				ArgumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(), false, ConversionType.None);
 			}
 		}

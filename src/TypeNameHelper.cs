@@ -27,7 +27,8 @@ internal static class TypeNameHelper
 		return true;
 	}
 
-	private static string ArgumentAt(string typeArguments, int index)
+	/// <summary>The type argument at index of a list in either form ("(Of K, V)", "&lt;K, V&gt;"), or "" when there is none.</summary>
+	public static string ArgumentAt(string typeArguments, int index)
 	{
 		List<string> arguments = _g2458.Copyright_LorriVik_g2466(typeArguments);
 		return index < arguments.Count ? arguments[index] : "";
