@@ -119,23 +119,23 @@ internal static class _g2559
 	}
 
 	/// <summary>
-	/// CType(x, T) and DirectCast(x, T) become the Java cast "(T)x".
+	/// NameOf(x) is the name written in the code, as a string: NameOf(customer.Address) gives
+	/// "Address".
 	/// </summary>
 	internal static void _g2615(ref string line)
 	{
-		foreach (string function in new[] { "CType", "DirectCast" })
+		if (line.IndexOf('(') < 0 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "NameOf", 0, true) < 0)
+			return;
+		RewriteCalls(ref line, "NameOf", arguments =>
 		{
-			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
-				continue;
-			RewriteCalls(ref line, function, arguments =>
-			{
-				if (arguments.Length != 2)
-					return null;
-				string type = arguments[1];
-				_g2458._g2460(ref type);
-				return "(" + type + ")" + Parenthesize(arguments[0]);
-			});
-		}
+			if (arguments.Length != 1)
+				return null;
+			string name = arguments[0];
+			int typeArguments = name.IndexOf('(');
+			if (typeArguments > -1)
+				name = name.Substring(0, typeArguments).Trim();
+			return "\"" + name.Substring(name.LastIndexOf('.') + 1) + "\"";
+		}, true);
 	}
 
 	/// <summary>

@@ -387,4 +387,13 @@ public class ExpressionConversionTests
 		_g974._g982(ref line, false);
 		Assert.Equal("If a.compareTo(b) > 0 AndAlso compareTo(c) = 0 Then", line);
 	}
+
+	[Theory]
+	[InlineData("Throw New ArgumentException(NameOf(customer.Address))", "Throw New ArgumentException(\"Address\")")]
+	[InlineData("s = NameOf(List(Of Integer))", "s = \"List\"")]
+	public void NameOfGivesTheNameAsAString(string line, string expected)
+	{
+		_g2559._g2615(ref line);
+		Assert.Equal(expected, line);
+	}
 }
