@@ -1,0 +1,148 @@
+using System.Collections.Generic;
+using VBToJavaConverter;
+
+/// <summary>
+/// Decides whether a name found in a line is a call of one particular method of the converted
+/// code: where the call starts and ends, what qualifies it, and whether its qualifier and its
+/// number of arguments fit that method.
+/// </summary>
+internal static class CallMatcher
+{
+	private static readonly string[] SelfQualifiers = { "this", "Me", "MyClass", "super", "MyBase" };
+
+	/// <summary>
+	/// Reads the call whose name starts at position: the expression before a '.' in front of the
+	/// name (qualifier), where the whole qualified call starts, the type arguments written after
+	/// the name ("(Of T)" or "&lt;T&gt;") and the end of the call (after its argument list, or after
+	/// the name when it has none). False when position holds no whole name.
+	/// </summary>
+	public static bool TryFindCall(string code, string name, int position, MethodSignature signature, out string qualifier, out int statementStart, out int callEnd, out string typeArguments)
+	{
+		qualifier = "";
+		typeArguments = "";
+		statementStart = position;
+		callEnd = position;
+		if (position < 0 || position + name.Length > code.Length || position + name.Length < code.Length && Copyright_LorriVik_g2486._g2488(code[position + name.Length]))
+			return false;
+		int before = position - 1;
+		while (before >= 0 && code[before] == ' ')
+			before--;
+		if (before >= 0 && code[before] == '.')
+		{
+			string text = code.Substring(0, before).TrimEnd();
+			qualifier = _g3062._g3125(text, text.Length, OperatorPrecedence.UnaryOps).Trim();
+			if (qualifier.Length > 0)
+				statementStart = text.Length - qualifier.Length;
+		}
+		int end = position + name.Length;
+		int next = SkipBlanks(code, end);
+		if (next < code.Length && code[next] == '<')
+		{
+			int close = _g373._g403(code, next);
+			if (close > -1)
+			{
+				typeArguments = code.Substring(next, close + 1 - next);
+				end = close + 1;
+				next = SkipBlanks(code, end);
+			}
+		}
+		else if (next < code.Length && code[next] == '(' && Copyright_LorriVik_g3781._g3812(code, next + 1, "Of", true, true, true))
+		{
+			int close = _g373.Copyright_LorriVik_g381(code, next);
+			if (close > -1)
+			{
+				typeArguments = code.Substring(next, close + 1 - next);
+				end = close + 1;
+				next = SkipBlanks(code, end);
+			}
+		}
+		if (next < code.Length && code[next] == '(')
+		{
+			int close = _g373.Copyright_LorriVik_g381(code, next);
+			if (close == -1)
+				return false;
+			end = close + 1;
+		}
+		callEnd = end;
+		return true;
+	}
+
+	/// <summary>
+	/// Whether the call read by TryFindCall is one of this method: at class level it is unqualified
+	/// or qualified by the object itself or its type; at global level the qualifier names the
+	/// declaring type, or is a variable of that type (any qualifier of unknown type for an instance
+	/// member), and a module member may be called unqualified. A private member is reached only from
+	/// its own type. The arguments must fit the parameters; arguments given to a member without
+	/// parameters index its result, unless a same-named overload needs arguments (hasArityConflict).
+	/// </summary>
+	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility,
+		string qualifier, string contextTypeName, MethodSignature signature, bool isStaticContext, CodeOrigin origin, List<ConvertedParameter> parameters, string typeParameters,
+		bool isFunction, bool hasArityConflict, bool isVoid)
+	{
+		if (scope == Scope.ClassLevel)
+		{
+			if (qualifier.Length > 0 && !IsSelf(qualifier) && !NamesType(qualifier, declaringTypeName, declaringTypeKey))
+				return false;
+			if (qualifier.Length == 0 && isStaticContext && !isStatic && declaringTypeName == contextTypeName)
+				return false;
+		}
+		else if (scope == Scope.Global)
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(accessibility, "Private") && !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(contextTypeName, declaringTypeName))
+				return false;
+			if (qualifier.Length > 0 && !NamesType(qualifier, declaringTypeName, declaringTypeKey))
+			{
+				if (isStatic || IsSelf(qualifier))
+					return false;
+				if (MemberSymbolTable.Instance._g3038(qualifier, out string variableType, out string _, out string _)
+					&& !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(_g3062._g3109(variableType), _g3062._g3109(declaringTypeName)))
+					return false;
+			}
+		}
+		return ArgumentsFit(code, name, position, signature, parameters, hasArityConflict);
+	}
+
+	private static bool ArgumentsFit(string code, string name, int position, MethodSignature signature, List<ConvertedParameter> parameters, bool hasArityConflict)
+	{
+		int count = parameters == null ? 0 : parameters.Count;
+		int required = parameters == null ? 0 : parameters.FindAll(parameter => !parameter.IsOptional).Count;
+		if (signature.HasVarArgs && required > 0)
+			required--;
+		int open = SkipBlanks(code, position + name.Length);
+		int arguments = 0;
+		if (open < code.Length && code[open] == '(')
+		{
+			string list = _g373._g378(code, open);
+			arguments = list.Trim().Length == 0 ? 0 : Copyright_LorriVik_g3781._g3832(list, ',', false).Length;
+		}
+		if (count == 0)
+			return arguments == 0 || !hasArityConflict;
+		return arguments >= required && (arguments <= count || signature.HasVarArgs);
+	}
+
+	private static bool IsSelf(string qualifier)
+	{
+		foreach (string self in SelfQualifiers)
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(qualifier, self))
+				return true;
+		}
+		return false;
+	}
+
+	/// <summary>"Outer.Inner", "Inner" or "Namespace.Outer.Inner" for the type Outer.Inner.</summary>
+	private static bool NamesType(string qualifier, string declaringTypeName, string declaringTypeKey)
+	{
+		if (declaringTypeName.Length == 0)
+			return false;
+		return Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(qualifier, declaringTypeName) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(qualifier, _g3062._g3109(declaringTypeName))
+			|| declaringTypeKey.Length > 0 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(qualifier, declaringTypeKey + "." + declaringTypeName);
+	}
+
+	private static int SkipBlanks(string text, int index)
+	{
+		while (index < text.Length && text[index] == ' ')
+			index++;
+		return index;
+	}
+}
