@@ -361,7 +361,7 @@ internal sealed class ConvertedMethod : MemberBase
                         }
                         else
                         {
-                            start = StringEdit.IndexOfQualifier(code, qualifier, callIndex);
+                            start = Copyright_LorriVik_g911._g924(code, qualifier, callIndex);
                         }
 
                         int end = closeParen + 1;
@@ -396,7 +396,7 @@ internal sealed class ConvertedMethod : MemberBase
                         }
                         else
                         {
-                            start = StringEdit.IndexOfQualifier(code, qualifier, callIndex);
+                            start = Copyright_LorriVik_g911._g924(code, qualifier, callIndex);
                         }
 
                         int end = closeParen + 1;
@@ -781,7 +781,7 @@ internal sealed class ConvertedMethod : MemberBase
                 string baseName, genericArguments, arraySuffix;
                 // A single array-typed argument in the variable-argument slot is passed through
                 // uncast as the whole array.
-                if (i == FixedParameterCount && i == argumentList.Length - 1 && TypeParser.TrySplit(argumentList[i], out baseName, out genericArguments, out arraySuffix, false, false) && arraySuffix.Length > 0)
+                if (i == FixedParameterCount && i == argumentList.Length - 1 && _g3355._g152(argumentList[i], out baseName, out genericArguments, out arraySuffix, false, false) && arraySuffix.Length > 0)
                 {
                     isArrayArgument = true;
                 }
@@ -834,7 +834,7 @@ internal sealed class ConvertedMethod : MemberBase
                         string rewritten = argumentList[i];
 
                         bool blockAltered;
-                        ArgumentRewriter.RewriteByRefArgument(ref rewritten, originalArgument, typeName + typeGenerics + typeArray, ref code, output, pendingLines,
+                        _g4650._g4679(ref rewritten, originalArgument, typeName + typeGenerics + typeArray, ref code, output, pendingLines,
                                 ref lineIndex, tempCounters, out blockAltered, ref statementMoved, ref changed, blockKind);
 
                         if (blockAltered)
