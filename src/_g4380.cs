@@ -1006,4 +1006,44 @@ internal static partial class _g4380
 	{
 		return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 	}
+
+	/// <summary>
+	/// A value of type Object given to a variable of a known type needs a cast in Java:
+	/// "o" gives "(Foo)o", "(java.util.ArrayList&lt;Integer&gt;)o" (an unboxing cast for a built-in
+	/// target). changed is false when the target is Object itself.
+	/// </summary>
+	internal static string _g4467(string value, string targetType, PrimitiveTypeCode targetCode, out bool changed)
+	{
+		string type = targetType.Trim();
+		changed = type.Length > 0 && type != "Object" && type != "java.lang.Object" && targetCode != PrimitiveTypeCode.Object;
+		if (!changed)
+			return value;
+		string operand = value.Trim();
+		return "(" + type + ")" + (_g3062._g3137(operand) ? "(" + operand + ")" : operand);
+	}
+
+	/// <summary>
+	/// True for an expression with an arithmetic operator at its top level ("x + 1", "a * b"):
+	/// Java computes it at least as int, so a narrower target needs a cast.
+	/// </summary>
+	internal static bool ElvaLin_g136(string value)
+	{
+		int depth = 0;
+		for (int i = 0; i < value.Length; i++)
+		{
+			char c = value[i];
+			if (c == '"' || c == '\'')
+			{
+				int close = value.IndexOf(c, i + 1);
+				i = close < 0 ? value.Length : close;
+			}
+			else if (c == '(' || c == '[')
+				depth++;
+			else if (c == ')' || c == ']')
+				depth--;
+			else if (depth == 0 && i > 0 && "+-*/%".IndexOf(c) > -1 && value[i - 1] == ' ')
+				return true;
+		}
+		return false;
+	}
 }

@@ -80,4 +80,25 @@ public class DeclarationPartTests
 		_g320._g323("int");
 		Assert.DoesNotContain("int", _g320._g321);
 	}
+
+	[Theory]
+	[InlineData("o", "Foo", "(Foo)o")]
+	[InlineData("a.b(1)", "java.util.ArrayList<Integer>", "(java.util.ArrayList<Integer>)a.b(1)")]
+	[InlineData("x ?? y", "Foo", "(Foo)(x ?? y)")]
+	public void ObjectValuesAreCastToTheirTarget(string value, string type, string expected)
+	{
+		Assert.Equal(expected, _g4380._g4467(value, type, PrimitiveTypeCode.None, out bool changed));
+		Assert.True(changed);
+		_g4380._g4467(value, "Object", PrimitiveTypeCode.Object, out changed);
+		Assert.False(changed);
+	}
+
+	[Theory]
+	[InlineData("x + 1", true)]
+	[InlineData("f(a + b)", false)]
+	[InlineData("-x", false)]
+	public void TopLevelArithmeticIsTold(string value, bool arithmetic)
+	{
+		Assert.Equal(arithmetic, _g4380.ElvaLin_g136(value));
+	}
 }
