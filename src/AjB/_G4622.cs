@@ -11,8 +11,8 @@ namespace AjB
     internal sealed class _g4622
         : ElvaLin_g351
     {
-        private readonly _g4698 knownClass;
-        private readonly _g4698 knownType;
+        private readonly DelegateSymbol knownClass;
+        private readonly DelegateSymbol knownType;
         private readonly string defaultValue;
         private readonly bool defaultIsNull;
         private readonly bool isCharArray;
@@ -97,13 +97,13 @@ namespace AjB
                 else
                 {
                     int genericCount = (this.ElvaLin_g356.Length > 0) ? _g2458._g2467(this.ElvaLin_g356) : 0;
-                    this.knownClass = _g4953._g4600.ElvaLin_g4976(this._g354, genericCount);
+                    this.knownClass = MemberSymbolTable.Instance.FindDelegate(this._g354, genericCount);
                     this._g4640 = this.knownClass != null;
                     // The class lookup is tried first. The type lookup is used only when no class
                     // is found, so at most one of knownClass and knownType is set.
                     if (!this._g4640)
                     {
-                        this.knownType = _g4599._g4600._g244(this._g354, genericCount);
+                        this.knownType = CommonTypeMap.Instance.FindMapping(this._g354, genericCount);
                         this._g4640 = this.knownType != null;
                     }
                 }
@@ -285,20 +285,20 @@ namespace AjB
                     {
                         // A known class from the namespace checked here is written under the
                         // declared name instead of its full name.
-                        if (Copyright_LorriVik_g911._g917(this.knownClass._g304, Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g2951 + "."))
+                        if (Copyright_LorriVik_g911._g917(this.knownClass.FullName, Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g2951 + "."))
                         {
                             value = "new " + this._g354 + genericSuffix + '(' + value + ')';
                         }
                         else
                         {
-                            value = "new " + this.knownClass._g304 + genericSuffix + '(' + value + ')';
+                            value = "new " + this.knownClass.FullName + genericSuffix + '(' + value + ')';
                         }
                     }
                     else if (this.knownType != null)
                     {
-                        if (this.knownType._g304.Length > 0)
+                        if (this.knownType.FullName.Length > 0)
                         {
-                            value = "new " + this.knownType._g304 + genericSuffix + '(' + value + ')';
+                            value = "new " + this.knownType.FullName + genericSuffix + '(' + value + ')';
                         }
                         else
                         {
