@@ -1,0 +1,47 @@
+using Xunit;
+
+public class CallSyntaxTests
+{
+	[Theory]
+	[InlineData("x = Total + 1", "Total", 4, false, false, false, "x = Total() + 1")]
+	[InlineData("x = Items(0)", "Items", 4, true, false, false, "x = Items()(0)")]
+	[InlineData("x = Find(0)", "Find", 4, true, false, true, "x = Find(0)")]
+	[InlineData("x = Make(Of T)(1)", "Make", 4, true, true, false, "x = Make(Of T)(1)")]
+	public void AddsTheMissingArgumentList(string code, string name, int start, bool returnsCollection, bool isGeneric, bool onlyOptional, string expected)
+	{
+		CallSyntax.AddParentheses(ref code, out bool _, name, start, returnsCollection, isGeneric, onlyOptional);
+		Assert.Equal(expected, code);
+	}
+
+	[Fact]
+	public void DropsTheEmptyListOfAFieldLikeProperty()
+	{
+		string code = "y = Count() + 2";
+		int end = 11;
+		CallSyntax.RemoveParentheses(ref code, "Count", 4, ref end);
+		Assert.Equal("y = Count + 2", code);
+		Assert.Equal(9, end);
+	}
+
+	[Theory]
+	[InlineData("F(1, 2)", 1, "")]
+	[InlineData("F(Of T)(a)", 7, "(Of T)")]
+	[InlineData("F<T>(a)", 4, "<T>")]
+	[InlineData("F + 1", -1, "")]
+	public void FindsTheArgumentList(string code, int open, string typeArguments)
+	{
+		Assert.Equal(open, CodeScanner.FindArgumentListStart(code, 0, "F", out string found));
+		Assert.Equal(typeArguments, found);
+	}
+
+	[Theory]
+	[InlineData("\tif (F(x))", false, "IfBlock")]
+	[InlineData("} while (F(x))", false, "DoWhileBlock")]
+	[InlineData("switch (F(x))", false, "SwitchBlock")]
+	[InlineData("y = F(x)", false, "NoBlock")]
+	[InlineData("y = F(x)", true, "OtherBlock")]
+	public void TellsTheBlockHeader(string code, bool inLambda, string block)
+	{
+		Assert.Equal(block, CodeScanner.GetEnclosingBlock(code, inLambda).ToString());
+	}
+}
