@@ -3424,8 +3424,8 @@ internal static class _g4650
 		{
 			string expr = _g373._g379(_p0, openParenIndex, matchingParenIndex);
 
-			_g4622 isTypeInfo = new _g4622(_g3355._g3435(_g409.Boolean), "", "");
-			if (isTypeInfo.Copyright_LorriVik_g4641(ref expr, "", false, false))
+			AjB._g4622 isTypeInfo = new AjB._g4622(_g3355._g3435(_g409.Boolean), "", "");
+			if (isTypeInfo.ElvaLin_g4641(ref expr, "", false, false))
 			{
 				_p0 = Copyright_LorriVik_g911._g913(_p0, (1 + openParenIndex), (matchingParenIndex - 1 - openParenIndex), expr);
 			}
