@@ -45,3 +45,19 @@ public class CallSyntaxTests
 		Assert.Equal(block, CodeScanner.GetEnclosingBlock(code, inLambda).ToString());
 	}
 }
+
+public class PropertyRewriterTests
+{
+	[Theory]
+	[InlineData("Item(i) = v", "Item", "setItem(i, v)")]
+	[InlineData("Item(i) += 2", "Item", "setItem(i, getItem(i) + 2)")]
+	[InlineData("Count = n + 1", "Count", "setCount(n + 1)")]
+	[InlineData("x = Count + 1", "Count", "x = getCount() + 1")]
+	[InlineData("if (Count == 2)", "Count", "if (getCount() == 2)")]
+	public void WritesAccessorCalls(string code, string name, string expected)
+	{
+		int start = code.IndexOf(name);
+		PropertyRewriter.RewriteAccess(ref code, name, _g2499.Copyright_LorriVik_g2521(name), "get" + name, start);
+		Assert.Equal(expected, code);
+	}
+}
