@@ -185,6 +185,16 @@ internal abstract class SymbolTableBase
 		}
 	}
 
+	/// <summary>
+	/// The fields the member passes recorded for a type that the main pass enters (name as the
+	/// header writes it, with its number of type parameters), or null when it has none.
+	/// </summary>
+	public List<TypeDeclarationInfo_g> _g133(string name, string typeName, int typeParameterCount)
+	{
+		ModifierInfo type = FindTypeSymbol(typeName, typeParameterCount);
+		return FieldsByType.TryGetValue(type != null ? type.FullName : typeName, out List<TypeDeclarationInfo_g> fields) ? fields : null;
+	}
+
 	/// <summary>The record of the type being converted, or null while outside a type.</summary>
 	protected ModifierInfo CurrentTypeSymbol
 	{
