@@ -362,9 +362,113 @@ internal static partial class _g3355
 		typeArguments = "";
 		arrayBrackets = "";
 
+		if (TryElementType(text, javaForm, resolveMembers, out typeName, out typeArguments, out arrayBrackets))
+			return true;
+
+		type = OperatorResultType(text);
+		if (type != _g409.None)
+		{
+			typeName = javaForm ? _g3435(type) : VbTypeName(type);
+			return true;
+		}
+
 		if (resolveMembers)
 			return TryMemberType(text, javaForm, out typeName);
 		return false;
+	}
+
+	/// <summary>
+	/// The element type of an indexed array ("a[0]" of an "int[]" gives int).
+	/// </summary>
+	private static bool TryElementType(string text, bool javaForm, bool resolveMembers, out string typeName, out string typeArguments, out string arrayBrackets)
+	{
+		typeName = "";
+		typeArguments = "";
+		arrayBrackets = "";
+		if (!Copyright_LorriVik_g911.Copyright_LorriVik_g916(text, ']'))
+			return false;
+		int open = _g373.Copyright_LorriVik_g386(text, text.Length - 1);
+		if (open < 1)
+			return false;
+		if (!_g152(text.Substring(0, open), out typeName, out typeArguments, out arrayBrackets, javaForm, resolveMembers) || arrayBrackets.Length < 2)
+			return false;
+		// One dimension less: "[][]" loses one "[]", and a VB "(,)" loses a comma or the pair.
+		if (arrayBrackets.StartsWith("["))
+			arrayBrackets = arrayBrackets.Substring(2);
+		else
+		{
+			int close = _g373.Copyright_LorriVik_g381(arrayBrackets, 0);
+			arrayBrackets = close < 0 ? "" : arrayBrackets.Substring(close + 1);
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// The type of an expression whose loosest operator decides it: a comparison or a logical
+	/// operator gives Boolean, "+" with a String operand gives String, and arithmetic of known
+	/// numeric operands gives the wider of their types (at least Int, as Java computes it).
+	/// </summary>
+	private static _g409 OperatorResultType(string text)
+	{
+		List<string> operands = new List<string>();
+		List<string> operators = new List<string>();
+		int depth = 0;
+		int start = 0;
+		for (int i = 0; i < text.Length; i++)
+		{
+			char c = text[i];
+			if (c == '"' || c == '\'')
+			{
+				int close = text.IndexOf(c, i + 1);
+				i = close < 0 ? text.Length : close;
+				continue;
+			}
+			if (c == '(' || c == '[')
+				depth++;
+			else if (c == ')' || c == ']')
+				depth--;
+			else if (depth == 0 && c == ' ' && i + 2 < text.Length)
+			{
+				string op = TopLevelOperator(text, i + 1);
+				if (op.Length > 0 && i + 1 + op.Length < text.Length && text[i + 1 + op.Length] == ' ')
+				{
+					operands.Add(text.Substring(start, i - start).Trim());
+					operators.Add(op);
+					start = i + 1 + op.Length;
+					i = start;
+				}
+			}
+		}
+		if (operators.Count == 0)
+			return _g409.None;
+		operands.Add(text.Substring(start).Trim());
+		foreach (string op in operators)
+		{
+			if (op == "==" || op == "!=" || op == "<" || op == ">" || op == "<=" || op == ">=" || op == "&&" || op == "||" || op == "=" || op == "<>" || op == "AndAlso" || op == "OrElse")
+				return _g409.Boolean;
+		}
+		_g409 result = _g409.Int;
+		foreach (string operand in operands)
+		{
+			_g409 type = _g3439(operand);
+			if (type == _g409.String && operators.Contains("+"))
+				return _g409.String;
+			if (!_g3424(type))
+				return _g409.None;
+			if (_g3462(result, type))
+				result = type;
+		}
+		return result;
+	}
+
+	private static string TopLevelOperator(string text, int index)
+	{
+		foreach (string op in new[] { "AndAlso", "OrElse", "==", "!=", "<=", ">=", "<>", "&&", "||", "+", "-", "*", "/", "%", "<", ">", "=" })
+		{
+			if (string.CompareOrdinal(text, index, op, 0, op.Length) == 0)
+				return op;
+		}
+		return "";
 	}
 
 	/// <summary>

@@ -396,4 +396,16 @@ public class ExpressionConversionTests
 		_g2559._g2615(ref line);
 		Assert.Equal(expected, line);
 	}
+
+	[Theory]
+	[InlineData("1 + 2.5", "Double")]
+	[InlineData("\"a\" + 1", "String")]
+	[InlineData("a == b", "Boolean")]
+	[InlineData("2L * 3", "Long")]
+	[InlineData("x + 1", "None")]
+	[InlineData("(1 + 2) * 3", "Int")]
+	public void OperatorExpressionsHaveTheTypeJavaGivesThem(string expression, string type)
+	{
+		Assert.Equal(type, _g3355._g3439(expression).ToString());
+	}
 }
