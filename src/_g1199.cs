@@ -176,7 +176,7 @@ internal static class _g1199
 	{
 		if (line.IndexOf('(') < 0)
 			return;
-		foreach (string function in new[] { "LCase", "UCase", "Trim", "Len", "Left", "Right", "Mid", "Replace", "InStr" })
+		foreach (string function in new[] { "LCase", "UCase", "Trim", "LTrim", "RTrim", "Len", "Left", "Right", "Mid", "Replace", "InStrRev", "InStr", "StrReverse", "Space" })
 		{
 			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
 				continue;
@@ -196,6 +196,16 @@ internal static class _g1199
 				return arguments.Length == 1 ? text + ".toUpperCase()" : null;
 			case "Trim":
 				return arguments.Length == 1 ? text + ".trim()" : null;
+			case "LTrim":
+				return arguments.Length == 1 ? text + ".replaceAll(\"^\\\\s+\", \"\")" : null;
+			case "RTrim":
+				return arguments.Length == 1 ? text + ".replaceAll(\"\\\\s+$\", \"\")" : null;
+			case "StrReverse":
+				return arguments.Length == 1 ? "new StringBuilder(" + arguments[0] + ").reverse().toString()" : null;
+			case "Space":
+				return arguments.Length == 1 ? "\" \".repeat(" + arguments[0] + ")" : null;
+			case "InStrRev":
+				return arguments.Length == 2 ? text + ".lastIndexOf(" + arguments[1] + ") + 1" : null;
 			case "Len":
 				return arguments.Length == 1 ? text + ".length()" : null;
 			case "Left":

@@ -408,4 +408,14 @@ public class ExpressionConversionTests
 	{
 		Assert.Equal(type, _g3355._g3439(expression).ToString());
 	}
+
+	[Theory]
+	[InlineData("s = LTrim(s)", "s = s.replaceAll(\"^\\\\s+\", \"\")")]
+	[InlineData("s = StrReverse(t) & Space(2)", "s = new StringBuilder(t).reverse().toString() & \" \".repeat(2)")]
+	[InlineData("i = InStrRev(s, \"/\")", "i = s.lastIndexOf(\"/\") + 1")]
+	public void MoreStringFunctions(string line, string expected)
+	{
+		_g1199._g1258(ref line);
+		Assert.Equal(expected, line);
+	}
 }
