@@ -61,3 +61,25 @@ public class PropertyRewriterTests
 		Assert.Equal(expected, code);
 	}
 }
+
+public class MemberCallFixerTests
+{
+	[Fact]
+	public void AssignsArrayPropertyElementsThroughTheGetter()
+	{
+		string code = "setValues(i, v + 1)";
+		MemberCallFixer.RewriteArrayCall(ref code, "setValues", "Integer");
+		Assert.Equal("getValues()[i] = v + 1", code);
+	}
+
+	[Fact]
+	public void CallsASharedMethodThroughItsType()
+	{
+		string code = "x = Me.Total(1)";
+		string qualifier = "Me";
+		int start = 4, position = 7, end = 15;
+		MemberCallFixer.QualifyStaticCall(ref code, "Total", true, "Outer.Inner", ref qualifier, ref start, ref position, ref end);
+		Assert.Equal("x = Inner.Total(1)", code);
+		Assert.Equal(10, position);
+	}
+}
