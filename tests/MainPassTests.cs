@@ -162,4 +162,21 @@ public class MainPassTests
 		_g3257._g3777(ref text);
 		Assert.Equal("a;\r\n\r\nb;\r\n\r\nc;", text);
 	}
+
+	[Theory]
+	[InlineData("\t' note", "\t// note")]
+	[InlineData("\tx = 'a'", "\tx = 'a'")]
+	public void VbCommentLinesLeftInTheTextBecomeJavaComments(string line, string expected)
+	{
+		_g3339._g3342(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void MyClassNamesTheCurrentClassInstance()
+	{
+		string line = "x = MyClass.Size() + MyClassName";
+		Copyright_LorriVik_g466._g467(ref line, "Shape");
+		Assert.Equal("x = Shape.this.Size() + MyClassName", line);
+	}
 }
