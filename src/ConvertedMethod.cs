@@ -406,7 +406,7 @@ internal sealed class ConvertedMethod : MemberBase
             }
             else if (ReturnType.IsArray)
             {
-                MemberCallFixer.RewriteArrayCall(ref code, setterName, ReturnType.TypeName);
+                MemberCallFixer.RewriteArrayCall(ref code, setterName, ReturnType.JavaTypeName);
             }
         }
     }
