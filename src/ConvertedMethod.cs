@@ -793,7 +793,7 @@ internal sealed class ConvertedMethod : MemberBase
                     if (!isArrayArgument)
                     {
                         ArgumentCaster varArgCaster = new ArgumentCaster(Parameters[FixedParameterCount].TypeName, Parameters[FixedParameterCount].GenericArguments, "");
-                        varArgCaster.Apply(ref argumentList[i], typeArguments, true, false);
+                        varArgCaster.ElvaLin_g4641(ref argumentList[i], typeArguments, true, false);
                     }
 
                     result = result + argumentList[i];
@@ -817,7 +817,7 @@ internal sealed class ConvertedMethod : MemberBase
             // By-reference and out arguments are not cast, because they must stay assignable.
             if (caster != null && !Parameters[i].IsByRef && !Parameters[i].IsOut)
             {
-                caster.Apply(ref argumentList[i], typeArguments, true, false);
+                caster.ElvaLin_g4641(ref argumentList[i], typeArguments, true, false);
             }
 
             if (Parameters[i].IsByRef || Parameters[i].IsOut)

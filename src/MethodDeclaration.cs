@@ -48,9 +48,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			if (num > -1)
 			{
 				string text = line.Substring(num + "return".Length).Trim();
-				// The returned expression is rewritten only when TryConvertReturnValue succeeds.
+				// The returned expression is rewritten only when the caster changes it.
 				// Otherwise the line is left as it was.
-				if (this._returnType != null && this._returnType.TryConvertReturnValue(ref text, "", false, false))
+				if (this._returnType != null && this._returnType.ElvaLin_g4641(ref text, "", false, false))
 				{
 					line = Copyright_LorriVik_g3781._g3804(line) + "return " + text;
 				}
@@ -193,7 +193,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				if (!(optionalParameters.Parameters[l].DefaultValue != "null") && optionalParameters.Parameters[l].ArraySuffix.Length == 0)
 				{
 					TypeDescriptor typeDescriptor = optionalParameters.Parameters[l].ConvertedType;
-					if (!(typeDescriptor != null && typeDescriptor.IsNullable))
+					if (!(typeDescriptor != null && typeDescriptor._g353))
 					{
 						string defaultValue;
 						if (_g3355._g3430(optionalParameters.Parameters[l].TypeName) != _g409.None)
