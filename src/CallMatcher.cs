@@ -79,34 +79,65 @@ internal static class CallMatcher
 		string qualifier, string contextTypeName, MethodSignature signature, bool isStaticContext, CodeOrigin origin, List<ConvertedParameter> parameters, string typeParameters,
 		bool isFunction, bool hasArityConflict, bool isVoid)
 	{
+		return QualifierFits(scope, isStatic, declaringTypeName, declaringTypeKey, accessibility, qualifier, contextTypeName, isStaticContext)
+			&& ArgumentsFit(code, name, position, signature, parameters, hasArityConflict);
+	}
+
+	/// <summary>
+	/// The same test for a variable of the converted code (a delegate variable called by name):
+	/// only its qualifier decides. The declaring type comes with the file it is declared in.
+	/// </summary>
+	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string fileName, string accessibility,
+		string qualifier, string contextTypeName, string variableName, bool isStaticContext, CodeOrigin origin, List<ConvertedParameter> parameters,
+		bool isFunction, bool hasArityConflict, bool isVoid, bool isLeftSide)
+	{
+		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, isStaticContext);
+	}
+
+	/// <summary>
+	/// TryFindCall for a variable called by name (variableName is the variable's own name); the
+	/// type arguments come back in the last argument.
+	/// </summary>
+	public static bool TryFindCall(string code, string name, int position, string variableName, out string qualifier, out int statementStart, out int callEnd, out string typeArguments)
+	{
+		return TryFindCall(code, name, position, (MethodSignature)null, out qualifier, out statementStart, out callEnd, out typeArguments);
+	}
+
+	/// <summary>TryFindCall for a variable or field reference, which takes no type arguments.</summary>
+	public static bool TryFindCall(string code, string name, int position, out string qualifier, out int statementStart, out int callEnd)
+	{
+		return TryFindCall(code, name, position, (MethodSignature)null, out qualifier, out statementStart, out callEnd, out string _);
+	}
+
+	private static bool QualifierFits(Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility, string qualifier, string contextTypeName, bool isStaticContext)
+	{
+		if (scope == Scope.Local)
+			return qualifier.Length == 0;
 		if (scope == Scope.ClassLevel)
 		{
 			if (qualifier.Length > 0 && !IsSelf(qualifier) && !NamesType(qualifier, declaringTypeName, declaringTypeKey))
 				return false;
-			if (qualifier.Length == 0 && isStaticContext && !isStatic && declaringTypeName == contextTypeName)
-				return false;
+			return qualifier.Length > 0 || !isStaticContext || isStatic || declaringTypeName != contextTypeName;
 		}
-		else if (scope == Scope.Global)
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(accessibility, "Private") && !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(contextTypeName, declaringTypeName))
+			return false;
+		if (qualifier.Length > 0 && !NamesType(qualifier, declaringTypeName, declaringTypeKey))
 		{
-			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(accessibility, "Private") && !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(contextTypeName, declaringTypeName))
+			if (isStatic || IsSelf(qualifier))
 				return false;
-			if (qualifier.Length > 0 && !NamesType(qualifier, declaringTypeName, declaringTypeKey))
-			{
-				if (isStatic || IsSelf(qualifier))
-					return false;
-				if (MemberSymbolTable.Instance._g3038(qualifier, out string variableType, out string _, out string _)
-					&& !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(_g3062._g3109(variableType), _g3062._g3109(declaringTypeName)))
-					return false;
-			}
+			if (MemberSymbolTable.Instance._g3038(qualifier, out string variableType, out string _, out string _)
+				&& !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(_g3062._g3109(variableType), _g3062._g3109(declaringTypeName)))
+				return false;
 		}
-		return ArgumentsFit(code, name, position, signature, parameters, hasArityConflict);
+		return true;
 	}
 
 	private static bool ArgumentsFit(string code, string name, int position, MethodSignature signature, List<ConvertedParameter> parameters, bool hasArityConflict)
 	{
 		int count = parameters == null ? 0 : parameters.Count;
 		int required = parameters == null ? 0 : parameters.FindAll(parameter => !parameter.IsOptional).Count;
-		if (signature.HasVarArgs && required > 0)
+		bool hasVarArgs = signature != null && signature.HasVarArgs;
+		if (hasVarArgs && required > 0)
 			required--;
 		int open = SkipBlanks(code, position + name.Length);
 		int arguments = 0;
@@ -117,7 +148,7 @@ internal static class CallMatcher
 		}
 		if (count == 0)
 			return arguments == 0 || !hasArityConflict;
-		return arguments >= required && (arguments <= count || signature.HasVarArgs);
+		return arguments >= required && (arguments <= count || hasVarArgs);
 	}
 
 	private static bool IsSelf(string qualifier)

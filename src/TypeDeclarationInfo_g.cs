@@ -49,7 +49,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			int nextItemStartPos, itemEndPos;
 			// Both checks must pass: the item must be found, and it must refer to this member
 			// rather than to a local or other name that is spelled the same.
-			if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
+			if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
 			{
 				ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos, ref pos, ref itemEndPos, out wholeMemberWasConverted);
 				return true;
@@ -72,13 +72,13 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			string nextItem, nextItemQualifier;
 			// The ".Invoke" form is tried before the bare name because the bare name is also the
 			// start of "name.Invoke", and matching it first would leave ".Invoke" unconverted.
-			if (Item_Handler.TakeNextItem(item, NameChangeFromItem + ".Invoke", pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem + ".Invoke", pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
+			if (CallMatcher.TryFindCall(item, NameChangeFromItem + ".Invoke", pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && CallMatcher.IsMatchingCall(item, NameChangeFromItem + ".Invoke", pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
 			{
 				bool identifiesTarget = false;
 				if (DotNetClassInfo.ConvertCall(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem + ".Invoke", nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
 					return true;
 			}
-			else if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
+			else if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, DotNetClassInfo.Name, out nextItem, out nextItemStartPos, out nextItemEndPos, out nextItemQualifier) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, DotNetClassInfo.Name, precedingMemberAccessually, SourceKind.UserCode, null, false, false, false, false))
 			{
 				bool identifiesTarget = false;
 				if (DotNetClassInfo.ConvertCall(ref item, ref nextItemStartPos, ref pos, ref nextItemEndPos, NameChangeFromItem, nextItem, nextItemQualifier, nextDelimiterValue, descendantAndSiblingMemberAccesses, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, true, out _, ref identifiesTarget, true, checkForCatchVariable))
@@ -151,7 +151,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			{
 				if (App._g62)
 					return;
-				if (Item_Handler.TakeNextItem(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
+				if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
 				{
 					ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos2, ref pos, ref nextItemEndPos2, out wholeMemberWasConverted);
 					if (wholeMemberWasConverted)
