@@ -261,6 +261,19 @@ internal abstract class SymbolTableBase
 		return true;
 	}
 
+	/// <summary>True when a local variable of the method being converted has that name (a field of that name is hidden).</summary>
+	public bool IsLocalVariableName(string name)
+	{
+		return IsVariableDeclared(name);
+	}
+
+	/// <summary>True when a parameter of the method being converted has that name.</summary>
+	public bool IsParameterName(string name)
+	{
+		ConvertedMethod method = _g3020;
+		return method != null && method.Parameters != null && method.Parameters.Exists(parameter => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(parameter.Name, name));
+	}
+
 	/// <summary>True when a local of that name is already declared in the current method.</summary>
 	protected bool IsVariableDeclared(string name)
 	{

@@ -226,7 +226,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 					// When a parameter or local hides the new name of a class field, the name is
 					// qualified with the class name (WithinClassNotInStructure) or with "this" so
 					// that it still refers to the field.
-					if (Conversion_Context.Current.IsParameterName(ModifiersClause) || Conversion_Context.Current.IsLocalVariableName(ModifiersClause))
+					if (MemberSymbolTable.Instance.IsParameterName(ModifiersClause) || MemberSymbolTable.Instance.IsLocalVariableName(ModifiersClause))
 					{
 						if (WithinClassNotInStructure)
 							qualifier = WholeArgumentMembers;
@@ -236,7 +236,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 				}
 				item = Copyright_LorriVik_g911._g913(item, pos, NameChangeFromItem.Length, ModifiersClause);
 			}
-			else if (IsClassField && nextItem.Length == 0 && Conversion_Context.Current.IsLocalVariableName(NameChangeFromItem))
+			else if (IsClassField && nextItem.Length == 0 && MemberSymbolTable.Instance.IsLocalVariableName(NameChangeFromItem))
 			{
 				if (WithinClassNotInStructure)
 					qualifier = WholeArgumentMembers;
