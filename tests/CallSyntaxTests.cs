@@ -83,3 +83,19 @@ public class MemberCallFixerTests
 		Assert.Equal(10, position);
 	}
 }
+
+public class DefaultValueRewriterTests
+{
+	[Theory]
+	[InlineData("setCount(Nothing)", "0", "setCount(0)")]
+	[InlineData("setCount()", "0", "setCount(0)")]
+	[InlineData("setCount(n)", "0", "setCount(n)")]
+	[InlineData("setName(null)", "null", "setName(null)")]
+	public void GivesNothingTheDefaultValue(string code, string defaultValue, string expected)
+	{
+		int end = code.Length;
+		DefaultValueRewriter.AppendDefault(ref code, defaultValue, 0, ref end);
+		Assert.Equal(expected, code);
+		Assert.Equal(expected.Length, end);
+	}
+}
