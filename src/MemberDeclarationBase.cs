@@ -304,8 +304,9 @@ internal abstract class MemberDeclarationBase
 		}
 		if (usesResultVariable && !IsProperty)
 		{
+			string indentation = Copyright_LorriVik_g3781._g3860(lines, index + 1);
 			insertIndex++;
-			lines.Insert(insertIndex, Copyright_LorriVik_g3871._g3883 + ResultVariableDeclaration());
+			lines.Insert(insertIndex, (indentation.Length > 0 ? indentation : _g3649 + Copyright_LorriVik_g3871._g3883) + ResultVariableDeclaration());
 		}
 	}
 
