@@ -309,7 +309,7 @@ internal sealed class ConvertedMethod : MemberBase
                     if (qualifier.Length == 0 && scope == Scope.ClassLevel && position < code.Length &&
                             Copyright_LorriVik_g3781._g3812(code, position, name, false, false, false))
                     {
-                        ChainedCallConverter.Instance.ConvertChainedCall(ref code, position, contextTypeName, output, pendingLines, currentLine, ref lineIndex, isStaticContext, tempCounters, state);
+                        MemberSymbolTable.Instance.ConvertChainedCall(ref code, position, contextTypeName, output, pendingLines, currentLine, ref lineIndex, isStaticContext, tempCounters, state);
                     }
                 }
             }

@@ -440,6 +440,39 @@ internal abstract class SymbolTableBase
 		return false;
 	}
 
+	/// <summary>
+	/// After a call of a method of the current type at position has been converted, converts the
+	/// call chained to it ("F(x).G(y)") when G is a method of the user type that F returns, and so
+	/// on along the chain.
+	/// </summary>
+	public void ConvertChainedCall(ref string code, int position, string contextTypeName, System.Text.StringBuilder output, List<string> pendingLines, int currentLine, ref int lineIndex,
+		bool isStaticContext, Dictionary<string, int> tempCounters, Command1__Converter.ConversionState state)
+	{
+		string name = Copyright_LorriVik_g2486._g2495(code, position);
+		ConvertedMethod method = null;
+		if (MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<ConvertedMethod> typeMethods))
+			method = typeMethods.Find(candidate => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(candidate.Name, name));
+		while (method != null && method.ReturnType != null && !App._g62)
+		{
+			if (!CallMatcher.TryFindCall(code, name, position, method.Signature, out string _, out int _, out int callEnd, out string _) || callEnd >= code.Length || code[callEnd] != '.')
+				return;
+			ModifierInfo returnType = FindType(method.ReturnType.VbTypeName);
+			if (returnType == null || !MethodsByType.TryGetValue(returnType.FullName, out List<ConvertedMethod> chainedMethods))
+				return;
+			int chainedPosition = callEnd + 1;
+			string chainedName = Copyright_LorriVik_g2486._g2495(code, chainedPosition);
+			ConvertedMethod chained = chainedMethods.Find(candidate => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(candidate.Name, chainedName));
+			if (chained == null)
+				return;
+			bool changed = false;
+			if (!chained.ConvertGlobalCall(ref code, ref chainedPosition, output, contextTypeName, pendingLines, ref lineIndex, isStaticContext, tempCounters, out bool aborted, ref changed, false, state) || aborted)
+				return;
+			method = chained;
+			name = chainedName;
+			position = chainedPosition;
+		}
+	}
+
 	/// <summary>The last part of a dotted name, e.g. "Inner" for "Outer.Inner".</summary>
 	private static string SimpleName(string name)
 	{
