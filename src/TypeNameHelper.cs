@@ -27,6 +27,37 @@ internal static class TypeNameHelper
 		return true;
 	}
 
+	/// <summary>
+	/// The type arguments of a call of a generic method that writes none, taken from the
+	/// arguments given for parameters typed by the method's own type parameters: "(Of Integer)"
+	/// for "Max(3, 4)" with Max(Of T)(a As T, b As T). "" when some type parameter stays unknown.
+	/// </summary>
+	public static string InferTypeArguments(string arguments, List<VBToJavaConverter.ConvertedParameter> parameters)
+	{
+		if (parameters == null)
+			return "";
+		string[] argumentList = Copyright_LorriVik_g3781._g3832(arguments, ',', false);
+		SortedDictionary<int, string> inferred = new SortedDictionary<int, string>();
+		for (int i = 0; i < parameters.Count && i < argumentList.Length; i++)
+		{
+			int index = parameters[i].Reference.MethodParameterIndex;
+			if (index == -1 || inferred.ContainsKey(index))
+				continue;
+			if (!_g3355._g152(argumentList[i].Trim(), out string typeName, out string typeArguments, out string arrayBrackets, false, true))
+				return "";
+			inferred.Add(index, typeName + typeArguments + arrayBrackets);
+		}
+		if (inferred.Count == 0)
+			return "";
+		int expected = 0;
+		foreach (int index in inferred.Keys)
+		{
+			if (index != expected++)
+				return "";
+		}
+		return "(Of " + string.Join(", ", inferred.Values) + ")";
+	}
+
 	/// <summary>The type argument at index of a list in either form ("(Of K, V)", "&lt;K, V&gt;"), or "" when there is none.</summary>
 	public static string ArgumentAt(string typeArguments, int index)
 	{
