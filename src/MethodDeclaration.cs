@@ -271,7 +271,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 					overload.CreateImplementsWrappers(ref text9, output, num2, optionalParameters.Parameters);
 				}
 				DeclarationConverter.FixIndentation(ref text9);
-				ReservedWords.Escape(ref text9);
+				_g2643._g2677(ref text9);
 				if (this.IsInterfaceMember || this.IsMustOverride)
 				{
 					output.Append("\r\n" + text9 + ";");
