@@ -395,7 +395,7 @@ internal static class Command1__Converter
 					// further down.
 					if (!Copyright_LorriVik_g3781._g3812(line, 0, "Imports ", true, true, true))
 					{
-						_g4469.Copyright_LorriVik_g4491(ref line);
+						VBToJavaConverter.NamespaceImports.QualifyChildNamespaces(ref line);
 						Copyright_LorriVik_g2746.Copyright_LorriVik_g2756(ref line, lines, index);
 						Copyright_LorriVik_g2746._g2755(ref line);
 						_g974._g982(ref line, false);
@@ -938,7 +938,7 @@ internal static class Command1__Converter
 									if (line.IndexOf('(') > -1)
 										_g4650._g4659(ref line, lines, index);
 								}
-								_g4469._g804(ref line, isDeclaration);
+								VBToJavaConverter.NamespaceImports.ProcessTypeImports(ref line, isDeclaration);
 								_g4292._g4324(ref line);
 								if (lineKind == DeclarationLineType.Other || lineKind == DeclarationLineType.FieldDeclaration)
 								{
@@ -1116,7 +1116,7 @@ internal static class Command1__Converter
 								_g2559._g2592(ref line);
 							MemberSymbolTable.Instance._g4149(ref line, state._g4759);
 							if (line.IndexOf('.') > -1)
-								_g4469._g805(ref line);
+								VBToJavaConverter.NamespaceImports.FinishTypeImports(ref line);
 							_g2559._g2619(ref line);
 						}
 					}
@@ -2190,7 +2190,7 @@ internal static class Command1__Converter
 				if (App._g62)
 					return;
 				string parentPackage = Copyright_LorriVik_g4811._g4600._g2948.Substring(0, dotIndex);
-				if (_g4469.Copyright_LorriVik_g4481(parentPackage) && !Copyright_LorriVik_g911._g917(parentPackage, "System.") && parentPackage != "System")
+				if (VBToJavaConverter.NamespaceImports.IsKnownNamespace(parentPackage) && !Copyright_LorriVik_g911._g917(parentPackage, "System.") && parentPackage != "System")
 				{
 					if (first)
 					{
@@ -2198,7 +2198,7 @@ internal static class Command1__Converter
 						output.Append("\r\n");
 					}
 					output.Append("import " + parentPackage + ".*;\r\n");
-					_g4469._g4487(ref parentPackage, false, out bool _, out bool _, out bool _, out string _);
+					VBToJavaConverter.NamespaceImports.AddImport(ref parentPackage, false, out bool _, out bool _, out bool _, out string _);
 				}
 			}
 		}

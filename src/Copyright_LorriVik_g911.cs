@@ -38,6 +38,11 @@ internal static class Copyright_LorriVik_g911
 		return text.StartsWith(start, StringComparison.Ordinal);
 	}
 
+	internal static bool _g918(string text, string start)
+	{
+		return text.StartsWith(start, StringComparison.OrdinalIgnoreCase);
+	}
+
 	internal static bool _g919(string text, string end)
 	{
 		return text.EndsWith(end, StringComparison.Ordinal);

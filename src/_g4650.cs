@@ -568,7 +568,7 @@ internal static class _g4650
 		bool importClassInLib;
 		bool importFromLib;
 		string substring;
-		_g4469._g4487(ref _p2, importAliasPresent, out importClass, out importClassInLib, out importFromLib, out substring);
+		VBToJavaConverter.NamespaceImports.AddImport(ref _p2, importAliasPresent, out importClass, out importClassInLib, out importFromLib, out substring);
 
 		if (importFromLib)
 		{

@@ -35,7 +35,7 @@ namespace VBToJavaConverter
 
 		public static void ResetKnownNamespaces()
 		{
-			// Keeps the entries matched by _g754 against the System, Microsoft.Win32,
+			// Keeps the entries that start with System, Microsoft.Win32,
 			// Microsoft.VisualBasic and Microsoft.SqlServer names, and drops every other known
 			// namespace.
 			if (_knownNamespaces.Count > 0)
@@ -43,7 +43,7 @@ namespace VBToJavaConverter
 				HashSet<string> namespacesToRemove = new HashSet<string>();
 				foreach (string namespaceName in _knownNamespaces.Keys)
 				{
-					if (!_g750._g754(namespaceName, "System") && !_g750._g754(namespaceName, "Microsoft.Win32") && !_g750._g754(namespaceName, "Microsoft.VisualBasic") && !_g750._g754(namespaceName, "Microsoft.SqlServer"))
+					if (!Copyright_LorriVik_g911._g917(namespaceName, "System") && !Copyright_LorriVik_g911._g917(namespaceName, "Microsoft.Win32") && !Copyright_LorriVik_g911._g917(namespaceName, "Microsoft.VisualBasic") && !Copyright_LorriVik_g911._g917(namespaceName, "Microsoft.SqlServer"))
 						namespacesToRemove.Add(namespaceName);
 				}
 				foreach (string namespaceName in namespacesToRemove)
@@ -62,13 +62,7 @@ namespace VBToJavaConverter
 
 		public static bool IsKnownNamespace(string name)
 		{
-			if (App._g23)
-			{
-				// When App._g23 is set, "::" separators are read as dots before the lookup.
-				string dottedName = name.Replace("::", ".");
-				// Also accepts a name relative to System, so "IO" matches a known "System.IO".
-				return _knownNamespaces.ContainsKey(dottedName) || _knownNamespaces.ContainsKey("System." + dottedName);
-			}
+			// Also accepts a name relative to System, so "IO" matches a known "System.IO".
 			return _knownNamespaces.ContainsKey(name) || _knownNamespaces.ContainsKey("System." + name);
 		}
 
@@ -76,7 +70,7 @@ namespace VBToJavaConverter
 		{
 			foreach (string namespaceName in _knownNamespaces.Keys)
 			{
-				if (namespaceName == name || _g750.Copyright_LorriVik_g756(namespaceName, "." + name))
+				if (namespaceName == name || Copyright_LorriVik_g911._g919(namespaceName, "." + name))
 					return true;
 			}
 			return false;
@@ -129,30 +123,28 @@ namespace VBToJavaConverter
 
 		private static List<string> GetMemberNames(string namespaceName, int typeArgCount, string typeName)
 		{
-			List<string> memberNames;
 			string qualifiedName = (namespaceName.Length > 0 ? namespaceName + "." : "") + typeName;
 			// The lookup sources are tried in order. Null means no member names were found.
-			if (_g4915._g4458.Copyright_LorriVik_g4026(qualifiedName, out memberNames))
-				return memberNames;
-			if (MemberDataLookup.Instance.Copyright_LorriVik_g146(qualifiedName, typeArgCount, out memberNames))
-				return memberNames;
-			if (MemberDataLookup.Instance._g145(qualifiedName, typeArgCount, out memberNames))
-				return memberNames;
-			return null;
+			List<ElvaLin_g2961> members = MemberSymbolTable.Instance.GetTypeMembers(qualifiedName, typeArgCount, out bool _);
+			if (members == null)
+				CommonTypeMap.Instance.CollectPrimaryEntries(qualifiedName, typeArgCount, ref members);
+			if (members == null)
+				CommonTypeMap.Instance.CollectSecondaryEntries(qualifiedName, typeArgCount, ref members);
+			return members == null ? null : members.ConvertAll(member => member.Name);
 		}
 
 		private static void NormalizeNamespaceName(ref string name)
 		{
 			foreach (string namespaceName in _knownNamespaces.Keys)
 			{
-				if (_g3670._g3693(namespaceName, name))
+				if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(namespaceName, name))
 				{
 					name = namespaceName;
 					return;
 				}
 				// A single-segment name that starts a known dotted namespace becomes that
-				// namespace's first segment, keeping the stored casing that _g755 matched.
-				if (name.IndexOf('.') == -1 && _g750._g755(namespaceName, name + "."))
+				// namespace's first segment, keeping the stored casing.
+				if (name.IndexOf('.') == -1 && Copyright_LorriVik_g911._g918(namespaceName, name + "."))
 				{
 					name = namespaceName.Substring(0, namespaceName.IndexOf('.'));
 					return;
@@ -172,7 +164,7 @@ namespace VBToJavaConverter
 			string genericPart = "";
 			if (importName.IndexOf('(') > -1)
 			{
-				int genericStart = _g3670.Copyright_LorriVik_g3716(importName, "(Of ", 0, false, true);
+				int genericStart = Copyright_LorriVik_g3781._g3835(importName, "(Of ", 0, false, true);
 				if (genericStart > -1)
 				{
 					genericPart = importName.Substring(genericStart);
@@ -234,9 +226,9 @@ namespace VBToJavaConverter
 			// children rescans on every call.
 			foreach (string knownName in _knownNamespaces.Keys)
 			{
-				if (App._g79)
+				if (App._g62)
 					return;
-				if (!_g750._g755(knownName, namespaceName))
+				if (!Copyright_LorriVik_g911._g918(knownName, namespaceName))
 					continue;
 
 				int length = namespaceName.Length;
@@ -272,7 +264,7 @@ namespace VBToJavaConverter
 			// first. The first known namespace containing the type ends the loop.
 			while ((pos = name.LastIndexOf('.', pos - 1)) > -1)
 			{
-				if (App._g79)
+				if (App._g62)
 					return false;
 
 				string candidateNamespace = name.Substring(0, pos);
@@ -288,26 +280,26 @@ namespace VBToJavaConverter
 					isTypeImport = true;
 					namespaceName = candidateNamespace;
 					typeName = types.GetTypeName(typeName);
-					int typeArgCount = _g2265._g2274(genericPart);
-					_g607 typeImport = new _g607(typeName, genericPart, _g972._g978(candidateNamespace, typeArgCount, typeName), GetMemberNames(candidateNamespace, typeArgCount, typeName), candidateNamespace, isProjectLevel);
-					// Kept only when _g613 or _g614 is set, even though the method still reports a
-					// type import.
-					if (typeImport._g613 || typeImport._g614)
+					int typeArgCount = _g2458._g2467(genericPart);
+					_g607 typeImport = new _g607(typeName, GetMemberNames(candidateNamespace, typeArgCount, typeName), candidateNamespace);
+					// Kept only when the type has members to qualify, even though the method still
+					// reports a type import.
+					if (typeImport._g613)
 						_typeImports.Add(typeImport);
 					break;
 				}
 			}
 
 			// When no namespace prefix is known, falls back to a global type lookup. Names matched
-			// by _g754 against "System" are excluded.
-			if (!foundNamespace && !_g750._g754(name, "System"))
+			// that start with "System" are excluded.
+			if (!foundNamespace && !Copyright_LorriVik_g911._g917(name, "System"))
 			{
-				int typeArgCount = genericPart.Length > 0 ? _g2265._g2274(genericPart) : 0;
-				if (_g4915._g4458._g2819(name, typeArgCount) || typeArgCount == 0 && Copyright_LorriVik_g3126._g3259(name))
+				int typeArgCount = genericPart.Length > 0 ? _g2458._g2467(genericPart) : 0;
+				if (MemberSymbolTable.Instance.TryGetType(name, typeArgCount, out ModifierInfo _) || typeArgCount == 0 && _g3355._g3433(name))
 				{
 					isTypeImport = true;
-					_g607 typeImport = new _g607(name, genericPart, _g972._g978("", typeArgCount, name), GetMemberNames("", typeArgCount, name), "", isProjectLevel);
-					if (typeImport._g613 || typeImport._g614)
+					_g607 typeImport = new _g607(name, GetMemberNames("", typeArgCount, name), "");
+					if (typeImport._g613)
 						_typeImports.Add(typeImport);
 				}
 			}
@@ -322,18 +314,18 @@ namespace VBToJavaConverter
 
 			int pos = -1;
 			// The loop condition is > 0, so a dot at the very start of the line ends the scan.
-			while ((pos = _g3670.Copyright_LorriVik_g3716(line, '.', pos + 1)) > 0)
+			while ((pos = Copyright_LorriVik_g3781._g3835(line, '.', pos + 1)) > 0)
 			{
-				if (App._g79)
+				if (App._g62)
 					return;
 
-				string prefix = _g2294.Copyright_LorriVik_g2301(line, pos - 1);
+				string prefix = Copyright_LorriVik_g2486._g2493(line, pos - 1);
 				string fullNamespace;
-				// Expands the prefix only when it is a known child namespace and both _g4458
-				// checks on it fail.
-				if (prefix.Length != 0 && _childNamespaces.TryGetValue(prefix, out fullNamespace) && !_g4915._g4458.Copyright_LorriVik_g2836(prefix) && !_g4915._g4458.Copyright_LorriVik_g2851(prefix))
+				// Expands the prefix only when it is a known child namespace and names no
+				// variable or type of the converted code.
+				if (prefix.Length != 0 && _childNamespaces.TryGetValue(prefix, out fullNamespace) && MemberSymbolTable.Instance.FindVariable(prefix) == null && MemberSymbolTable.Instance.FindType(prefix) == null)
 				{
-					string typeName = _g2294._g2304(line, pos + 1);
+					string typeName = Copyright_LorriVik_g2486.Copyright_LorriVik_g2496(line, pos + 1);
 					int dotPos = typeName.IndexOf('.');
 					if (dotPos > -1)
 						typeName = typeName.Substring(0, dotPos);
@@ -341,7 +333,7 @@ namespace VBToJavaConverter
 					// Expands only when the full namespace really contains the following type.
 					if (NamespaceContainsType(typeName, fullNamespace))
 					{
-						line = _g3670.Copyright_LorriVik_g3711(line, pos - prefix.Length, prefix.Length, fullNamespace);
+						line = Copyright_LorriVik_g911._g913(line, pos - prefix.Length, prefix.Length, fullNamespace);
 						// Moves pos past the text inserted by the expansion, so the scan continues
 						// after the same dot. For example, "IO" becoming "System.IO" adds 7.
 						pos += fullNamespace.Length - prefix.Length;
