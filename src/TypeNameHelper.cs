@@ -58,6 +58,13 @@ internal static class TypeNameHelper
 		return "(Of " + string.Join(", ", inferred.Values) + ")";
 	}
 
+	/// <summary>A namespace as qualified names in code write it: without a leading "Global.".</summary>
+	public static string Normalize(string namespaceName)
+	{
+		string name = namespaceName.Trim();
+		return name.StartsWith("Global.", System.StringComparison.OrdinalIgnoreCase) ? name.Substring("Global.".Length) : name;
+	}
+
 	/// <summary>The type argument at index of a list in either form ("(Of K, V)", "&lt;K, V&gt;"), or "" when there is none.</summary>
 	public static string ArgumentAt(string typeArguments, int index)
 	{
