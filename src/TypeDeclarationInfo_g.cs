@@ -115,9 +115,11 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	private void ConvertIdentifierInstances(ref string item, Scope scope, System.Text.StringBuilder nextDelimiterValue, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int precedingMembersCount, ref int descendantAndSiblingMemberAccessCount, string precedingDelimiter, bool precedingMemberAccessually, out bool wholeMemberWasConverted, System.Collections.Generic.Dictionary<string, int> localVariableHiddenNames, Command1__Converter.ConversionState checkForCatchVariable)
 	{
 		wholeMemberWasConverted = false;
-		// Starts at -1 so that the first search, at pos + 1, begins at index 0.
+		// Starts at -1 so that the first search, at pos + 1, begins at index 0. A name that is a
+		// Java keyword or literal in other letter case ("Class", "Null") is matched with its exact
+		// case, so that the keyword of the converted code is not taken for it.
 		int pos = -1;
-		bool IdentifierContainsGeneral = General_Renamer.IdentifierContainsGeneral(NameChangeFromItem);
+		bool IdentifierContainsGeneral = _g2643._g2672(NameChangeFromItem.ToLowerInvariant()) || _g2643._g2673(NameChangeFromItem.ToLowerInvariant());
 		if (scope == Scope.Global)
 		{
 			int nextItemStartPos, nextItemEndPos;
