@@ -1648,20 +1648,21 @@ internal static class Copyright_LorriVik_g4171
 	}
 
 	/// <summary>
-	/// A VB For Each variable declared in the header exists only inside the loop; one that the
-	/// code after the loop still reads relied on an outer declaration, which Java's header
-	/// variable does not give. Such a use is reported.
+	/// A For Each variable declared in the header exists only inside the loop. When code after
+	/// the loop still names it, that code meant another variable of the same name, which the
+	/// header declaration leaves to be checked by hand; the header is reported.
 	/// </summary>
 	public static void _g4273(string line, List<string> lines, int index, string loopVariable, string elementType, string typeParameters, string arrayBrackets)
 	{
 		int end = LoopEnd(lines, index);
 		if (end > -1 && IsUsedAfter(lines, end, loopVariable))
-			_g2762._g2785(_g444.ForEachVariablesOnlyDeclaredInHeader);
+			_g2762._g2785(_g444.UnconvertedConstruct);
 	}
 
 	/// <summary>
-	/// For Each over a loop variable declared before the loop: when the code after the loop reads
-	/// the variable, expecting its last value, the use is reported.
+	/// For Each over a loop variable declared before the loop: VB leaves the last element in it,
+	/// while Java's header variable ends with the loop. When the code after the loop reads the
+	/// variable, the header is reported for a check by hand.
 	/// </summary>
 	public static void _g4204(string header, List<string> lines, int index, int firstBodyIndex, StringBuilder output)
 	{
@@ -1674,7 +1675,7 @@ internal static class Copyright_LorriVik_g4171
 		string loopVariable = space > -1 ? declaration.Substring(space + 1) : declaration;
 		int end = LoopEnd(lines, firstBodyIndex - 1);
 		if (end > -1 && IsUsedAfter(lines, end, loopVariable))
-			_g2762._g2785(_g444.ForEachVariablesOnlyDeclaredInHeader);
+			_g2762._g2785(_g444.UnconvertedConstruct);
 	}
 
 	/// <summary>

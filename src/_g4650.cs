@@ -2358,7 +2358,7 @@ internal static class _g4650
 			{
 				if (_p2 != null && _p2._g3659.Length > 0 && _p0.Substring(0, index).Trim() == "return")
 				{
-					_p0 = _p0.Insert(index, "new " + _p2._g3659 + _p2.Copyright_LorriVik_g3661 + _p2._g3662 + " ");
+					_p0 = _p0.Insert(index, "new " + _p2._g3659 + _p2.GenericArguments + _p2.JavaArrayBrackets + " ");
 					// Only one return initializer is expected per line, so processing stops after
 					// it.
 					return;

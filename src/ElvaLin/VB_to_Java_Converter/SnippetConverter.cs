@@ -72,18 +72,18 @@ namespace ElvaLin.VB_to_Java_Converter
 				if (App._g62)
 					return;
 
-				convertedSnippet = _g4753._g4787(convertedSnippet, false, false, hasAssemblyAttributes, _sourcePath);
+				convertedSnippet = Command1__Converter._g4787(convertedSnippet, false, false, hasAssemblyAttributes, _sourcePath);
 
 				if (App._g62)
 					return;
 
-				string withImports = _g4753._g4788(convertedSnippet, _sourcePath, _includeImports);
+				string withImports = Command1__Converter._g4788(convertedSnippet, _sourcePath, _includeImports);
 
 				if (App._g62)
 					return;
 
 				// Takes the text by ref and may change it before it is published.
-				ElvaLin_g4711.ElvaLin_g4721(ref withImports);
+				ExtensionMethods.HelperClasses.GetNeededToPrepend(ref withImports);
 
 				ConvertedCode = withImports;
 			}
