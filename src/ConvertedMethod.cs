@@ -522,7 +522,7 @@ internal sealed class ConvertedMethod : MemberBase
                 callEnd = callEnd + (convertedArguments.Length - arguments.Length);
             }
 
-            if (!Options.Arguments.OmitDefaults)
+            if (!Options.JavaConversion.GenerateOverloadsForOptionalParameters)
             {
                 closeParen = _g373.Copyright_LorriVik_g381(code, openParen);
                 string currentArguments = _g373._g379(code, openParen, closeParen).Trim();

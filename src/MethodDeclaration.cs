@@ -128,7 +128,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 	}
 	public void CreateOptionalParameterOverloads(string header, string originalLine, StringBuilder output, string indent, bool createImplementsWrappers)
 	{
-		if (!Options.Current.CreateOptionalParameterOverloads)
+		if (!Options.JavaConversion.GenerateOverloadsForOptionalParameters)
 		{
 			return;
 		}

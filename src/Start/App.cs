@@ -57,4 +57,7 @@ internal static partial class App
 
 	/// <summary>Set while a snippet or sample converts, so the window starts no other conversion.</summary>
 	internal static bool _g74;
+
+	/// <summary>Written in place of a member that is not converted (its body is commented out).</summary>
+	internal static readonly string NotConvertedMarker = " " + ProductName.ToUpper() + " TASK: this member is not converted.";
 }
