@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// by token; string literals, char literals and comments (by the current mode of _g328) are
 /// single tokens, and a bracket group counts as one operand.
 /// </summary>
-internal static class _g3062
+internal static partial class _g3062
 {
 	/// <summary>
 	/// Splits a type as written into its name, its type arguments and its array ranks:
@@ -271,6 +271,62 @@ internal static class _g3062
 			indentation = Copyright_LorriVik_g3781._g3860(lines, index + 1);
 		}
 		lines.Insert(index + 1, indentation + statement);
+	}
+
+	/// <summary>
+	/// Writes the VB char literals of a Java line as Java char literals: "a"c gives 'a', "\""c
+	/// gives '"' and "'"c gives '\''. The first pass leaves them in VB form with Java escapes
+	/// inside, and the main pass still reads them that way.
+	/// </summary>
+	internal static void Copyright_LorriVik_g3091(ref string line)
+	{
+		if (line.IndexOf('"') == -1)
+		{
+			return;
+		}
+		System.Text.StringBuilder result = new System.Text.StringBuilder(line.Length);
+		int i = 0;
+		while (i < line.Length)
+		{
+			int next = _g328.SkipNonCode(line, i);
+			if (next == i)
+			{
+				result.Append(line[i]);
+				i++;
+				continue;
+			}
+			string token = line.Substring(i, next - i);
+			string character;
+			if (line[i] == '"' && IsVbCharLiteral(token, out character))
+			{
+				result.Append('\'').Append(character == "'" ? "\\'" : character == "\\\"" ? "\"" : character).Append('\'');
+			}
+			else
+			{
+				result.Append(token);
+			}
+			i = next;
+		}
+		line = result.ToString();
+	}
+
+	/// <summary>
+	/// Whether the literal is a VB char literal holding one character ("a"c, "\""c, "\u0041"c),
+	/// and that character as written between the quotes.
+	/// </summary>
+	private static bool IsVbCharLiteral(string literal, out string character)
+	{
+		character = "";
+		if (literal.Length < 4 || char.ToLowerInvariant(literal[literal.Length - 1]) != 'c' || literal[literal.Length - 2] != '"')
+		{
+			return false;
+		}
+		character = literal.Substring(1, literal.Length - 3);
+		if (character.Length == 1)
+		{
+			return character[0] != '\\';
+		}
+		return character[0] == '\\' && (character.Length == 2 || character.Length == 6 && character[1] == 'u');
 	}
 
 	/// <summary>

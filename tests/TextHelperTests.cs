@@ -139,6 +139,17 @@ public class TextHelperTests
 		Assert.Equal(isChar, Copyright_LorriVik_g3781._g3815(expression));
 	}
 
+	[Theory]
+	[InlineData("if (c == \"a\"c)", "if (c == 'a')")]
+	[InlineData("x = \"\\\"\"C + \"'\"c", "x = '\"' + '\\''")]
+	[InlineData("s.split(\"\\t\"c)", "s.split('\\t')")]
+	[InlineData("x = \"ab\" + \"c\" + cc // \"a\"c", "x = \"ab\" + \"c\" + cc // \"a\"c")]
+	public void VbCharLiteralsBecomeJavaCharLiterals(string line, string expected)
+	{
+		_g3062.Copyright_LorriVik_g3091(ref line);
+		Assert.Equal(expected, line);
+	}
+
 	[Fact]
 	public void NextLineSearchesPassOverBlankDirectiveAndCommentLines()
 	{
