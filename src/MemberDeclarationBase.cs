@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// the result variable of VB's "FunctionName = value" style, which Java replaces by a local
 /// "tempFunctionName" or by a direct return.
 /// </summary>
-internal abstract class MemberDeclarationBase
+internal abstract partial class MemberDeclarationBase
 {
 	/// <summary>Whether some assignment to the member's name needs the result variable.</summary>
 	private bool usesResultVariable;
