@@ -281,7 +281,7 @@ internal static class Command1__Converter
 						if (!optionsHandled && Copyright_LorriVik_g631._g647(line, ref optionsHandled))
 							continue;
 						MemberSymbolTable.Instance._g159(ref line, state._g4773);
-						_g4599._g4600._g159(ref line, state._g4773);
+						CommonTypeMap.Instance._g159(ref line, state._g4773);
 						Copyright_LorriVik_g4171._g4212(ref line);
 						// A lone "{" line, or a line starting with "}", passes through unchanged
 						// and gets no semicolon.
@@ -589,7 +589,7 @@ internal static class Command1__Converter
 											string fieldTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 											_g4650._g4667(modifier, ref line, Copyright_LorriVik_g4811._g4600._g2935 == TypeKind.DotNetStructType, Copyright_LorriVik_g4811._g4600._g870, out string _, fieldTypeName, false, out string _, out bool _, lines, index, attributes);
 											MemberSymbolTable.Instance._g158(ref line, true);
-											_g4599._g4600._g158(ref line, true);
+											CommonTypeMap.Instance._g158(ref line, true);
 											break;
 										case DeclarationLineType.ImportsStatement:
 											ConvertImportsStatement(ref line, state, ref needsSemicolon, out bool importHandled);
@@ -626,7 +626,7 @@ internal static class Command1__Converter
 									MemberSymbolTable.Instance.ConvertExtensionMethodCalls(ref line, isLocalDeclaration);
 									state._g4762.QualifyStaticLocals(ref line);
 									MemberSymbolTable.Instance._g158(ref line, isLocalDeclaration);
-									_g4599._g4600._g158(ref line, isLocalDeclaration);
+									CommonTypeMap.Instance._g158(ref line, isLocalDeclaration);
 									if (isLocalDeclaration)
 									{
 										isDeclaration = true;
@@ -948,12 +948,12 @@ internal static class Command1__Converter
 										_g4650._g4682(ref line, lines, index);
 									string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
 									if (line.IndexOf('(') > -1)
-										_g4599._g4600.Copyright_LorriVik_g4611(ref line, output, lines, ref insertIndex, state, localCounters, ref emitDeferred, needsSemicolon);
+										CommonTypeMap.Instance.ConvertConstructorCalls(ref line, output, lines, ref insertIndex, state, localCounters, ref emitDeferred, needsSemicolon);
 									if (line.IndexOf('.') > -1)
 									{
-										_g4599._g4600.Copyright_LorriVik_g156(ref line, isDeclaration, currentTypeName);
-										_g4599._g4600._g4612(ref line, output, lines, ref insertIndex, isDeclaration, currentTypeName, localCounters, ref emitDeferred, needsSemicolon, state);
-										_g4599._g4600._g4613(ref line, isDeclaration, currentTypeName, lines, ref insertIndex);
+										CommonTypeMap.Instance.Copyright_LorriVik_g156(ref line, isDeclaration, currentTypeName);
+										CommonTypeMap.Instance.ConvertMethodCalls(ref line, output, lines, ref insertIndex, isDeclaration, currentTypeName, localCounters, ref emitDeferred, needsSemicolon, state);
+										CommonTypeMap.Instance.ConvertMemberAccesses(ref line, isDeclaration, currentTypeName, lines, ref insertIndex);
 									}
 									_g1199._g1314(ref line);
 									if (Copyright_LorriVik_g4811._g4600._g2934 > 0)

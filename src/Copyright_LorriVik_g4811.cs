@@ -164,11 +164,11 @@ internal sealed class Copyright_LorriVik_g4811 : _g855
 				_g1199._g1317(variable._g439, variable._g303, InheritedVariables);
 
 				// Also add inner and outer variables from inherited nested subs.
-				var nestedVars = _g4599._g4600._g145(variable._g440, variable._g303);
+				var nestedVars = CommonTypeMap.Instance.GetInterfaces(variable._g440, variable._g303);
 				if (nestedVars != null)
 				{
 					foreach (var v in nestedVars)
-						_g1199._g1317(v._g304, v._g303, InheritedVariables);
+						_g1199._g1317(v.Name, v.Arity, InheritedVariables);
 				}
 			}
 		}

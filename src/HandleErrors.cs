@@ -99,29 +99,29 @@ internal sealed class HandleErrors
 
                 if (useActiveErrorHandler)
                 {
-                    sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + "switch (ActiveErrorHandler)\r\n" + Indentation + ElvaLin_g3871._g3883 + "{");
+                    sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + "switch (ActiveErrorHandler)\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + "{");
 
                     for (int i = 0; i < errorHandlerLabels.Count; i++)
                     {
                         // Each case jumps to its label. When neither target flag is set, the case
                         // body is left empty.
-                        sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + "case \"" + errorHandlerLabels[i] + "\":");
+                        sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + "case \"" + errorHandlerLabels[i] + "\":");
 
                         if (App._g28)
-                            sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + "break " + errorHandlerLabels[i] + ";");
+                            sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + "break " + errorHandlerLabels[i] + ";");
                         else if (App._g14)
-                            sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + "goto " + errorHandlerLabels[i] + ";");
+                            sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + "goto " + errorHandlerLabels[i] + ";");
                     }
 
                     // An error raised while no handler is active is rethrown unchanged.
-                    sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + "default:");
-                    sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + ElvaLin_g3871._g3883 + "throw;");
-                    sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + "}");
+                    sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + "default:");
+                    sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883 + "throw;");
+                    sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + "}");
                 }
                 else if (App._g28)
-                    sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + "break " + label + ";");
+                    sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + "break " + label + ";");
                 else if (App._g14)
-                    sb.Append("\r\n" + Indentation + ElvaLin_g3871._g3883 + "goto " + label + ";");
+                    sb.Append("\r\n" + Indentation + Copyright_LorriVik_g3871._g3883 + "goto " + label + ";");
 
                 sb.Append("\r\n" + Indentation + "}");
 
@@ -147,7 +147,7 @@ internal sealed class HandleErrors
                     // statements inside the try body gain one extra indent.
                     if (trimmedStatement.Length > 0 && trimmedStatement != _g3907._g4030 && !Copyright_LorriVik_g3781._g3812(trimmedStatement, 0, "Dim ActiveErrorHandler ", false, false, true) && !Copyright_LorriVik_g3781._g3812(trimmedStatement, 0, _g3907.ElvaLin_g3946, false, false, true) && !Copyright_LorriVik_g3781._g3812(trimmedStatement, 0, _g3907._g3938, false, false, true) && !_g4492._g4517(trimmedStatement, false))
                     {
-                        statement = ElvaLin_g3871._g3883 + statement; //For readability only
+                        statement = Copyright_LorriVik_g3871._g3883 + statement; //For readability only
                     }
                 }
             }

@@ -182,7 +182,7 @@ internal static class _g4650
 
 					bool isRefHelperType;
 					bool typeNeedsConfirmation;
-					_g4878._g4948(new _g4878(handlesType, "", "", new _g787(), false, _g1380.None), ref _p0, false, ref index, ref insertIndex, "", false, Copyright_LorriVik_p1, _p2, out isRefHelperType, out typeNeedsConfirmation);
+					com.lorrivik.vb_to_java_converterutility.VariableTypeInfo.ConvertMemberAccess(new com.lorrivik.vb_to_java_converterutility.VariableTypeInfo(handlesType, "", "", new _g787(), false, _g1380.None), ref _p0, false, ref index, ref insertIndex, "", false, Copyright_LorriVik_p1, _p2, out isRefHelperType, out typeNeedsConfirmation);
 				}
 			}
 		}
@@ -261,7 +261,7 @@ internal static class _g4650
 
 				bool isRefHelperType;
 				bool typeNeedsConfirmation;
-				_g4878._g4948(new _g4878(typeName, typeParams, arrayBrackets, new _g787(), false, _g1380.None), ref _p0, false, ref index, ref insertIndex, "", false, Copyright_LorriVik_p1, _p2, out isRefHelperType, out typeNeedsConfirmation);
+				com.lorrivik.vb_to_java_converterutility.VariableTypeInfo.ConvertMemberAccess(new com.lorrivik.vb_to_java_converterutility.VariableTypeInfo(typeName, typeParams, arrayBrackets, new _g787(), false, _g1380.None), ref _p0, false, ref index, ref insertIndex, "", false, Copyright_LorriVik_p1, _p2, out isRefHelperType, out typeNeedsConfirmation);
 			}
 		}
 	}
@@ -1266,7 +1266,7 @@ internal static class _g4650
 			TypeDeclarationInfo_g variable = MemberSymbolTable.Instance.FindVariable(_p2);
 			if (variable != null && variable.ArgumentString != null)
 			{
-				variable.ArgumentString._g4940(bufferedReaderName);
+				variable.ArgumentString.SetStreamSource(bufferedReaderName);
 			}
 		}
 
@@ -2866,7 +2866,7 @@ internal static class _g4650
 				continue;
 			}
 
-			_g4878 memberAccessWoArgsInfo = new _g4878(memberName, genericParams, "", new _g787(), false, _g1380.None);
+			com.lorrivik.vb_to_java_converterutility.VariableTypeInfo memberAccessWoArgsInfo = new com.lorrivik.vb_to_java_converterutility.VariableTypeInfo(memberName, genericParams, "", new _g787(), false, _g1380.None);
 
 			int nextItemInArgList = endArg + 1;
 			string nextIdentifier = Copyright_LorriVik_g2486.Copyright_LorriVik_g2496(_p0, nextItemInArgList + 1);
@@ -2875,7 +2875,7 @@ internal static class _g4650
 
 			bool isRefHelperType;
 			bool typeNeedsConfirmation;
-			_g4878._g4948(memberAccessWoArgsInfo, ref _p0, isFollowedByCall, ref matchingParenIndex, ref nextItemInArgList, "", false, Copyright_LorriVik_p1, _p2, out isRefHelperType, out typeNeedsConfirmation);
+			com.lorrivik.vb_to_java_converterutility.VariableTypeInfo.ConvertMemberAccess(memberAccessWoArgsInfo, ref _p0, isFollowedByCall, ref matchingParenIndex, ref nextItemInArgList, "", false, Copyright_LorriVik_p1, _p2, out isRefHelperType, out typeNeedsConfirmation);
 		}
 	}
 
