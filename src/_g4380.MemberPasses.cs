@@ -572,12 +572,48 @@ internal static partial class _g4380
 
 	private static int EndOfBlock(List<string> lines, int index, string end)
 	{
+		// A multi-line lambda in the body ("Dim f = Function(x)" ... "End Function") has an end
+		// line of its own.
+		string keyword = end.Substring("End ".Length);
+		int lambdas = 0;
 		for (int i = index + 1; i < lines.Count; i++)
 		{
-			if (string.Equals(string.Join(" ", LeadingWords(lines[i].Trim())), end, StringComparison.OrdinalIgnoreCase))
-				return i;
+			string statement = lines[i].Trim();
+			if (string.Equals(string.Join(" ", LeadingWords(statement)), end, StringComparison.OrdinalIgnoreCase))
+			{
+				if (lambdas == 0)
+					return i;
+				lambdas--;
+			}
+			else if (OpensLambda(statement, keyword))
+				lambdas++;
 		}
 		return index;
+	}
+
+	/// <summary>
+	/// Does the statement start a multi-line lambda, "Function(...)" or "Sub(...)" with nothing
+	/// but a return type after its parameters?
+	/// </summary>
+	private static bool OpensLambda(string statement, string keyword)
+	{
+		int position = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(statement, keyword, 0, false);
+		while (position > -1)
+		{
+			int open = position + keyword.Length;
+			while (open < statement.Length && statement[open] == ' ')
+				open++;
+			if (open < statement.Length && statement[open] == '(' && !Same(FirstWord(statement), "End") && !Same(FirstWord(statement), "Exit"))
+			{
+				int close = _g373.Copyright_LorriVik_g381(statement, open);
+				if (close == -1)
+					return false;
+				string rest = statement.Substring(close + 1).Trim();
+				return rest.Length == 0 || Same(FirstWord(rest), "As");
+			}
+			position = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(statement, keyword, position + keyword.Length, false);
+		}
+		return false;
 	}
 
 	private static string FirstWord(string statement)
