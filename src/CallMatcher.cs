@@ -95,6 +95,43 @@ internal static class CallMatcher
 	}
 
 	/// <summary>
+	/// The same test for a field or local variable read by name: its qualifier must fit, and an
+	/// argument list after the name belongs to it only when the variable takes one (an array, an
+	/// indexed collection or string, a delegate).
+	/// </summary>
+	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string fileName, string accessibility,
+		string qualifier, string contextTypeName, bool isStaticContext, CodeOrigin origin, bool takesArguments)
+	{
+		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, isStaticContext)
+			&& (takesArguments || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(code, position + name.Length) != '(');
+	}
+
+	/// <summary>
+	/// Whether the occurrence of a module-level variable's name at position (found by a search that
+	/// is not bound to whole words) is a reference to it: a whole name, standing alone or at the
+	/// head of a dotted expression, or qualified by the name of a type of the converted code
+	/// ("Module1.total"), but not a member of some other object ("order.total").
+	/// </summary>
+	public static bool IsGlobalReference(string code, string name, int position, bool isStaticContext, bool takesArguments)
+	{
+		int end = position + name.Length;
+		if (position > 0 && IsNameCharacter(code[position - 1]) || end < code.Length && IsNameCharacter(code[end]))
+			return false;
+		if (!takesArguments && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(code, end) == '(')
+			return false;
+		if (Copyright_LorriVik_g3781._g3853(code, position - 1) != '.')
+			return true;
+		int dot = code.LastIndexOf('.', position - 1);
+		string qualifier = _g3062._g3125(code, dot, OperatorPrecedence.UnaryOps).Trim();
+		return qualifier.Length > 0 && MemberSymbolTable.Instance.FindType(qualifier) != null;
+	}
+
+	private static bool IsNameCharacter(char c)
+	{
+		return char.IsLetterOrDigit(c) || c == '_';
+	}
+
+	/// <summary>
 	/// TryFindCall for a variable called by name (variableName is the variable's own name); the
 	/// type arguments come back in the last argument.
 	/// </summary>

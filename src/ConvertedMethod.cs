@@ -323,8 +323,8 @@ internal sealed class ConvertedMethod : MemberBase
     }
 
     /// <summary>
-    /// Rewrites setter calls for boolean, nullable and array property types. Only the first setter
-    /// call in the code is handled for the boolean and nullable branches.
+    /// Rewrites setter calls for Decimal, BigInteger and array property types. Only the first setter
+    /// call in the code is handled for the Decimal and BigInteger branches.
     /// </summary>
     private void RewriteAccessorCall(ref string code)
     {
@@ -332,7 +332,7 @@ internal sealed class ConvertedMethod : MemberBase
         {
             string setterName = _g2499.Copyright_LorriVik_g2521(Name);
 
-            if (ReturnType.IsBoolean)
+            if (ReturnType.IsDecimal)
             {
                 int callIndex = Copyright_LorriVik_g3781._g3835(code, setterName + "(", 0, true, true);
                 if (callIndex > -1)
@@ -365,11 +365,11 @@ internal sealed class ConvertedMethod : MemberBase
                         }
 
                         int end = closeParen + 1;
-                        AccessorCallRewriter.RewriteBooleanCall(ref code, setterName, true, ref start, ref end);
+                        com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertDecimalMembers(ref code, setterName, true, ref start, ref end);
                     }
                 }
             }
-            else if (ReturnType.IsNullable)
+            else if (ReturnType.IsBigInteger)
             {
                 int callIndex = Copyright_LorriVik_g3781._g3835(code, setterName + "(", 0, true, true);
                 if (callIndex > -1)
@@ -400,7 +400,7 @@ internal sealed class ConvertedMethod : MemberBase
                         }
 
                         int end = closeParen + 1;
-                        AccessorCallRewriter.RewriteNullableCall(ref code, setterName, true, ref start, ref end);
+                        com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertBigIntegerMembers(ref code, setterName, true, ref start, ref end);
                     }
                 }
             }
@@ -624,7 +624,7 @@ internal sealed class ConvertedMethod : MemberBase
 
                 int previousStatementStart = statementStart;
                 bool statementReplaced;
-                TypeDescriptor.ConvertCallResult(resultType, ref code, IsGeneric || treatAsAccessor,
+                TypeDescriptor.ConvertMemberAccess(resultType, ref code, IsGeneric || treatAsAccessor,
                     ref statementStart, ref callEnd, typeArguments, IsStatic, pendingLines,
                     lineIndex, out aborted, out statementReplaced);
 
@@ -877,14 +877,15 @@ internal sealed class ConvertedMethod : MemberBase
     }
 
     /// <summary>
-    /// When the return type points to a registered declaration, the type is rebuilt from that
-    /// declaration's current name, with its generics and array suffix normalized.
+    /// When the return type is a type parameter of the declaring type, the type is rebuilt from
+    /// the current type's base type argument at that position, with its generics and array
+    /// suffix normalized.
     /// </summary>
     public void ResolveReturnType()
     {
-        if (ReturnType.Usage.DeclarationIndex > -1)
+        if (ReturnType.Usage.TypeParameterIndex > -1)
         {
-            string typeName = TypeRegistry.Instance.GetTypeName(ReturnType.Usage.DeclarationIndex);
+            string typeName = TypeNameHelper.ArgumentAt(Copyright_LorriVik_g4811._g4600.BaseTypeArguments, ReturnType.Usage.TypeParameterIndex);
             if (typeName.Length > 0)
             {
                 string baseName, genericArguments, arraySuffix;

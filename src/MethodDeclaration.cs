@@ -1142,7 +1142,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				line = Copyright_LorriVik_g3781._g3830(line, _g3907.Copyright_LorriVik_g4021 + " ", "static ", false, true);
 			}
 		}
-		ModifierConverter.ConvertRemainingModifiers(ref line);
+		Copyright_LorriVik_g4171._g4187(ref line);
 		// Positions inside the parameter list. For "Sub F(a, b)" the '(' is at 5, so num3 is 6;
 		// the ')' is at 10, so num4 is 9, the last character inside. text2 is whatever follows the
 		// ')'.

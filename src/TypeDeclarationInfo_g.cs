@@ -49,7 +49,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			int nextItemStartPos, itemEndPos;
 			// Both checks must pass: the item must be found, and it must refer to this member
 			// rather than to a local or other name that is spelled the same.
-			if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
+			if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.TakesArguments))
 			{
 				ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos, ref pos, ref itemEndPos, out wholeMemberWasConverted);
 				return true;
@@ -133,7 +133,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 					return;
 				nextItemStartPos = pos;
 				nextItemEndPos = pos + NameChangeFromItem.Length;
-				if (Item_Handler.ItemIsInDottedExpression(item, NameChangeFromItem, pos, precedingMemberAccessually, ArgumentString.ContainingMemberVisibility))
+				if (CallMatcher.IsGlobalReference(item, NameChangeFromItem, pos, precedingMemberAccessually, ArgumentString.TakesArguments))
 				{
 					// An empty next item is passed here, so no type arguments from the use site
 					// are applied.
@@ -153,7 +153,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			{
 				if (App._g62)
 					return;
-				if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && Item_Handler.ItemIsForContainingMember(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.ContainingMemberVisibility))
+				if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.TakesArguments))
 				{
 					ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos2, ref pos, ref nextItemEndPos2, out wholeMemberWasConverted);
 					if (wholeMemberWasConverted)
@@ -162,7 +162,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 					// "super", may be a delegate method reference whose callers need correcting.
 					if (nextItem.Length == 0 && scope == Scope.ClassLevel && NameChangeFromItem != "this" && NameChangeFromItem != "super" && pos < item.Length && Copyright_LorriVik_g3781._g3812(item, pos, NameChangeFromItem, false, false, false))
 					{
-						Conversion_Context.Current.Correct_Delegate_Method_Callers(ref item, pos, precedingDelimiter, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingMemberAccessually, localVariableHiddenNames, checkForCatchVariable);
+						MemberSymbolTable.Instance.ConvertThisReference(ref item, pos, precedingDelimiter, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, precedingMemberAccessually, localVariableHiddenNames, checkForCatchVariable);
 					}
 				}
 			}

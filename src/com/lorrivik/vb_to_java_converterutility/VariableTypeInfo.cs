@@ -476,6 +476,68 @@ namespace com.lorrivik.vb_to_java_converterutility
             }
         }
 
+        /// <summary>
+        /// Whether a variable of this type may be followed by an argument list of its own: an
+        /// index for an array, an indexed type or a string, the arguments of a delegate call.
+        /// </summary>
+        public bool TakesArguments
+        {
+            get
+            {
+                return this.isIndexable || this.isDelegateType;
+            }
+        }
+
+        /// <summary>
+        /// A return type that is no value: empty, or .NET's Void.
+        /// </summary>
+        public bool IsVoid
+        {
+            get
+            {
+                return this.VbTypeName.Length == 0 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(this.VbTypeName, "Void") || Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(this.VbTypeName, "System.Void");
+            }
+        }
+
+        public bool IsList
+        {
+            get
+            {
+                return this.isList;
+            }
+        }
+
+        /// <summary>
+        /// Any of the map kinds that ConvertMemberAccess rewrites as a map (indexed by key).
+        /// </summary>
+        public bool IsMap
+        {
+            get
+            {
+                return this.isMap || this.isHashtable || this.isHashMap || this.isTreeMap || this.isConcurrentHashMap;
+            }
+        }
+
+        public bool IsPrimitive
+        {
+            get
+            {
+                return this.isPrimitive;
+            }
+        }
+
+        /// <summary>
+        /// The Java value of VB's Nothing for this type ("0", "false", ...); "" for a type whose
+        /// Nothing is null, a nullable one included.
+        /// </summary>
+        public string DefaultValue
+        {
+            get
+            {
+                return this.isNullable ? "" : this.defaultValue;
+            }
+        }
+
         public void SetStreamSource(string source)
         {
             this.streamSource = source;
