@@ -93,6 +93,48 @@ internal static class Command1__Converter
 		public ExtensionMethods.EnumConverter _g4782 = new ExtensionMethods.EnumConverter();
 		public bool _g4783;
 		public bool _g4784;
+		/// <summary>
+		/// The next code line after the one being converted, or "" at the end; the method object
+		/// reads it when an Exit decides how to return.
+		/// </summary>
+		public string NextLine = "";
+		/// <summary>
+		/// True when the statement being converted is the last one of its member: the next code
+		/// line ends the function, operator or accessor.
+		/// </summary>
+		public bool IsLastInBlock
+		{
+			get
+			{
+				string next = NextLine.Trim();
+				return next.StartsWith("End Function") || next.StartsWith("End Operator") || next.StartsWith("End Get") || next.StartsWith("End Property") || next.StartsWith("End Sub");
+			}
+		}
+		/// <summary>
+		/// The state of the member the statement belongs to, which is this state.
+		/// </summary>
+		public ConversionState Owner
+		{
+			get
+			{
+				return this;
+			}
+		}
+		/// <summary>
+		/// Whether the member's end can still be reached and so needs a final return: the
+		/// return-path tracker's answer.
+		/// </summary>
+		public bool NeedsReturn
+		{
+			get
+			{
+				return Copyright_LorriVik_g4756.Copyright_LorriVik_g4126;
+			}
+			set
+			{
+				Copyright_LorriVik_g4756.Copyright_LorriVik_g4126 = value;
+			}
+		}
 	}
 	/// <summary>
 	/// Main pass. It converts the VB lines one at a time into Java text. isFragment skips per-file
@@ -180,6 +222,8 @@ internal static class Command1__Converter
 				index++;
 				int insertIndex = index;
 				line = lines[index].TrimEnd('\r');
+				int nextCodeIndex = _g3062._g3115(lines, index + 1, true);
+				state.NextLine = nextCodeIndex > -1 ? lines[nextCodeIndex] : "";
 				// "ignore" is the marker for lines that an earlier step has consumed. It produces
 				// no output.
 				if (line == "ignore")
