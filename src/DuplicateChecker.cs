@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using VBToJavaConverter;
 
 /// <summary>
-/// Keeps one record per declared method: a declaration read again (the same name and parameter
-/// types in the same type) replaces the earlier record instead of standing beside it, so that a
+/// Keeps one record per declared method: a declaration read again (the same name, generic or not,
+/// and the same parameter types in the same type) replaces the earlier record instead of standing beside it, so that a
 /// call is never converted twice.
 /// </summary>
 internal static class DuplicateChecker
@@ -15,7 +15,8 @@ internal static class DuplicateChecker
 	{
 		if (!methodsByType.TryGetValue(method.DeclaringTypeName, out List<ConvertedMethod> methods))
 			return;
-		methods.RemoveAll(existing => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(existing.Name, method.Name) && SameParameters(existing.Parameters, method.Parameters));
+		methods.RemoveAll(existing => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(existing.Name, method.Name) && existing.IsGeneric == method.IsGeneric
+			&& existing.IsProperty == method.IsProperty && SameParameters(existing.Parameters, method.Parameters));
 	}
 
 	private static bool SameParameters(List<ConvertedParameter> first, List<ConvertedParameter> second)

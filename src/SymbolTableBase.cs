@@ -396,6 +396,52 @@ internal abstract class SymbolTableBase
 		return line;
 	}
 
+	/// <summary>
+	/// A statement that is only the name of a method of the converted code that needs no
+	/// arguments (of the current type, or of a module) is a call: "Recalculate" becomes
+	/// "Recalculate()". Only inside a method body.
+	/// </summary>
+	public void _g159(ref string line, bool inMethodBody)
+	{
+		if (inMethodBody)
+			ParameterlessCalls.AddToStatement(ref line, name => FindParameterlessMethod(name, false) != null);
+	}
+
+	/// <summary>
+	/// Functions of the converted code read by their name alone in the expressions of a statement
+	/// or of a declaration's initializer are calls: "x = NextId + 1" becomes "x = NextId() + 1".
+	/// The function being converted keeps its name: inside it, VB reads its own name as its result.
+	/// </summary>
+	public void _g158(ref string line, bool isDeclaration)
+	{
+		ParameterlessCalls.AddToExpressions(ref line, isDeclaration, name => (currentMethod == null || !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(name, currentMethod.MethodName))
+			&& FindParameterlessMethod(name, true) != null);
+	}
+
+	/// <summary>
+	/// The method of that name that a call reaches without a qualifier and without arguments: one
+	/// of the current type or of a module, not a property or constructor; null when a variable of
+	/// that name hides it or there is none.
+	/// </summary>
+	private ConvertedMethod FindParameterlessMethod(string name, bool mustReturnValue)
+	{
+		if (FindVariable(name) != null)
+			return null;
+		string currentTypeName = Copyright_LorriVik_g4811._g4600._g2942();
+		foreach (KeyValuePair<string, List<ConvertedMethod>> typeMethods in MethodsByType)
+		{
+			foreach (ConvertedMethod method in typeMethods.Value)
+			{
+				if (method.IsConstructor || method.IsProperty || method.FixedParameterCount > 0 || mustReturnValue && !method.HasReturnType
+					|| !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(method.Name, name))
+					continue;
+				if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(typeMethods.Key, currentTypeName) || method.IsModuleMember)
+					return method;
+			}
+		}
+		return null;
+	}
+
 	/// <summary>The declaration of the method, property or constructor the main pass is converting.</summary>
 	private MemberDeclarationBase currentMethod;
 

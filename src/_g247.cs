@@ -617,6 +617,15 @@ internal abstract class _g247
 	}
 
 	/// <summary>
+	/// The methods of that name that a call may make without arguments (one per type), or null.
+	/// </summary>
+	public List<_g3690> FindParameterlessMethods(string name)
+	{
+		_g254.TryGetValue(name, out List<_g3690> methods);
+		return methods;
+	}
+
+	/// <summary>
 	/// The non-protected members of that name, from any type of this assembly, or null.
 	/// </summary>
 	public List<_g4742> FindMembers(string name)

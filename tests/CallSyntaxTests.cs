@@ -98,4 +98,46 @@ public class DefaultValueRewriterTests
 		Assert.Equal(expected, code);
 		Assert.Equal(expected.Length, end);
 	}
+
+	private static bool IsMethod(string name)
+	{
+		return name == "Rnd" || name == "Refresh" || name == "NextId";
+	}
+
+	[Theory]
+	[InlineData("\tRefresh", "\tRefresh()")]
+	[InlineData("\tRefresh()", "\tRefresh()")]
+	[InlineData("\tTotal", "\tTotal")]
+	[InlineData("\tx = Rnd", "\tx = Rnd")]
+	public void CallsAStatementThatIsOnlyAMethodName(string line, string expected)
+	{
+		ParameterlessCalls.AddToStatement(ref line, IsMethod);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("x = Rnd * 6 + NextId", false, "x = Rnd() * 6 + NextId()")]
+	[InlineData("x = Rnd(1) + o.Rnd", false, "x = Rnd(1) + o.Rnd")]
+	[InlineData("Rnd = 2", false, "Rnd = 2")]
+	[InlineData("b = Rnd == 0", false, "b = Rnd() == 0")]
+	[InlineData("s = \"Rnd\" & Rnd", false, "s = \"Rnd\" & Rnd()")]
+	[InlineData("x = New Rnd", false, "x = New Rnd")]
+	[InlineData("Dim Rnd As Integer = NextId", true, "Dim Rnd As Integer = NextId()")]
+	[InlineData("Dim NextId As Integer", true, "Dim NextId As Integer")]
+	public void CallsFunctionsReadByName(string line, bool isDeclaration, string expected)
+	{
+		ParameterlessCalls.AddToExpressions(ref line, isDeclaration, IsMethod);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("form.Refresh", "form.Refresh()")]
+	[InlineData("x = a.Rnd.Length + other.Rnd", "x = a.Rnd().Length + other.Rnd")]
+	[InlineData("a.Refresh(1)", "a.Refresh(1)")]
+	[InlineData("a.Rnd = 1", "a.Rnd = 1")]
+	public void CallsMembersOfTheirQualifier(string line, string expected)
+	{
+		ParameterlessCalls.AddToQualified(ref line, false, (qualifier, name) => qualifier != "other" && IsMethod(name));
+		Assert.Equal(expected, line);
+	}
 }
