@@ -405,15 +405,15 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		if (this.ReturnValueExpression.Length <= 0)
 		{
 			line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ResultVariableName;
-			if (block._g4778)
+			if (block.IsLastInBlock)
 			{
-				block.Copyright_LorriVik_g4756.Copyright_LorriVik_g4126 = false;
+				block.Owner.NeedsReturn = false;
 				return;
 			}
 		}
 		else
 		{
-			if (!Copyright_LorriVik_g3781._g3812(block._g4758, 0, "return", true, false, true))
+			if (!Copyright_LorriVik_g3781._g3812(block.NextLine, 0, "return", true, false, true))
 			{
 				line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ReturnValueExpression;
 				return;
