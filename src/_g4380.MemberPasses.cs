@@ -326,7 +326,8 @@ internal static partial class _g4380
 	}
 
 	/// <summary>
-	/// An enum member is a shared constant of the enum's type.
+	/// An enum member is a shared constant of the enum's type (the table also adds it to the
+	/// enum's record).
 	/// </summary>
 	private static void AddEnumMember(string statement, TypeScope enumType, string path)
 	{
@@ -334,8 +335,6 @@ internal static partial class _g4380
 		if (name.Length == 0)
 			return;
 		MemberSymbolTable.Instance.AddEnumMember(name, path, enumType.FullName);
-		if (userTypes.TryGetValue(enumType.FullName, out ModifierInfo_g record))
-			record.AddField(name, false, CodeOrigin.UserCode, false);
 	}
 
 	/// <summary>
