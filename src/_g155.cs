@@ -141,6 +141,11 @@ public abstract class _g155
 		ParameterlessCalls.AddToQualified(ref line, isDeclaration, (qualifier, name) => IsParameterlessMember(qualifier, name, currentTypeName));
 	}
 
+	/// <summary>
+	/// The library methods of that name that need no arguments. The VB runtime's own members
+	/// (Microsoft.VisualBasic: Err, Rnd, Now ...) are left out: the runtime conversions read them
+	/// in their VB form.
+	/// </summary>
 	private IEnumerable<_g3690> ParameterlessMethods(string name)
 	{
 		foreach (_g4614 catalogue in AllCatalogues())
@@ -150,7 +155,10 @@ public abstract class _g155
 			{
 				foreach (_g3690 method in methods)
 				{
-					yield return method;
+					if (!method.DeclaringTypeFullName.StartsWith("Microsoft.VisualBasic."))
+					{
+						yield return method;
+					}
 				}
 			}
 		}
