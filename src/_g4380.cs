@@ -286,16 +286,13 @@ internal static partial class _g4380
 	}
 
 	/// <summary>
-	/// Is the first later use of the variable in this method the header of a For loop counting with it?
+	/// Is the first later use of the variable in this method a Catch clause that catches into it
+	/// ("Catch ex" or "Catch ex When ...")? Java declares it in the catch clause.
 	/// </summary>
 	public static bool Copyright_LorriVik_g4451(string name, List<string> lines, int index)
 	{
-		string first = FirstUse(name, lines, index);
-		List<string> words = LeadingWords(first);
-		if (words.Count < 2 || !Same(words[0], "For") || !Same(words[1], name))
-			return false;
-		string rest = first.Substring(words[0].Length).TrimStart().Substring(words[1].Length).TrimStart();
-		return rest.StartsWith("=");
+		List<string> words = LeadingWords(FirstUse(name, lines, index));
+		return words.Count > 1 && Same(words[0], "Catch") && Same(words[1], name);
 	}
 
 	/// <summary>

@@ -130,11 +130,12 @@ public class ClassifierTests
 	[Fact]
 	public void LoopVariablesAndDefiniteAssignment()
 	{
-		List<string> lines = Lines("Dim x As Object", "Dim i As Integer", "// c", "For Each x In y", "For i = 1 To 9", "Next i", "Next x", "End Sub", "For Each z In w");
+		List<string> lines = Lines("Dim x As Object", "Dim i As Integer", "Dim ex As Exception", "// c", "For Each x In y", "For i = 1 To 9", "Try", "Catch ex", "End Try", "Next i", "Next x", "End Sub", "For Each z In w");
 		Assert.True(_g4380._g4450("x", lines, 0));
 		Assert.False(_g4380.Copyright_LorriVik_g4451("x", lines, 0));
-		Assert.True(_g4380.Copyright_LorriVik_g4451("i", lines, 1));
 		Assert.False(_g4380._g4450("i", lines, 1));
+		Assert.False(_g4380.Copyright_LorriVik_g4451("i", lines, 1));
+		Assert.True(_g4380.Copyright_LorriVik_g4451("ex", lines, 2));
 		Assert.False(_g4380._g4450("z", lines, 0));
 
 		Assert.True(_g4380._g4462(Lines("Dim s As String", "", "// assign", "s = \"a\""), 0, "s"));
