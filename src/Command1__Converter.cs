@@ -111,6 +111,41 @@ internal static class Command1__Converter
 			}
 		}
 		/// <summary>
+		/// Whether the statement being converted is inside a For, For Each, While or Do loop.
+		/// </summary>
+		public bool InLoop
+		{
+			get
+			{
+				return _g4765.Exists(block => block.Copyright_LorriVik_g3701 == VBBlockType.ForBlock || block.Copyright_LorriVik_g3701 == VBBlockType.WhileBlock || block.Copyright_LorriVik_g3701 == VBBlockType.DoBlock);
+			}
+		}
+		/// <summary>
+		/// The statement being converted and its enclosing block. The main pass writes every block
+		/// with braces, so lines that a conversion puts before a statement already stay inside its
+		/// block: marking either as changed, or asking for braces, needs no further work.
+		/// </summary>
+		public ConversionState Statement
+		{
+			get
+			{
+				return this;
+			}
+		}
+		public ConversionState Block
+		{
+			get
+			{
+				return this;
+			}
+		}
+		public void MarkModified(bool includeBlock = false)
+		{
+		}
+		public void SetRequiresBraces(bool requiresBraces)
+		{
+		}
+		/// <summary>
 		/// The state of the member the statement belongs to, which is this state.
 		/// </summary>
 		public ConversionState Owner

@@ -28,11 +28,15 @@ internal class MainForm : Form
 		menu.Items.Add(new ToolStripMenuItem("&Options...", null, (sender, e) => ShowOptions()));
 
 		FlowLayoutPanel commands = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, WrapContents = true };
+		commands.Controls.Add(CommandButton("&Convert", (sender, e) => ConvertSnippet()));
 		commands.Controls.Add(CommandButton("&Stop", (sender, e) => App._g62 = true));
 		commands.Controls.Add(new Label { Text = "Source folder or project:", AutoSize = true, Anchor = AnchorStyles.Left });
 		commands.Controls.Add(sourcePath);
 		commands.Controls.Add(new Label { Text = "Target folder:", AutoSize = true, Anchor = AnchorStyles.Left });
 		commands.Controls.Add(targetPath);
+		commands.Controls.Add(CommandButton("Convert &folder or project", (sender, e) => ConvertFolder()));
+		commands.Controls.Add(CommandButton("Show remaining &messages", (sender, e) => ConversionRunner.ShowRemainingMessages(targetPath.Text.Trim())));
+		commands.Controls.Add(CommandButton("Co&mpare", (sender, e) => ConversionRunner.ShowComparison(sourcePath.Text.Trim(), targetPath.Text.Trim())));
 
 		SplitContainer panes = new SplitContainer { Dock = DockStyle.Fill };
 		Load += (sender, e) => panes.SplitterDistance = panes.Width / 2;
@@ -61,6 +65,51 @@ internal class MainForm : Form
 		Button button = new Button { Text = text, AutoSize = true };
 		button.Click += click;
 		return button;
+	}
+
+	/// <summary>Converts the code of the original pane, as a sample is converted.</summary>
+	private void ConvertSnippet()
+	{
+		if (App._g74 || _g3488._g3503)
+			return;
+		_g990.Copyright_LorriVik_g991();
+		App._g4 = true;
+		try
+		{
+			_g1793(VBToJavaConverter.Conversion.Convert(_g1844, true, ""));
+		}
+		finally
+		{
+			App._g4 = false;
+		}
+	}
+
+	private void ConvertFolder()
+	{
+		if (App._g74 || _g3488._g3503)
+			return;
+		if (ConversionRunner.RunConversion(sourcePath.Text.Trim(), targetPath.Text.Trim()))
+			_g3512._g3513(this, "The conversion is finished.");
+	}
+
+	/// <summary>Adds a sample to the Samples menu.</summary>
+	internal void _g1769(string caption, string sampleName)
+	{
+		samplesMenu.DropDownItems.Add(SampleItem(caption, sampleName));
+	}
+
+	/// <summary>Adds a submenu of samples (caption to sample name) to the Samples menu.</summary>
+	internal void ElvaLin_g1771(string caption, System.Collections.Generic.Dictionary<string, string> samples)
+	{
+		ToolStripMenuItem group = new ToolStripMenuItem(caption);
+		foreach (System.Collections.Generic.KeyValuePair<string, string> sample in samples)
+			group.DropDownItems.Add(SampleItem(sample.Key, sample.Value));
+		samplesMenu.DropDownItems.Add(group);
+	}
+
+	private static ToolStripMenuItem SampleItem(string caption, string sampleName)
+	{
+		return new ToolStripMenuItem(caption, null, (sender, e) => VBToJavaConverter.SampleLoader.LoadSample(true, sampleName));
 	}
 
 	private void ShowOptions()

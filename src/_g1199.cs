@@ -467,4 +467,36 @@ internal static class _g1199
 	{
 		return useOptional ? "java.util.Optional<" + wrapper + ">" : wrapper;
 	}
+
+	// The main and final pass call the steps below at fixed places. No construct of this program's
+	// input or output was found that needs them (no sample pair shows a change there and every
+	// change is made by another step), so each leaves the line as it is.
+
+	public static void _g1255(ref string line, List<string> lines, ref int insertIndex)
+	{
+	}
+
+	public static void _g1307(ref string line)
+	{
+	}
+
+	public static void _g1314(ref string line)
+	{
+	}
+
+	public static void _g1318(ref string line)
+	{
+	}
+
+	public static void _g1319(ref string line, List<string> lines, int index)
+	{
+	}
+
+	public static void Copyright_LorriVik_g1326(ref string line)
+	{
+	}
+
+	public static void _g1328(string line)
+	{
+	}
 }

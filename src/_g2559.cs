@@ -665,4 +665,48 @@ internal static class _g2559
 				_g2762._g2785(_g444.UnsignedTypeConversion);
 		}
 	}
+
+	// The main and final pass call the steps below at fixed places. No construct of this program's
+	// input or output was found that needs them (no sample pair shows a change there and every
+	// change is made by another step), so each leaves the line as it is.
+
+	public static void _g2572(ref string line)
+	{
+	}
+
+	public static void _g2573(ref string line)
+	{
+	}
+
+	public static void Copyright_LorriVik_g2576(ref string line, List<string> lines, int index, int blockEndIndex)
+	{
+	}
+
+	public static void _g2578(ref string line)
+	{
+	}
+
+	public static void _g2580(ref string line)
+	{
+	}
+
+	public static void Copyright_LorriVik_g2581(ref string line)
+	{
+	}
+
+	public static void _g2584(ref string line)
+	{
+	}
+
+	public static void _g2585(ref string line)
+	{
+	}
+
+	public static void _g2592(ref string line)
+	{
+	}
+
+	public static void Copyright_LorriVik_g2606(ref string line)
+	{
+	}
 }

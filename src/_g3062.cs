@@ -689,4 +689,14 @@ internal static partial class _g3062
 		}
 		return text.ToString();
 	}
+
+	/// <summary>
+	/// The final pass asks here whether the line was taken over together with the lines after it
+	/// (lookupIndex). No converted construct of this program is written over several lines that
+	/// must be merged, so no line is taken over.
+	/// </summary>
+	internal static bool _g3105(string line, List<string> lines, ref int lookupIndex, string comment)
+	{
+		return false;
+	}
 }

@@ -822,4 +822,13 @@ internal static class _g4069
 			start = end + 1;
 		}
 	}
+
+	/// <summary>
+	/// The main pass's per-line token step: the VB keywords that are plain Java words (Nothing, Me,
+	/// MyBase, New, True, False, Return) are written in their Java form before the line is converted.
+	/// </summary>
+	public static void _g4100(ref string line)
+	{
+		_g4650._g4687(ref line);
+	}
 }

@@ -331,6 +331,8 @@ public class ExpressionConversionTests
 	[InlineData("m = New MemoryStream()", "m = new java.io.ByteArrayOutputStream()")]
 	public void StreamCreationsBecomeJavaIoCreations(string line, string expected)
 	{
+		// The argument's type is looked up among the declared variables: none are left from other tests.
+		MemberSymbolTable.Instance.Clear();
 		Copyright_LorriVik_g1381._g1389(ref line);
 		Assert.Equal(expected, line);
 	}

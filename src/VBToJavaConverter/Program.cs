@@ -30,9 +30,7 @@ internal class Conversion
     {
         App._g74 = true;
 
-        _g972._g989(sourceCode);
-
-        _g4457._g4458._g142._g257();
+        App._g62 = false;
         try
         {
             var job = new ConversionJob(sourceCode, convertFlag, context);

@@ -13,7 +13,7 @@ namespace VBToJavaConverter
 				return;
 			string sourceCode, targetCode;
 			Samples.GetSourceAndTarget(sampleName, out sourceCode, out targetCode);
-			_g784.ElvaLin_g86();
+			_g990.Copyright_LorriVik_g991();
 			// App._g4 stays true for the duration of the conversion and is cleared in the finally
 			// block even if Convert throws.
 			App._g4 = true;

@@ -1,0 +1,66 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class SnippetConversionTests
+{
+	/// <summary>The lines of a text, with a note comment's kind kept and its text (which names the product) left out.</summary>
+	private static string[] Lines(string text)
+	{
+		return text.Replace("\r\n", "\r").Split('\r')
+			.Select(line => Regex.Replace(line, "^(\\s*// ).*\\b(NOTE|TASK|WARNING):.*$", "$1$2"))
+			.Where(line => line.Trim().Length > 0).ToArray();
+	}
+
+	[Theory]
+	[InlineData(Sample.StringFunctions)]
+	[InlineData(Sample.ForLoops)]
+	[InlineData(Sample.IfElse)]
+	[InlineData(Sample.SelectCase)]
+	[InlineData(Sample.Enums)]
+	[InlineData(Sample.TryCatchFinally)]
+	public void SamplesConvertToTheirExpectedJava(Sample sample)
+	{
+		Samples.GetSourceAndTarget(sample, out string source, out string expected);
+		Assert.Equal(Lines(expected), Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
+	}
+
+	[Fact]
+	public void TheSnippetJobRunsThroughConversionConvert()
+	{
+		string java = VBToJavaConverter.Conversion.Convert("Dim s As String = \"a\"\rIf s = \"a\" Then s = \"b\"", true, "");
+		Assert.Equal(new[] { "String s = \"a\";", "if (s.equals(\"a\"))", "{", "\ts = \"b\";", "}" }, Lines(java));
+		Assert.False(App._g74);
+	}
+
+	[Theory]
+	[InlineData("")]
+	[InlineData("\r\r")]
+	public void EmptyInputGivesNoJava(string source)
+	{
+		Assert.Equal("", VBToJavaConverter.Conversion.Convert(source, true, "").Trim());
+	}
+
+	[Fact]
+	public void GarbageInputStillConverts()
+	{
+		Samples.GetSourceAndTarget(Sample.GarbageInput, out string source, out string expected);
+		Assert.Contains("public final int x(Object y)", VBToJavaConverter.Conversion.Convert(source, true, ""));
+	}
+
+	[Fact]
+	public void ASetStopFlagEndsTheConversionWithNoResult()
+	{
+		ElvaLin.VB_to_Java_Converter.SnippetConverter converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter("Dim i As Integer = 1", true, "");
+		App._g62 = true;
+		try
+		{
+			converter.Convert();
+		}
+		finally
+		{
+			App._g62 = false;
+		}
+		Assert.Equal("", converter.ConvertedCode);
+	}
+}
