@@ -238,4 +238,97 @@ public class ClassifierTests
 		Assert.False(Copyright_LorriVik_g631._g638);
 		Assert.False(Copyright_LorriVik_g631._g640);
 	}
+
+	/// <summary>
+	/// Normalized VB as the first pass leaves it: one statement per line, attributes joined to
+	/// their declarations.
+	/// </summary>
+	private const string Declarations =
+		"Imports System\r" +
+		"Public Delegate Function Transform(Of T)(ByVal x As T) As T\r" +
+		"Public Enum Color As Short\r" +
+		"    Red = 1\r" +
+		"    Green\r" +
+		"End Enum\r" +
+		"Public Interface IShape\r" +
+		"    Function Area() As Double\r" +
+		"End Interface\r" +
+		"Public MustInherit Class Shape\r" +
+		"    Implements IShape, IComparable\r" +
+		"    Protected name As String\r" +
+		"    Private Shared count, total As Integer\r" +
+		"    Public Sub New()\r" +
+		"        count = count + 1\r" +
+		"    End Sub\r" +
+		"    Public MustOverride Function Area() As Double Implements IShape.Area\r" +
+		"    Public Property Title As String\r" +
+		"    Public Default ReadOnly Property Item(ByVal index As Integer) As Integer\r" +
+		"        Get\r" +
+		"            Return index\r" +
+		"        End Get\r" +
+		"    End Property\r" +
+		"    Public Sub Move(ByRef x As Integer, Optional ByVal y As Integer = 0)\r" +
+		"    End Sub\r" +
+		"    Public Sub Move(ByVal x As Double)\r" +
+		"    End Sub\r" +
+		"End Class\r" +
+		"Public Class Circle\r" +
+		"    Inherits Shape\r" +
+		"    Public Overrides Function Area() As Double\r" +
+		"        Return 1\r" +
+		"    End Function\r" +
+		"End Class\r" +
+		"Module Util\r" +
+		"    Public Function Twice(ByVal x As Integer) As Integer\r" +
+		"        Return 2 * x\r" +
+		"    End Function\r" +
+		"End Module";
+
+	[Fact]
+	public void MemberPassesFillTheTables()
+	{
+		foreach (ResolutionPass phase in new[] { ResolutionPass.TypesIndexersStaticsAndAssemblyBaseClassMembers, ResolutionPass.BaseClasses, ResolutionPass.Members, ResolutionPass.UserBaseClassMembers })
+			_g4380._g4387(Declarations, phase, false, "Shapes.vb", "");
+		MemberSymbolTable table = MemberSymbolTable.Instance;
+
+		DelegateSymbol transform = table.GetDelegate("Transform", 1);
+		Assert.NotNull(transform);
+		Assert.True(transform.IsFunction);
+		Assert.Equal(1, transform.ParameterCount);
+
+		Assert.True(table.IsInterface("IShape"));
+		Assert.True(table.TryGetType("Util", 0, out ModifierInfo util) && util.IsModule);
+		Assert.Contains(table.GetTypeMembers("Util", 0, out bool _), member => member.Name == "Twice");
+		Assert.Equal(new[] { "Red", "Green" }, table.GetTypeMembers("Color", 0, out bool _).ConvertAll(member => member.Name));
+		Assert.True(table.TryGetType("Circle", 0, out ModifierInfo circle) && circle.BaseType.Name == "Shape");
+		HashSet<InterfaceReference> interfaces = new HashSet<InterfaceReference>();
+		table.CollectInterfaces("Shape", 0, interfaces);
+		Assert.Contains(interfaces, reference => reference.Name == "IComparable");
+		Assert.Single(table.GetIndexers("Shape", 0));
+
+		// Inside Shape: its fields and methods; inside Circle: the inherited ones too.
+		Copyright_LorriVik_g4811._g4600._g867();
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821("Shape", null, null, TypeKind.ClassType, 0, false, true, "", new HashSet<_g437>());
+		Assert.True(table._g3038("name", out string fieldType, out string _, out string _));
+		Assert.Equal("String", fieldType);
+		Assert.True(table.IsSharedField("count") && table.IsSharedField("total"));
+		Assert.True(table._g3048("Move"));
+		// Converting a method header, the main pass asks for the method's symbol.
+		string header = "Public Sub Move(ByRef x As Integer, Optional ByVal y As Integer = 0)";
+		new MethodDeclaration()._g3680(ref header, false);
+		List<VBToJavaConverter.ConvertedParameter> parameters = table._g3020.Parameters;
+		Assert.Equal(2, parameters.Count);
+		Assert.True(parameters[0].IsByRef && !parameters[0].IsOptional);
+		Assert.True(parameters[1].IsOptional && !parameters[1].IsByRef);
+		Assert.Equal("0", parameters[1].DefaultValue);
+		string property = "Public Property Title As String";
+		new MethodDeclaration()._g3680(ref property, false);
+		Assert.True(table._g3020.IsProperty);
+		Copyright_LorriVik_g4811._g4600._g2937();
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821("Circle", null, null, TypeKind.ClassType, 0, false, false, "", new HashSet<_g437>());
+		Assert.NotNull(table.FindVariable("name"));
+		Assert.True(table._g3048("Move"));
+		Assert.False(table.IsSharedField("count"));
+		Copyright_LorriVik_g4811._g4600._g867();
+	}
 }
