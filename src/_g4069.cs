@@ -181,6 +181,7 @@ internal static class _g4069
 				if (isDirective)
 				{
 					string directive = "#" + NormalizeStatement(tokens, true);
+					_g4650._g4660(ref directive);
 					statementLines.Add(indent + directive);
 				}
 				else if (LastCodeToken(tokens) > -1)

@@ -88,7 +88,9 @@ public class FirstPassTests
 	[InlineData("me.end() : x = y.Next : do until x : loop  while y : option strict on", "Me.end()|x = y.Next|Do Until x|Loop While y|Option Strict On")]
 	[InlineData("redim preserve a(2) : d = #1/2/2000# : endif", "ReDim Preserve a(2)|d = #1/2/2000#|End If")]
 	[InlineData("Else If a Then", "ElseIf a Then")]
-	[InlineData("  #if  DEBUG then ' x|#end   region", "  #If DEBUG Then // x|#End Region")]
+	[InlineData("  #if  DEBUG then ' x|#region \"R\"|#end   region", "  #if DEBUG // x|#Region \"R\"|#End Region")]
+	[InlineData("#If A And Not B Then|#ElseIf C = 1 Then|#Else|#End If", "#if A && !B|#elif C == 1|#else|#endif")]
+	[InlineData("#Const X = True|#const y = false", "#define X|#undef y")]
 	public void StatementsAreNormalized(string source, string expected)
 	{
 		Assert.Equal(expected.Split('|'), RunLines(source.Replace("|", "\r")));
