@@ -2690,7 +2690,7 @@ internal static class Command1__Converter
 				}
 				else if (keyword == VBKeywordStatement.EndSet)
 					state._g4762._g3672();
-				if (state._g4762.IsProperty)
+				if (state._g4762.IsProperty && (keyword == VBKeywordStatement.EndSet || state._g4762.IsParameterizedProperty))
 				{
 					openBrace = false;
 					line = "ignore";

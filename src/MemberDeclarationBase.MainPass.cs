@@ -128,7 +128,7 @@ internal abstract partial class MemberDeclarationBase
 	{
 		get
 		{
-			return IsProperty && !IsInterfaceMember && !IsMustOverride && (HasGetter || HasSetter);
+			return IsProperty && !IsInterfaceMember && !IsMustOverride && !HasGetter;
 		}
 	}
 

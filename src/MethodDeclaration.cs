@@ -95,7 +95,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		// InsertSetterDeclaration, and handled = true tells the caller to drop the line.
 		if (this.InSetter && text != _g3907.ElvaLin_g3946)
 		{
-			line = Copyright_LorriVik_g3871._g3883 + text;
+			line = line.Substring(0, line.Length - line.TrimStart().Length) + text;
 			// Extra indentation from nesting the setter inside the property is removed. With
 			// property indent 4, setter indent 8 and a line indented 16, the line ends up with 12
 			// spaces.
@@ -105,8 +105,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				int num2 = this.SetterIndent - this.PropertyIndent;
 				if (num > num2)
 				{
-					int count = num - num2;
-					line = new string(' ', count) + text;
+					line = line.Substring(num2);
 				}
 			}
 			this._setterLines.Add(line);
@@ -115,14 +114,13 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		// Getter lines stay in place (handled remains false); only their indentation is reduced
 		// the same way.
-		if (this.InGetter && text != _g3907._g3938 && this.GetterIndent > this.PropertyIndent)
+		if (this.InGetter && this.GetterIndent > this.PropertyIndent)
 		{
 			int num3 = line.Length - text.Length;
 			int num4 = this.GetterIndent - this.PropertyIndent;
 			if (num3 > num4)
 			{
-				int count2 = num3 - num4;
-				line = new string(' ', count2) + text;
+				line = line.Substring(num4);
 			}
 		}
 	}

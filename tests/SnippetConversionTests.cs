@@ -19,6 +19,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.SelectCase)]
 	[InlineData(Sample.Enums)]
 	[InlineData(Sample.TryCatchFinally)]
+	[InlineData(Sample.Inheritance)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{
 		Samples.GetSourceAndTarget(sample, out string source, out string expected);
