@@ -331,4 +331,54 @@ public class ClassifierTests
 		Assert.False(table.IsSharedField("count"));
 		Copyright_LorriVik_g4811._g4600._g867();
 	}
+
+	private const string CounterDeclarations =
+		"Public Class Counter\r" +
+		"    Private total As Integer\r" +
+		"    Public Sub Reset()\r" +
+		"    End Sub\r" +
+		"    Public Function NextId() As Integer\r" +
+		"        Return 1\r" +
+		"    End Function\r" +
+		"End Class\r" +
+		"Module Tools\r" +
+		"    Public limit As Integer\r" +
+		"    Public Function Today() As Integer\r" +
+		"        Return 0\r" +
+		"    End Function\r" +
+		"End Module";
+
+	[Theory]
+	[InlineData("\tReset", true, false, "\tReset()")]
+	[InlineData("\tReset", false, false, "\tReset")]
+	[InlineData("x = NextId + total * Today", true, false, "x = NextId() + total * Today()")]
+	[InlineData("Dim NextId As Integer = Today", false, true, "Dim NextId As Integer = Today()")]
+	[InlineData("x = Reset", false, false, "x = Reset")]
+	public void TheTableCallsItsMethodsNamedWithoutArguments(string line, bool asStatement, bool isDeclaration, string expected)
+	{
+		foreach (ResolutionPass phase in new[] { ResolutionPass.TypesIndexersStaticsAndAssemblyBaseClassMembers, ResolutionPass.BaseClasses, ResolutionPass.Members, ResolutionPass.UserBaseClassMembers })
+			_g4380._g4387(CounterDeclarations, phase, false, "Counter.vb", "");
+		Copyright_LorriVik_g4811._g4600._g867();
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g4821("Counter", null, null, TypeKind.ClassType, 0, false, false, "", new HashSet<_g437>());
+		if (asStatement)
+			MemberSymbolTable.Instance._g159(ref line, true);
+		if (!asStatement || line.IndexOf('=') > -1)
+			MemberSymbolTable.Instance._g158(ref line, isDeclaration);
+		Copyright_LorriVik_g4811._g4600._g867();
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("x = limit + 1", true)]
+	[InlineData("x = Tools.limit", true)]
+	[InlineData("x = order.limit", false)]
+	[InlineData("x = speedlimit", false)]
+	[InlineData("x = limit(2)", false)]
+	public void AModuleVariableIsReadByNameOrThroughItsModule(string line, bool expected)
+	{
+		foreach (ResolutionPass phase in new[] { ResolutionPass.TypesIndexersStaticsAndAssemblyBaseClassMembers, ResolutionPass.BaseClasses, ResolutionPass.Members, ResolutionPass.UserBaseClassMembers })
+			_g4380._g4387(CounterDeclarations, phase, false, "Counter.vb", "");
+		int position = line.LastIndexOf("limit");
+		Assert.Equal(expected, CallMatcher.IsGlobalReference(line, "limit", position, false, false));
+	}
 }
