@@ -110,7 +110,15 @@ static class ConversionRunner
 		targetFolder = System.IO.Path.GetFullPath(targetFolder);
 		System.IO.Directory.CreateDirectory(targetFolder);
 		App._g62 = false;
-		RunConversion(new ProjectConverter(sourceFiles, sourceFolder, targetFolder, sourceFiles.ConvertAll(file => ""), true, false, ""));
+		try
+		{
+			RunConversion(new ProjectConverter(sourceFiles, sourceFolder, targetFolder, sourceFiles.ConvertAll(file => ""), true, false, ""));
+		}
+		finally
+		{
+			// The project's root namespace and imports must not reach later snippet conversions.
+			_g4829._g4600.Copyright_LorriVik_g4831();
+		}
 		if (App._g62)
 			return false;
 

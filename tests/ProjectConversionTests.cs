@@ -185,4 +185,86 @@ public class ProjectConversionTests : System.IDisposable
 
 		Assert.Equal(rootNamespace, _g4829._g4600._g608);
 	}
+
+	private string RunFromCommandLine(string source, string target, out bool converted, bool commandLine = true)
+	{
+		_g3488._g3494 = commandLine;
+		if (_g3488._g3492 == null)
+			_g3488._g3492 = new MainForm();
+		TextWriter output = System.Console.Out;
+		TextWriter error = System.Console.Error;
+		StringWriter console = new StringWriter();
+		System.Console.SetOut(console);
+		System.Console.SetError(console);
+		try
+		{
+			converted = ConversionRunner.RunConversion(source, target);
+		}
+		finally
+		{
+			System.Console.SetOut(output);
+			System.Console.SetError(error);
+			_g3488._g3494 = false;
+		}
+		return console.ToString();
+	}
+
+	[Fact]
+	public void MissingSourceGivesTheRunnersMessage()
+	{
+		string missing = Path.Combine(folder, "missing");
+
+		string console = RunFromCommandLine(missing, Path.Combine(folder, "out"), out bool converted);
+
+		Assert.False(converted);
+		Assert.Equal("The path " + missing + " was not found.", console.Trim());
+	}
+
+	[Theory]
+	[InlineData("", false, true)]
+	[InlineData("App.vbproj", true, true)]
+	[InlineData("App.vbproj", false, false)]
+	public void ConvertedFilesMirrorTheSourceFoldersWithTheJavaExtension(string project, bool copyNonCodeFiles, bool commandLine)
+	{
+		Options.JavaConversion.FilePerType = false;
+		Options._g1015._g1028 = copyNonCodeFiles;
+		Write("src/App.vbproj", "<Project>\r\n  <ItemGroup>\r\n    <Compile Include=\"A.vb\" />\r\n    <Compile Include=\"Sub\\B.vb\" />\r\n  </ItemGroup>\r\n</Project>");
+		Write("src/A.vb", "Class A\r\nEnd Class\r\n");
+		Write("src/Sub/B.vb", "Class B\r\nEnd Class\r\n");
+		Write("src/Sub/notes.txt", "notes");
+		string target = Path.Combine(folder, "out");
+
+		string console = RunFromCommandLine(Path.Combine(folder, "src", project), target, out bool converted, commandLine);
+
+		Assert.True(converted, console);
+		Assert.Equal(commandLine, console.Contains("First pass") && console.Contains("B.vb"));
+		Assert.True(File.Exists(Path.Combine(target, "A.java")));
+		Assert.True(File.Exists(Path.Combine(target, "Sub", "B.java")));
+		Assert.Equal(copyNonCodeFiles, File.Exists(Path.Combine(target, "Sub", "notes.txt")));
+		Assert.False(File.Exists(Path.Combine(target, "App.vbproj")));
+	}
+
+	[Fact]
+	public void ProjectOfClassesModuleAndEnumConvertsIntoAJavaFilePerTypeInItsPackageFolder()
+	{
+		string project = Write("src/Shapes.vbproj", "<Project>\r\n  <PropertyGroup>\r\n    <RootNamespace>Shapes</RootNamespace>\r\n  </PropertyGroup>\r\n  <ItemGroup>\r\n    <Compile Include=\"Circle.vb\" />\r\n    <Compile Include=\"Colors.vb\" />\r\n    <Compile Include=\"Program.vb\" />\r\n  </ItemGroup>\r\n</Project>");
+		Write("src/Circle.vb", "Public Class Circle\r\n    Public Radius As Double\r\n\r\n    Public Function Area() As Double\r\n        Return Math.PI * Radius * Radius\r\n    End Function\r\nEnd Class\r\n");
+		Write("src/Colors.vb", "Public Enum Color\r\n    Red\r\n    Green\r\nEnd Enum\r\n\r\nPublic Class Palette\r\n    Public Sub Swap(ByRef a As Integer, ByRef b As Integer)\r\n        Dim t As Integer = a\r\n        a = b\r\n        b = t\r\n    End Sub\r\nEnd Class\r\n");
+		Write("src/Program.vb", "Module Program\r\n    Sub Main()\r\n        Dim c As New Circle()\r\n        c.Radius = 2\r\n    End Sub\r\nEnd Module\r\n");
+		Write("src/Unlisted.vb", "Class Unlisted\r\nEnd Class\r\n");
+		Options.JavaConversion.LowercasePackageNames = true;
+		string target = Path.Combine(folder, "out");
+
+		string console = RunFromCommandLine(project, target, out bool converted);
+
+		Assert.True(converted, console);
+		string package = Path.Combine(target, "shapes");
+		Assert.Equal(new[] { "Circle.java", "Color.java", "Palette.java", "Program.java" }, Directory.GetFiles(package).Select(Path.GetFileName).OrderBy(name => name));
+		Assert.Contains("package shapes;\r\n\r\npublic class Circle\r\n{", File.ReadAllText(Path.Combine(package, "Circle.java")));
+		Assert.Contains("public enum Color", File.ReadAllText(Path.Combine(package, "Color.java")));
+		Assert.Contains("public class Palette", File.ReadAllText(Path.Combine(package, "Palette.java")));
+		Assert.Contains("public static void main(String[] args)", File.ReadAllText(Path.Combine(package, "Program.java")));
+		// ByRef parameters need the RefObject helper class, written to its package's folder.
+		Assert.Contains("class RefObject", File.ReadAllText(Directory.GetFiles(Path.Combine(target, _g342._g343)).Single()));
+	}
 }
