@@ -222,4 +222,15 @@ public class TypeConversionTests
 		com.lorrivik.vb_to_java_converterutility.ExpressionConversions.ConvertStringMembers(ref line, "s", ref start, ref end);
 		Assert.Equal(expected, line);
 	}
+
+	[Theory]
+	[InlineData("Integer", true, "0", false)]
+	[InlineData("Boolean", true, "false", false)]
+	[InlineData("String", false, "", false)]
+	[InlineData("Void", false, "", true)]
+	public void SettersGetTheDefaultOfValueTypesOnly(string type, bool isPrimitive, string defaultValue, bool isVoid)
+	{
+		var info = new com.lorrivik.vb_to_java_converterutility.VariableTypeInfo(type, "", "", new _g787(), false, JavaStreamType.None);
+		Assert.Equal((isPrimitive, defaultValue, isVoid), (info.IsPrimitive, info.DefaultValue, info.IsVoid));
+	}
 }
