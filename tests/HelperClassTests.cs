@@ -36,4 +36,16 @@ public class HelperClassTests
 		HelperClasses.SetNeeded(HelperClassType.DateHelper);
 		Assert.False(HelperClasses.AnyNeeded);
 	}
+
+	[Fact]
+	public void AHelperFileIsNamedAfterItsClass()
+	{
+		string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+		HelperClasses.ResetNeeded();
+		HelperClasses.SetNeeded(HelperClassType.RefObject);
+		HelperClasses.AddNeededHelpers(folder);
+		string file = System.IO.Path.Combine(folder, "RefObject.java");
+		Assert.Contains("class RefObject", System.IO.File.ReadAllText(file));
+		System.IO.Directory.Delete(folder, true);
+	}
 }

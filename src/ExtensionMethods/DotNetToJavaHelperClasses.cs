@@ -47,10 +47,10 @@ namespace ExtensionMethods
         {
             HelperClassesDict.Clear();
 
-            // File names are "Contoso" + class name + Java extension, while the class name alone
-            // is what SetNeeded registers for deletion.
-            HelperClassesDict.Add(HelperClassType.RefObject, new HelperDetails(DotNetToJavaHelperClasses.RefObjectClassName, "Contoso" + DotNetToJavaHelperClasses.RefObjectClassName + App._g94, DotNetToJavaHelperClasses.RefObjectText));
-            HelperClassesDict.Add(HelperClassType.FloatingPointToIntegerHelper, new HelperDetails(DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName, "Contoso" + DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + App._g94, DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassText));
+            // File names are the class name + Java extension: Java requires a public class's file
+            // to be named after the class.
+            HelperClassesDict.Add(HelperClassType.RefObject, new HelperDetails(DotNetToJavaHelperClasses.RefObjectClassName, DotNetToJavaHelperClasses.RefObjectClassName + App._g94, DotNetToJavaHelperClasses.RefObjectText));
+            HelperClassesDict.Add(HelperClassType.FloatingPointToIntegerHelper, new HelperDetails(DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName, DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + App._g94, DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassText));
         }
 
         /// <summary>
