@@ -42,9 +42,15 @@ internal static class TypeNameConversion
 		code = Copyright_LorriVik_g3781._g3830(code, "new double(", "new Double(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "new byte(", "new Byte(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "new float(", "new Float(", true, true);
+		// Type arguments of Java generics cannot be primitive ("ArrayList<int>"), so they take the
+		// wrapper class again: ArrayList<Integer>, HashMap<String, Integer>.
+		code = PrimitiveTypeArgument.Replace(code, match => match.Value == "int" ? "Integer" : match.Value == "char" ? "Character" : char.ToUpper(match.Value[0]) + match.Value.Substring(1));
 
 		return code;
 	}
+
+	private static readonly System.Text.RegularExpressions.Regex PrimitiveTypeArgument = new System.Text.RegularExpressions.Regex(
+		@"(?<=\w<(?:[\w.\[\]]+(?:<[^<>]*>)?\s*,\s*)*)\b(int|short|long|byte|double|float|char|boolean)\b(?=\s*[,>])");
 
 	public static string ConvertTypeName(string typeName)
 	{

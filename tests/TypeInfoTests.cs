@@ -46,6 +46,16 @@ public class TypeInfoTests
 	}
 
 	[Theory]
+	[InlineData("Dim l As ArrayList<Integer> = new ArrayList<Integer>()", "Dim l As ArrayList<Integer> = new ArrayList<Integer>()")]
+	[InlineData("HashMap<String, Integer> d", "HashMap<String, Integer> d")]
+	[InlineData("HashMap<ArrayList<Integer>, Char> d", "HashMap<ArrayList<Integer>, Character> d")]
+	[InlineData("ArrayList<Integer[]> a; Integer b = a < c", "ArrayList<int[]> a; int b = a < c")]
+	public void TypeArgumentsKeepTheirWrapperClass(string code, string expected)
+	{
+		Assert.Equal(expected, TypeNameConversion.ReplaceTypeNames(code));
+	}
+
+	[Theory]
 	[InlineData("System.Collections.Generic.List`1", "myList[0] = i;", "myList.set(0, i);")]
 	[InlineData("System.Collections.Generic.List`1", "i = myList[0];", "i = myList.get(0);")]
 	[InlineData("System.Collections.Generic.Dictionary`2", "myList[s] = 2;", "myList.put(s, 2);")]
