@@ -121,8 +121,8 @@ internal abstract partial class MemberDeclarationBase
 	}
 
 	/// <summary>
-	/// A property whose accessors the getter conversion writes as methods of their own, so its
-	/// header line is not written.
+	/// A property without a getter: the header line, which otherwise becomes the getter's header,
+	/// is not written, and the setter is inserted at the end of the property.
 	/// </summary>
 	public bool _g3665
 	{

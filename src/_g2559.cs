@@ -473,8 +473,8 @@ internal static class _g2559
 	}
 
 	/// <summary>
-	/// A negated comparison is written as the opposite comparison: "!(a == null)" gives
-	/// "a != null" and "!(x != y)" gives "x == y".
+	/// A negated null test is written as the opposite test: "!(a == null)" gives "a != null".
+	/// Other negated comparisons stay as they are ("!(x == y)"), as VB's Not writes them.
 	/// </summary>
 	internal static void _g2619(ref string line)
 	{
@@ -511,7 +511,7 @@ internal static class _g2559
 				continue;
 			string left = comparison.Substring(0, index).Trim();
 			string right = comparison.Substring(index + pair[0].Length + 2).Trim();
-			if (left.Length == 0 || right.Length == 0 || _g3062._g3137(left) || _g3062._g3137(right))
+			if (left.Length == 0 || right.Length == 0 || _g3062._g3137(left) || _g3062._g3137(right) || (left != "null" && right != "null"))
 				return null;
 			return left + " " + pair[1] + " " + right;
 		}

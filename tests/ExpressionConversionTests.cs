@@ -266,7 +266,7 @@ public class ExpressionConversionTests
 
 	[Theory]
 	[InlineData("while (!(o1 == null))", "while (o1 != null)")]
-	[InlineData("b = !(x != y) && z", "b = (x == y) && z")]
+	[InlineData("b = !(x != y) && z", "b = !(x != y) && z")]
 	[InlineData("b = !(a == b || c)", "b = !(a == b || c)")]
 	public void NegatedComparisonsBecomeTheOppositeComparison(string line, string expected)
 	{
