@@ -17,22 +17,16 @@ internal static class Copyright_LorriVik_g451
 		for (int lineIndex = openIndex; lineIndex < lines.Count; lineIndex++)
 		{
 			string line = lines[lineIndex];
-			char quote = '\0';
 			for (int i = 0; i < line.Length; i++)
 			{
-				char c = line[i];
-				if (quote != '\0')
+				int codeIndex = _g328.SkipNonCode(line, i);
+				if (codeIndex != i)
 				{
-					if (c == '\\')
-						i++;
-					else if (c == quote)
-						quote = '\0';
+					i = codeIndex - 1;
+					continue;
 				}
-				else if (c == '"' || c == '\'')
-					quote = c;
-				else if (c == '/' && i + 1 < line.Length && line[i + 1] == '/')
-					break;
-				else if (c == '{')
+				char c = line[i];
+				if (c == '{')
 				{
 					depth++;
 					opened = true;

@@ -58,6 +58,8 @@ public class MainPassTests
 	[InlineData(new string[] { "{", "  {", "  }" }, 0, -1)]
 	public void MatchingBraceLineSkipsLiteralsAndComments(string[] lines, int openLine, int expected)
 	{
+		// The main pass reads Java text: the comment mode is Java's.
+		_g328._g333();
 		Assert.Equal(expected, Copyright_LorriVik_g451._g457(new List<string>(lines), openLine));
 	}
 
