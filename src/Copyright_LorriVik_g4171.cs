@@ -1099,26 +1099,11 @@ internal static class Copyright_LorriVik_g4171
 
 	/// <summary>
 	/// "AddressOf obj.Method" becomes the method reference "obj::Method", and "AddressOf Method"
-	/// becomes "::Method".
+	/// becomes "::Method"; a delegate creation around it is left out (_g2559._g2570).
 	/// </summary>
 	public static void _g4183(ref string line)
 	{
-		int index = -1;
-		while (index + 1 < line.Length && (index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "AddressOf", index + 1, true)) > -1)
-		{
-			int start = index + "AddressOf".Length;
-			while (start < line.Length && line[start] == ' ')
-				start++;
-			int end = start;
-			while (end < line.Length && (IsIdentifierChar(line[end]) || line[end] == '.'))
-				end++;
-			string target = line.Substring(start, end - start);
-			if (target.Length == 0)
-				continue;
-			int lastDot = target.LastIndexOf('.');
-			string reference = lastDot > -1 ? target.Substring(0, lastDot) + "::" + target.Substring(lastDot + 1) : "::" + target;
-			line = line.Substring(0, index) + reference + line.Substring(end);
-		}
+		_g2559._g2570(ref line);
 	}
 
 	/// <summary>

@@ -344,12 +344,12 @@ internal static class _g2559
 	/// </summary>
 	private static readonly Dictionary<string, string> ObjectMethods = new Dictionary<string, string>
 	{
-		{ "ToString", "toString" }, { "Equals", "equals" }, { "GetHashCode", "hashCode" }, { "MemberwiseClone", "clone" }
+		{ "ToString", "toString" }, { "Equals", "equals" }, { "GetHashCode", "hashCode" }, { "MemberwiseClone", "clone" }, { "GetType", "getClass" }
 	};
 
 	/// <summary>
 	/// Calls of the methods every object has take Java's names: "x.ToString()" gives
-	/// "x.toString()", "a.Equals(b)" gives "a.equals(b)".
+	/// "x.toString()", "a.Equals(b)" gives "a.equals(b)", "h.GetType()" gives "h.getClass()".
 	/// </summary>
 	internal static void _g2583(ref string line)
 	{
@@ -360,6 +360,9 @@ internal static class _g2559
 			{
 				int end = index + 1 + method.Key.Length;
 				if (end < line.Length && Copyright_LorriVik_g2486._g2488(line[end]))
+					continue;
+				// Type.GetType(name) is no object's GetType().
+				if (method.Key == "GetType" && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, line.IndexOf('(', end) + 1) != ')')
 					continue;
 				if (ConversionLists.IsObjectMethodName(method.Key) && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '(')
 					line = Copyright_LorriVik_g911._g913(line, index + 1, method.Key.Length, method.Value);
@@ -391,11 +394,12 @@ internal static class _g2559
 
 	/// <summary>
 	/// Writes the static block that loads a native library, once per library and type, after
-	/// the first method declared from it: "static { System.loadLibrary("kernel32"); }".
+	/// the first method declared from it: "static { System.loadLibrary("kernel32"); }". A
+	/// Declare statement gives the library as its quoted literal.
 	/// </summary>
 	internal static void _g2607(string line, string library, HashSet<string> loadedLibraries, System.Text.StringBuilder output)
 	{
-		string name = library;
+		string name = library.Trim('"');
 		if (name.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
 			name = name.Substring(0, name.Length - ".dll".Length);
 		if (!loadedLibraries.Add(name))

@@ -140,7 +140,8 @@ internal static class _g4292
 
 	/// <summary>
 	/// Joins string literals that are added to each other, as the character constants leave
-	/// them: "\"a\" + \"\\r\\n\"" gives "\"a\\r\\n\"".
+	/// them: "\"a\" + \"\\r\\n\"" gives "\"a\\r\\n\"". Literals written as such stay apart, so
+	/// one of the two must be a character constant's literal (Quote's is also a written "\"\"\"\"").
 	/// </summary>
 	internal static void _g4335(ref string line)
 	{
@@ -153,9 +154,16 @@ internal static class _g4292
 			int nextEnd = LiteralEnd(line, index + 4);
 			if (nextEnd < 0 || !IsOperandEnd(line, nextEnd + 1) || !IsOperandStart(line, start))
 				continue;
+			if (!IsConstantLiteral(line.Substring(start, index + 1 - start)) && !IsConstantLiteral(line.Substring(index + 4, nextEnd - index - 3)))
+				continue;
 			line = line.Substring(0, index) + line.Substring(index + 5);
 			index = start - 1;
 		}
+	}
+
+	private static bool IsConstantLiteral(string literal)
+	{
+		return literal != ControlChars["Quote"] && ControlChars.ContainsValue(literal);
 	}
 
 	/// <summary>True when the position lies inside a Java string or char literal.</summary>

@@ -192,6 +192,7 @@ public class ExpressionConversionTests
 	[Theory]
 	[InlineData("s = x.ToString() + y.Equals(z).ToString()", "s = x.toString() + y.equals(z).toString()")]
 	[InlineData("h = o.GetHashCode", "h = o.GetHashCode")]
+	[InlineData("g = h.GetType() + Type.GetType(n)", "g = h.getClass() + Type.GetType(n)")]
 	public void ObjectMethodsTakeJavasNames(string line, string expected)
 	{
 		_g2559._g2583(ref line);

@@ -49,7 +49,7 @@ public class ExpressionTests
 
 	[Theory]
 	[InlineData("s = \"a\" + \"\\r\\n\";", "s = \"a\\r\\n\";")]
-	[InlineData("s = x.y(\"a\" + \"b\" + \"c\")", "s = x.y(\"abc\")")]
+	[InlineData("s = x.y(\"a\" + \"\\t\" + \"c\")", "s = x.y(\"a\\t\" + \"c\")")]
 	[InlineData("s = \"a\" + \"b\".length()", "s = \"a\" + \"b\".length()")]
 	public void AddedStringLiteralsAreJoined(string line, string expected)
 	{

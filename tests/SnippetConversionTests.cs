@@ -9,6 +9,7 @@ public class SnippetConversionTests
 	{
 		return text.Replace("\r\n", "\r").Split('\r')
 			.Select(line => Regex.Replace(line, "^(\\s*// ).*\\b(NOTE|TASK|WARNING):.*$", "$1$2"))
+			.Select(line => Regex.Replace(line, "^(// Helper class added by ).*:$", "$1"))
 			.Where(line => line.Trim().Length > 0).ToArray();
 	}
 
@@ -20,6 +21,10 @@ public class SnippetConversionTests
 	[InlineData(Sample.Enums)]
 	[InlineData(Sample.TryCatchFinally)]
 	[InlineData(Sample.Inheritance)]
+	[InlineData(Sample.StringLiterals)]
+	[InlineData(Sample.EventsAndDelegates)]
+	[InlineData(Sample.TypeComparisonAndCasting)]
+	[InlineData(Sample.UnmanagedDLLAccess)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{
 		Samples.GetSourceAndTarget(sample, out string source, out string expected);
