@@ -150,6 +150,10 @@ internal static partial class _g4380
 						else if (phase == ResolutionPass.Members)
 							AddMember(new MemberLine(line, modifier, kind, current.Kind == DeclarationLineType.StructureHeader, current.Kind == DeclarationLineType.ModuleHeader, lines, index), current.FullName, true);
 					}
+					// A snippet's methods outside any type belong to the type the main pass
+					// converts them in, which has no name.
+					else if (phase == ResolutionPass.Members)
+						AddMember(new MemberLine(line, modifier, kind, false, false, lines, index), "", true);
 					if (kind == DeclarationLineType.MethodHeader && !isInterface)
 						index = EndOfBody(lines, index, statement);
 					break;

@@ -31,12 +31,14 @@ internal static class _g4725
 	/// parts. modifier is "ref" for ByRef, "out" for ByRef with an Out attribute, otherwise "";
 	/// type is the Java type name with typeArguments and arrayBrackets in Java form; vbType is the
 	/// VB type name. A ParamArray parameter becomes a Java variable-arity parameter. The default
-	/// value of an optional parameter is dropped.
+	/// value of an optional parameter is dropped; isOptional tells the caller, which creates the
+	/// overloads Java needs instead.
 	/// </summary>
-	internal static void _g4728(string parameter, out string modifier, out string name, out string type, out string arrayBrackets, out bool isParamArray, out bool isVarArg, out string typeArguments, string attributes, out string vbType)
+	internal static void _g4728(string parameter, out string modifier, out string name, out string type, out string arrayBrackets, out bool isOptional, out bool isVarArg, out string typeArguments, string attributes, out string vbType)
 	{
 		parameter = parameter.Trim();
-		if (Copyright_LorriVik_g3781._g3812(parameter, 0, "Optional", false, true, true))
+		isOptional = Copyright_LorriVik_g3781._g3812(parameter, 0, "Optional", false, true, true);
+		if (isOptional)
 		{
 			parameter = parameter.Substring("Optional".Length).Trim();
 			int equalsIndex = Copyright_LorriVik_g3781._g3835(parameter, '=', 0);
@@ -44,7 +46,7 @@ internal static class _g4725
 				parameter = parameter.Substring(0, equalsIndex).Trim();
 		}
 
-		isParamArray = Copyright_LorriVik_g3781._g3812(parameter, 0, "ParamArray", false, true, true);
+		bool isParamArray = Copyright_LorriVik_g3781._g3812(parameter, 0, "ParamArray", false, true, true);
 		if (isParamArray)
 			parameter = parameter.Substring("ParamArray".Length).Trim();
 

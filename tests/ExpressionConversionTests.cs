@@ -80,13 +80,13 @@ public class ExpressionConversionTests
 
 	[Theory]
 	[InlineData("ByVal x As Integer", "", "x", "int", "", false, false, "Integer")]
-	[InlineData("Optional ByRef y() As Single = Nothing", "ref", "y", "float", "[]", false, false, "Single")]
-	[InlineData("ParamArray args() As Object", "", "args", "Object", "[]", true, true, "Object")]
+	[InlineData("Optional ByRef y() As Single = Nothing", "ref", "y", "float", "[]", true, false, "Single")]
+	[InlineData("ParamArray args() As Object", "", "args", "Object", "[]", false, true, "Object")]
 	[InlineData("ByVal d As Dictionary(Of String, Integer)", "", "d", "java.util.HashMap", "", false, false, "Dictionary")]
-	public void ParametersAreSplitIntoTheirParts(string parameter, string modifier, string name, string type, string brackets, bool isParamArray, bool isVarArg, string vbType)
+	public void ParametersAreSplitIntoTheirParts(string parameter, string modifier, string name, string type, string brackets, bool isOptional, bool isVarArg, string vbType)
 	{
 		_g4725._g4728(parameter, out string m, out string n, out string t, out string b, out bool p, out bool v, out string typeArguments, "", out string vb);
-		Assert.Equal(new object[] { modifier, name, type, brackets, isParamArray, isVarArg, vbType }, new object[] { m, n, t, b, p, v, vb });
+		Assert.Equal(new object[] { modifier, name, type, brackets, isOptional, isVarArg, vbType }, new object[] { m, n, t, b, p, v, vb });
 	}
 
 	[Fact]
