@@ -1345,10 +1345,14 @@ internal static class Copyright_LorriVik_g4171
 
 	/// <summary>
 	/// VB keywords that lines inserted late (after the main pass converted them) may still hold:
-	/// Nothing, Me, MyBase, New, True, False, Return.
+	/// Nothing, Me, MyBase, New, True, False, Return. A header whose type parameters keep the VB New
+	/// constraint ("&lt;T extends New&gt;", "&lt;T extends Base &amp; New&gt;") was written so by the
+	/// main pass on purpose and stays.
 	/// </summary>
 	public static void Copyright_LorriVik_g4226(ref string line)
 	{
+		if (Copyright_LorriVik_g3781._g3835(line, "extends New", 0, true, true) > -1 || Copyright_LorriVik_g3781._g3835(line, "& New", 0, true, true) > -1)
+			return;
 		_g4650._g4687(ref line);
 	}
 

@@ -21,6 +21,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.Enums)]
 	[InlineData(Sample.TryCatchFinally)]
 	[InlineData(Sample.Inheritance)]
+	[InlineData(Sample.GenericClasses)]
 	[InlineData(Sample.StringLiterals)]
 	[InlineData(Sample.EventsAndDelegates)]
 	[InlineData(Sample.TypeComparisonAndCasting)]
