@@ -495,6 +495,19 @@ public class MainPassTests
 		return statements;
 	}
 
+	/// <summary>
+	/// A While loop on an enumerator's MoveNext reads the elements with hasNext() and next(); two
+	/// reads of Current in the body share one local, since each next() moves on.
+	/// </summary>
+	[Theory]
+	[InlineData("Console.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "Console.WriteLine(e.next());", "}" })]
+	[InlineData("Console.WriteLine(e.Current)\r\nConsole.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "Console.WriteLine(current);", "Console.WriteLine(current);", "}" })]
+	public void EnumeratorLoopsBecomeIteratorCalls(string body, string[] loop)
+	{
+		List<string> java = Statements(ConvertThroughFinalPass("Sub F(l As List(Of String))\r\nDim e As IEnumerator(Of String) = l.GetEnumerator()\r\nWhile e.MoveNext()\r\n" + body + "\r\nEnd While\r\nEnd Sub"));
+		Assert.Equal(loop, java.GetRange(3, loop.Length));
+	}
+
 	[Theory]
 	[InlineData(Sample.ForLoops)]
 	[InlineData(Sample.WhileLoops)]

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -48,9 +50,26 @@ public class NoteTests
 	[InlineData(ConversionNoteKind.SelectCase, true)]
 	[InlineData(ConversionNoteKind.RightShiftNotReplaced, true)]
 	[InlineData(ConversionNoteKind.StackIndexing, false)]
+	[InlineData(ConversionNoteKind.ExceptionVariablesOnlyDeclaredInCatch, true)]
+	[InlineData(ConversionNoteKind.ForLoopEndingConditionTempVarCreated, true)]
+	[InlineData(ConversionNoteKind.StepIncrementNotConfirmedPositiveOrNegative, true)]
+	[InlineData(ConversionNoteKind.NoEquivalentToVBImplicitOnceOnlyVariableInitializationWithinLoops, true)]
+	[InlineData(ConversionNoteKind.MyClassKeyword, true)]
+	[InlineData(ConversionNoteKind.FormatSpecifierIsNotConverted, true)]
+	[InlineData(ConversionNoteKind.NoEquivalentToLINQQuerySyntax, true)]
+	[InlineData(ConversionNoteKind.OperatorOverloadNotConverted, true)]
 	public void OnlyKindsWithATableEntryAreReported(ConversionNoteKind kind, bool reported)
 	{
 		Assert.Equal(reported, _g2762._g2782(kind));
+	}
+
+	[Fact]
+	public void ALoopStepOfUnknownSignIsNotedInTheConvertedSnippet()
+	{
+		string java = VBToJavaConverter.Conversion.Convert("Sub F(n As Integer, s As Integer)\r\nFor i As Integer = 1 To n Step s\r\nNext\r\nEnd Sub", true, "");
+		List<string> lines = java.Split('\n').Select(line => line.Trim()).ToList();
+		int note = lines.IndexOf(Heading("WARNING", "The step increment of the following loop was not confirmed to be positive or negative, so it was taken as positive:"));
+		Assert.Equal("for (int i = 1; i <= n; i += s)", lines[note + 1]);
 	}
 
 	[Fact]
