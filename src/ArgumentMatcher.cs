@@ -9,7 +9,7 @@ internal static class ArgumentMatcher
 {
 	/// <summary>
 	/// Puts named arguments at their parameters' positions after the positional ones; a position
-	/// left empty is an omitted argument, listed in omittedIndexes. failed is set for a name that
+	/// left empty, up to the last parameter, is an omitted argument, listed in omittedIndexes. failed is set for a name that
 	/// no parameter has.
 	/// </summary>
 	public static void Normalize(ref string arguments, int parameterCount, List<ConvertedParameter> parameters, out List<int> omittedIndexes, out bool failed)
@@ -44,6 +44,10 @@ internal static class ArgumentMatcher
 				ordered.Add("");
 			ordered[index] = part.Substring(named + 2).Trim();
 		}
+		// A call with named arguments is written out in full: the parameters it does not name
+		// take their default values ("F(b:=2, a:=1)" to "F(1, 2, 0)").
+		while (hasNamed && ordered.Count < parameterCount)
+			ordered.Add("");
 		for (int i = 0; i < ordered.Count; i++)
 		{
 			if (ordered[i].Length == 0)

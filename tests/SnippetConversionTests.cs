@@ -26,6 +26,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.EventsAndDelegates)]
 	[InlineData(Sample.TypeComparisonAndCasting)]
 	[InlineData(Sample.UnmanagedDLLAccess)]
+	[InlineData(Sample.NamedArguments)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{
 		Samples.GetSourceAndTarget(sample, out string source, out string expected);
