@@ -496,6 +496,19 @@ public class MainPassTests
 	}
 
 	/// <summary>
+	/// A lambda whose body spans lines gets its body in braces after the arrow, and the statement
+	/// around it goes on after the closing brace.
+	/// </summary>
+	[Theory]
+	[InlineData("l.ForEach(Sub(x)\r\nConsole.WriteLine(x)\r\nEnd Sub)", new[] { "l.ForEach((x) ->", "{", "Console.WriteLine(x);", "});" })]
+	[InlineData("Dim g As Func(Of Integer, Integer) = Function(a)\r\nReturn a + 1\r\nEnd Function", new[] { "Func<Integer, Integer> g = (a) ->", "{", "return a + 1;", "};" })]
+	public void MultiLineLambdasGetBracedBodies(string vb, string[] java)
+	{
+		List<string> statements = Statements(ConvertThroughFinalPass("Sub F(l As List(Of Integer))\r\n" + vb + "\r\nEnd Sub"));
+		Assert.Equal(java, statements.GetRange(2, java.Length));
+	}
+
+	/// <summary>
 	/// A While loop on an enumerator's MoveNext reads the elements with hasNext() and next(); two
 	/// reads of Current in the body share one local, since each next() moves on.
 	/// </summary>
