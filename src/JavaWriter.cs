@@ -1,6 +1,6 @@
 /// <summary>
 /// Names of the holder variables that generated code passes by reference in place of a literal:
-/// "tempRef_Object", then "tempRef_Object2", and so on, as the main pass numbers them.
+/// "tempVar", then "tempVar2", and so on, as the main pass numbers its temporaries.
 /// </summary>
 internal static class JavaWriter
 {
@@ -12,7 +12,7 @@ internal static class JavaWriter
 		get
 		{
 			refVariableCount++;
-			return _g4650.Copyright_LorriVik_g4651 + "Object" + (refVariableCount == 1 ? "" : refVariableCount.ToString());
+			return "tempVar" + (refVariableCount == 1 ? "" : refVariableCount.ToString());
 		}
 	}
 

@@ -248,13 +248,19 @@ internal static partial class _g3062
 	/// Puts a statement that has to run before the current line (the declaration of a temporary
 	/// for a ByRef argument, already converted) into the output ahead of the line, with the
 	/// line's indentation. A block header (If, For, While) gets it in front of the header, so the
-	/// temporary is declared before the condition reads it.
+	/// temporary is declared before the condition reads it. When the line was to follow the
+	/// closing brace of the block before it (followsBlock, the main pass's deferred brace), that
+	/// brace is written first, ahead of the statement.
 	/// </summary>
-	internal static void _g3145(ref string line, EnclosingBlockType block, System.Text.StringBuilder output, string statement, List<string> lines, int index, ref bool linesAdded, out bool blockAltered, string extraIndentation)
+	internal static void _g3145(ref string line, EnclosingBlockType block, System.Text.StringBuilder output, string statement, List<string> lines, int index, ref bool followsBlock, out bool blockAltered, string extraIndentation)
 	{
 		blockAltered = false;
+		if (followsBlock)
+		{
+			output.Append("\r\n" + Copyright_LorriVik_g3781._g3804(line) + "}");
+			followsBlock = false;
+		}
 		output.Append("\r\n" + Copyright_LorriVik_g3781._g3804(line) + extraIndentation + statement.Trim());
-		linesAdded = true;
 	}
 
 	/// <summary>

@@ -247,8 +247,13 @@ public class TextHelperTests
 		_g3062.Copyright_LorriVik_g3146(ref line, EnclosingBlockType.NoBlock, lines, 0, "b = t.v", ref moved, true);
 		Assert.Equal("x = 1;\r\n  T t = new T(b);", output.ToString());
 		Assert.Equal(new[] { "  Foo(b)", "  b = t.v", "  y = 2" }, lines);
-		Assert.True(added);
 		Assert.False(moved);
+
+		// A line that follows a closing brace gets the brace before the temporary.
+		added = true;
+		_g3062._g3145(ref line, EnclosingBlockType.NoBlock, output, "U u = new U(c);", lines, 0, ref added, out altered, "");
+		Assert.Equal("x = 1;\r\n  T t = new T(b);\r\n  }\r\n  U u = new U(c);", output.ToString());
+		Assert.False(added);
 
 		lines = new System.Collections.Generic.List<string> { "If Foo(b) Then", "    y = 2" };
 		line = lines[0];
