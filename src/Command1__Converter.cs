@@ -717,6 +717,8 @@ internal static class Command1__Converter
 										}
 									}
 									state._g4762._g3683(ref line, lines, index, state._g4768.Count);
+									if (line == "ignore")
+										return false;
 									if (!isLocalDeclaration)
 									{
 										string trimmed = line.TrimStart(new char[] {});
@@ -1539,7 +1541,7 @@ internal static class Command1__Converter
 				_g2762._g2785(_g444._g362);
 			// The flag is set only when the method contains no "yield", so iterator methods are
 			// excluded.
-			if (state._g4762.IsFunction && !_g4492._g458(lines, "yield", Scope.Local, index, false, true, out int _, ""))
+			if ((state._g4762.IsFunction || state._g4762.IsOperator) && !_g4492._g458(lines, "yield", Scope.Local, index, false, true, out int _, ""))
 			{
 				state._g4778 = true;
 				state.Copyright_LorriVik_g4756 = new Copyright_LorriVik_g4121();
@@ -2636,6 +2638,7 @@ internal static class Command1__Converter
 					openBrace = true;
 					needsSemicolon = false;
 					state._g4762._g3673(Copyright_LorriVik_g3781._g3804(line).Length);
+					state._g4762.Copyright_LorriVik_g3676(lines, index, ref insertIndex);
 					if (state._g4762._g3652.Length > 0)
 					{
 						insertIndex = insertIndex + 1;

@@ -11,6 +11,9 @@ internal abstract partial class MemberDeclarationBase
 	/// <summary>Whether some assignment to the member's name needs the result variable.</summary>
 	private bool usesResultVariable;
 
+	/// <summary>The indentation of the header or Get line whose body was last read for the result variable.</summary>
+	private string resultIndentation = "";
+
 	public string MethodName { get; private set; } = "";
 
 	/// <summary>The header's indentation, which a static local moved to class level takes.</summary>
@@ -113,12 +116,12 @@ internal abstract partial class MemberDeclarationBase
 		}
 	}
 
-	/// <summary>The declaration of the getter's result variable, inserted after the Get line, or "".</summary>
+	/// <summary>The declaration of the getter's result variable with the Get line's indentation, inserted after the Get line, or "".</summary>
 	public string _g3652
 	{
 		get
 		{
-			return usesResultVariable && InGetter ? ResultVariableDeclaration() : "";
+			return usesResultVariable && InGetter ? resultIndentation + ResultVariableDeclaration() : "";
 		}
 	}
 
@@ -272,9 +275,11 @@ internal abstract partial class MemberDeclarationBase
 	}
 
 	/// <summary>
-	/// Decides from the body (the lines after the header at index up to the End line) whether the
-	/// result variable is needed: an assignment to the member's name that is not followed at once
-	/// by the End or Exit of the member, or an Exit that no such assignment precedes. A function
+	/// Decides from the body (the lines after the header or Get line at index up to the End line)
+	/// whether the result variable is needed: an assignment to the member's name that is not
+	/// followed at once by the End or Exit of the member, or an Exit that no such assignment
+	/// precedes in a body that assigns the name elsewhere (without any, an Exit returns the return
+	/// type's default value). A function
 	/// gets the variable's declaration as the first line of its body; the declaration of a
 	/// getter's variable is inserted after its Get line (_g3652).
 	/// </summary>
@@ -282,18 +287,19 @@ internal abstract partial class MemberDeclarationBase
 	{
 		usesResultVariable = false;
 		ReturnValueExpression = "";
+		resultIndentation = Copyright_LorriVik_g3781._g3804(lines[index]);
+		bool bareExit = false;
+		bool assigned = false;
 		for (int i = index + 1; i < lines.Count; i++)
 		{
 			string statement = lines[i].Trim();
-			if (IsEndOfMember(statement))
+			if (IsEndOfMember(statement) || IsEndOfAccessor(statement))
 				break;
 			if (IsExit(statement) && !IsAssignmentToName(PreviousStatement(lines, i), out string _))
-			{
-				usesResultVariable = true;
-				break;
-			}
+				bareExit = true;
 			if (IsAssignmentToName(statement, out string _))
 			{
+				assigned = true;
 				string next = NextStatement(lines, i);
 				if (!IsEndOfMember(next) && !IsExit(next) && !IsEndOfAccessor(next))
 				{
@@ -302,6 +308,7 @@ internal abstract partial class MemberDeclarationBase
 				}
 			}
 		}
+		usesResultVariable |= bareExit && assigned;
 		if (usesResultVariable && !IsProperty)
 		{
 			string indentation = Copyright_LorriVik_g3781._g3860(lines, index + 1);
@@ -312,7 +319,7 @@ internal abstract partial class MemberDeclarationBase
 
 	/// <summary>
 	/// Rewrites an assignment to the member's name. Followed at once by the End of the member (and
-	/// outside any block, depth 0) it becomes "Return value"; followed by an Exit it is dropped and
+	/// outside any block, depth 0) it becomes "return value"; followed by an Exit it is dropped and
 	/// the Exit returns the value; otherwise the result variable takes the value.
 	/// </summary>
 	public void _g3683(ref string line, List<string> lines, int index, int depth)
@@ -324,7 +331,7 @@ internal abstract partial class MemberDeclarationBase
 		string next = NextStatement(lines, index);
 		string indentation = Copyright_LorriVik_g3781._g3804(line);
 		if (depth == 0 && (IsEndOfMember(next) || IsEndOfAccessor(next)))
-			line = indentation + "Return " + value;
+			line = indentation + "return " + value;
 		else if (IsExit(next))
 		{
 			ReturnValueExpression = value;
@@ -344,8 +351,24 @@ internal abstract partial class MemberDeclarationBase
 		ReturnValueExpression = "";
 		if (state.Copyright_LorriVik_g4756 != null && !state.Copyright_LorriVik_g4756.Copyright_LorriVik_g4126)
 			return;
-		string value = usesResultVariable ? ResultVariableName : _g2559._g2608(ReturnTypeName.Length > 0 ? ReturnTypeName : "Object", "", true);
-		output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + "return " + value + ";");
+		if (!usesResultVariable)
+		{
+			_g2762._g2785(_g444.InsertedReturnStatement);
+			_g2762._g2778(output);
+		}
+		output.Append("\r\n" + indentation + Copyright_LorriVik_g3871._g3883 + "return " + ResultValue + ";");
+	}
+
+	/// <summary>
+	/// What a return without a value gives back: the result variable, or the return type's default
+	/// value when nothing in the body assigns the member's name.
+	/// </summary>
+	public string ResultValue
+	{
+		get
+		{
+			return usesResultVariable ? ResultVariableName : _g2559._g2608(ReturnTypeName.Length > 0 ? ReturnTypeName : "Object", "", true);
+		}
 	}
 
 	private string ResultVariableDeclaration()

@@ -118,7 +118,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		{
 			int num3 = line.Length - text.Length;
 			int num4 = this.GetterIndent - this.PropertyIndent;
-			if (num3 > num4)
+			if (num3 >= num4)
 			{
 				line = line.Substring(num4);
 			}
@@ -402,7 +402,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		}
 		if (this.ReturnValueExpression.Length <= 0)
 		{
-			line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ResultVariableName;
+			line = Copyright_LorriVik_g3781._g3804(line) + "return " + this.ResultValue;
 			if (block.IsLastInBlock)
 			{
 				block.Owner.NeedsReturn = false;

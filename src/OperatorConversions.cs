@@ -46,12 +46,14 @@ internal static class OperatorConversions
 			case "*": return OperatorOverloadKind.OpMultiply;
 			case "/":
 			case "\\": return OperatorOverloadKind.OpDivision;
-			case "mod": return OperatorOverloadKind.OpModulus;
+			case "mod":
+			case "%": return OperatorOverloadKind.OpModulus;
 			case "and": return OperatorOverloadKind.OpBitwiseAnd;
 			case "or": return OperatorOverloadKind.OpBitwiseOr;
 			case "xor": return OperatorOverloadKind.OpExclusiveOr;
 			case "not": return OperatorOverloadKind.OpLogicalNot;
-			case "=": return OperatorOverloadKind.OpEquality;
+			case "=":
+			case "==": return OperatorOverloadKind.OpEquality;
 			case "<>": return OperatorOverloadKind.OpInequality;
 			case "<": return OperatorOverloadKind.OpLessThan;
 			case ">": return OperatorOverloadKind.OpGreaterThan;

@@ -4,6 +4,12 @@ using Xunit;
 
 public class SnippetConversionTests
 {
+	/// <summary>Main-pass tests elsewhere leave helper classes flagged; each conversion here starts without.</summary>
+	public SnippetConversionTests()
+	{
+		ExtensionMethods.HelperClasses.ResetNeeded();
+	}
+
 	/// <summary>The lines of a text, with a note comment's kind kept and its text (which names the product) left out.</summary>
 	private static string[] Lines(string text)
 	{
@@ -21,6 +27,8 @@ public class SnippetConversionTests
 	[InlineData(Sample.Enums)]
 	[InlineData(Sample.TryCatchFinally)]
 	[InlineData(Sample.Inheritance)]
+	[InlineData(Sample.GarbageInput)]
+	[InlineData(Sample.LegacyFunctionReturnStyle)]
 	[InlineData(Sample.GenericClasses)]
 	[InlineData(Sample.StringLiterals)]
 	[InlineData(Sample.EventsAndDelegates)]
@@ -47,13 +55,6 @@ public class SnippetConversionTests
 	public void EmptyInputGivesNoJava(string source)
 	{
 		Assert.Equal("", VBToJavaConverter.Conversion.Convert(source, true, "").Trim());
-	}
-
-	[Fact]
-	public void GarbageInputStillConverts()
-	{
-		Samples.GetSourceAndTarget(Sample.GarbageInput, out string source, out string expected);
-		Assert.Contains("public final int x(Object y)", VBToJavaConverter.Conversion.Convert(source, true, ""));
 	}
 
 	[Fact]
