@@ -1486,11 +1486,41 @@ internal static class Copyright_LorriVik_g4171
 	}
 
 	/// <summary>
-	/// For an array declared without initializer, gives the Java brackets of the declared type
-	/// ("[,]" gives "[][]"). When the original declaration gave upper bounds, "Dim x(5) As
-	/// Integer", the creation " = new int[6]" is returned as the initializer to append.
+	/// The Java sizes of VB upper bounds: "5, n" gives "[6][n + 1]" and "n + 1" gives "[n + 2]";
+	/// the further ranks of a jagged array, up to rankCount, are left unsized ("[]"). "" when a
+	/// bound is missing.
 	/// </summary>
-	public static void Copyright_LorriVik_g4246(string declaration, string typeParameters, string ranks, string originalDeclaration, out string brackets, out string deferredInitializer, out bool hasDeferredInitializer, out bool isArrayInitializer)
+	public static string ArraySizes(string boundsText, int rankCount)
+	{
+		if (boundsText.Trim().Length == 0)
+			return "";
+		string[] bounds = Copyright_LorriVik_g3781._g3832(boundsText, ',', false);
+		StringBuilder sizes = new StringBuilder();
+		foreach (string bound in bounds)
+		{
+			string upper = bound.Trim();
+			if (upper.Length == 0)
+				return "";
+			int plus = upper.LastIndexOf(" + ");
+			if (int.TryParse(upper, out int value))
+				sizes.Append("[" + (value + 1) + "]");
+			else if (plus > -1 && int.TryParse(upper.Substring(plus + 3), out value))
+				sizes.Append("[" + upper.Substring(0, plus) + " + " + (value + 1) + "]");
+			else
+				sizes.Append("[" + Operand(upper) + " + 1]");
+		}
+		// Only the first dimension of a jagged array is created.
+		for (int i = bounds.Length; i < rankCount; i++)
+			sizes.Append("[]");
+		return sizes.ToString();
+	}
+
+	/// <summary>
+	/// For an array declared without initializer, gives the Java brackets of the declared type
+	/// ("[,]" gives "[][]"). When the original declaration gave upper bounds (boundsText "5" of
+	/// "Dim x(5) As Integer"), the creation " = new int[6]" is returned as the initializer to append.
+	/// </summary>
+	public static void Copyright_LorriVik_g4246(string declaration, string typeParameters, string ranks, string boundsText, out string brackets, out string deferredInitializer, out bool hasDeferredInitializer, out bool isArrayInitializer)
 	{
 		StringBuilder javaBrackets = new StringBuilder();
 		foreach (char c in ranks)
@@ -1502,24 +1532,9 @@ internal static class Copyright_LorriVik_g4171
 		deferredInitializer = "";
 		hasDeferredInitializer = false;
 		isArrayInitializer = false;
-		int open = Copyright_LorriVik_g3781._g3835(originalDeclaration, '(', 0);
-		if (open == -1)
+		string sizes = ArraySizes(boundsText, brackets.Length / 2);
+		if (sizes.Length == 0)
 			return;
-		int close = _g373.Copyright_LorriVik_g381(originalDeclaration, open);
-		if (close == -1)
-			return;
-		string[] bounds = Copyright_LorriVik_g3781._g3832(_g373._g379(originalDeclaration, open, close), ',', false);
-		StringBuilder sizes = new StringBuilder();
-		foreach (string bound in bounds)
-		{
-			string upper = bound.Trim();
-			if (upper.Length == 0)
-				return;
-			sizes.Append("[" + (int.TryParse(upper, out int value) ? (value + 1).ToString() : Operand(upper) + " + 1") + "]");
-		}
-		// Only the first dimension of a jagged array is created.
-		for (int i = bounds.Length; i < brackets.Length / 2; i++)
-			sizes.Append("[]");
 		int asIndex = Copyright_LorriVik_g3781._g3835(declaration, " " + _g3907._g3912 + " ", 0, false, true);
 		string type = asIndex > -1 ? declaration.Substring(asIndex + _g3907._g3912.Length + 2).Trim() : "Object";
 		deferredInitializer = " = new " + TypeNameConversion.ConvertTypeName(type) + typeParameters + sizes;

@@ -321,7 +321,8 @@ internal static partial class _g4380
 
 	/// <summary>
 	/// Returns the index of the ')' that closes the constructor arguments opened at openIndex. A
-	/// type argument list "(Of T)" there is passed over to the arguments that follow it.
+	/// type argument list "(Of T)" there is passed over to the arguments that follow it, and the
+	/// further ranks of a jagged array creation ("New String(1)() {}") are taken in.
 	/// </summary>
 	public static int _g4457(string text, int openIndex)
 	{
@@ -336,6 +337,8 @@ internal static partial class _g4380
 			if (next < text.Length && text[next] == '(')
 				return _g373.Copyright_LorriVik_g381(text, next);
 		}
+		while (close > -1 && close + 1 < text.Length && text[close + 1] == '(')
+			close = _g373.Copyright_LorriVik_g381(text, close + 1);
 		return close;
 	}
 

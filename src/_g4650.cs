@@ -3218,9 +3218,22 @@ internal static class _g4650
 					{
 						string pretype = _p0.Substring(newIndex, 1 + constructorParensEnd - newIndex);
 						int pretypeLength = pretype.Length;
+						string bounds = _g373._g378(_p0, lpIndex);
 
 						string phTypeNameArrayRankSpecs;
 						Copyright_LorriVik_g4171._g4269(ref pretype, out phTypeNameArrayRankSpecs, "");
+
+						// Bounds with an empty initializer ("New String(1)() {}") create an
+						// array of that size, which Java writes without the initializer.
+						int emptyInitializerStart = _p0.IndexOf('{', constructorParensEnd);
+						int emptyInitializerEnd = _g373.Copyright_LorriVik_g381(_p0, emptyInitializerStart);
+						string sizes = Copyright_LorriVik_g4171.ArraySizes(bounds, phTypeNameArrayRankSpecs.Length - phTypeNameArrayRankSpecs.Replace("[", "").Length);
+						if (sizes.Length > 0 && emptyInitializerEnd > -1 && _g373._g379(_p0, emptyInitializerStart, emptyInitializerEnd).Trim().Length == 0)
+						{
+							_p0 = Copyright_LorriVik_g911._g913(_p0, newIndex, 1 + emptyInitializerEnd - newIndex, "new " + type + sizes);
+							_p0 = Copyright_LorriVik_g911._g913(_p0, newIndex, "new ".Length + type.Length, "new " + javaType);
+							continue;
+						}
 
 						pretype += phTypeNameArrayRankSpecs;
 

@@ -435,7 +435,7 @@ public class MainPassTests
 		Copyright_LorriVik_g4171._g4269(ref declaration, out string ranks, "");
 		Assert.Equal("Dim x As Integer", declaration);
 		Assert.Equal("[,]", ranks);
-		Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(declaration, "", ranks, "Dim x(5, n) As Integer", out string brackets, out string initializer, out bool hasInitializer, out bool _);
+		Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(declaration, "", ranks, _g4380._g4407("Dim x(5, n) As Integer"), out string brackets, out string initializer, out bool hasInitializer, out bool _);
 		Assert.Equal("[][]", brackets);
 		Assert.True(hasInitializer);
 		Assert.Equal(" = new int[6][n + 1]", initializer);
