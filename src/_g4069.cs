@@ -420,6 +420,14 @@ internal static class _g4069
 			beforePrevious = previous;
 			previous = token;
 		}
+		// "Dim Static x" and "Static Dim x" are VB's "Static x".
+		int firstWord = NextCodeToken(list, 0);
+		int secondWord = firstWord > -1 ? NextCodeToken(list, firstWord + 1) : -1;
+		if (secondWord > -1 && (list[firstWord].Text == "Dim" && list[secondWord].Text == "Static" || list[firstWord].Text == "Static" && list[secondWord].Text == "Dim"))
+		{
+			int dimIndex = list[firstWord].Text == "Dim" ? firstWord : secondWord;
+			list.RemoveRange(dimIndex, NextCodeToken(list, dimIndex + 1) - dimIndex);
+		}
 		ConvertTypeCharacters(list);
 
 		StringBuilder text = new StringBuilder();

@@ -29,6 +29,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.Inheritance)]
 	[InlineData(Sample.GarbageInput)]
 	[InlineData(Sample.LegacyFunctionReturnStyle)]
+	[InlineData(Sample.LocalStaticVariables)]
 	[InlineData(Sample.GenericClasses)]
 	[InlineData(Sample.StringLiterals)]
 	[InlineData(Sample.EventsAndDelegates)]
