@@ -176,9 +176,9 @@ internal static class CallMatcher
 		bool hasVarArgs = signature != null && signature.HasVarArgs;
 		if (hasVarArgs && required > 0)
 			required--;
-		int open = SkipBlanks(code, position + name.Length);
+		int open = CodeScanner.FindArgumentListStart(code, position, name, out string _);
 		int arguments = 0;
-		if (open < code.Length && code[open] == '(')
+		if (open > -1)
 		{
 			string list = _g373._g378(code, open);
 			arguments = list.Trim().Length == 0 ? 0 : Copyright_LorriVik_g3781._g3832(list, ',', false).Length;

@@ -417,6 +417,19 @@ internal sealed class ConvertedMethod : MemberBase
     {
         aborted = false;
 
+        // Type arguments written on the call move before the name, where Java writes them, and
+        // Java needs a qualifier there: "Compare(Of Integer)(1, 2)" gives "this.<Integer>Compare(1, 2)".
+        string writtenTypeArguments;
+        CodeScanner.FindArgumentListStart(code, callStart, callName, out writtenTypeArguments);
+        if (!IsConstructor && writtenTypeArguments.StartsWith("("))
+        {
+            code = code.Remove(code.IndexOf(writtenTypeArguments, callStart + callName.Length), writtenTypeArguments.Length);
+            string javaTypeArguments = (qualifier.Length == 0 ? (IsStatic ? DeclaringTypeName : "this") + "." : "") + _g2458._g2472(writtenTypeArguments);
+            code = code.Insert(callStart, javaTypeArguments);
+            callStart += javaTypeArguments.Length;
+            callEnd += javaTypeArguments.Length - writtenTypeArguments.Length;
+        }
+
         if (IsProperty && !treatAsAccessor && !excludeFromConversion)
         {
             // A property that is not treated as an accessor is written without an argument list.

@@ -50,7 +50,7 @@ internal static class TypeNameConversion
 	}
 
 	private static readonly System.Text.RegularExpressions.Regex PrimitiveTypeArgument = new System.Text.RegularExpressions.Regex(
-		@"(?<=\w<(?:[\w.\[\]]+(?:<[^<>]*>)?\s*,\s*)*)\b(int|short|long|byte|double|float|char|boolean)\b(?=\s*[,>])");
+		@"(?<=[\w.]<(?:[\w.\[\]]+(?:<[^<>]*>)?\s*,\s*)*)\b(int|short|long|byte|double|float|char|boolean)\b(?=\s*[,>])");
 
 	public static string ConvertTypeName(string typeName)
 	{

@@ -31,6 +31,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.LegacyFunctionReturnStyle)]
 	[InlineData(Sample.LocalStaticVariables)]
 	[InlineData(Sample.GenericClasses)]
+	[InlineData(Sample.GenericMethods)]
 	[InlineData(Sample.StringLiterals)]
 	[InlineData(Sample.EventsAndDelegates)]
 	[InlineData(Sample.TypeComparisonAndCasting)]
@@ -56,6 +57,16 @@ public class SnippetConversionTests
 	public void EmptyInputGivesNoJava(string source)
 	{
 		Assert.Equal("", VBToJavaConverter.Conversion.Convert(source, true, "").Trim());
+	}
+
+	[Fact]
+	public void AnUnqualifiedGenericCallGetsTheQualifierJavaNeedsBeforeItsTypeArguments()
+	{
+		string source = "Class C\r\tFunction F(Of T)(a As T) As T\r\t\tReturn a\r\tEnd Function\r\tShared Function G(Of T)(a As T) As T\r\t\tReturn a\r\tEnd Function\r"
+			+ "\tSub S()\r\t\tDim i As Integer\r\t\ti = F(Of Integer)(1)\r\t\ti = G(Of Integer)(2)\r\tEnd Sub\rEnd Class";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\t\ti = this.<Integer>F(1);", java);
+		Assert.Contains("\t\ti = C.<Integer>G(2);", java);
 	}
 
 	[Fact]

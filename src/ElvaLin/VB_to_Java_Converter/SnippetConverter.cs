@@ -34,6 +34,8 @@ namespace ElvaLin.VB_to_Java_Converter
 
 		public void Convert()
 		{
+			// A run that was stopped before the post-pass leaves its helper flags set.
+			ExtensionMethods.HelperClasses.ResetNeeded();
 			_g328._g332();
 			string convertedSnippet;
 			int senPerPassFailed;
