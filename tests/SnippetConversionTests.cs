@@ -37,6 +37,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.TypeComparisonAndCasting)]
 	[InlineData(Sample.UnmanagedDLLAccess)]
 	[InlineData(Sample.NamedArguments)]
+	[InlineData(Sample.OptionalParameters)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{
 		Samples.GetSourceAndTarget(sample, out string source, out string expected);

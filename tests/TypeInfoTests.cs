@@ -126,6 +126,19 @@ public class MemberConversionTests
 	}
 
 	[Theory]
+	[InlineData("\tReDim x(n)", "[]", "\tx = new int[n + 1]")]
+	[InlineData("\tReDim x(1, 2)", "[][]", "\tx = new int[2][3]")]
+	[InlineData("\tReDim x(1)", "[][]", "\tx = new int[2][]")]
+	[InlineData("\tReDim Preserve x(1, 2)", "[][]", "\tReDim Preserve x(1, 2)")]
+	[InlineData("\tx(1) = 2", "[]", "\tx(1) = 2")]
+	public void ReDimGivesTheArrayANewOneOfItsBoundsPlusOne(string line, string rank, string expected)
+	{
+		int start = line.IndexOf("x");
+		com.lorrivik.vb_to_java_converterutility.MemberConversions.ConvertReDim(ref line, "int", rank, rank.Length / 2, start);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
 	[InlineData("x = y.Length;", "x = y.length();")]
 	[InlineData("y = y.Substring(2);", "y = y.substring(2);")]
 	[InlineData("y = y.Substring(2, 2);", "y = y.substring(2, 4);")]

@@ -482,6 +482,49 @@ namespace com.lorrivik.vb_to_java_converterutility
 		}
 
 		/// <summary>
+		/// ReDim of the array at start: "ReDim x(3)" gives x a new array, "x = new int[4]";
+		/// "ReDim Preserve x(3)" first copies the old elements into the new array, as VB does
+		/// (one dimension only; more are reported). True when the line was rewritten.
+		/// </summary>
+		public static bool ConvertReDim(ref string line, string elementType, string arrayRank, int dimensions, int start)
+		{
+			string keywords = line.Substring(0, start).Trim();
+			bool preserve = keywords == _g3907._g4014 + " Preserve";
+			string expression = Copyright_LorriVik_g2486._g2495(line, start);
+			int open = start + expression.Length;
+			if (keywords != _g3907._g4014 && !preserve || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, open) != '(')
+			{
+				return false;
+			}
+			open = line.IndexOf('(', open);
+			int close = _g373.Copyright_LorriVik_g381(line, open);
+			string sizes = close == -1 ? "" : Copyright_LorriVik_g4171.ArraySizes(_g373._g379(line, open, close), dimensions);
+			if (sizes.Length == 0)
+			{
+				return false;
+			}
+			string indentation = Copyright_LorriVik_g3781._g3804(line);
+			string creation = "new " + elementType + sizes;
+			if (!preserve)
+			{
+				line = indentation + expression + " = " + creation + line.Substring(close + 1);
+				return true;
+			}
+			if (dimensions > 1)
+			{
+				_g2762._g2785(_g444.MultiDimensionalReDimPreserve);
+				return false;
+			}
+			_g2762._g2785(_g444.BlockReproducesReDimPreserve);
+			string copy = Copyright_LorriVik_g3871.Copyright_LorriVik_g3896;
+			line = indentation + elementType + arrayRank + " " + copy + " = " + creation + ";\r\n"
+				+ indentation + "if (" + expression + " != null)\r\n" + indentation + "{\r\n"
+				+ indentation + Copyright_LorriVik_g3871._g3883 + "System.arraycopy(" + expression + ", 0, " + copy + ", 0, Math.min(" + expression + ".length, " + copy + ".length));\r\n"
+				+ indentation + "}\r\n" + indentation + expression + " = " + copy;
+			return true;
+		}
+
+		/// <summary>
 		/// Nullable(Of T) members: HasValue tests for null, Value reads the value (unboxed for
 		/// primitives), GetValueOrDefault falls back to the type's default. A rewrite of the whole
 		/// access sets start to -1.

@@ -1435,6 +1435,10 @@ namespace com.lorrivik.vb_to_java_converterutility
 
         private static void ConvertArrayAccess(ref string line, string expression, string javaTypeName, string typeArguments, string arrayRank, int dimensions, bool isLeftSide, ref int start, ref int end)
         {
+            if (MemberConversions.ConvertReDim(ref line, javaTypeName + typeArguments, arrayRank, dimensions, start))
+            {
+                return;
+            }
             MemberConversions.ConvertArrayMembers(ref line, expression, dimensions, ref start, ref end);
             if (!isLeftSide && ExpressionConversions.ConvertArrayMethods(ref line, expression, start, javaTypeName, typeArguments))
             {
