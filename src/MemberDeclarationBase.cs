@@ -183,12 +183,12 @@ internal abstract partial class MemberDeclarationBase
 	}
 
 	/// <summary>
-	/// Reads the Implements clause. hasRenamedMembers tells that some implemented member has
-	/// another name than this one, so that a forwarding wrapper is needed.
+	/// Reads the Implements clause. implementsMembers tells that the header has one, which the
+	/// header's conversion removes, writing a forwarding wrapper for each member of another name.
 	/// </summary>
-	public void _g3682(ref string line, out bool hasRenamedMembers)
+	public void _g3682(ref string line, out bool implementsMembers)
 	{
-		hasRenamedMembers = false;
+		implementsMembers = false;
 		ImplementedMembers = null;
 		int implementsIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g3975, 0, false);
 		if (implementsIndex == -1)
@@ -200,8 +200,7 @@ internal abstract partial class MemberDeclarationBase
 			if (implemented.Length == 0)
 				continue;
 			ImplementedMembers.Add(implemented);
-			if (!Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(_g3062._g3109(implemented), MethodName))
-				hasRenamedMembers = true;
+			implementsMembers = true;
 		}
 	}
 

@@ -32,6 +32,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.LocalStaticVariables)]
 	[InlineData(Sample.GenericClasses)]
 	[InlineData(Sample.GenericMethods)]
+	[InlineData(Sample.Interfaces)]
 	[InlineData(Sample.StringLiterals)]
 	[InlineData(Sample.EventsAndDelegates)]
 	[InlineData(Sample.TypeComparisonAndCasting)]
