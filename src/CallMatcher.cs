@@ -140,10 +140,15 @@ internal static class CallMatcher
 		return TryFindCall(code, name, position, (MethodSignature)null, out qualifier, out statementStart, out callEnd, out typeArguments);
 	}
 
-	/// <summary>TryFindCall for a variable or field reference, which takes no type arguments.</summary>
-	public static bool TryFindCall(string code, string name, int position, out string qualifier, out int statementStart, out int callEnd)
+	/// <summary>
+	/// TryFindCall for a variable or field reference, which takes no type arguments. Its range ends
+	/// after the name: an argument list after a variable is an index or a delegate call, which the
+	/// variable's type info converts.
+	/// </summary>
+	public static bool TryFindCall(string code, string name, int position, out string qualifier, out int statementStart, out int nameEnd)
 	{
-		return TryFindCall(code, name, position, (MethodSignature)null, out qualifier, out statementStart, out callEnd, out string _);
+		nameEnd = position + name.Length;
+		return TryFindCall(code, name, position, (MethodSignature)null, out qualifier, out statementStart, out int _, out string _);
 	}
 
 	private static bool QualifierFits(Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility, string qualifier, string contextTypeName, bool isStaticContext)

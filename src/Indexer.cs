@@ -23,12 +23,13 @@ internal sealed class Indexer
 	}
 
 	/// <summary>
-	/// Converts the index that follows the expression between start and end, when it has this
-	/// indexer's number of arguments. A compound assignment ("x[i] += v") reads the element first.
+	/// Converts the index that follows the expression between start and end, in VB's round or
+	/// Java's square brackets, when it has this indexer's number of arguments. A compound
+	/// assignment ("x[i] += v") reads the element first.
 	/// </summary>
 	public void Convert(ref string line, string expression, ref int start, ref int end)
 	{
-		if (end >= line.Length || line[end] != '[')
+		if (end >= line.Length || line[end] != '[' && line[end] != '(')
 		{
 			return;
 		}

@@ -288,6 +288,11 @@ internal sealed class _g4742
 			return false;
 		}
 		int typeStart = position - 1 - typeName.Length;
+		// Java spells some of them as VB does ("Math.PI"): then there is nothing to convert.
+		if (java == typeName + "." + memberName)
+		{
+			return false;
+		}
 		text = text.Substring(0, typeStart) + java + text.Substring(position + memberName.Length);
 		position = typeStart;
 		return true;

@@ -39,6 +39,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.UnmanagedDLLAccess)]
 	[InlineData(Sample.NamedArguments)]
 	[InlineData(Sample.OptionalParameters)]
+	[InlineData(Sample.Collections)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{
 		Samples.GetSourceAndTarget(sample, out string source, out string expected);
@@ -51,6 +52,13 @@ public class SnippetConversionTests
 		string java = VBToJavaConverter.Conversion.Convert("Dim s As String = \"a\"\rIf s = \"a\" Then s = \"b\"", true, "");
 		Assert.Equal(new[] { "String s = \"a\";", "if (s.equals(\"a\"))", "{", "\ts = \"b\";", "}" }, Lines(java));
 		Assert.False(App._g74);
+	}
+
+	[Fact]
+	public void HelpersFlaggedByAnEarlierJobAreNotAppended()
+	{
+		ExtensionMethods.HelperClasses.SetNeeded(ExtensionMethods.HelperClassType.RefObject);
+		Assert.DoesNotContain("RefObject", VBToJavaConverter.Conversion.Convert("Dim i As Integer = 1", true, ""));
 	}
 
 	[Theory]

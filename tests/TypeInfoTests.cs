@@ -60,6 +60,7 @@ public class TypeInfoTests
 	[InlineData("System.Collections.Generic.List`1", "i = myList[0];", "i = myList.get(0);")]
 	[InlineData("System.Collections.Generic.Dictionary`2", "myList[s] = 2;", "myList.put(s, 2);")]
 	[InlineData("System.Collections.Generic.Dictionary`2", "int j = myList[s];", "int j = myList.get(s);")]
+	[InlineData("System.Collections.Generic.List`1", "myList(0) = i;", "myList.set(0, i);")]
 	public void IndexersReadFromTheAssemblyRewriteIndexing(string type, string line, string expected)
 	{
 		int start = line.IndexOf("myList"), end = start + 6;
@@ -67,6 +68,18 @@ public class TypeInfoTests
 		{
 			indexer.Convert(ref line, "myList", ref start, ref end);
 		}
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("x = Integer.MaxValue;", "x = Integer.MAX_VALUE;")]
+	[InlineData("x = System.Math.PI * r;", "x = Math.PI * r;")]
+	[InlineData("x = Math.PI * r;", "x = Math.PI * r;")]
+	public void FrameworkConstantsReadFromTheAssembliesTakeJavasNames(string line, string expected)
+	{
+		AssemblyCatalogueLoader.LoadFrameworkAssemblies();
+		int index = 0;
+		CommonTypeMap.Instance.ConvertMemberAccesses(ref line, false, "", new System.Collections.Generic.List<string>(), ref index);
 		Assert.Equal(expected, line);
 	}
 

@@ -137,6 +137,8 @@ namespace ElvaLin.VB_to_Java_Converter
 		/// </summary>
 		public void Convert()
 		{
+			// The members of .NET library types come from the framework's assemblies, read once.
+			AssemblyCatalogueLoader.LoadFrameworkAssemblies();
 			System.Collections.Generic.Dictionary<string, ElvaLin_g1166> files =
 				new System.Collections.Generic.Dictionary<string, ElvaLin_g1166>();
 			LoadFiles(files);

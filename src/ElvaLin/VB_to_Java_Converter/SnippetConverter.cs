@@ -34,6 +34,9 @@ namespace ElvaLin.VB_to_Java_Converter
 
 		public void Convert()
 		{
+			// The members of .NET library types (indexers, delegates) come from the framework's
+			// assemblies, read once.
+			AssemblyCatalogueLoader.LoadFrameworkAssemblies();
 			// A run that was stopped before the post-pass leaves its helper flags set.
 			ExtensionMethods.HelperClasses.ResetNeeded();
 			_g328._g332();
