@@ -39,6 +39,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.UnmanagedDLLAccess)]
 	[InlineData(Sample.NamedArguments)]
 	[InlineData(Sample.OptionalParameters)]
+	[InlineData(Sample.Arrays)]
 	[InlineData(Sample.Collections)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{

@@ -139,6 +139,16 @@ public class MemberConversionTests
 	}
 
 	[Theory]
+	[InlineData("z2(1, 2) = i", 2, "z2[1][2] = i")]
+	[InlineData("z3(1)(2) = i", 2, "z3[1][2] = i")]
+	[InlineData("s(0)(1) = c", 1, "s[0](1) = c")]
+	public void ArrayIndexesTakeSquareBracketsUpToTheArraysDimensions(string line, int dimensions, string expected)
+	{
+		com.lorrivik.vb_to_java_converterutility.ExpressionConversions.ConvertArrayIndexer(ref line, line.IndexOf('('), dimensions);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
 	[InlineData("\tReDim x(n)", "[]", "\tx = new int[n + 1]")]
 	[InlineData("\tReDim x(1, 2)", "[][]", "\tx = new int[2][3]")]
 	[InlineData("\tReDim x(1)", "[][]", "\tx = new int[2][]")]

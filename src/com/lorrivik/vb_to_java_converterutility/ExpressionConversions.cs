@@ -252,22 +252,28 @@ namespace com.lorrivik.vb_to_java_converterutility
 		}
 
 		/// <summary>
-		/// VB indexes an array with parentheses: "a(i, j)" at openPos becomes "a[i][j]".
+		/// VB indexes an array with parentheses: "a(i, j)" at openPos becomes "a[i][j]", and the
+		/// indexes of a jagged array, "a(i)(j)", become "a[i][j]" up to its number of dimensions.
 		/// </summary>
 		public static void ConvertArrayIndexer(ref string line, int openPos, int dimensions)
 		{
-			int close = _g373.Copyright_LorriVik_g381(line, openPos);
-			if (close == -1)
+			while (dimensions > 0 && openPos < line.Length && line[openPos] == '(')
 			{
-				return;
+				int close = _g373.Copyright_LorriVik_g381(line, openPos);
+				if (close == -1)
+				{
+					return;
+				}
+				string[] indexes = Copyright_LorriVik_g3781._g3832(_g373._g379(line, openPos, close), ',', false);
+				string brackets = "";
+				foreach (string index in indexes)
+				{
+					brackets += "[" + index.Trim() + "]";
+				}
+				line = line.Substring(0, openPos) + brackets + line.Substring(close + 1);
+				openPos += brackets.Length;
+				dimensions -= indexes.Length;
 			}
-			string[] indexes = Copyright_LorriVik_g3781._g3832(_g373._g379(line, openPos, close), ',', false);
-			string brackets = "";
-			foreach (string index in indexes)
-			{
-				brackets += "[" + index.Trim() + "]";
-			}
-			line = line.Substring(0, openPos) + brackets + line.Substring(close + 1);
 		}
 
 		/// <summary>
