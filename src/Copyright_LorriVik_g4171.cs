@@ -1256,8 +1256,8 @@ internal static class Copyright_LorriVik_g4171
 		expanded.Add(inner + "End Get");
 		if (!readOnly)
 		{
-			expanded.Add(inner + "Set(ByVal value " + _g3907._g3912 + " " + type + ")");
-			expanded.Add(inner + Copyright_LorriVik_g3871._g3883 + field + " = value");
+			expanded.Add(inner + "Set(ByVal Value " + _g3907._g3912 + " " + type + ")");
+			expanded.Add(inner + Copyright_LorriVik_g3871._g3883 + field + " = Value");
 			expanded.Add(inner + "End Set");
 		}
 		expanded.Add(indent + "End Property");

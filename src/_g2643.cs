@@ -32,7 +32,7 @@ internal static class _g2643
 		"abstract", "assert", "boolean", "break", "byte", "case", "catch", "char", "class", "const", "continue", "default", "do",
 		"double", "else", "enum", "extends", "final", "finally", "float", "for", "goto", "if", "implements", "import", "instanceof",
 		"int", "interface", "long", "native", "new", "package", "private", "protected", "public", "return", "short", "static",
-		"strictfp", "super", "switch", "synchronized", "this", "throw", "throws", "transient", "try", "void", "volatile", "while"
+		"strictfp", "super", "switch", "synchronized", "this", "throw", "throws", "transient", "try", "var", "void", "volatile", "while"
 	};
 
 	private static readonly HashSet<string> JavaLiterals = new HashSet<string>(StringComparer.Ordinal) { "true", "false", "null" };
