@@ -53,25 +53,6 @@ internal static class AssemblyCatalogueLoader
 		return errors;
 	}
 
-	/// <summary>
-	/// Reads the assemblies a project references (paths to .dll files) into the first group, which is
-	/// searched before the framework's.
-	/// </summary>
-	public static List<string> LoadReferencedAssemblies(IEnumerable<string> paths)
-	{
-		List<string> errors = new List<string>();
-		foreach (string path in paths)
-		{
-			Load(path, false, errors);
-			if (App._g62)
-			{
-				break;
-			}
-		}
-		CommonTypeMap.Instance.ClearCache();
-		return errors;
-	}
-
 	private static void Load(string path, bool isFrameworkAssembly, List<string> errors)
 	{
 		string error = "";
