@@ -810,7 +810,8 @@ internal static class Copyright_LorriVik_g4171
 
 	/// <summary>
 	/// VB "/" always divides in floating point; Java divides two integers as integers. A
-	/// division of two integer literals gets a double operand.
+	/// division of two integer literals gets a double operand, a division of other integral
+	/// operands a double divisor ("a / (double)b").
 	/// </summary>
 	public static void _g4185(ref string line, bool isDeclaration)
 	{
@@ -826,6 +827,15 @@ internal static class Copyright_LorriVik_g4171
 				int leftIndex = line.LastIndexOf(left, index);
 				line = line.Substring(0, leftIndex) + left + ".0" + line.Substring(leftIndex + left.Length);
 				index += 2;
+			}
+			else if (right.Length > 0 && _g3355.ElvaLin_g3481(_g3062._g3125(line, index, OperatorPrecedence.MultiplicativeOrHigher)) && _g3355.ElvaLin_g3481(_g3062.Copyright_LorriVik_g3126(line, index + 1, OperatorPrecedence.UnaryOps)))
+			{
+				// Operands of integral type: the divisor is cast to double.
+				int rightIndex = index + 1;
+				while (rightIndex < line.Length && line[rightIndex] == ' ')
+					rightIndex++;
+				line = line.Substring(0, rightIndex) + "(double)" + line.Substring(rightIndex);
+				index = rightIndex + "(double)".Length;
 			}
 		}
 	}

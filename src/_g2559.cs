@@ -158,30 +158,6 @@ internal static class _g2559
 	}
 
 	/// <summary>
-	/// VB's string concatenation operator "&amp;" (and "&amp;=") becomes Java's "+" ("+=").
-	/// Java's "&amp;&amp;", hexadecimal or octal literals ("&amp;H1F") and type characters are left alone.
-	/// </summary>
-	internal static void Copyright_LorriVik_g2591(ref string line)
-	{
-		int index = -1;
-		while ((index = Copyright_LorriVik_g3781._g3835(line, '&', index + 1)) > -1)
-		{
-			char next = index + 1 < line.Length ? line[index + 1] : '\0';
-			char previous = index > 0 ? line[index - 1] : '\0';
-			if (next == '&' || previous == '&')
-			{
-				index++;
-				continue;
-			}
-			if ((next == 'H' || next == 'h' || next == 'O' || next == 'o') && index + 2 < line.Length && Uri.IsHexDigit(line[index + 2]) && !Copyright_LorriVik_g2486._g2488(previous))
-				continue;
-			if (Copyright_LorriVik_g2486._g2488(previous))
-				continue;
-			line = Copyright_LorriVik_g911._g913(line, index, 1, "+");
-		}
-	}
-
-	/// <summary>
 	/// The access word a converted member header starts with ("public", "protected internal",
 	/// ...), or "" when it has none.
 	/// </summary>
@@ -675,6 +651,14 @@ internal static class _g2559
 	// change is made by another step), so each leaves the line as it is.
 
 	public static void _g2572(ref string line)
+	{
+	}
+
+	/// <summary>
+	/// Runs where VB's "&amp;" has already become "+" (Copyright_LorriVik_g4171._g4224) and VB's And
+	/// has become Java's "&amp;" (_g4225): an "&amp;" left here is Java's and stays.
+	/// </summary>
+	internal static void Copyright_LorriVik_g2591(ref string line)
 	{
 	}
 

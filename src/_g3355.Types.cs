@@ -335,7 +335,7 @@ internal static partial class _g3355
 		_g409 type = LiteralType(text);
 		if (type == _g409.None)
 			type = ConversionType(text);
-		if (type == _g409.None && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(text, "&", 0, true) > -1 && Copyright_LorriVik_g3781._g3832(text, '&', false).Length > 1)
+		if (type == _g409.None && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(text, "&", 0, true) > -1 && Copyright_LorriVik_g3781._g3832(text, '&', false).Length > 1 && !IsBitwiseAnd(text))
 			type = _g409.String;
 		if (type != _g409.None)
 		{
@@ -375,6 +375,21 @@ internal static partial class _g3355
 		if (resolveMembers)
 			return TryMemberType(text, javaForm, out typeName);
 		return false;
+	}
+
+	/// <summary>
+	/// "&amp;" between operands all of integral or Boolean type: Java's bitwise And (VB's And, once
+	/// converted), not VB's concatenation.
+	/// </summary>
+	private static bool IsBitwiseAnd(string text)
+	{
+		foreach (string operand in Copyright_LorriVik_g3781._g3832(text, '&', false))
+		{
+			_g409 type = _g3439(operand);
+			if (!ElvaLin_g3416(type) && type != _g409.Boolean)
+				return false;
+		}
+		return true;
 	}
 
 	/// <summary>
@@ -569,6 +584,18 @@ internal static partial class _g3355
 		string qualifierType, qualifierTypeArguments, qualifierArrayBrackets;
 		if (!_g152(qualifier, out qualifierType, out qualifierTypeArguments, out qualifierArrayBrackets, false, true))
 			return false;
+
+		// A field of a type of the converted code has the type it was declared with.
+		if (qualifierArrayBrackets.Length == 0 && qualifierTypeArguments.Length == 0)
+		{
+			List<TypeDeclarationInfo_g> fields = MemberSymbolTable.Instance._g133("", qualifierType, 0);
+			TypeDeclarationInfo_g field = fields == null ? null : fields.Find(candidate => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(candidate.Name, member));
+			if (field != null && field.ArgumentString != null && field.ArgumentString.VbTypeName.Length > 0 && field.ArgumentString.VbTypeArguments.Length == 0 && field.ArgumentString.ArrayRank.Length == 0)
+			{
+				typeName = javaForm ? TypeNameConversion.ConvertTypeName(field.ArgumentString.VbTypeName) : field.ArgumentString.VbTypeName;
+				return true;
+			}
+		}
 
 		_g435 entry;
 		if (qualifierArrayBrackets.Length > 0)

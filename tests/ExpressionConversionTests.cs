@@ -47,17 +47,6 @@ public class ExpressionConversionTests
 	}
 
 	[Theory]
-	[InlineData("x = a & \"&\" & b", "x = a + \"&\" + b")]
-	[InlineData("s &= t", "s += t")]
-	[InlineData("if (a && b)", "if (a && b)")]
-	[InlineData("x = &H1F", "x = &H1F")]
-	public void ConcatenationBecomesPlus(string line, string expected)
-	{
-		_g2559.Copyright_LorriVik_g2591(ref line);
-		Assert.Equal(expected, line);
-	}
-
-	[Theory]
 	[InlineData("(Of Integer, String)", "<Integer, String>", 2)]
 	[InlineData("(Of List(Of Short))", "<java.util.ArrayList<Short>>", 1)]
 	[InlineData("<T>", "<T>", 1)]
@@ -108,6 +97,7 @@ public class ExpressionConversionTests
 	[InlineData("CStr(x)", "String")]
 	[InlineData("New List(Of Integer)()", "None")]
 	[InlineData("a & b", "String")]
+	[InlineData("1 & 2L", "None")]
 	[InlineData("\"abc\".Length", "Int")]
 	[InlineData("x", "None")]
 	public void TheTypeOfAnExpressionIsToldFromItsText(string expression, string type)

@@ -251,6 +251,16 @@ public class MainPassTests
 	}
 
 	[Theory]
+	[InlineData("x = 1 / 2", "x = 1.0 / 2")]
+	[InlineData("x = CInt(a) * 2 / CLng(b) + 1", "x = CInt(a) * 2 / (double)CLng(b) + 1")]
+	[InlineData("x = a / b", "x = a / b")]
+	public void VbDivisionOfIntegersDividesInFloatingPoint(string line, string expected)
+	{
+		Copyright_LorriVik_g4171._g4185(ref line, false);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
 	[InlineData("s = a & b & \"&\"", "s = a + b + \"&\"")]
 	[InlineData("s &= t", "s += t")]
 	[InlineData("x = a Mod 3", "x = a % 3")]

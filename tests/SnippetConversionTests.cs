@@ -4,12 +4,6 @@ using Xunit;
 
 public class SnippetConversionTests
 {
-	/// <summary>Main-pass tests elsewhere leave helper classes flagged; each conversion here starts without.</summary>
-	public SnippetConversionTests()
-	{
-		ExtensionMethods.HelperClasses.ResetNeeded();
-	}
-
 	/// <summary>The lines of a text, with a note comment's kind kept and its text (which names the product) left out.</summary>
 	private static string[] Lines(string text)
 	{
@@ -53,6 +47,13 @@ public class SnippetConversionTests
 		string java = VBToJavaConverter.Conversion.Convert("Dim s As String = \"a\"\rIf s = \"a\" Then s = \"b\"", true, "");
 		Assert.Equal(new[] { "String s = \"a\";", "if (s.equals(\"a\"))", "{", "\ts = \"b\";", "}" }, Lines(java));
 		Assert.False(App._g74);
+	}
+
+	[Fact]
+	public void AFieldOfAConvertedTypeHasItsDeclaredType()
+	{
+		string java = VBToJavaConverter.Conversion.Convert("Class C\r\tPrivate n As Integer\r\tFunction F(ByVal c As C) As Double\r\t\tReturn c.n + 1 / c.n\r\tEnd Function\rEnd Class", true, "");
+		Assert.Contains("\t\treturn c.n + 1 / (double)c.n;", Lines(java));
 	}
 
 	[Fact]
