@@ -18,6 +18,8 @@ internal sealed class ConvertedMethod : MemberBase
     public string TargetName { get; private set; }
     public string PreviousDeclaringType { get; private set; } = "";
     public bool IsReferenced { get; private set; }
+    /// <summary>A Default property, whose accessors Java names plainly get and set.</summary>
+    public bool IsDefaultProperty { get; set; }
 
     public ConvertedMethod(string name, string declaringType, string modifiers, string returnTypeName, string returnTypeGenerics, string returnTypeArray, bool excludeFromConversion, bool isStatic,
             bool isAbstract, bool isProperty, bool isOverride, bool isVirtual, bool isInterfaceMember, bool isDelegate, bool isEvent, bool usesGetter,
@@ -578,7 +580,7 @@ internal sealed class ConvertedMethod : MemberBase
                 {
                     if (UsesSetter)
                     {
-                        string setterName = _g2499.Copyright_LorriVik_g2521(callName);
+                        string setterName = IsDefaultProperty ? "set" : _g2499.Copyright_LorriVik_g2521(callName);
 
                         PropertyRewriter.RewriteAssignment(ref code, callName, callStart, assignmentOperator, assignedValue, setterName);
                         // Keeps openParen on the same parenthesis after the accessor name is
@@ -593,7 +595,7 @@ internal sealed class ConvertedMethod : MemberBase
                 }
                 else if (UsesGetter && !Copyright_LorriVik_g3781._g3812(callName, 0, "get", false, false, true))
                 {
-                    string getterName = "get" + callName;
+                    string getterName = IsDefaultProperty ? "get" : "get" + callName;
 
                     code = Copyright_LorriVik_g911._g913(code, callStart, callName.Length, getterName);
                     // The getter name replaces the bare name in place, so openParen and callEnd

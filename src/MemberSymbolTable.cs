@@ -552,9 +552,11 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         bool hasSetter = isProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "ReadOnly", 0, false) == -1;
         bool isGeneric = DeclarationParser.GetGenericParameters(declaration).Length > 0;
 
+        // A property with parameters is called through its accessor methods, with the arguments.
         MethodSymbol method = new MethodSymbol(name, declaringType, isPrivate ? "Private" : "Public", returnType, genericArguments, arraySuffix, false, isShared, isMustOverride, isProperty, isFunction, false, isInterface,
-            false, false, hasGetter, hasSetter, false, parameterCount, requiredCount, parameters, hasParamArrayParameter, javaName, changeKind, false, false, false, isGeneric);
+            false, false, hasGetter, hasSetter, isProperty && parameterCount > 0, parameterCount, requiredCount, parameters, hasParamArrayParameter, javaName, changeKind, false, false, false, isGeneric);
 
+        method.IsDefaultProperty = isProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(declaration, "Default", 0, false) > -1;
         DuplicateChecker.CheckMethod(method, MethodsByType);
 
         // An extension method is also stored under its name with its first parameter removed, so a

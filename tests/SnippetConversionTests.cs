@@ -27,6 +27,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.GenericClasses)]
 	[InlineData(Sample.GenericMethods)]
 	[InlineData(Sample.Interfaces)]
+	[InlineData(Sample.Properties)]
 	[InlineData(Sample.StringLiterals)]
 	[InlineData(Sample.EventsAndDelegates)]
 	[InlineData(Sample.TypeComparisonAndCasting)]
@@ -79,6 +80,14 @@ public class SnippetConversionTests
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
 		Assert.Contains("\t\ti = this.<Integer>F(1);", java);
 		Assert.Contains("\t\ti = C.<Integer>G(2);", java);
+	}
+
+	[Fact]
+	public void ADefaultPropertyIsWrittenThroughItsSetterCalledSet()
+	{
+		string source = "Class C\r\tDefault Public Property Item(i As Integer) As Integer\r\t\tGet\r\t\t\tReturn i\r\t\tEnd Get\r\t\tSet\r\t\tEnd Set\r\tEnd Property\rEnd Class\r"
+			+ "Class D\r\tSub S()\r\t\tDim c As New C\r\t\tc.Item(1) = 2\r\tEnd Sub\rEnd Class";
+		Assert.Contains("\t\tc.set(1, 2);", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
 	}
 
 	[Fact]
