@@ -1528,9 +1528,10 @@ internal static class Copyright_LorriVik_g4171
 	/// <summary>
 	/// For an array declared without initializer, gives the Java brackets of the declared type
 	/// ("[,]" gives "[][]"). When the original declaration gave upper bounds (boundsText "5" of
-	/// "Dim x(5) As Integer"), the creation " = new int[6]" is returned as the initializer to append.
+	/// "Dim x(5) As Integer"), the creation " = new int[6]" is returned as the initializer to append;
+	/// without bounds, an initializer the declaration already moved there is kept.
 	/// </summary>
-	public static void Copyright_LorriVik_g4246(string declaration, string typeParameters, string ranks, string boundsText, out string brackets, out string deferredInitializer, out bool hasDeferredInitializer, out bool isArrayInitializer)
+	public static void Copyright_LorriVik_g4246(string declaration, string typeParameters, string ranks, string boundsText, out string brackets, ref string deferredInitializer, ref bool hasDeferredInitializer, ref bool isArrayInitializer)
 	{
 		StringBuilder javaBrackets = new StringBuilder();
 		foreach (char c in ranks)
@@ -1539,9 +1540,6 @@ internal static class Copyright_LorriVik_g4171
 				javaBrackets.Append("[]");
 		}
 		brackets = javaBrackets.ToString();
-		deferredInitializer = "";
-		hasDeferredInitializer = false;
-		isArrayInitializer = false;
 		string sizes = ArraySizes(boundsText, brackets.Length / 2);
 		if (sizes.Length == 0)
 			return;

@@ -1096,7 +1096,7 @@ internal static class _g4650
 
 				if (Copyright_LorriVik_g3781._g3822(arrayRanks, "[] ,"))
 				{
-					Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(_p0, typeParams, arrayRanks, prevCode, out _p3, out deferredInitializer, out hasDeferredInitializer, out isArrayInitializer);
+					Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(_p0, typeParams, arrayRanks, prevCode, out _p3, ref deferredInitializer, ref hasDeferredInitializer, ref isArrayInitializer);
 				}
 				else
 				{
@@ -1400,7 +1400,7 @@ internal static class _g4650
 
 				if (Copyright_LorriVik_g3781._g3822(arrayRanks, "[] ,"))
 				{
-					Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(Copyright_LorriVik_p1, typeParams, arrayRanks, prevCode, out _p7, out deferredInitializer, out hasDeferredInitializer, out isArrayInitializer);
+					Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(Copyright_LorriVik_p1, typeParams, arrayRanks, prevCode, out _p7, ref deferredInitializer, ref hasDeferredInitializer, ref isArrayInitializer);
 				}
 				else
 				{

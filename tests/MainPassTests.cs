@@ -444,11 +444,17 @@ public class MainPassTests
 		string declaration = "Dim x(5, n) As Integer";
 		Copyright_LorriVik_g4171._g4269(ref declaration, out string ranks, "");
 		Assert.Equal("Dim x As Integer", declaration);
+		string initializer = "";
+		bool hasInitializer = false, isArrayInitializer = false;
 		Assert.Equal("[,]", ranks);
-		Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(declaration, "", ranks, _g4380._g4407("Dim x(5, n) As Integer"), out string brackets, out string initializer, out bool hasInitializer, out bool _);
+		Copyright_LorriVik_g4171.Copyright_LorriVik_g4246(declaration, "", ranks, _g4380._g4407("Dim x(5, n) As Integer"), out string brackets, ref initializer, ref hasInitializer, ref isArrayInitializer);
 		Assert.Equal("[][]", brackets);
 		Assert.True(hasInitializer);
 		Assert.Equal(" = new int[6][n + 1]", initializer);
+		// Without bounds ("Dim t() As Integer = New Integer() {4}") the moved initializer stays.
+		initializer = " = new Integer() {4}";
+		Copyright_LorriVik_g4171.Copyright_LorriVik_g4246("Dim t As Integer", "", "[]", "", out brackets, ref initializer, ref hasInitializer, ref isArrayInitializer);
+		Assert.Equal(" = new Integer() {4}", initializer);
 	}
 
 	[Theory]
