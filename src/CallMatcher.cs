@@ -74,12 +74,15 @@ internal static class CallMatcher
 	/// member), and a module member may be called unqualified. A private member is reached only from
 	/// its own type. The arguments must fit the parameters; arguments given to a member without
 	/// parameters index its result, unless a same-named overload needs arguments (hasArityConflict).
+	/// The main pass sets isStaticContext on a declaration line: there the initializer after " = "
+	/// may still call this type's members unqualified.
 	/// </summary>
 	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility,
 		string qualifier, string contextTypeName, MethodSignature signature, bool isStaticContext, CodeOrigin origin, List<ConvertedParameter> parameters, string typeParameters,
 		bool isFunction, bool hasArityConflict, bool isVoid)
 	{
-		return QualifierFits(scope, isStatic, declaringTypeName, declaringTypeKey, accessibility, qualifier, contextTypeName, isStaticContext)
+		int initializer = Copyright_LorriVik_g3781._g3835(code, " = ", 0, false, true);
+		return QualifierFits(scope, isStatic, declaringTypeName, declaringTypeKey, accessibility, qualifier, contextTypeName, isStaticContext && (initializer == -1 || position < initializer))
 			&& ArgumentsFit(code, name, position, signature, parameters, hasArityConflict);
 	}
 

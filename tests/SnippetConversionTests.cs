@@ -91,6 +91,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ADeclarationsInitializerReadsAPropertyOfItsTypeThroughTheGetter()
+	{
+		string source = "Class C\r\tReadOnly Property P() As Integer\r\t\tGet\r\t\t\tReturn 1\r\t\tEnd Get\r\tEnd Property\r\tSub S()\r\t\tDim z As Integer = P\r\tEnd Sub\rEnd Class";
+		Assert.Contains("\t\tint z = getP();", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
+	}
+
+	[Fact]
 	public void ASetStopFlagEndsTheConversionWithNoResult()
 	{
 		ElvaLin.VB_to_Java_Converter.SnippetConverter converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter("Dim i As Integer = 1", true, "");
