@@ -1522,6 +1522,8 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 				}
 			}
 		}
+		// The member itself keeps its name and, like the wrappers, loses the clause.
+		ModifierConverter.RemoveImplementsClause(ref header);
 	}
 	public bool IsPlainInstanceMethod {
 		get {

@@ -98,6 +98,16 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void AMemberImplementingOneOfAnotherNameGetsAWrapperAndLosesItsImplementsClause()
+	{
+		string source = "Interface I\r\tSub Bar()\rEnd Interface\rClass C\r\tImplements I\r\tPublic Sub Foo() Implements I.Bar\r\tEnd Sub\rEnd Class";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\tpublic final void Bar()", java);
+		Assert.Contains("\t\tthis.Foo();", java);
+		Assert.Contains("\tpublic final void Foo()", java);
+	}
+
+	[Fact]
 	public void ASetStopFlagEndsTheConversionWithNoResult()
 	{
 		ElvaLin.VB_to_Java_Converter.SnippetConverter converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter("Dim i As Integer = 1", true, "");
