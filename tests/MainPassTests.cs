@@ -552,4 +552,17 @@ public class MainPassTests
 		Samples.GetSourceAndTarget(sample, out string source, out string target);
 		Assert.Equal(Statements(target), Statements(ConvertThroughFinalPass(source)));
 	}
+
+	/// <summary>
+	/// Java reads unicode escapes inside comments too, so a backslash before "u" in a comment
+	/// ("C:\users") is doubled; a backslash already doubled is left as it is.
+	/// </summary>
+	[Theory]
+	[InlineData("// see C:\\users", "// see C:\\\\users")]
+	[InlineData("x = 1; // in C:\\units", "x = 1; // in C:\\\\units")]
+	[InlineData("// C:\\\\users and C:\\temp", "// C:\\\\users and C:\\temp")]
+	public void CommentsDoNotStartJavaUnicodeEscapes(string java, string expected)
+	{
+		Assert.Equal(expected, Command1__Converter._g4788(java, "", true).TrimEnd());
+	}
 }

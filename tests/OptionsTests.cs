@@ -94,4 +94,22 @@ public class OptionsTests : System.IDisposable
 	{
 		Assert.Equal(valid, Options._g817._g818(tag));
 	}
+
+	/// <summary>
+	/// The final pass's output-format steps: each option, when set, changes the Java as it says;
+	/// with none set the main pass's layout is kept. Rows write "|" for a line break.
+	/// </summary>
+	[Theory]
+	[InlineData("", "void f()|{||\ty = 1;||}|List<T> x = new ArrayList<T>();|i = i + 1;", "void f()|{||\ty = 1;||}|List<T> x = new ArrayList<T>();|i = i + 1;")]
+	[InlineData("remove_blank_lines_at_block_edges", "void f()|{||\ty = 1;||}", "void f()|{|\ty = 1;|}")]
+	[InlineData("opening_brace_on_same_line", "if (x)|{|\ty = 1;|}|else|{|\ty = 2;|}|try|{|}|catch (RuntimeException e)|{|}", "if (x) {|\ty = 1;|} else {|\ty = 2;|}|try {|} catch (RuntimeException e) {|}")]
+	[InlineData("self_assignment_postfix", "i = i + 1;|a[k] -= 1;|i = i + 2;|i = j + 1;", "i++;|a[k]--;|i = i + 2;|i = j + 1;")]
+	[InlineData("generic_type_inference", "Map<K, List<V>> m = new HashMap<K, List<V>>();|x = new ArrayList<T>();|Comparator<T> c = new Comparator<T>()|{|};", "Map<K, List<V>> m = new HashMap<>();|x = new ArrayList<T>();|Comparator<T> c = new Comparator<T>()|{|};")]
+	public void OutputFormatOptionsChangeTheFinalPass(string option, string java, string expected)
+	{
+		if (option.Length > 0)
+			Framework.User.SetOption(option, true);
+		string result = Command1__Converter._g4788(java.Replace("|", "\r\n"), "", true);
+		Assert.Equal(expected.Split('|'), result.Replace("\r\n", "\n").TrimEnd('\n').Split('\n'));
+	}
 }

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Framework;
 
 namespace Options
@@ -8,6 +9,8 @@ namespace Options
 		private const string HeaderTextKey = "converted_file_header_text";
 		private const string CopyNonCodeFilesKey = "copy_non_code_files";
 		private const string IndentUnitsKey = "indent_units_per_block_level";
+
+		private static readonly Regex GenericDeclaration = new Regex(@">\s+[A-Za-z_$][\w$]*\s*=\s*new\s+[A-Za-z_$][\w.$]*<");
 
 		/// <summary>Text put at the top of each converted file.</summary>
 		public static string _g1024
@@ -31,11 +34,31 @@ namespace Options
 		}
 
 		/// <summary>
-		/// The final pass's step for the file options on a code line. No file option changes a
-		/// line's text, so the line is left as it is.
+		/// With the dialog's diamond option (JavaConversion.GenericTypeInference), a declaration of a
+		/// generic type initialized with a new object drops the object's type arguments:
+		/// "List&lt;T&gt; x = new ArrayList&lt;T&gt;();" gives "new ArrayList&lt;&gt;()". An anonymous
+		/// class (a "{" line follows) keeps them.
 		/// </summary>
 		public static void _g1105(ref string line, System.Collections.Generic.List<string> lines, int index)
 		{
+			if (!JavaConversion.GenericTypeInference)
+				return;
+			Match match = GenericDeclaration.Match(line);
+			if (!match.Success || (index + 1 < lines.Count && lines[index + 1].Trim() == "{"))
+				return;
+			int open = match.Index + match.Length - 1;
+			int depth = 0;
+			for (int i = open; i < line.Length; i++)
+			{
+				if (line[i] == '<')
+					depth++;
+				else if (line[i] == '>' && --depth == 0)
+				{
+					if (i + 1 < line.Length && line[i + 1] == '(')
+						line = line.Substring(0, open + 1) + line.Substring(i);
+					return;
+				}
+			}
 		}
 	}
 }
