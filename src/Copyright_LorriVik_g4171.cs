@@ -646,6 +646,17 @@ internal static class Copyright_LorriVik_g4171
 		return line;
 	}
 
+	/// <summary>
+	/// Whether the '&amp;' at index ends a decimal literal as its Long type character ("5&amp;").
+	/// </summary>
+	private static bool IsLongTypeCharacter(string text, int index)
+	{
+		int start = index;
+		while (start > 0 && (char.IsDigit(text[start - 1]) || text[start - 1] == '.'))
+			start--;
+		return start < index && char.IsDigit(text[start]) && !IsIdentifierChar(CharAt(text, start - 1)) && !IsIdentifierChar(CharAt(text, index + 1)) && _g1199.NumberLiteralEnd(text, start) == index;
+	}
+
 	private static char CharAt(string line, int index)
 	{
 		return index >= 0 && index < line.Length ? line[index] : '\0';
@@ -680,8 +691,9 @@ internal static class Copyright_LorriVik_g4171
 		if (line.IndexOf('&') > -1)
 		{
 			line = ReplaceCode(line, "&=", "+=", null);
-			// "&&" and hexadecimal, octal or binary literals (&H1F) are no concatenations.
-			line = ReplaceCode(line, "&", "+", (text, i) => CharAt(text, i + 1) != '&' && CharAt(text, i - 1) != '&' && !(("HhOoBb".IndexOf(CharAt(text, i + 1)) > -1) && Uri.IsHexDigit(CharAt(text, i + 2))));
+			// "&&", hexadecimal, octal or binary literals (&H1F) and the Long type character of a
+			// literal (5&) are no concatenations.
+			line = ReplaceCode(line, "&", "+", (text, i) => CharAt(text, i + 1) != '&' && CharAt(text, i - 1) != '&' && !(("HhOoBb".IndexOf(CharAt(text, i + 1)) > -1) && Uri.IsHexDigit(CharAt(text, i + 2))) && !IsLongTypeCharacter(text, i));
 		}
 		line = Copyright_LorriVik_g3781._g3830(line, "Mod", "%", true, true);
 		// "<>(" is Java's diamond, not VB's inequality.

@@ -468,32 +468,180 @@ internal static class _g1199
 		return useOptional ? "java.util.Optional<" + wrapper + ">" : wrapper;
 	}
 
-	// The main and final pass call the steps below at fixed places. No construct of this program's
-	// input or output was found that needs them (no sample pair shows a change there and every
-	// change is made by another step), so each leaves the line as it is.
-
+	/// <summary>
+	/// A VB date literal ("#1/2/2003#", "#2003-01-02 10:30 PM#") creates the Java date of the
+	/// date option: "java.time.LocalDateTime.of(2003, 1, 2, 22, 30, 0)", or with java.util.Date
+	/// "new java.util.GregorianCalendar(2003, 0, 2, 22, 30, 0).getTime()". A literal with no date
+	/// part is on VB's first day, 1/1/0001.
+	/// </summary>
 	public static void _g1255(ref string line, List<string> lines, ref int insertIndex)
 	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, '#', index + 1)) > -1)
+		{
+			System.Text.RegularExpressions.Match literal = DateLiteral.Match(line, index);
+			if (!literal.Success || literal.Index != index || (literal.Groups["month"].Length == 0 && literal.Groups["hour"].Length == 0) || (literal.Groups["hour"].Length > 0 && literal.Groups["minute"].Length == 0 && literal.Groups["half"].Length == 0))
+				continue;
+			int year = Number(literal, "year", 1), month = Number(literal, "month", 1), day = Number(literal, "day", 1);
+			int hour = Number(literal, "hour", 0), minute = Number(literal, "minute", 0), second = Number(literal, "second", 0);
+			string half = literal.Groups["half"].Value.ToUpperInvariant();
+			if (half.Length > 0)
+				hour = hour % 12 + (half == "PM" ? 12 : 0);
+			string date = DateType() == "java.util.Date" ? "new java.util.GregorianCalendar(" + year + ", " + (month - 1) + ", " + day + ", " + hour + ", " + minute + ", " + second + ").getTime()" : "java.time.LocalDateTime.of(" + year + ", " + month + ", " + day + ", " + hour + ", " + minute + ", " + second + ")";
+			line = line.Substring(0, index) + date + line.Substring(index + literal.Length);
+			index += date.Length - 1;
+		}
 	}
+
+	private static readonly System.Text.RegularExpressions.Regex DateLiteral = new System.Text.RegularExpressions.Regex(@"\G#\s*(?:(?:(?<month>\d{1,2})/(?<day>\d{1,2})/(?<year>\d{4})|(?<year>\d{4})-(?<month>\d{1,2})-(?<day>\d{1,2}))\s*)?(?:(?<hour>\d{1,2})(?::(?<minute>\d{1,2})(?::(?<second>\d{1,2}))?)?\s*(?<half>[AaPp][Mm])?\s*)?#");
+
+	private static int Number(System.Text.RegularExpressions.Match match, string group, int absent)
+	{
+		return match.Groups[group].Length > 0 ? int.Parse(match.Groups[group].Value) : absent;
+	}
+
+	// The final pass calls _g1307 and the main pass _g1328 at fixed places; no duty was found for
+	// them yet, so each leaves the line as it is.
 
 	public static void _g1307(ref string line)
 	{
 	}
 
+	/// <summary>
+	/// VB's TypeName(x), the name of the value's type, is the simple name of its Java class:
+	/// "x.getClass().getSimpleName()".
+	/// </summary>
 	public static void _g1314(ref string line)
 	{
+		if (line.IndexOf('(') > -1 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "TypeName", 0, true) > -1)
+			_g2559.RewriteCalls(ref line, "TypeName", arguments => arguments.Length == 1 ? _g2559.Parenthesize(arguments[0]) + ".getClass().getSimpleName()" : null, true);
 	}
 
+	/// <summary>
+	/// VB's Mid statement replaces characters of a string variable in place; Java's strings cannot
+	/// change, so the variable is given the new string: "Mid(s, 2, 3) = v" gives
+	/// "s = s.substring(0, 1) + v + s.substring(4)". Without a length, the value's length is
+	/// replaced.
+	/// </summary>
 	public static void _g1318(ref string line)
 	{
+		string trimmed = line.TrimStart();
+		string function = Copyright_LorriVik_g3781._g3812(trimmed, 0, "Mid$", false, false, true) ? "Mid$" : "Mid";
+		if (!Copyright_LorriVik_g3781._g3812(trimmed, 0, function, false, false, true) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(trimmed, function.Length) != '(')
+			return;
+		int open = trimmed.IndexOf('(');
+		int close = _g373.Copyright_LorriVik_g381(trimmed, open);
+		if (close == -1 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(trimmed, close + 1) != '=')
+			return;
+		string[] arguments = Copyright_LorriVik_g3781._g3832(_g373._g379(trimmed, open, close), ',', false);
+		if (arguments.Length < 2 || arguments.Length > 3)
+			return;
+		string target = arguments[0].Trim();
+		string value = trimmed.Substring(trimmed.IndexOf('=', close) + 1).Trim();
+		string start = Offset(arguments[1].Trim(), -1);
+		string length = arguments.Length == 3 ? arguments[2].Trim() : _g2559.Parenthesize(value) + ".length()";
+		line = Copyright_LorriVik_g3781._g3804(line) + target + " = " + target + ".substring(0, " + start + ") + " + _g2559.Parenthesize(value) + " + " + target + ".substring(" + Sum(start, length) + ")";
 	}
 
+	/// <summary>
+	/// A delegate creation whose only argument is a lambda is left out, as it is around AddressOf:
+	/// the lambda converts to the functional interface itself. "new Action(Sub() M())" gives
+	/// "Sub() M()" and "Dim d As new D(Function(x) x)" gives "Dim d As D = Function(x) x". When
+	/// the lambda's body follows on the next lines, the creation's closing parenthesis stands after
+	/// the lambda's End Sub or End Function and is removed there.
+	/// </summary>
 	public static void _g1319(ref string line, List<string> lines, int index)
 	{
+		int newIndex = -1;
+		while ((newIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g2643._g2679, newIndex + 1, true)) > -1)
+		{
+			int typeStart = newIndex + _g2643._g2679.Length;
+			while (typeStart < line.Length && line[typeStart] == ' ')
+				typeStart++;
+			int open = typeStart;
+			while (open < line.Length && (Copyright_LorriVik_g2486._g2488(line[open]) || line[open] == '.'))
+				open++;
+			string typeName = line.Substring(typeStart, open - typeStart);
+			string delegateType = typeName;
+			int typeArgumentCount = 0;
+			if (Copyright_LorriVik_g3781._g3812(line, open, "(Of ", false, false, true))
+			{
+				int typeArgumentsClose = _g373.Copyright_LorriVik_g381(line, open);
+				if (typeArgumentsClose == -1)
+					continue;
+				typeArgumentCount = Copyright_LorriVik_g3781._g3832(_g373._g379(line, open, typeArgumentsClose), ',', false).Length;
+				delegateType = line.Substring(typeStart, typeArgumentsClose + 1 - typeStart);
+				open = typeArgumentsClose + 1;
+			}
+			if (typeName.Length == 0 || open >= line.Length || line[open] != '(')
+				continue;
+			int close = _g373.Copyright_LorriVik_g381(line, open);
+			string lambda = (close == -1 ? line.Substring(open + 1) : _g373._g379(line, open, close)).Trim();
+			if (!IsLambdaStart(lambda) || !(MemberSymbolTable.Instance.IsDelegate(typeName.Substring(typeName.LastIndexOf('.') + 1), typeArgumentCount) || CommonTypeMap.Instance.FindMapping(typeName.Substring(typeName.LastIndexOf('.') + 1), typeArgumentCount) != null))
+				continue;
+			if (close == -1)
+			{
+				int endIndex = _g4734.EndLine(lines, index);
+				int closeOnEndLine = endIndex == -1 ? -1 : lines[endIndex].IndexOf(')');
+				if (closeOnEndLine == -1)
+					continue;
+				lines[endIndex] = lines[endIndex].Remove(closeOnEndLine, 1);
+			}
+			string before = line.Substring(0, newIndex).TrimEnd();
+			string after = close == -1 ? "" : line.Substring(close + 1);
+			if (Copyright_LorriVik_g3781._g3813(before, -1, _g3907._g3912, false, true, true))
+				line = before + " " + delegateType + " = " + lambda + after;
+			else
+				line = line.Substring(0, newIndex) + lambda + after;
+		}
 	}
 
+	private static bool IsLambdaStart(string text)
+	{
+		foreach (string keyword in new[] { "Sub", "Function" })
+		{
+			if (Copyright_LorriVik_g3781._g3812(text, 0, keyword, false, true, true) && text.Substring(keyword.Length).TrimStart().StartsWith("("))
+				return true;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// VB's type characters on numeric literals become the type letters that the suffix step
+	/// (_g2837._g2870) writes the Java way: 5% gives 5I, 5&amp; 5L, 3@ 3D, 1.5! 1.5F and 2# 2R.
+	/// </summary>
 	public static void Copyright_LorriVik_g1326(ref string line)
 	{
+		for (int i = 0; i < line.Length; i++)
+		{
+			if (!char.IsDigit(line[i]) || (i > 0 && (Copyright_LorriVik_g2486._g2488(line[i - 1]) || line[i - 1] == '.')))
+				continue;
+			if (Copyright_LorriVik_g3781._g3835(line, line[i], i) != i)
+				continue;
+			int end = NumberLiteralEnd(line, i);
+			int typeCharacter = end < line.Length ? "%&@!#".IndexOf(line[end]) : -1;
+			// A date literal (#1/2/2003#) ends in '#' too, after a number that follows '/', '-' or ':'.
+			if (typeCharacter > -1 && !(end + 1 < line.Length && Copyright_LorriVik_g2486._g2488(line[end + 1])) && (i == 0 || "/-:".IndexOf(line[i - 1]) == -1))
+				line = line.Substring(0, end) + new[] { "I", "L", "D", "F", "R" }[typeCharacter] + line.Substring(end + 1);
+			i = end;
+		}
+	}
+
+	/// <summary>
+	/// The end of the digits, decimal point and exponent of a decimal literal starting at start.
+	/// </summary>
+	internal static int NumberLiteralEnd(string text, int start)
+	{
+		int end = start;
+		while (end < text.Length && (char.IsDigit(text[end]) || (text[end] == '.' && end + 1 < text.Length && char.IsDigit(text[end + 1]))))
+			end++;
+		if (end + 1 < text.Length && (text[end] == 'E' || text[end] == 'e') && (char.IsDigit(text[end + 1]) || ((text[end + 1] == '+' || text[end + 1] == '-') && end + 2 < text.Length && char.IsDigit(text[end + 2]))))
+		{
+			end += 2;
+			while (end < text.Length && char.IsDigit(text[end]))
+				end++;
+		}
+		return end;
 	}
 
 	public static void _g1328(string line)

@@ -95,7 +95,7 @@ internal static class _g4734
 	/// <summary>
 	/// Index of the End Sub or End Function that closes the lambda opened on line index, or -1.
 	/// </summary>
-	private static int EndLine(List<string> lines, int index)
+	internal static int EndLine(List<string> lines, int index)
 	{
 		int depth = 0;
 		for (int i = index + 1; i < lines.Count; i++)

@@ -22,6 +22,48 @@ public class ExpressionConversionTests
 	}
 
 	[Theory]
+	[InlineData("\tMid(s, 2, 3) = \"abc\"", "\ts = s.substring(0, 1) + \"abc\" + s.substring(4)")]
+	[InlineData("Mid(s, i) = t", "s = s.substring(0, i - 1) + t + s.substring(i - 1 + t.length())")]
+	[InlineData("x = Mid(s, 2, 3)", "x = Mid(s, 2, 3)")]
+	public void TheMidStatementAssignsTheNewString(string line, string expected)
+	{
+		_g1199._g1318(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("d = #1/2/2003#", "d = java.time.LocalDateTime.of(2003, 1, 2, 0, 0, 0)")]
+	[InlineData("d = #2003-01-02 10:30:05 PM#", "d = java.time.LocalDateTime.of(2003, 1, 2, 22, 30, 5)")]
+	[InlineData("d = #12:15 AM#", "d = java.time.LocalDateTime.of(1, 1, 1, 0, 15, 0)")]
+	[InlineData("s = \"#1/2/2003#\"", "s = \"#1/2/2003#\"")]
+	public void DateLiteralsCreateTheDate(string line, string expected)
+	{
+		int insertIndex = 0;
+		_g1199._g1255(ref line, new List<string>(), ref insertIndex);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("x = 5& + 3%", "x = 5L + 3")]
+	[InlineData("y = 1.5! * 2# + 3@", "y = 1.5F * 2D + 3")]
+	[InlineData("z = 2.5E+3#", "z = 2.5E+3D")]
+	[InlineData("a1% = \"5%\"", "a1% = \"5%\"")]
+	public void LiteralTypeCharactersBecomeJavaSuffixes(string line, string expected)
+	{
+		_g1199.Copyright_LorriVik_g1326(ref line);
+		_g2837._g2870(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Fact]
+	public void TypeNameIsTheSimpleNameOfTheClass()
+	{
+		string line = "s = TypeName(a + b)";
+		_g1199._g1314(ref line);
+		Assert.Equal("s = (a + b).getClass().getSimpleName()", line);
+	}
+
+	[Theory]
 	[InlineData("x = CBool(y)", "x = (boolean)y")]
 	[InlineData("x = CInt(CDbl(z - 1))", "x = FloatingPointToInteger.ToInt32((double)(z - 1))")]
 	[InlineData("x = CDec(34.3)", "x = (java.math.BigDecimal)34.3")]

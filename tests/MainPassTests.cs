@@ -267,6 +267,7 @@ public class MainPassTests
 	[InlineData("if (a <> b)", "if (a != b)")]
 	[InlineData("y = 2 ^ 3", "y = Math.pow(2, 3)")]
 	[InlineData("x = &H1F", "x = &H1F")]
+	[InlineData("x = 5& & s", "x = 5& + s")]
 	[InlineData("z = new ArrayList<>()", "z = new ArrayList<>()")]
 	public void ArithmeticAndStringOperatorsConvert(string line, string expected)
 	{

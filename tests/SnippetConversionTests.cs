@@ -83,6 +83,16 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ADelegateCreationAroundALambdaIsLeftOut()
+	{
+		string source = "Delegate Sub Work(i As Integer)\rSub S()\r\tDim a As New Work(Sub(i As Integer) Console.WriteLine(i))\r\tDim b As Work = New Work(Sub(i)\r\t\tConsole.WriteLine(i)\r\tEnd Sub)\rEnd Sub";
+		string java = VBToJavaConverter.Conversion.Convert(source, true, "");
+		Assert.Contains("Work a = (i) -> Console.WriteLine(i);", java);
+		Assert.Contains("Work b = (i) ->", java);
+		Assert.DoesNotContain("new Work", java);
+	}
+
+	[Fact]
 	public void ADefaultPropertyIsWrittenThroughItsSetterCalledSet()
 	{
 		string source = "Class C\r\tDefault Public Property Item(i As Integer) As Integer\r\t\tGet\r\t\t\tReturn i\r\t\tEnd Get\r\t\tSet\r\t\tEnd Set\r\tEnd Property\rEnd Class\r"
