@@ -70,5 +70,8 @@ static class CommonConversionMessages
 		messages.Add(_g444.NumericLabels, new _g445("Numeric labels are not allowed in Java:", Copyright_LorriVik_g2761.Task, false));
 		messages.Add(_g444.NoEquivalentToHandlesClause, new _g445("Java has no direct equivalent to the VB 'Handles' clause:", Copyright_LorriVik_g2761.Task));
 		messages.Add(_g444.DelegatesNotAvailable, new _g445("Delegates are not available in Java:", Copyright_LorriVik_g2761.Task, false));
+		messages.Add(_g444.StringCompareNotConverted, new _g445("This 'String.Compare' overload has no Java equivalent and was not converted:", Copyright_LorriVik_g2761.Task));
+		messages.Add(_g444.CastOfBooleanToSignedIntegerOrFloatingPoint, new _g445("Java cannot cast a boolean to a number, so VB's value of True, -1, is written out:", Copyright_LorriVik_g2761.Warning));
+		messages.Add(_g444.CastOfBooleanToUnsignedInteger, new _g445("Java cannot cast a boolean to a number and has no unsigned types, so VB's largest value for True is written as -1 (the same bits):", Copyright_LorriVik_g2761.Warning));
 	}
 }

@@ -646,12 +646,36 @@ internal static class _g2559
 		}
 	}
 
-	// The main and final pass call the steps below at fixed places. No construct of this program's
-	// input or output was found that needs them (no sample pair shows a change there and every
-	// change is made by another step), so each leaves the line as it is.
-
-	public static void _g2572(ref string line)
+	/// <summary>
+	/// A switch case label names an enum constant alone: "case Color.Red:" gives "case Red:" when
+	/// Color is an enum of the converted code. Labels that all share one qualifier lose it through
+	/// the Select's enum qualifier; this takes it off labels whose qualifiers differ
+	/// ("Global.Color.Green" beside "Color.Red").
+	/// </summary>
+	internal static void _g2572(ref string line)
 	{
+		string[] labels = line.Split(new[] { "\r\n" }, StringSplitOptions.None);
+		for (int i = 0; i < labels.Length; i++)
+		{
+			string label = labels[i].Trim();
+			if (!label.StartsWith("case ") || !label.EndsWith(":"))
+				continue;
+			string value = label.Substring("case ".Length, label.Length - "case ".Length - 1).Trim();
+			int lastDot = value.LastIndexOf('.');
+			if (lastDot < 1 || !Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(value))
+				continue;
+			// The qualifier may start with a scope the type lookup does not know (Global), so its
+			// shorter endings are tried too.
+			for (int dot = -1; dot < lastDot; dot = value.IndexOf('.', dot + 1))
+			{
+				if (_g1173._g137(value.Substring(dot + 1, lastDot - dot - 1)))
+				{
+					labels[i] = Copyright_LorriVik_g3781._g3804(labels[i]) + "case " + value.Substring(lastDot + 1) + ":";
+					break;
+				}
+			}
+		}
+		line = string.Join("\r\n", labels);
 	}
 
 	/// <summary>
@@ -662,39 +686,240 @@ internal static class _g2559
 	{
 	}
 
-	public static void _g2573(ref string line)
+	/// <summary>
+	/// Parse of a built-in type is its wrapper class's parse method: "int.Parse(s)" (VB's
+	/// Integer.Parse) gives "Integer.parseInt(s)" and "Double.Parse(s)" gives
+	/// "Double.parseDouble(s)". Calls with a number style or culture stay as they are.
+	/// </summary>
+	internal static void _g2573(ref string line)
 	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, ".Parse(", index + 1, false, true)) > -1)
+		{
+			int start = index;
+			while (start > 0 && (Copyright_LorriVik_g2486._g2488(line[start - 1]) || line[start - 1] == '.'))
+				start--;
+			string call = ElvaLin_g2596(_g3355._g3430(line.Substring(start, index - start)));
+			int open = index + ".Parse".Length;
+			int close = _g373.Copyright_LorriVik_g381(line, open);
+			if (call.Length == 0 || close < 0 || Copyright_LorriVik_g3781._g3832(_g373._g379(line, open, close), ',', false).Length != 1)
+				continue;
+			line = line.Substring(0, start) + call + line.Substring(open);
+			index = start;
+		}
 	}
 
-	public static void Copyright_LorriVik_g2576(ref string line, List<string> lines, int index, int blockEndIndex)
+	/// <summary>
+	/// The .NET stream, reader and writer types, which become java.io classes whose constructors,
+	/// reads, writes and close declare java.io.IOException.
+	/// </summary>
+	private static readonly string[] StreamTypes = { "StreamReader", "StreamWriter", "FileStream", "MemoryStream", "Stream" };
+
+	/// <summary>
+	/// Java requires a checked exception to be declared: a member whose body (the lines up to
+	/// blockEndIndex) uses .NET streams, readers or writers throws java.io.IOException, as the
+	/// close() that Dispose becomes does. A header that already has a throws clause stays.
+	/// </summary>
+	internal static void Copyright_LorriVik_g2576(ref string line, List<string> lines, int index, int blockEndIndex)
 	{
+		if (blockEndIndex < 0 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "throws", 0, true) > -1)
+			return;
+		for (int i = index + 1; i < blockEndIndex; i++)
+		{
+			foreach (string type in StreamTypes)
+			{
+				if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(lines[i], type, 0, true) > -1)
+				{
+					line += " throws java.io.IOException";
+					return;
+				}
+			}
+		}
 	}
 
-	public static void _g2578(ref string line)
+	/// <summary>
+	/// String.Compare(a, b) becomes "a.compareTo(b)", and with a third argument that ignores case
+	/// (True or a StringComparison ending in IgnoreCase) "a.compareToIgnoreCase(b)". The overloads
+	/// with a culture or substrings have no Java method and are reported.
+	/// </summary>
+	internal static void _g2578(ref string line)
 	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, "String.Compare(", index + 1, false, true)) > -1)
+		{
+			int start = index;
+			if (Copyright_LorriVik_g3781._g3813(line, index - 1, "System.", false))
+				start -= "System.".Length;
+			if (start > 0 && (Copyright_LorriVik_g2486._g2488(line[start - 1]) || line[start - 1] == '.'))
+				continue;
+			int open = index + "String.Compare".Length;
+			int close = _g373.Copyright_LorriVik_g381(line, open);
+			if (close < 0)
+				continue;
+			string[] arguments = Copyright_LorriVik_g3781._g3832(_g373._g379(line, open, close), ',', false);
+			string method = null;
+			if (arguments.Length == 2)
+				method = "compareTo";
+			else if (arguments.Length == 3)
+			{
+				string comparison = arguments[2].Trim();
+				if (comparison.Equals("true", StringComparison.OrdinalIgnoreCase) || comparison.EndsWith("IgnoreCase"))
+					method = "compareToIgnoreCase";
+				else if (comparison.Equals("false", StringComparison.OrdinalIgnoreCase) || comparison.StartsWith("StringComparison."))
+					method = "compareTo";
+			}
+			if (method == null)
+			{
+				_g2762._g2785(_g444.StringCompareNotConverted);
+				continue;
+			}
+			string comparisonCall = Parenthesize(arguments[0].Trim()) + "." + method + "(" + arguments[1].Trim() + ")";
+			line = Copyright_LorriVik_g911._g913(line, start, close + 1 - start, comparisonCall);
+			index = start;
+		}
 	}
 
-	public static void _g2580(ref string line)
+	/// <summary>
+	/// Casts of a Boolean to a number: Java has none, so the cast takes the number VB gives, True
+	/// as -1 (all bits set) and False as 0: "(int)b" gives "(int)(b ? -1 : 0)".
+	/// </summary>
+	private static void ConvertBooleanCasts(ref string line, string[] types, _g444 kind)
 	{
+		foreach (string type in types)
+		{
+			string cast = "(" + type + ")";
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781._g3835(line, cast, index + 1, false, true)) > -1)
+			{
+				int start = index + cast.Length;
+				int end;
+				string operand;
+				if (start < line.Length && line[start] == '(')
+				{
+					end = _g373.Copyright_LorriVik_g381(line, start) + 1;
+					if (end == 0)
+						continue;
+					operand = _g373._g379(line, start, end - 1).Trim();
+				}
+				else
+				{
+					operand = Copyright_LorriVik_g2486.Copyright_LorriVik_g2496(line, start);
+					end = start + operand.Length;
+					if (operand.Length == 0 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '(')
+						continue;
+				}
+				if (!IsBoolean(operand))
+					continue;
+				line = line.Substring(0, start) + "(" + operand + " ? -1 : 0)" + line.Substring(end);
+				_g2762._g2785(kind);
+			}
+		}
 	}
 
-	public static void Copyright_LorriVik_g2581(ref string line)
+	/// <summary>
+	/// True for an expression of type Boolean: True or False, a comparison or logical operation at
+	/// its top level, or a Boolean variable.
+	/// </summary>
+	private static bool IsBoolean(string expression)
 	{
+		if (expression == "true" || expression == "false" || (expression.StartsWith("!") && !expression.StartsWith("!=")))
+			return true;
+		foreach (string op in new[] { "==", "!=", "<=", ">=", "&&", "||", " < ", " > " })
+		{
+			int index = Copyright_LorriVik_g3781._g3835(expression, op, 0, false, true);
+			if (index > -1 && _g373.Copyright_LorriVik_g386(expression, index) < 0)
+				return true;
+		}
+		return _g3355._g3439(expression) == _g409.Boolean;
 	}
 
-	public static void _g2584(ref string line)
+	/// <summary>
+	/// A Boolean cast to an unsigned type, before those become Java's signed types: VB gives True
+	/// as the type's largest value, which the -1 of the same bits keeps; reported.
+	/// </summary>
+	internal static void Copyright_LorriVik_g2581(ref string line)
 	{
+		ConvertBooleanCasts(ref line, new[] { "byte", "ushort", "uint", "ulong" }, _g444.CastOfBooleanToUnsignedInteger);
 	}
 
-	public static void _g2585(ref string line)
+	/// <summary>
+	/// A Boolean cast to a signed integral or floating-point type gives VB's -1 for True;
+	/// reported, since Java code would expect 1.
+	/// </summary>
+	internal static void _g2580(ref string line)
 	{
+		ConvertBooleanCasts(ref line, new[] { "sbyte", "short", "int", "long", "float", "double" }, _g444.CastOfBooleanToSignedIntegerOrFloatingPoint);
 	}
 
-	public static void _g2592(ref string line)
+	/// <summary>
+	/// A "*/" in a documentation comment line would end the Javadoc comment the line becomes, so
+	/// it is written "*&amp;#47;", which Javadoc shows as "*/".
+	/// </summary>
+	internal static void _g2584(ref string line)
 	{
+		if (line.TrimStart().StartsWith(_g328._g330 + _g4069.DocCommentBody))
+			line = line.Replace("*/", "*&#47;");
 	}
 
-	public static void Copyright_LorriVik_g2606(ref string line)
+	/// <summary>
+	/// Java does not take an expression in parentheses as a statement: a member conversion that
+	/// wrote a whole statement in parentheses ("(sb.setLength(0));") loses them.
+	/// </summary>
+	internal static void _g2585(ref string line)
 	{
+		string statement = line.Trim();
+		if (!statement.StartsWith("(") || !statement.EndsWith(");") || _g373.Copyright_LorriVik_g381(statement, 0) != statement.Length - 2)
+			return;
+		line = Copyright_LorriVik_g3781._g3804(line) + statement.Substring(1, statement.Length - 3).Trim() + ";";
+	}
+
+	/// <summary>
+	/// Java maps have no TryGetValue. With ByRef arguments converted (the RefObject option), the
+	/// value argument is assigned in the test itself: "d.TryGetValue(k, v)" gives
+	/// "d.containsKey(k) ? (v = d.get(k)) == v : false", which is true and sets v when the key is
+	/// there.
+	/// </summary>
+	internal static void _g2592(ref string line)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, ".TryGetValue(", index + 1, false, true)) > -1)
+		{
+			string map = Copyright_LorriVik_g2486._g2493(line, index - 1);
+			int open = index + ".TryGetValue".Length;
+			int close = _g373.Copyright_LorriVik_g381(line, open);
+			if (map.Length == 0 || close < 0)
+				continue;
+			string[] arguments = Copyright_LorriVik_g3781._g3832(_g373._g379(line, open, close), ',', false);
+			if (arguments.Length != 2)
+				continue;
+			string key = arguments[0].Trim();
+			string value = arguments[1].Trim();
+			int start = index - map.Length;
+			string test = map + ".containsKey(" + key + ") ? (" + value + " = " + map + ".get(" + key + ")) == " + value + " : false";
+			if (NeedsParenthesesInPlace(line, start, close, test))
+				test = "(" + test + ")";
+			line = Copyright_LorriVik_g911._g913(line, start, close + 1 - start, test);
+			index = start;
+		}
+	}
+
+	/// <summary>
+	/// A primitive type keyword cannot qualify a member in Java: the static members of the
+	/// built-in types belong to the wrapper classes ("int.MAX_VALUE" gives "Integer.MAX_VALUE",
+	/// "char.IsDigit(c)" gives "Character.IsDigit(c)"). The class literal "int.class" stays.
+	/// </summary>
+	internal static void Copyright_LorriVik_g2606(ref string line)
+	{
+		foreach (string keyword in new[] { "int", "long", "short", "byte", "double", "float", "char", "boolean" })
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, keyword, index + 1, true)) > -1)
+			{
+				int dot = index + keyword.Length;
+				if (dot >= line.Length || line[dot] != '.' || Copyright_LorriVik_g3781._g3812(line, dot + 1, "class", false, true) || Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
+					continue;
+				line = line.Substring(0, index) + _g2593(keyword) + line.Substring(dot);
+			}
+		}
 	}
 }

@@ -12,7 +12,7 @@ internal static class _g4069
 {
 	private const string CommentMarker = "//";
 	private const string DocCommentStart = "Tangible_doc_comment_start";
-	private const string DocCommentBody = "Tangible_doc_comment_body";
+	internal const string DocCommentBody = "Tangible_doc_comment_body";
 	private const string DocCommentEnd = "Tangible_doc_comment_end";
 	private const string MultilineOpenTag = "TangibleTempMultilineOpenTag";
 	private const string MultilineCloseTag = "TangibleTempMultilineCloseTag";

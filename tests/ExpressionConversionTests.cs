@@ -89,6 +89,78 @@ public class ExpressionConversionTests
 	}
 
 	[Theory]
+	[InlineData("n = int.Parse(s) + Double.Parse(t)", "n = Integer.parseInt(s) + Double.parseDouble(t)")]
+	[InlineData("n = int.Parse(s, style)", "n = int.Parse(s, style)")]
+	[InlineData("n = Foo.Parse(s)", "n = Foo.Parse(s)")]
+	public void ParseOfABuiltInTypeIsItsWrapperClassMethod(string line, string expected)
+	{
+		_g2559._g2573(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("n = int.MAX_VALUE", "n = Integer.MAX_VALUE")]
+	[InlineData("b = char.IsDigit(c)", "b = Character.IsDigit(c)")]
+	[InlineData("t = int.class", "t = int.class")]
+	public void APrimitiveKeywordQualifierIsItsWrapperClass(string line, string expected)
+	{
+		_g2559.Copyright_LorriVik_g2606(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("n = String.Compare(a, b)", "n = a.compareTo(b)")]
+	[InlineData("n = String.Compare(a + b, c, true)", "n = (a + b).compareToIgnoreCase(c)")]
+	[InlineData("n = String.Compare(a, b, StringComparison.Ordinal)", "n = a.compareTo(b)")]
+	[InlineData("n = String.Compare(a, 0, b, 0, 2)", "n = String.Compare(a, 0, b, 0, 2)")]
+	public void StringCompareBecomesCompareTo(string line, string expected)
+	{
+		_g2559._g2578(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("if (d.TryGetValue(k, v))", "if (d.containsKey(k) ? (v = d.get(k)) == v : false)")]
+	[InlineData("if (d.TryGetValue(k, v) && v > 1)", "if ((d.containsKey(k) ? (v = d.get(k)) == v : false) && v > 1)")]
+	public void TryGetValueTestsTheKeyAndAssignsTheValue(string line, string expected)
+	{
+		_g2559._g2592(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("i = (int)(a > b);", "i = (int)(a > b ? -1 : 0);")]
+	[InlineData("d = (double)true;", "d = (double)(true ? -1 : 0);")]
+	[InlineData("u = (uint)false;", "u = (uint)(false ? -1 : 0);")]
+	[InlineData("i = (int)(a + b);", "i = (int)(a + b);")]
+	public void BooleanCastsGiveVbsNumberForTrue(string line, string expected)
+	{
+		_g2559.Copyright_LorriVik_g2581(ref line);
+		_g2559._g2580(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData("\t(sb.setLength(0));", "\tsb.setLength(0);")]
+	[InlineData("\t(a).b();", "\t(a).b();")]
+	public void AStatementLosesParenthesesAroundItAll(string line, string expected)
+	{
+		_g2559._g2585(ref line);
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
+	[InlineData(_g4069.DocCommentBody + " a */ b", _g4069.DocCommentBody + " a *&#47; b")]
+	[InlineData(" x */ y", " x */ y")]
+	public void ACommentEndInADocCommentIsEscaped(string comment, string expected)
+	{
+		string line = _g328._g330 + comment;
+		_g2559._g2584(ref line);
+		expected = _g328._g330 + expected;
+		Assert.Equal(expected, line);
+	}
+
+	[Theory]
 	[InlineData("(Of Integer, String)", "<Integer, String>", 2)]
 	[InlineData("(Of List(Of Short))", "<java.util.ArrayList<Short>>", 1)]
 	[InlineData("<T>", "<T>", 1)]

@@ -538,6 +538,18 @@ public class MainPassTests
 		Assert.Equal(loop, java.GetRange(3, loop.Length));
 	}
 
+	/// <summary>
+	/// Steps that read the converted code around a line: the labels of an enum switch name the
+	/// constants alone, and a member that uses .NET streams declares java.io's IOException.
+	/// </summary>
+	[Theory]
+	[InlineData("Enum Color\r\nRed\r\nGreen\r\nEnd Enum\r\nSub F(c As Color)\r\nSelect Case c\r\nCase Color.Red\r\nF(c)\r\nCase Global.Color.Green\r\nF(c)\r\nEnd Select\r\nEnd Sub", "case Green:")]
+	[InlineData("Function F(p As String) As String\r\nDim r As New StreamReader(p)\r\nReturn r.ReadLine()\r\nEnd Function", "public final String F(String p) throws IOException")]
+	public void StepsReadTheCodeAroundTheLine(string vb, string statement)
+	{
+		Assert.Contains(statement, Statements(ConvertThroughFinalPass(vb)));
+	}
+
 	[Theory]
 	[InlineData(Sample.ForLoops)]
 	[InlineData(Sample.WhileLoops)]
