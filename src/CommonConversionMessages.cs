@@ -63,6 +63,7 @@ static class CommonConversionMessages
 
 		messages.Add(_g444.NoEquivalentToObjectInitializers, new _g445("There is no direct Java equivalent to VB object initializers:", Copyright_LorriVik_g2761.Task, false));
 		messages.Add(_g444.NoEquivalentToVB6Collection, new _g445("There is no Java equivalent to the legacy VB6 'Collection' class:", Copyright_LorriVik_g2761.Task, false));
+		messages.Add(_g444.AppConvertsFromVBDotNetNotVB6, new _g445("Only VB.NET code is converted: the following line holds a VB6 type, which VB.NET does not have:", Copyright_LorriVik_g2761.Task, false));
 		messages.Add(_g444.NoEquivalentToAddHandler, new _g445("Java has no equivalent to 'AddHandler':", Copyright_LorriVik_g2761.Task, false));
 		messages.Add(_g444.NoEquivalentToRemoveHandler, new _g445("Java has no equivalent to 'RemoveHandler':", Copyright_LorriVik_g2761.Task, false));
 		messages.Add(_g444.NoEquivalentToYield, new _g445("Java has no equivalent to 'Yield':", Copyright_LorriVik_g2761.Task, false));

@@ -500,11 +500,15 @@ internal static class _g1199
 		return match.Groups[group].Length > 0 ? int.Parse(match.Groups[group].Value) : absent;
 	}
 
-	// The final pass calls _g1307 and the main pass _g1328 at fixed places; no duty was found for
-	// them yet, so each leaves the line as it is.
-
+	/// <summary>
+	/// VB's Stop statement breaks into the debugger; Java has no such statement, so it is commented
+	/// out. Escaped names ("[Stop]") still have their brackets here, so a bare Stop is the statement.
+	/// </summary>
 	public static void _g1307(ref string line)
 	{
+		string statement = line.Trim();
+		if (statement == "Stop;" || statement == "Stop")
+			line = _g328._g339(line);
 	}
 
 	/// <summary>
@@ -644,7 +648,25 @@ internal static class _g1199
 		return end;
 	}
 
+	/// <summary>
+	/// Reports a VB6 type that VB.NET does not have (Variant, Currency, As Any) still written in a
+	/// converted line or a declared type name: only VB.NET code converts.
+	/// </summary>
 	public static void _g1328(string line)
 	{
+		foreach (string typeName in new[] { "Variant", "Currency", "Any" })
+		{
+			int index = -1;
+			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, typeName, index + 1, true)) > -1)
+			{
+				string rest = line.Substring(index + typeName.Length);
+				// A type stands alone, or before the name it declares or array brackets.
+				if (Copyright_LorriVik_g3781._g3853(line, index - 1) != '.' && (line.Trim() == typeName || System.Text.RegularExpressions.Regex.IsMatch(rest, @"^(\[\])*\s+[A-Za-z_]\w*\s*([=,;)]|$)")))
+				{
+					_g2762._g2785(_g444.AppConvertsFromVBDotNetNotVB6);
+					return;
+				}
+			}
+		}
 	}
 }

@@ -55,6 +55,15 @@ public class ExpressionConversionTests
 		Assert.Equal(expected, line);
 	}
 
+	[Theory]
+	[InlineData("\t\tStop;", "//\t\tStop;")]
+	[InlineData("\t\t[Stop] = 1;", "\t\t[Stop] = 1;")]
+	public void TheStopStatementIsCommentedOut(string line, string expected)
+	{
+		_g1199._g1307(ref line);
+		Assert.Equal(expected, line);
+	}
+
 	[Fact]
 	public void TypeNameIsTheSimpleNameOfTheClass()
 	{

@@ -38,6 +38,19 @@ public class NoteTests
 		Assert.Equal("\r\n" + Heading("TASK", "Events are not available in Java:") + "\r\n// ORIGINAL LINE: Case 1 To 2", Written());
 	}
 
+	[Theory]
+	[InlineData("\tVariant v = null;", true)]
+	[InlineData("Currency", true)]
+	[InlineData("private static native int F(Any[] x);", true)]
+	[InlineData("int Any = 1;", false)]
+	[InlineData("var b = lst.Any((x) -> x > 1);", false)]
+	public void AVb6TypeInAConvertedLineIsReported(string line, bool reported)
+	{
+		_g2762._g2777();
+		_g1199._g1328(line);
+		Assert.Equal(reported, Written().Contains("VB6"));
+	}
+
 	[Fact]
 	public void ClearingDropsTheNotesOfThePreviousLine()
 	{
