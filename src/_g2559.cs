@@ -748,7 +748,7 @@ internal static class _g2559
 		while ((index = Copyright_LorriVik_g3781._g3835(line, "String.Compare(", index + 1, false, true)) > -1)
 		{
 			int start = index;
-			if (Copyright_LorriVik_g3781._g3813(line, index - 1, "System.", false))
+			if (index > 0 && Copyright_LorriVik_g3781._g3813(line, index - 1, "System.", false))
 				start -= "System.".Length;
 			if (start > 0 && (Copyright_LorriVik_g2486._g2488(line[start - 1]) || line[start - 1] == '.'))
 				continue;
@@ -792,22 +792,23 @@ internal static class _g2559
 			while ((index = Copyright_LorriVik_g3781._g3835(line, cast, index + 1, false, true)) > -1)
 			{
 				int start = index + cast.Length;
-				int end;
-				string operand;
-				if (start < line.Length && line[start] == '(')
+				int end = start < line.Length && line[start] == '!' ? start + 1 : start;
+				if (end < line.Length && line[end] == '(')
 				{
-					end = _g373.Copyright_LorriVik_g381(line, start) + 1;
+					end = _g373.Copyright_LorriVik_g381(line, end) + 1;
 					if (end == 0)
 						continue;
-					operand = _g373._g379(line, start, end - 1).Trim();
 				}
 				else
 				{
-					operand = Copyright_LorriVik_g2486.Copyright_LorriVik_g2496(line, start);
-					end = start + operand.Length;
-					if (operand.Length == 0 || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '(')
+					string name = Copyright_LorriVik_g2486.Copyright_LorriVik_g2496(line, end);
+					if (name.Length == 0 || line.IndexOf(name, end) != end || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end + name.Length) == '(')
 						continue;
+					end += name.Length;
 				}
+				string operand = line.Substring(start, end - start);
+				if (operand[0] == '(')
+					operand = operand.Substring(1, operand.Length - 2).Trim();
 				if (!IsBoolean(operand))
 					continue;
 				line = line.Substring(0, start) + "(" + operand + " ? -1 : 0)" + line.Substring(end);
@@ -822,15 +823,31 @@ internal static class _g2559
 	/// </summary>
 	private static bool IsBoolean(string expression)
 	{
+		if (TopLevelIndex(expression, "?") > -1)
+			return false;
 		if (expression == "true" || expression == "false" || (expression.StartsWith("!") && !expression.StartsWith("!=")))
 			return true;
 		foreach (string op in new[] { "==", "!=", "<=", ">=", "&&", "||", " < ", " > " })
 		{
-			int index = Copyright_LorriVik_g3781._g3835(expression, op, 0, false, true);
-			if (index > -1 && _g373.Copyright_LorriVik_g386(expression, index) < 0)
+			if (TopLevelIndex(expression, op) > -1)
 				return true;
 		}
 		return _g3355._g3439(expression) == _g409.Boolean;
+	}
+
+	/// <summary>
+	/// The index of the first occurrence of find in the code of the expression that is inside no
+	/// parentheses; -1 if none.
+	/// </summary>
+	private static int TopLevelIndex(string expression, string find)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(expression, find, index + 1, false, true)) > -1)
+		{
+			if (_g373._g380(expression, index, BracketType.Round) < 0)
+				return index;
+		}
+		return -1;
 	}
 
 	/// <summary>
@@ -894,6 +911,9 @@ internal static class _g2559
 				continue;
 			string key = arguments[0].Trim();
 			string value = arguments[1].Trim();
+			// A value already passed through a RefObject is a call of a converted method.
+			if (value.StartsWith(_g4650.Copyright_LorriVik_g4651))
+				continue;
 			int start = index - map.Length;
 			string test = map + ".containsKey(" + key + ") ? (" + value + " = " + map + ".get(" + key + ")) == " + value + " : false";
 			if (NeedsParenthesesInPlace(line, start, close, test))

@@ -140,8 +140,11 @@ public class ExpressionConversionTests
 	[Theory]
 	[InlineData("i = (int)(a > b);", "i = (int)(a > b ? -1 : 0);")]
 	[InlineData("d = (double)true;", "d = (double)(true ? -1 : 0);")]
+	[InlineData("i = (int)!b;", "i = (int)(!b ? -1 : 0);")]
 	[InlineData("u = (uint)false;", "u = (uint)(false ? -1 : 0);")]
 	[InlineData("i = (int)(a + b);", "i = (int)(a + b);")]
+	[InlineData("i = (int)(a == b ? x : y);", "i = (int)(a == b ? x : y);")]
+	[InlineData("i = (int)(f(a == b));", "i = (int)(f(a == b));")]
 	public void BooleanCastsGiveVbsNumberForTrue(string line, string expected)
 	{
 		_g2559.Copyright_LorriVik_g2581(ref line);
