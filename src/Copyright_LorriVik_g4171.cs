@@ -693,11 +693,36 @@ internal static class Copyright_LorriVik_g4171
 			line = ReplaceCode(line, "&=", "+=", null);
 			// "&&", hexadecimal, octal or binary literals (&H1F) and the Long type character of a
 			// literal (5&) are no concatenations.
-			line = ReplaceCode(line, "&", "+", (text, i) => CharAt(text, i + 1) != '&' && CharAt(text, i - 1) != '&' && !(("HhOoBb".IndexOf(CharAt(text, i + 1)) > -1) && Uri.IsHexDigit(CharAt(text, i + 2))) && !IsLongTypeCharacter(text, i));
+			Func<string, int, bool> isJoin = (text, i) => CharAt(text, i + 1) != '&' && CharAt(text, i - 1) != '&' && !(("HhOoBb".IndexOf(CharAt(text, i + 1)) > -1) && Uri.IsHexDigit(CharAt(text, i + 2))) && !IsLongTypeCharacter(text, i);
+			line = StartJoinsWithString(line, isJoin);
+			line = ReplaceCode(line, "&", "+", isJoin);
 		}
 		line = Copyright_LorriVik_g3781._g3830(line, "Mod", "%", true, true);
 		// "<>(" is Java's diamond, not VB's inequality.
 		line = ReplaceCode(line, "<>", "!=", (text, i) => CharAt(text, i + 2) != '(');
+	}
+
+	/// <summary>
+	/// VB's "&amp;" always joins strings, Java's "+" only from its first String operand on: a join
+	/// whose first two operands are of known types other than String starts with the first as a
+	/// String: "a &amp; b" of two numbers ends as "String.valueOf(a) + b".
+	/// </summary>
+	private static string StartJoinsWithString(string line, Func<string, int, bool> isJoin)
+	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, "&", index + 1, false, true)) > -1)
+		{
+			if (!isJoin(line, index))
+				continue;
+			string left = _g3062._g3125(line, index, OperatorPrecedence.AdditiveOrHigher);
+			int leftStart = line.LastIndexOf(left, index, StringComparison.Ordinal);
+			_g409 leftType = _g3355._g3439(left);
+			if (leftType == _g409.None || leftType == _g409.String || _g3062._g3122(line, leftStart) == "&" || _g3355._g3407(_g3062.Copyright_LorriVik_g3126(line, index, OperatorPrecedence.AdditiveOrHigher)))
+				continue;
+			line = line.Substring(0, leftStart) + "String.valueOf(" + left + ")" + line.Substring(leftStart + left.Length);
+			index += "String.valueOf()".Length;
+		}
+		return line;
 	}
 
 	/// <summary>

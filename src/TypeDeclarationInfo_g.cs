@@ -153,6 +153,8 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			{
 				if (App._g62)
 					return;
+				if (IsJavaKeywordInUse(item, pos, NameChangeFromItem))
+					continue;
 				if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.TakesArguments))
 				{
 					ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos2, ref pos, ref nextItemEndPos2, out wholeMemberWasConverted);
@@ -179,6 +181,24 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 				return;
 			DotNetClassInfo.ConvertAllCalls(ref item, NameChangeFromItem, scope, precedingDelimiter, precedingMemberAccessually, nextDelimiterValue, descendantAndSiblingMemberAccesses, precedingMembersCount, ref descendantAndSiblingMemberAccessCount, localVariableHiddenNames, out wholeMemberWasConverted, ref VariableIsPointer, true, checkForCatchVariable, true);
 		}
+	}
+
+	/// <summary>
+	/// True where a name spelled as a Java keyword ("int") stands in the converted code as that keyword:
+	/// a type before a declared name ("int x", "int[] a", "int... a"), a class literal ("int.class") or
+	/// a cast ("(int) x"); only the other places are uses of the member.
+	/// </summary>
+	private static bool IsJavaKeywordInUse(string item, int pos, string name)
+	{
+		if (!_g2643._g2672(name))
+			return false;
+		string after = item.Substring(pos + name.Length).TrimStart();
+		if (after.Length == 0)
+			return false;
+		if (Copyright_LorriVik_g2486._g2488(after[0]) || after.StartsWith("[]") || after.StartsWith("...") || after.StartsWith(".class"))
+			return true;
+		string operand = after.Substring(1).TrimStart();
+		return after[0] == ')' && item.Substring(0, pos).TrimEnd().EndsWith("(") && operand.Length > 0 && (Copyright_LorriVik_g2486._g2488(operand[0]) || operand[0] == '(' || operand[0] == '"');
 	}
 
 	/// <summary>

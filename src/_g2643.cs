@@ -78,7 +78,12 @@ internal static class _g2643
 			if (name.Length == 0 || !Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(name))
 				continue;
 			char before = Copyright_LorriVik_g3781._g3853(line, open - 1);
-			if (Copyright_LorriVik_g2486._g2488(before) || before == ')' || before == ']')
+			string code = line.Substring(0, open).TrimEnd();
+			int wordStart = code.Length;
+			while (wordStart > 0 && Copyright_LorriVik_g2486._g2488(code[wordStart - 1]))
+				wordStart--;
+			// After a keyword ("return [Stop]") the brackets start an expression, so they are VB's.
+			if (Copyright_LorriVik_g2486._g2488(before) && !_g2672(code.Substring(wordStart)) || before == ')' || before == ']')
 				continue;
 			line = line.Substring(0, open) + name + line.Substring(close + 1);
 			if (_g2672(name) || _g2673(name))

@@ -1026,6 +1026,8 @@ internal static class _g4650
 	{
 		_p3 = "";
 		_p2 = _g4380._g4392(_p0);
+		// An escaped name ("Dim [int] As Integer") is declared by its plain name, as its uses are.
+		_p0 = Copyright_LorriVik_g3781._g3829(_p0, "[" + _p2 + "]", _p2, false, false, true);
 		bool isFinal = Copyright_LorriVik_g3781._g3812(_p0, 0, _g3907._g3919, true, false, true);
 
 		bool isNullInitialized = false;
@@ -2662,7 +2664,7 @@ internal static class _g4650
 
 				if (insertedTypeVariable != null && insertedTypeVariable.ModifiersClause.Length > 0)
 				{
-					parameter = Copyright_LorriVik_g3781._g3830(parameter, name, insertedTypeVariable.ModifiersClause, false, true);
+					parameter = parameter.Substring(0, parameter.Length - name.Length) + insertedTypeVariable.ModifiersClause;
 				}
 			}
 			types += parameter;

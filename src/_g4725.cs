@@ -69,7 +69,7 @@ internal static class _g4725
 			vbArrayBrackets = declarator.Substring(nameParen);
 			declarator = declarator.Substring(0, nameParen).Trim();
 		}
-		name = declarator;
+		name = declarator.TrimStart('[').TrimEnd(']');
 
 		if (asIndex > -1)
 		{

@@ -118,6 +118,22 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void NamesThatAreJavaKeywordsAreRenamedWhereTheyStandForTheVariableOnly()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal int As Integer)\r\tDim [long] As Long = int\r\tDim a As Integer = int\rEnd Sub", true, ""));
+		Assert.Equal(new[] { "public final void S(int int_Keyword)", "{", "\tlong long_Keyword = int_Keyword;", "\tint a = int_Keyword;", "}" }, java);
+	}
+
+	[Theory]
+	[InlineData("s = i & j", "s = String.valueOf(i) + j;")]
+	[InlineData("s = \"t\" & i & j", "s = \"t\" + i + j;")]
+	public void VBsJoinOfNumbersJoinsTheirTextInJava(string statement, string expected)
+	{
+		string java = VBToJavaConverter.Conversion.Convert("Dim i As Integer = 1\rDim j As Integer = 2\rDim s As String\r" + statement, true, "");
+		Assert.Equal(expected, Lines(java)[3]);
+	}
+
+	[Fact]
 	public void ASetStopFlagEndsTheConversionWithNoResult()
 	{
 		ElvaLin.VB_to_Java_Converter.SnippetConverter converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter("Dim i As Integer = 1", true, "");
