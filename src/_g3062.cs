@@ -697,12 +697,32 @@ internal static partial class _g3062
 	}
 
 	/// <summary>
-	/// The final pass asks here whether the line was taken over together with the lines after it
-	/// (lookupIndex). No converted construct of this program is written over several lines that
-	/// must be merged, so no line is taken over.
+	/// A line left holding only an empty statement (";", from a VB statement that converts to
+	/// nothing) is taken over and not written; its trailing comment moves to the end of the next
+	/// code line (lookupIndex). After a label, the empty statement is kept: a Java label needs a
+	/// statement.
 	/// </summary>
 	internal static bool _g3105(string line, List<string> lines, ref int lookupIndex, string comment)
 	{
-		return false;
+		if (line.Trim() != ";")
+			return false;
+		for (int previous = lookupIndex - 1; previous >= 0; previous--)
+		{
+			string code = lines[previous].Trim();
+			if (code.Length > 0 && code != "ignore" && !Copyright_LorriVik_g911._g917(code, _g328._g330))
+			{
+				if (Copyright_LorriVik_g911.Copyright_LorriVik_g916(code, ':'))
+					return false;
+				break;
+			}
+		}
+		if (comment.Length > 0)
+		{
+			lookupIndex = _g3115(lines, lookupIndex + 1, true);
+			if (lookupIndex == -1)
+				return false;
+			lines[lookupIndex] = lines[lookupIndex].TrimEnd() + " " + _g328._g330 + comment;
+		}
+		return true;
 	}
 }

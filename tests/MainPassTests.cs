@@ -468,6 +468,26 @@ public class MainPassTests
 	}
 
 	[Theory]
+	[InlineData("\t\t;", "", true, "\t\tx = 2;")]
+	[InlineData("\t\t;", " two", true, "\t\tx = 2; // two")]
+	[InlineData("\t\tx = 1;", "", false, "\t\tx = 2;")]
+	public void ALoneEmptyStatementIsTakenOverWithItsComment(string line, string comment, bool takenOver, string next)
+	{
+		List<string> lines = new List<string> { "\t\tx = 0;", line, "\t\t// note", "\t\tx = 2;" };
+		int lookupIndex = 1;
+		Assert.Equal(takenOver, _g3062._g3105(line, lines, ref lookupIndex, comment));
+		Assert.Equal(next, lines[3]);
+	}
+
+	[Fact]
+	public void AnEmptyStatementAfterALabelIsKept()
+	{
+		List<string> lines = new List<string> { "\tAgain:", "\t;", "}" };
+		int lookupIndex = 1;
+		Assert.False(_g3062._g3105("\t;", lines, ref lookupIndex, ""));
+	}
+
+	[Theory]
 	[InlineData("List(Of Dictionary(Of String, Integer)) x", "List<Dictionary<String, Integer>> x")]
 	public void GenericArgumentsGetAngleBrackets(string line, string expected)
 	{
