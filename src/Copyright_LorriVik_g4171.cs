@@ -703,9 +703,11 @@ internal static class Copyright_LorriVik_g4171
 	}
 
 	/// <summary>
-	/// VB's "&amp;" always joins strings, Java's "+" only from its first String operand on: a join
-	/// whose first two operands are of known types other than String starts with the first as a
-	/// String: "a &amp; b" of two numbers ends as "String.valueOf(a) + b".
+	/// VB's "&amp;" always joins strings and binds looser than "+" and "-", Java's "+" joins only
+	/// from its first String operand on and binds as tight as "-". A sum or difference after a join
+	/// is put in parentheses ("t &amp; a + b" ends as "t + (a + b)"), and a join whose first two
+	/// operands are of known types other than String starts with the first as a String: "a &amp; b"
+	/// of two numbers ends as "String.valueOf(a) + b".
 	/// </summary>
 	private static string StartJoinsWithString(string line, Func<string, int, bool> isJoin)
 	{
@@ -714,6 +716,12 @@ internal static class Copyright_LorriVik_g4171
 		{
 			if (!isJoin(line, index))
 				continue;
+			string right = _g3062.Copyright_LorriVik_g3126(line, index, OperatorPrecedence.AdditiveOrHigher);
+			if (right.Length > _g3062.Copyright_LorriVik_g3126(line, index, OperatorPrecedence.MultiplicativeOrHigher).Length)
+			{
+				int rightStart = index + 1 + right.Length - right.TrimStart().Length;
+				line = line.Substring(0, rightStart) + "(" + right.Trim() + ")" + line.Substring(index + 1 + right.Length);
+			}
 			string left = _g3062._g3125(line, index, OperatorPrecedence.AdditiveOrHigher);
 			int leftStart = line.LastIndexOf(left, index, StringComparison.Ordinal);
 			_g409 leftType = _g3355._g3439(left);

@@ -127,6 +127,7 @@ public class SnippetConversionTests
 	[Theory]
 	[InlineData("s = i & j", "s = String.valueOf(i) + j;")]
 	[InlineData("s = \"t\" & i & j", "s = \"t\" + i + j;")]
+	[InlineData("s = \"t\" & i + j", "s = \"t\" + (i + j);")]
 	public void VBsJoinOfNumbersJoinsTheirTextInJava(string statement, string expected)
 	{
 		string java = VBToJavaConverter.Conversion.Convert("Dim i As Integer = 1\rDim j As Integer = 2\rDim s As String\r" + statement, true, "");
