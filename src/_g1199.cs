@@ -625,7 +625,8 @@ internal static class _g1199
 			int end = NumberLiteralEnd(line, i);
 			int typeCharacter = end < line.Length ? "%&@!#".IndexOf(line[end]) : -1;
 			// A date literal (#1/2/2003#) ends in '#' too, after a number that follows '/', '-' or ':'.
-			if (typeCharacter > -1 && !(end + 1 < line.Length && Copyright_LorriVik_g2486._g2488(line[end + 1])) && (i == 0 || "/-:".IndexOf(line[i - 1]) == -1))
+			// "5!=x" and the like are operators ("!=", "%=", "&&") after a number, not type characters.
+			if (typeCharacter > -1 && !(end + 1 < line.Length && (Copyright_LorriVik_g2486._g2488(line[end + 1]) || line[end + 1] == '=' || line[end + 1] == line[end])) && (i == 0 || "/-:".IndexOf(line[i - 1]) == -1))
 				line = line.Substring(0, end) + new[] { "I", "L", "D", "F", "R" }[typeCharacter] + line.Substring(end + 1);
 			i = end;
 		}
@@ -660,8 +661,9 @@ internal static class _g1199
 			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, typeName, index + 1, true)) > -1)
 			{
 				string rest = line.Substring(index + typeName.Length);
-				// A type stands alone, or before the name it declares or array brackets.
-				if (Copyright_LorriVik_g3781._g3853(line, index - 1) != '.' && (line.Trim() == typeName || System.Text.RegularExpressions.Regex.IsMatch(rest, @"^(\[\])*\s+[A-Za-z_]\w*\s*([=,;)]|$)")))
+				// A type stands alone, before the name it declares, or as a type argument ("RefObject<Any>").
+				char before = Copyright_LorriVik_g3781._g3853(line, index - 1);
+				if (before != '.' && (line.Trim() == typeName || System.Text.RegularExpressions.Regex.IsMatch(rest, @"^(\[\])*\s+[A-Za-z_]\w*\s*([=,;)]|$)") || (before == '<' && System.Text.RegularExpressions.Regex.IsMatch(rest, @"^(\[\])*\s*[>,]")) || (before == ',' && System.Text.RegularExpressions.Regex.IsMatch(rest, @"^(\[\])*\s*>"))))
 				{
 					_g2762._g2785(_g444.AppConvertsFromVBDotNetNotVB6);
 					return;

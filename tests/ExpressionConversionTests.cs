@@ -48,6 +48,7 @@ public class ExpressionConversionTests
 	[InlineData("y = 1.5! * 2# + 3@", "y = 1.5F * 2D + 3")]
 	[InlineData("z = 2.5E+3#", "z = 2.5E+3D")]
 	[InlineData("a1% = \"5%\"", "a1% = \"5%\"")]
+	[InlineData("if (5!=x && 3&&y)", "if (5!=x && 3&&y)")]
 	public void LiteralTypeCharactersBecomeJavaSuffixes(string line, string expected)
 	{
 		_g1199.Copyright_LorriVik_g1326(ref line);

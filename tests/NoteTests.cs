@@ -42,7 +42,9 @@ public class NoteTests
 	[InlineData("\tVariant v = null;", true)]
 	[InlineData("Currency", true)]
 	[InlineData("private static native int F(Any[] x);", true)]
+	[InlineData("private static native int G(examplesoft.RefObject<Any> x);", true)]
 	[InlineData("int Any = 1;", false)]
+	[InlineData("f(a, Any, b);", false)]
 	[InlineData("var b = lst.Any((x) -> x > 1);", false)]
 	public void AVb6TypeInAConvertedLineIsReported(string line, bool reported)
 	{
