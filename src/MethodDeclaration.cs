@@ -1061,6 +1061,8 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 		this.Initialize(line, accessModifier, inInterface, suppressStatic, inModule);
 		Copyright_LorriVik_g4171._g4272(ref line, out bool _, out string _);
 		ModifierConverter.RemoveOverloadsKeyword(ref line);
+		// Iterator has no Java counterpart; each Yield of the body is reported.
+		line = Copyright_LorriVik_g3781._g3830(line, "Iterator ", "", false, true);
 		string text;
 		_g4650.Copyright_LorriVik_g4661(ref line, true, out text);
 		if (this.IsMustOverride)
@@ -1213,7 +1215,7 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 			{
 				if (!this.IsFunction)
 				{
-					line = Copyright_LorriVik_g3781._g3830(line, _g3907._g4025 + " ", "void ", false, true);
+					line = Copyright_LorriVik_g3781._g3830(line, _g3907._g4025 + " ", this.IsConstructor ? "" : "void ", false, true);
 				}
 			}
 		}

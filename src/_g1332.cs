@@ -93,6 +93,9 @@ internal static class _g1332
 					continue;
 				if (Copyright_LorriVik_g3781._g3812(line, end, "." + DotNetToJavaHelperClasses.RefArgValueFieldName, false, true, true))
 					continue;
+				// A whole argument left bare was passed on as the RefObject to a ByRef parameter.
+				if ((Copyright_LorriVik_g3781._g3853(line, index - 1) == '(' || Copyright_LorriVik_g3781._g3853(line, index - 1) == ',') && (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == ')' || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == ','))
+					continue;
 				line = line.Substring(0, end) + "." + DotNetToJavaHelperClasses.RefArgValueFieldName + line.Substring(end);
 			}
 		}

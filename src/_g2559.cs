@@ -926,7 +926,7 @@ internal static class _g2559
 	/// <summary>
 	/// A primitive type keyword cannot qualify a member in Java: the static members of the
 	/// built-in types belong to the wrapper classes ("int.MAX_VALUE" gives "Integer.MAX_VALUE",
-	/// "char.IsDigit(c)" gives "Character.IsDigit(c)"). The class literal "int.class" stays.
+	/// "char.IsDigit(c)" gives "Character.IsDigit(c)"). The class literal "int.class" and a variable arity "int..." stay.
 	/// </summary>
 	internal static void Copyright_LorriVik_g2606(ref string line)
 	{
@@ -936,7 +936,7 @@ internal static class _g2559
 			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, keyword, index + 1, true)) > -1)
 			{
 				int dot = index + keyword.Length;
-				if (dot >= line.Length || line[dot] != '.' || Copyright_LorriVik_g3781._g3812(line, dot + 1, "class", false, true) || Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
+				if (dot >= line.Length || line[dot] != '.' || dot + 1 < line.Length && line[dot + 1] == '.' || Copyright_LorriVik_g3781._g3812(line, dot + 1, "class", false, true) || Copyright_LorriVik_g3781._g3853(line, index - 1) == '.')
 					continue;
 				line = line.Substring(0, index) + _g2593(keyword) + line.Substring(dot);
 			}

@@ -58,6 +58,12 @@ internal static class _g4725
 		}
 		else if (Copyright_LorriVik_g3781._g3812(parameter, 0, "ByVal", false, true, true))
 			parameter = parameter.Substring("ByVal".Length).Trim();
+		// "ByVal ParamArray xs()": the order the editor writes.
+		if (!isParamArray && Copyright_LorriVik_g3781._g3812(parameter, 0, "ParamArray", false, true, true))
+		{
+			isParamArray = true;
+			parameter = parameter.Substring("ParamArray".Length).Trim();
+		}
 
 		string vbArrayBrackets = "";
 		string vbTypeArguments = "";

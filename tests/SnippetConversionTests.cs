@@ -117,6 +117,26 @@ public class SnippetConversionTests
 		Assert.Contains("\tpublic final void Foo()", java);
 	}
 
+	[Theory]
+	[InlineData("Class Account\r\tPrivate owner As String\r\tSub New(ByVal o As String)\r\t\towner = o\r\tEnd Sub\rEnd Class", "\tpublic Account(String o)")]
+	[InlineData("Friend Enum E\r\tA\rEnd Enum", "public enum E")]
+	[InlineData("Class C\r\tSub S(ParamArray xs() As Integer)\r\tEnd Sub\rEnd Class", "\tpublic final void S(int... xs)")]
+	[InlineData("Class C\r\tSub S(ByVal ParamArray xs() As Integer)\r\tEnd Sub\rEnd Class", "\tpublic final void S(int... xs)")]
+	[InlineData("Class C\r\tIterator Function F() As IEnumerable(Of Integer)\r\t\tYield 1\r\tEnd Function\rEnd Class", "\tpublic final Iterable<Integer> F()")]
+	public void ATypeOrMemberHeaderIsValidJava(string source, string header)
+	{
+		Assert.Contains(header, Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
+	}
+
+	[Fact]
+	public void AByRefParameterPassedToAByRefParameterIsPassedAsItsRefObject()
+	{
+		string source = "Class C\r\tSub Swap(ByRef a As Integer, ByRef b As Integer)\r\tEnd Sub\r\tSub Order(ByRef a As Integer, ByRef b As Integer)\r\t\tIf a > b Then Swap(a, b)\r\tEnd Sub\rEnd Class";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\t\tif (a.refArgValue > b.refArgValue)", java);
+		Assert.Contains("\t\t\tSwap(a, b);", java);
+	}
+
 	[Fact]
 	public void NamesThatAreJavaKeywordsAreRenamedWhereTheyStandForTheVariableOnly()
 	{

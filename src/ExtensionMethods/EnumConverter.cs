@@ -45,9 +45,9 @@ namespace ExtensionMethods
                 Copyright_LorriVik_g4171._g4192(ref line, Copyright_LorriVik_g4811._g4600._g2954 || isInModule);
             }
 
-            // The name is read again after modifiers are converted, since the conversion may have
-            // changed the text in front of it.
-            string convertedName = _g4380.EnumName(line);
+            // The name read before the modifiers were converted: the reader knows only VB's
+            // modifiers, and Friend is now "internal".
+            string convertedName = enumName;
             line = Copyright_LorriVik_g3781._g3830(line, "Enum", "enum", false, true);
 
             if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, _g3907._g4020, 0, true) > -1)
