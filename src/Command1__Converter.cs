@@ -139,9 +139,16 @@ internal static class Command1__Converter
 				return this;
 			}
 		}
+		/// <summary>
+		/// Called when lines were inserted before the statement. This pass writes every block with
+		/// braces and the inserted lines are already in the output, so nothing is left to record.
+		/// </summary>
 		public void MarkModified(bool includeBlock = false)
 		{
 		}
+		/// <summary>
+		/// Asks for braces around a loop body: this pass writes every block with braces.
+		/// </summary>
 		public void SetRequiresBraces(bool requiresBraces)
 		{
 		}

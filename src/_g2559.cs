@@ -679,11 +679,24 @@ internal static class _g2559
 	}
 
 	/// <summary>
-	/// Runs where VB's "&amp;" has already become "+" (Copyright_LorriVik_g4171._g4224) and VB's And
-	/// has become Java's "&amp;" (_g4225): an "&amp;" left here is Java's and stays.
+	/// VB's "&gt;&gt;" on an unsigned operand shifts in zeros; the unsigned types become Java's signed
+	/// ones, so it is Java's logical right shift "&gt;&gt;&gt;" there ("&gt;&gt;=" becomes "&gt;&gt;&gt;=").
 	/// </summary>
 	internal static void Copyright_LorriVik_g2591(ref string line)
 	{
+		int index = -1;
+		while ((index = Copyright_LorriVik_g3781._g3835(line, ">>", index + 1, false, true)) > -1)
+		{
+			if (index + 2 < line.Length && line[index + 2] == '>' || index > 0 && line[index - 1] == '>')
+			{
+				index += 2;
+				continue;
+			}
+			_g409 leftType = _g3355._g3439(_g3062._g3125(line, index, OperatorPrecedence.AdditiveOrHigher).Trim());
+			if (leftType == _g409.UnsignedInt || leftType == _g409.UnsignedLong || leftType == _g409.UnsignedShort)
+				line = line.Insert(index, ">");
+			index += 2;
+		}
 	}
 
 	/// <summary>

@@ -271,6 +271,8 @@ public class MainPassTests
 	[InlineData("z = new ArrayList<>()", "z = new ArrayList<>()")]
 	public void ArithmeticAndStringOperatorsConvert(string line, string expected)
 	{
+		// The variables of an earlier conversion are not known here, as in a new job.
+		MemberSymbolTable.Instance.Clear();
 		Assert.Equal(expected, Apply(Copyright_LorriVik_g4171._g4224, line));
 	}
 

@@ -155,6 +155,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ARightShiftOfAnUnsignedOperandIsJavasLogicalShift()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal n As Integer, ByVal u As UInteger)\r\tn = n >> 1\r\tu = u >> n\rEnd Sub", true, ""));
+		Assert.Equal(new[] { "\tn = n >> 1;", "\tu = u >>> n;" }, java.Where(line => line.Contains(">>") && !line.StartsWith("//")).ToArray());
+	}
+
+	[Fact]
 	public void ASetStopFlagEndsTheConversionWithNoResult()
 	{
 		ElvaLin.VB_to_Java_Converter.SnippetConverter converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter("Dim i As Integer = 1", true, "");
