@@ -285,6 +285,9 @@ internal sealed class ConvertedMethod : MemberBase
 
             if (CallMatcher.TryFindCall(code, name, position, Signature, out qualifier, out statementStart, out callEnd, out typeArguments))
             {
+                // An unqualified name of a local or parameter (in any case) is that variable: it hides the member.
+                if (qualifier.Length == 0 && (MemberSymbolTable.Instance.IsLocalVariableName(name) || MemberSymbolTable.Instance.IsParameterName(name)))
+                    continue;
                 if (CallMatcher.IsMatchingCall(code, name, position, scope, IsStatic,
                     DeclaringTypeName, DeclaringTypeKey, Accessibility, qualifier, contextTypeName, Signature, isStaticContext, CodeOrigin.UserCode,
                     Parameters, TypeParameters, IsOverride, IsReferenced,

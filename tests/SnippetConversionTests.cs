@@ -131,10 +131,10 @@ public class SnippetConversionTests
 	[Fact]
 	public void AByRefParameterPassedToAByRefParameterIsPassedAsItsRefObject()
 	{
-		string source = "Class C\r\tSub Swap(ByRef a As Integer, ByRef b As Integer)\r\tEnd Sub\r\tSub Order(ByRef a As Integer, ByRef b As Integer)\r\t\tIf a > b Then Swap(a, b)\r\tEnd Sub\rEnd Class";
+		string source = "Class C\r\tSub Swap(ByRef p As Integer, ByRef q As Integer)\r\tEnd Sub\r\tSub Order(ByRef p As Integer, ByRef q As Integer)\r\t\tIf p > q Then Swap(p, q)\r\tEnd Sub\rEnd Class";
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
-		Assert.Contains("\t\tif (a.refArgValue > b.refArgValue)", java);
-		Assert.Contains("\t\t\tSwap(a, b);", java);
+		Assert.Contains("\t\tif (p.refArgValue > q.refArgValue)", java);
+		Assert.Contains("\t\t\tSwap(p, q);", java);
 	}
 
 	[Fact]
@@ -152,6 +152,13 @@ public class SnippetConversionTests
 	{
 		string java = VBToJavaConverter.Conversion.Convert("Dim i As Integer = 1\rDim j As Integer = 2\rDim s As String\r" + statement, true, "");
 		Assert.Equal(expected, Lines(java)[3]);
+	}
+
+	[Fact]
+	public void AParameterNamedLikeAPropertyInAnotherCaseHidesIt()
+	{
+		string source = "Class Account\r\tPrivate total As Integer\r\tSub New(ByVal balance As Integer)\r\t\ttotal = balance\r\tEnd Sub\r\tReadOnly Property Balance() As Integer\r\t\tGet\r\t\t\tReturn total\r\t\tEnd Get\r\tEnd Property\rEnd Class";
+		Assert.Contains("\t\ttotal = balance;", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
 	}
 
 	[Fact]
