@@ -124,16 +124,37 @@ internal static class _g1199
 			ExtensionMethods.HelperClasses.SetNeeded(ExtensionMethods.HelperClassType.FloatingPointToIntegerHelper);
 	}
 
+	private static readonly string[] ConversionFunctions = { "CBool", "CByte", "CChar", "CDbl", "CDec", "CInt", "CLng", "CSByte", "CShort", "CSng", "CStr", "CUInt", "CULng", "CUShort", "CObj" };
+
 	/// <summary>
 	/// VB's conversion functions become Java casts: CBool(x) gives (boolean)x, CStr(x) gives
-	/// String.valueOf(x), and CInt, CLng, CShort and CSByte of a floating-point value call the
-	/// FloatingPointToInteger helper, which rounds as VB does.
+	/// String.valueOf(x), a String is parsed (CInt(s) gives Integer.parseInt(s)), and CInt, CLng,
+	/// CShort and CSByte of a floating-point value call the FloatingPointToInteger helper, which
+	/// rounds as VB does. CType to a built-in type and System.Convert's To methods convert as the
+	/// function of that type (CType(x, Integer) and Convert.ToInt32(x) as CInt(x)); DirectCast,
+	/// and CType to any other type, is a cast: DirectCast(o, String) gives (String)o.
 	/// </summary>
 	internal static void Copyright_LorriVik_g1321(ref string line)
 	{
 		if (line.IndexOf('(') < 0)
 			return;
-		foreach (string function in new[] { "CBool", "CByte", "CChar", "CDbl", "CDec", "CInt", "CLng", "CSByte", "CShort", "CSng", "CStr", "CUInt", "CULng", "CUShort", "CObj" })
+		foreach (string cast in new[] { "CType", "DirectCast" })
+		{
+			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, cast, 0, true) < 0)
+				continue;
+			bool converts = cast == "CType";
+			_g2559.RewriteCalls(ref line, cast, arguments => arguments.Length == 2 ? Cast(arguments[0], arguments[1], converts) : null, true);
+		}
+		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "Convert", 0, true) > -1)
+		{
+			foreach (string method in new[] { "ToBoolean", "ToByte", "ToChar", "ToDecimal", "ToDouble", "ToInt16", "ToInt32", "ToInt64", "ToSByte", "ToSingle", "ToString", "ToUInt16", "ToUInt32", "ToUInt64" })
+			{
+				string type = method.Substring("To".Length);
+				foreach (string qualifier in new[] { "System.Convert.", "Convert." })
+					_g2559.RewriteCalls(ref line, qualifier + method, arguments => arguments.Length == 1 ? Cast(arguments[0], type, true) : null, true);
+			}
+		}
+		foreach (string function in ConversionFunctions)
 		{
 			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
 				continue;
@@ -152,8 +173,29 @@ internal static class _g1199
 			ExtensionMethods.HelperClasses.SetNeeded(ExtensionMethods.HelperClassType.FloatingPointToIntegerHelper);
 			return DotNetToJavaHelperClasses.FloatingPointToIntegerHelperClassName + "." + helperMethod + "(" + argument + ")";
 		}
-		string javaType = function == "CObj" ? "Object" : _g3355._g3435(_g3355.ConversionFunctionType(function));
+		_g409 type = _g3355.ConversionFunctionType(function);
+		string parse = _g2559.ElvaLin_g2596(type);
+		if (parse.Length > 0 && _g3355._g3439(argument) == _g409.String)
+			return parse + "(" + argument + ")";
+		string javaType = function == "CObj" ? "Object" : _g3355._g3435(type);
 		return "(" + javaType + ")" + _g2559.Parenthesize(argument);
+	}
+
+	private static string Cast(string argument, string type, bool converts)
+	{
+		_g409 builtIn = _g3355._g3430(type);
+		if (converts && builtIn != _g409.None)
+		{
+			foreach (string function in ConversionFunctions)
+			{
+				if (_g3355.ConversionFunctionType(function) == builtIn)
+					return Conversion(function, argument);
+			}
+		}
+		string typeName, typeArguments, arrayBrackets;
+		_g3062.Copyright_LorriVik_g3101(type, out typeName, out typeArguments, out arrayBrackets);
+		_g4492._g4499(ref typeArguments, ref arrayBrackets);
+		return "(" + TypeNameConversion.ConvertTypeName(typeName) + typeArguments + arrayBrackets + ")" + _g2559.Parenthesize(argument);
 	}
 
 	private static bool IsFloatingPoint(string expression)

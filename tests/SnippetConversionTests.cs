@@ -154,6 +154,19 @@ public class SnippetConversionTests
 		Assert.Equal(expected, Lines(java)[3]);
 	}
 
+	[Theory]
+	[InlineData("num = CType(boxed, Integer)", "num = (int)boxed;")]
+	[InlineData("num = CType(dbl, Integer)", "num = FloatingPointToInteger.ToInt32(dbl);")]
+	[InlineData("str = DirectCast(boxed, String)", "str = (String)boxed;")]
+	[InlineData("num = DirectCast(boxed, Integer()).Length", "num = ((int[])boxed).length;")]
+	[InlineData("num = Convert.ToInt32(text)", "num = Integer.parseInt(text);")]
+	[InlineData("num = System.Convert.ToInt32(dbl)", "num = FloatingPointToInteger.ToInt32(dbl);")]
+	public void CastsAndConvertCallsBecomeJavaCastsOrTheConversionOfTheirType(string statement, string expected)
+	{
+		string java = VBToJavaConverter.Conversion.Convert("Sub S(ByVal boxed As Object, ByVal text As String, ByVal dbl As Double)\r\tDim num As Integer\r\tDim str As String\r\t" + statement + "\rEnd Sub", true, "");
+		Assert.Equal("\t" + expected, Lines(java)[4]);
+	}
+
 	[Fact]
 	public void AParameterNamedLikeAPropertyInAnotherCaseHidesIt()
 	{
