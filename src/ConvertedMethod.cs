@@ -495,6 +495,12 @@ internal sealed class ConvertedMethod : MemberBase
                 string convertedArguments;
                 bool failed, blockChanged, statementMoved;
 
+                // A ByRef argument's temporary takes the type a type parameter stands for.
+                if (IsGeneric && typeArguments.Length == 0)
+                {
+                    typeArguments = TypeNameHelper.InferTypeArguments(arguments, Parameters);
+                }
+
                 convertedArguments = ConvertArguments(ref code, arguments,
                                     Signature.HasVarArgs, output, pendingLines, ref lineIndex, tempCounters, qualifier, typeArguments,
                                     out failed, out blockChanged, out statementMoved,
@@ -619,8 +625,8 @@ internal sealed class ConvertedMethod : MemberBase
         }
 
         // Generic calls and getter properties may need a cast or conversion of the result, based
-        // on the resolved type arguments.
-        if (IsGeneric || (IsProperty && UsesGetter))
+        // on the resolved type arguments. A generic Sub has no result.
+        if ((IsGeneric || (IsProperty && UsesGetter)) && ReturnType != null)
         {
             if (callStart < code.Length && Copyright_LorriVik_g3781._g3812(code, callStart, callName, false, false, false))
             {

@@ -426,7 +426,10 @@ internal static partial class _g4380
 		bool isOverride = HasWord(words, keywordIndex, "Overrides");
 		bool isExtension = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(member.Line, "Extension", 0, false) > -1 && member.Line.TrimStart().StartsWith("<");
 		bool isAsync = HasWord(words, keywordIndex, "Async");
+		// Parameters typed by the method's own type parameters know their positions.
+		Copyright_LorriVik_g4811._g4600.Copyright_LorriVik_g881(declaration);
 		MemberSymbolTable.Instance.AddMethod(methodKind, name, typeName, declaration, isInterface, isShared, isOverride, isPrivate, isExtension, true, isAsync);
+		Copyright_LorriVik_g4811._g4600._g868();
 	}
 
 	/// <summary>

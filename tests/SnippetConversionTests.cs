@@ -138,6 +138,15 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void AGenericSubsByRefArgumentsAreRefObjectsOfTheInferredType()
+	{
+		string source = "Module M\r\tSub Swap(Of T)(ByRef x As T, ByRef y As T)\r\tEnd Sub\r\tSub S()\r\t\tDim m As Integer = 1\r\t\tDim n As Integer = 2\r\t\tSwap(m, n)\r\tEnd Sub\rEnd Module";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\t\texamplesoft.RefObject<Integer> tempRef_m = new examplesoft.RefObject<Integer>(m);", java);
+		Assert.Contains("\t\tSwap(tempRef_m, tempRef_n);", java);
+	}
+
+	[Fact]
 	public void NamesThatAreJavaKeywordsAreRenamedWhereTheyStandForTheVariableOnly()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal int As Integer)\r\tDim [long] As Long = int\r\tDim a As Integer = int\rEnd Sub", true, ""));
