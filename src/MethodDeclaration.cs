@@ -1057,6 +1057,9 @@ internal sealed class MethodDeclaration : MemberDeclarationBase
 	public void ConvertHeader(string accessModifier, ref string line, bool inInterface, bool inModule, bool suppressStatic, bool parameterOption, List<string> extraLines, List<string> allLines, int lineIndex, bool skipRename, out bool returnsTuple)
 	{
 		returnsTuple = false;
+		// "Property P As List(Of T)" has no parameter list: the one read below must not be its type's.
+		if (this.IsProperty && line.IndexOf('(') > -1 && DeclarationParser.ParameterListStart(line) == -1 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "As", 0, true) > 0)
+			line = line.Insert(Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, "As", 0, true) - 1, "()");
 		extraLines.Clear();
 		this.Initialize(line, accessModifier, inInterface, suppressStatic, inModule);
 		Copyright_LorriVik_g4171._g4272(ref line, out bool _, out string _);

@@ -123,6 +123,7 @@ public class SnippetConversionTests
 	[InlineData("Class C\r\tSub S(ParamArray xs() As Integer)\r\tEnd Sub\rEnd Class", "\tpublic final void S(int... xs)")]
 	[InlineData("Class C\r\tSub S(ByVal ParamArray xs() As Integer)\r\tEnd Sub\rEnd Class", "\tpublic final void S(int... xs)")]
 	[InlineData("Class C\r\tIterator Function F() As IEnumerable(Of Integer)\r\t\tYield 1\r\tEnd Function\rEnd Class", "\tpublic final Iterable<Integer> F()")]
+	[InlineData("Class C\r\tReadOnly Property P As List(Of Integer)\r\t\tGet\r\t\t\tReturn Nothing\r\t\tEnd Get\r\tEnd Property\rEnd Class", "\tpublic final ArrayList<Integer> getP()")]
 	public void ATypeOrMemberHeaderIsValidJava(string source, string header)
 	{
 		Assert.Contains(header, Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
