@@ -2460,6 +2460,16 @@ internal static class _g4650
 		MemberSymbolTable.Instance.ClassifyExpression(Copyright_LorriVik_p1, out isProperty, out isField, out isFunctionCall, out isArrayElement, out isWriteableMember, out isReadOnly, out isClonedRefTypeArrayArg);
 
 		bool isSimpleName = Copyright_LorriVik_g2486.Copyright_LorriVik_g2491(_p0);
+		// The classifier's outs are, in order: literal, known member, property, conversion, static
+		// variable, this/super, parenthesized. An argument it does not classify is still given a
+		// temporary: an element of a variable (arr(0)) is written back like a static variable, any
+		// other expression (k + 1) is passed as a copy like a conversion.
+		if (!(isClonedRefTypeArrayArg || isSimpleName || isProperty || isField || isArrayElement || isWriteableMember))
+		{
+			int openIndex = Copyright_LorriVik_g911.Copyright_LorriVik_g916(Copyright_LorriVik_p1, ')') ? _g373.Copyright_LorriVik_g386(Copyright_LorriVik_p1, Copyright_LorriVik_p1.Length - 1) : -1;
+			isWriteableMember = openIndex > 0 && MemberSymbolTable.Instance.FindVariable(Copyright_LorriVik_p1.Substring(0, openIndex).Trim()) != null;
+			isArrayElement = !isWriteableMember;
+		}
 		if (isClonedRefTypeArrayArg || isSimpleName || isProperty || isField || isArrayElement || isWriteableMember)
 		{
 			if (isClonedRefTypeArrayArg)

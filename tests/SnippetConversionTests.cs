@@ -192,6 +192,15 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void AnArrayElementPassedByRefIsWrittenBackAndAnExpressionIsPassedAsACopy()
+	{
+		string source = "Sub Inc(ByRef x As Integer)\r\tx += 1\rEnd Sub\rSub S(ByVal k As Integer)\r\tDim arr(3) As Integer\r\tInc(arr(0))\r\tInc(k + 1)\rEnd Sub";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Equal(new[] { "\texamplesoft.RefObject<Integer> tempRef_Object = new examplesoft.RefObject<Integer>(arr[0]);", "\tInc(tempRef_Object);", "\tarr[0] = tempRef_Object.refArgValue;",
+			"\texamplesoft.RefObject<Integer> tempRef_Object2 = new examplesoft.RefObject<Integer>(k + 1);", "\tInc(tempRef_Object2);" }, java.SkipWhile(line => !line.Contains("arr = ")).Skip(1).TakeWhile(line => line != "}").ToArray());
+	}
+
+	[Fact]
 	public void ASetStopFlagEndsTheConversionWithNoResult()
 	{
 		ElvaLin.VB_to_Java_Converter.SnippetConverter converter = new ElvaLin.VB_to_Java_Converter.SnippetConverter("Dim i As Integer = 1", true, "");
