@@ -1084,9 +1084,7 @@ internal static class Command1__Converter
 							{
 								if (line.IndexOf('.') > -1)
 									_g1199.Copyright_LorriVik_g1256(ref line);
-								Copyright_LorriVik_g4171._g4193(ref line);
 								string typeName = Copyright_LorriVik_g4811._g4600._g2942();
-								_g4650._g4663(ref line);
 								if (line.IndexOf('=') > -1)
 									Copyright_LorriVik_g4171._g4238(ref line);
 								// Assignment handlers run in order, and the first one that writes
@@ -1109,6 +1107,8 @@ internal static class Command1__Converter
 									if (assignmentDone)
 										return false;
 								}
+								Copyright_LorriVik_g4171._g4193(ref line);
+								_g4650._g4663(ref line);
 								_g1332._g1342(ref line, refParameters);
 								// A ReDim that is still present at this point was not resolved.
 								if (Copyright_LorriVik_g3781._g3812(line, 0, _g3907._g4014, true, false, true))

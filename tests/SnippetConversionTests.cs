@@ -215,4 +215,12 @@ public class SnippetConversionTests
 		}
 		Assert.Equal("", converter.ConvertedCode);
 	}
+
+	[Fact]
+	public void IsComparesReferencesWhereEqualsComparesObjectValues()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(o As Object, o2 As Object)\r\tDim b As Boolean = o Is o2\r\tb = o IsNot o2 OrElse o = o2\rEnd Sub", true, ""));
+		Assert.Contains("\tboolean b = o == o2;", java);
+		Assert.Contains("\tb = o != o2 || o.equals(o2);", java);
+	}
 }
