@@ -440,7 +440,8 @@ internal sealed class ConvertedMethod : MemberBase
             // A property that is not treated as an accessor is written without an argument list.
             CallSyntax.RemoveParentheses(ref code, callName, callStart, ref callEnd);
         }
-        else if (!IsConstructor && FixedParameterCount == 0)
+        // A method reference ("this::M") is not called.
+        else if (!IsConstructor && FixedParameterCount == 0 && !code.Substring(0, callStart).EndsWith("::"))
         {
             bool parenthesesAdded;
             CallSyntax.AddParentheses(ref code, out parenthesesAdded, callName, callStart,

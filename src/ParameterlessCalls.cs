@@ -22,7 +22,7 @@ internal static class ParameterlessCalls
 	/// <summary>
 	/// Names of functions read in the expressions of a statement: "x = Rnd * 6" becomes
 	/// "x = Rnd() * 6". A name after a '.', one that is called or assigned already, a type name
-	/// (after New, As or Of) and, in a declaration, the text before the initializer are left
+	/// (after New, As or Of), the method AddressOf names and, in a declaration, the text before the initializer are left
 	/// alone.
 	/// </summary>
 	public static void AddToExpressions(ref string line, bool isDeclaration, Func<string, bool> isFunction)
@@ -109,7 +109,7 @@ internal static class ParameterlessCalls
 	private static bool IsTypeName(string line, int index)
 	{
 		string before = line.Substring(0, index).TrimEnd();
-		foreach (string word in new[] { "New", "new", "As", "Of" })
+		foreach (string word in new[] { "New", "new", "As", "Of", "AddressOf" })
 		{
 			if (before.EndsWith(" " + word) || before == word || before.EndsWith("(" + word))
 				return true;

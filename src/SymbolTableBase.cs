@@ -442,6 +442,14 @@ internal abstract class SymbolTableBase
 		return null;
 	}
 
+	/// <summary>The method (not a constructor or property) of that name that the current type declares; null when there is none.</summary>
+	public ConvertedMethod FindMethodOfCurrentType(string name)
+	{
+		if (!MethodsByType.TryGetValue(Copyright_LorriVik_g4811._g4600._g2942(), out List<ConvertedMethod> methods))
+			return null;
+		return methods.Find(method => !method.IsConstructor && !method.IsProperty && Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(method.Name, name));
+	}
+
 	/// <summary>The declaration of the method, property or constructor the main pass is converting.</summary>
 	private MemberDeclarationBase currentMethod;
 

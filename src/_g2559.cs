@@ -499,7 +499,8 @@ internal static class _g2559
 	}
 
 	/// <summary>
-	/// "AddressOf M" becomes the method reference "::M" ("AddressOf o.M" gives "o::M"); a
+	/// "AddressOf M" becomes the method reference "::M" ("this::M" or "Type::M" for a method the
+	/// current type declares, "AddressOf o.M" gives "o::M"); a
 	/// delegate creation around it ("New D(AddressOf M)") is left out, since Java converts the
 	/// reference to the functional interface itself.
 	/// </summary>
@@ -518,7 +519,9 @@ internal static class _g2559
 			if (target.Length == 0)
 				continue;
 			int lastDot = target.LastIndexOf('.');
-			string reference = lastDot < 0 ? "::" + target : target.Substring(0, lastDot) + "::" + target.Substring(lastDot + 1);
+			ConvertedMethod own = lastDot < 0 ? MemberSymbolTable.Instance.FindMethodOfCurrentType(target) : null;
+			string qualifier = own == null ? "" : own.IsStatic ? own.DeclaringTypeName : "this";
+			string reference = lastDot < 0 ? qualifier + "::" + target : target.Substring(0, lastDot) + "::" + target.Substring(lastDot + 1);
 
 			int start = index;
 			int end = nameEnd;

@@ -223,4 +223,12 @@ public class SnippetConversionTests
 		Assert.Contains("\tboolean b = o == o2;", java);
 		Assert.Contains("\tb = o != o2 || o.equals(o2);", java);
 	}
+
+	[Fact]
+	public void AddressOfAMethodOfTheTypeGivesAQualifiedMethodReference()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class C\r\tSub A()\r\tEnd Sub\r\tShared Function B() As Integer\r\t\tReturn 1\r\tEnd Function\r\tSub S()\r\t\tDim x As Action = AddressOf A\r\t\tDim y As Func(Of Integer) = AddressOf B\r\tEnd Sub\rEnd Class", true, ""));
+		Assert.Contains("\t\tAction x = this::A;", java);
+		Assert.Contains("\t\tFunc<Integer> y = C::B;", java);
+	}
 }
