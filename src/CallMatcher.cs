@@ -74,15 +74,13 @@ internal static class CallMatcher
 	/// member), and a module member may be called unqualified. A private member is reached only from
 	/// its own type. The arguments must fit the parameters; arguments given to a member without
 	/// parameters index its result, unless a same-named overload needs arguments (hasArityConflict).
-	/// The main pass sets isStaticContext on a declaration line: there the initializer after " = "
-	/// may still call this type's members unqualified.
+	/// isStaticContext is the main pass's declaration-line flag (see IsDeclaredName).
 	/// </summary>
 	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility,
 		string qualifier, string contextTypeName, MethodSignature signature, bool isStaticContext, CodeOrigin origin, List<ConvertedParameter> parameters, string typeParameters,
 		bool isFunction, bool hasArityConflict, bool isVoid)
 	{
-		int initializer = Copyright_LorriVik_g3781._g3835(code, " = ", 0, false, true);
-		return QualifierFits(scope, isStatic, declaringTypeName, declaringTypeKey, accessibility, qualifier, contextTypeName, isStaticContext && (initializer == -1 || position < initializer))
+		return QualifierFits(scope, isStatic, declaringTypeName, declaringTypeKey, accessibility, qualifier, contextTypeName, IsDeclaredName(code, position, isStaticContext))
 			&& ArgumentsFit(code, name, position, signature, parameters, hasArityConflict);
 	}
 
@@ -94,18 +92,21 @@ internal static class CallMatcher
 		string qualifier, string contextTypeName, string variableName, bool isStaticContext, CodeOrigin origin, List<ConvertedParameter> parameters,
 		bool isFunction, bool hasArityConflict, bool isVoid, bool isLeftSide)
 	{
-		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, isStaticContext);
+		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, IsDeclaredName(code, position, isStaticContext));
 	}
 
 	/// <summary>
 	/// The same test for a field or local variable read by name: its qualifier must fit, and an
 	/// argument list after the name belongs to it only when the variable takes one (an array, an
-	/// indexed collection or string, a delegate).
+	/// indexed collection or string, a delegate). An unqualified name of a local or parameter is
+	/// that variable: it hides a field of that name.
 	/// </summary>
 	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string fileName, string accessibility,
 		string qualifier, string contextTypeName, bool isStaticContext, CodeOrigin origin, bool takesArguments)
 	{
-		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, isStaticContext)
+		if (scope != Scope.Local && qualifier.Length == 0 && (MemberSymbolTable.Instance.IsLocalVariableName(name) || MemberSymbolTable.Instance.IsParameterName(name)))
+			return false;
+		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, IsDeclaredName(code, position, isStaticContext))
 			&& (takesArguments || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(code, position + name.Length) != '(');
 	}
 
@@ -127,6 +128,16 @@ internal static class CallMatcher
 		int dot = code.LastIndexOf('.', position - 1);
 		string qualifier = _g3062._g3125(code, dot, OperatorPrecedence.UnaryOps).Trim();
 		return qualifier.Length > 0 && MemberSymbolTable.Instance.FindType(qualifier) != null;
+	}
+
+	/// <summary>
+	/// On a declaration line (isDeclaration) the names before " = " are the ones declared, which may
+	/// shadow a member of the type; the initializer after it reads the members as any other line.
+	/// </summary>
+	private static bool IsDeclaredName(string code, int position, bool isDeclaration)
+	{
+		int initializer = Copyright_LorriVik_g3781._g3835(code, " = ", 0, false, true);
+		return isDeclaration && (initializer == -1 || position < initializer);
 	}
 
 	private static bool IsNameCharacter(char c)
@@ -154,7 +165,7 @@ internal static class CallMatcher
 		return TryFindCall(code, name, position, (MethodSignature)null, out qualifier, out statementStart, out int _, out string _);
 	}
 
-	private static bool QualifierFits(Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility, string qualifier, string contextTypeName, bool isStaticContext)
+	private static bool QualifierFits(Scope scope, bool isStatic, string declaringTypeName, string declaringTypeKey, string accessibility, string qualifier, string contextTypeName, bool isDeclaredName)
 	{
 		if (scope == Scope.Local)
 			return qualifier.Length == 0;
@@ -162,7 +173,7 @@ internal static class CallMatcher
 		{
 			if (qualifier.Length > 0 && !IsSelf(qualifier) && !NamesType(qualifier, declaringTypeName, declaringTypeKey))
 				return false;
-			return qualifier.Length > 0 || !isStaticContext || isStatic || declaringTypeName != contextTypeName;
+			return qualifier.Length > 0 || !isDeclaredName || isStatic || declaringTypeName != contextTypeName;
 		}
 		if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(accessibility, "Private") && !Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(contextTypeName, declaringTypeName))
 			return false;

@@ -1356,7 +1356,7 @@ internal static class _g4650
 		{
 			asIndex = -1;
 		}
-		if (asIndex > 0 && asIndex == Copyright_LorriVik_g3781._g3835(Copyright_LorriVik_p1, " As new ", 0, false, true))
+		if (asIndex > 0 && asIndex == Copyright_LorriVik_g3781._g3835(Copyright_LorriVik_p1, " As new ", 0, false, false))
 		{
 			Copyright_LorriVik_g4171._g4248(ref Copyright_LorriVik_p1, asIndex + 1);
 			equalsIndex = Copyright_LorriVik_p1.IndexOf('=');

@@ -101,6 +101,18 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ADeclarationsInitializerIndexesFieldsOfItsTypeButALocalHidesAField()
+	{
+		string source = "Class C\r\tPrivate vals() As Integer = New Integer(3) {}\r\tPrivate names As New List(Of String)\r\tSub S(ByVal i As Integer)\r"
+			+ "\t\tDim t As Integer = vals(i) + 1\r\t\tDim n As String = names(i)\r\tEnd Sub\r\tSub U()\r\t\tDim vals As Integer = 5\r\t\tDim k As Integer = vals + 1\r\tEnd Sub\rEnd Class";
+		string[] lines = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\t\tint t = vals[i] + 1;", lines);
+		Assert.Contains("\t\tString n = names.get(i);", lines);
+		Assert.Contains("\t\tint vals = 5;", lines);
+		Assert.Contains("\t\tint k = vals + 1;", lines);
+	}
+
+	[Fact]
 	public void ADeclarationsInitializerReadsAPropertyOfItsTypeThroughTheGetter()
 	{
 		string source = "Class C\r\tReadOnly Property P() As Integer\r\t\tGet\r\t\t\tReturn 1\r\t\tEnd Get\r\tEnd Property\r\tSub S()\r\t\tDim z As Integer = P\r\tEnd Sub\rEnd Class";
