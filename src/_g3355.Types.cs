@@ -493,7 +493,7 @@ internal static partial class _g3355
 	private static bool TryCreatedOrCastType(string text, out string vbTypeText)
 	{
 		vbTypeText = "";
-		if (Copyright_LorriVik_g3781._g3812(text, 0, "New", false, true, true))
+		if (Copyright_LorriVik_g3781._g3812(text, 0, "New", false, true, false))
 		{
 			string rest = text.Substring("New".Length).Trim();
 			int end = 0;

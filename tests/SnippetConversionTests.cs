@@ -243,4 +243,12 @@ public class SnippetConversionTests
 		Assert.Contains("\t\tAction x = this::A;", java);
 		Assert.Contains("\t\tFunc<Integer> y = C::B;", java);
 	}
+
+	[Fact]
+	public void ALocalWithoutAsTakesTheTypeOfTheArrayItsInitializerCreates()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S()\r\tDim arr = New Integer() {1, 2}\r\tConsole.WriteLine(arr.Length)\rEnd Sub", true, ""));
+		Assert.Contains("\tint[] arr = new int[] {1, 2};", java);
+		Assert.Contains("\tConsole.WriteLine(arr.length);", java);
+	}
 }
