@@ -286,7 +286,9 @@ internal sealed class ConvertedMethod : MemberBase
             if (CallMatcher.TryFindCall(code, name, position, Signature, out qualifier, out statementStart, out callEnd, out typeArguments))
             {
                 // An unqualified name of a local or parameter (in any case) is that variable: it hides the member.
-                if (qualifier.Length == 0 && (MemberSymbolTable.Instance.IsLocalVariableName(name) || MemberSymbolTable.Instance.IsParameterName(name)))
+                // A delegate variable's own symbol still converts its calls, "f(...)".
+                if (qualifier.Length == 0 && (MemberSymbolTable.Instance.IsLocalVariableName(name) || MemberSymbolTable.Instance.IsParameterName(name))
+                    && !(asFunctionalCall && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(code, position + name.Length) == '('))
                     continue;
                 if (CallMatcher.IsMatchingCall(code, name, position, scope, IsStatic,
                     DeclaringTypeName, DeclaringTypeKey, Accessibility, qualifier, contextTypeName, Signature, isStaticContext, CodeOrigin.UserCode,

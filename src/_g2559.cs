@@ -532,6 +532,9 @@ internal static class _g2559
 				int open = line.LastIndexOf('(', index);
 				int close = line.IndexOf(')', nameEnd);
 				int typeStart = open;
+				// The type's arguments ("New Func<Integer>(AddressOf M)") belong to the type.
+				for (int depth = 0; typeStart > 0 && (depth > 0 || line[typeStart - 1] == '>'); typeStart--)
+					depth += line[typeStart - 1] == '>' ? 1 : line[typeStart - 1] == '<' ? -1 : 0;
 				while (typeStart > 0 && (Copyright_LorriVik_g2486._g2488(line[typeStart - 1]) || line[typeStart - 1] == '.'))
 					typeStart--;
 				string creation = line.Substring(0, typeStart).TrimEnd();
