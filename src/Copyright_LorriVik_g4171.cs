@@ -1286,8 +1286,10 @@ internal static class Copyright_LorriVik_g4171
 			return;
 		string modifiers = trimmed.Substring(0, propertyIndex).Trim();
 		string rest = trimmed.Substring(propertyIndex + "Property".Length).Trim();
-		string name = Copyright_LorriVik_g2486._g2495(rest, 0);
-		string afterName = rest.Substring(rest.IndexOf(name) + name.Length).Trim();
+		// An escaped name ("Property [Stop] As Integer") is read by its plain name.
+		bool escaped = rest.StartsWith("[");
+		string name = Copyright_LorriVik_g2486._g2495(rest, escaped ? 1 : 0);
+		string afterName = rest.Substring(rest.IndexOf(name) + name.Length + (escaped ? 1 : 0)).Trim();
 		if (afterName.StartsWith("()"))
 			afterName = afterName.Substring(2).Trim();
 		string initializer = "";

@@ -259,4 +259,12 @@ public class SnippetConversionTests
 		Assert.Contains("\t\tFunc<Integer> f = this::G;", java);
 		Assert.Contains("\t\tint i = f.invoke();", java);
 	}
+
+	[Fact]
+	public void AnAutomaticPropertyWithAnEscapedNameIsExpandedByItsPlainName()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class P\r\tPublic Property [Stop] As Integer\rEnd Class", true, ""));
+		Assert.Contains("\tprivate int _Stop;", java);
+		Assert.Contains("\tpublic final int getStop()", java);
+	}
 }
