@@ -279,6 +279,15 @@ internal sealed class ConvertedMethod : MemberBase
                 return;
             }
 
+            // An escaped name ("[Stop]", not an index after an expression) is the name itself: its
+            // brackets go before the call is converted.
+            if (position > 1 && code[position - 1] == '[' && position + name.Length < code.Length && code[position + name.Length] == ']'
+                && !Copyright_LorriVik_g2486._g2489(code[position - 2]) && code[position - 2] != ')' && code[position - 2] != ']')
+            {
+                code = code.Remove(position + name.Length, 1).Remove(position - 1, 1);
+                position--;
+            }
+
             string qualifier;
             int statementStart, callEnd;
             string typeArguments;

@@ -459,6 +459,8 @@ internal sealed class MemberSymbolTable : SymbolTableBase
                                                             bool isOverride, bool isPrivate, bool isExtension, bool useGivenType, bool isAsync)
     {
         if (name.Length == 0) return;
+        // An escaped name ("[Stop]") is the name itself; its uses lose the brackets when converted.
+        if (name.StartsWith("[") && name.EndsWith("]")) name = name.Substring(1, name.Length - 2);
             
         bool isMustOverride = DeclarationParser.IsMustOverride(declaration);
 

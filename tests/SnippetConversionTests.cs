@@ -261,10 +261,12 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
-	public void AnAutomaticPropertyWithAnEscapedNameIsExpandedByItsPlainName()
+	public void AnAutomaticPropertyWithAnEscapedNameIsExpandedAndCalledByItsPlainName()
 	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class P\r\tPublic Property [Stop] As Integer\rEnd Class", true, ""));
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class P\r\tPublic Property [Stop] As Integer\r\tFunction F(a() As Integer) As Integer\r\t\t[Stop] = a([Stop])\r\t\tReturn [Stop]\r\tEnd Function\rEnd Class", true, ""));
 		Assert.Contains("\tprivate int _Stop;", java);
 		Assert.Contains("\tpublic final int getStop()", java);
+		Assert.Contains("\t\tsetStop(a[getStop()]);", java);
+		Assert.Contains("\t\treturn getStop();", java);
 	}
 }
