@@ -288,6 +288,7 @@ public class MainPassTests
 	[InlineData("x = a Is null", "x = a == null")]
 	[InlineData("x = a IsNot b", "x = a != b")]
 	[InlineData("while (!(o1 Is null))", "while (o1 != null)")]
+	[InlineData("if (!o Is null && o Is p)", "if (o != null && o == p)")]
 	[InlineData("if (TypeOf x Is Foo)", "if (TypeOf x == Foo)")]
 	public void IsComparesReferences(string line, string expected)
 	{
