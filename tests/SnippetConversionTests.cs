@@ -15,6 +15,8 @@ public class SnippetConversionTests
 
 	[Theory]
 	[InlineData(Sample.StringFunctions)]
+	[InlineData(Sample.AssignmentVsEquality)]
+	[InlineData(Sample.Modules)]
 	[InlineData(Sample.ForLoops)]
 	[InlineData(Sample.IfElse)]
 	[InlineData(Sample.SelectCase)]
