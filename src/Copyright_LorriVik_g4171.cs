@@ -791,12 +791,13 @@ internal static class Copyright_LorriVik_g4171
 			if (isIndex > 0 && Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(inner, "TypeOf", 0, true) == -1 && Copyright_LorriVik_g3781._g3835(inner, " Is ", isIndex + 1, false, true) == -1)
 				line = line.Substring(0, index) + inner.Substring(0, isIndex) + " != " + inner.Substring(isIndex + " Is ".Length) + line.Substring(close + 1);
 		}
-		// VB's Not binds looser than Is: "Not x Is y" ("!x Is y" here) is "x != y" too.
+		// VB's Not binds looser than Is: "Not x Is y" ("!x Is y" here) is "x != y" too, and
+		// "Not TypeOf x Is T" is "TypeOf x != T".
 		index = -1;
 		while ((index = Copyright_LorriVik_g3781._g3835(line, " Is ", index + 1, false, true)) > -1)
 		{
 			string left = _g3062._g3125(line, index, OperatorPrecedence.UnaryOps).TrimStart();
-			if (left.Length > 1 && left[0] == '!' && left[1] != '(' && left.IndexOf("TypeOf", StringComparison.Ordinal) == -1)
+			if (left.Length > 1 && left[0] == '!' && left[1] != '(')
 				line = line.Substring(0, index - left.Length) + left.Substring(1).TrimStart() + " != " + line.Substring(index + " Is ".Length);
 		}
 		line = Copyright_LorriVik_g3781._g3830(line, "IsNot", "!=", true, true);
@@ -1454,7 +1455,7 @@ internal static class Copyright_LorriVik_g4171
 	/// </summary>
 	public static void _g4198(ref string line, ref int typeOfIndex, ref int operatorIndex)
 	{
-		string right = _g3062.Copyright_LorriVik_g3126(line, operatorIndex + 2, OperatorPrecedence.None);
+		string right = _g3062.Copyright_LorriVik_g3126(line, operatorIndex + 1, OperatorPrecedence.UnaryOps);
 		int rightEnd = operatorIndex + 2 + right.Length;
 		if (rightEnd > line.Length)
 			rightEnd = line.Length;

@@ -154,7 +154,7 @@ internal static partial class _g3355
 	/// <summary>
 	/// VB's name for a built-in type.
 	/// </summary>
-	private static string VbTypeName(_g409 type)
+	internal static string VbTypeName(_g409 type)
 	{
 		switch (type)
 		{

@@ -81,6 +81,7 @@ internal static partial class _g4380
 			baseTypes.Clear();
 			inheritableMembers.Clear();
 			ownSignatures.Clear();
+			_g974.ResetRenamedMethods();
 		}
 		if (firstCall && phase == ResolutionPass.UserBaseClassMembers)
 			AddBaseClassMembers();

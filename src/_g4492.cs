@@ -236,28 +236,29 @@ internal static class _g4492
 	}
 
 	/// <summary>
-	/// The type of the event source a Handles clause names with a simple name (a WithEvents
-	/// variable), "" when it is not known.
+	/// The VB type a conversion function with a simple name returns ("CInt" gives "Integer"), ""
+	/// for any other name.
 	/// </summary>
 	internal static string _g4525(string name)
 	{
-		return TypeOf(name);
+		_g409 type = _g3355.ConversionFunctionType(name);
+		return type == _g409.None ? "" : _g3355.VbTypeName(type);
 	}
 
 	/// <summary>
-	/// The type of the event source a Handles clause names with a qualified name
-	/// ("MyBase.Load" gives the base type's source), "" when it is not known.
+	/// The VB type a qualified conversion function returns: "Convert.ToInt32", "Integer.Parse" and
+	/// the helper class's "ToInt32" give "Integer"; "" for any other name.
 	/// </summary>
 	internal static string _g4528(string qualifiedName)
 	{
-		return TypeOf(qualifiedName);
-	}
-
-	private static string TypeOf(string expression)
-	{
-		string typeName, typeArguments, arrayBrackets;
-		if (_g3355._g152(expression, out typeName, out typeArguments, out arrayBrackets, false, true))
-			return typeName;
-		return "";
+		int dot = qualifiedName.LastIndexOf('.');
+		string member = qualifiedName.Substring(dot + 1);
+		string typeName = "";
+		if (member == "Parse" && dot > 0)
+			typeName = qualifiedName.Substring(0, dot).Substring(qualifiedName.LastIndexOf('.', dot - 1) + 1);
+		else if (member.StartsWith("To"))
+			typeName = member.Substring(2);
+		_g409 type = _g3355._g3430(typeName);
+		return type == _g409.None ? "" : _g3355.VbTypeName(type);
 	}
 }

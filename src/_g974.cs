@@ -32,7 +32,10 @@ internal static class _g974
 
 	private static readonly List<string> CurrentTypes = new List<string>();
 	private static readonly Dictionary<string, string> CurrentRenames = new Dictionary<string, string>();
-	private static readonly Dictionary<string, string> RenamedMethods = new Dictionary<string, string>();
+	/// <summary>
+	/// For each method renamed in its header: its Java name and its number of parameters.
+	/// </summary>
+	private static readonly Dictionary<string, KeyValuePair<string, int>> RenamedMethods = new Dictionary<string, KeyValuePair<string, int>>();
 
 	/// <summary>
 	/// Starts a type declaration (its class header, when typeName is the type now open in the type
@@ -98,27 +101,53 @@ internal static class _g974
 		string javaName;
 		if (!CurrentRenames.TryGetValue(methodName, out javaName))
 			return;
+		int nameIndex = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(header, methodName, 0, true);
+		RenamedMethods[methodName] = new KeyValuePair<string, int>(javaName, ArgumentCount(header, nameIndex + methodName.Length));
 		header = Copyright_LorriVik_g3781._g3830(header, methodName, javaName, false, true);
-		RenamedMethods[methodName] = javaName;
 		methodName = javaName;
 	}
 
 	/// <summary>
+	/// A new conversion: the renames of the previous conversion's headers are not kept.
+	/// </summary>
+	internal static void ResetRenamedMethods()
+	{
+		RenamedMethods.Clear();
+	}
+
+	/// <summary>
 	/// Renames the calls of methods renamed in their headers: ".CompareTo(" gives ".compareTo(";
-	/// with onlyQualified false, unqualified calls in the type's own code too.
+	/// with onlyQualified false, unqualified calls in the type's own code too. A call with another
+	/// number of arguments is another method ("Convert.ToString(d)" is not Object's ToString).
 	/// </summary>
 	internal static void _g982(ref string line, bool onlyQualified)
 	{
-		foreach (KeyValuePair<string, string> method in RenamedMethods)
+		foreach (KeyValuePair<string, KeyValuePair<string, int>> method in RenamedMethods)
 		{
 			int index = -1;
 			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, method.Key, index + 1, true)) > -1)
 			{
 				bool qualified = index > 0 && Copyright_LorriVik_g3781._g3853(line, index - 1) == '.';
-				if ((onlyQualified && !qualified) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + method.Key.Length) != '(')
+				if ((onlyQualified && !qualified) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + method.Key.Length) != '(' || ArgumentCount(line, index + method.Key.Length) != method.Value.Value)
 					continue;
-				line = Copyright_LorriVik_g911._g913(line, index, method.Key.Length, method.Value);
+				line = Copyright_LorriVik_g911._g913(line, index, method.Key.Length, method.Value.Key);
 			}
 		}
+	}
+
+	/// <summary>
+	/// The number of arguments (or parameters) in the parentheses that follow index; 0 when none
+	/// follow ("Function ToString As String").
+	/// </summary>
+	private static int ArgumentCount(string text, int index)
+	{
+		int open = Copyright_LorriVik_g3781._g3835(text, '(', index);
+		if (open == -1)
+			return 0;
+		int close = _g373.Copyright_LorriVik_g381(text, open);
+		if (close == -1)
+			return -1;
+		string arguments = text.Substring(open + 1, close - open - 1);
+		return arguments.Trim().Length == 0 ? 0 : Copyright_LorriVik_g3781._g3832(arguments, ',', false).Length;
 	}
 }

@@ -185,6 +185,8 @@ public class SnippetConversionTests
 	[InlineData("num = DirectCast(boxed, Integer()).Length", "num = ((int[])boxed).length;")]
 	[InlineData("num = Convert.ToInt32(text)", "num = Integer.parseInt(text);")]
 	[InlineData("num = System.Convert.ToInt32(dbl)", "num = FloatingPointToInteger.ToInt32(dbl);")]
+	[InlineData("num = Convert.ToString(dbl).Length", "num = (String.valueOf(dbl)).length();")]
+	[InlineData("str = Integer.Parse(text).ToString()", "str = String.valueOf(Integer.parseInt(text));")]
 	public void CastsAndConvertCallsBecomeJavaCastsOrTheConversionOfTheirType(string statement, string expected)
 	{
 		string java = VBToJavaConverter.Conversion.Convert("Sub S(ByVal boxed As Object, ByVal text As String, ByVal dbl As Double)\r\tDim num As Integer\r\tDim str As String\r\t" + statement + "\rEnd Sub", true, "");
@@ -196,6 +198,21 @@ public class SnippetConversionTests
 	{
 		string source = "Class Account\r\tPrivate total As Integer\r\tSub New(ByVal balance As Integer)\r\t\ttotal = balance\r\tEnd Sub\r\tReadOnly Property Balance() As Integer\r\t\tGet\r\t\t\tReturn total\r\t\tEnd Get\r\tEnd Property\rEnd Class";
 		Assert.Contains("\t\ttotal = balance;", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
+	}
+
+	[Fact]
+	public void ANegatedTypeOfTestIsANegatedInstanceofOfTheTypeAlone()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal o As Object, ByVal n As Integer)\r\tIf TypeOf o IsNot String Then n = 1\r\tIf Not TypeOf o Is String AndAlso n = 1 Then n = 2\rEnd Sub", true, ""));
+		Assert.Equal(new[] { "\tif (!(o instanceof String))", "\tif (!(o instanceof String) && n == 1)" }, java.Where(line => line.Contains("instanceof")).ToArray());
+	}
+
+	[Fact]
+	public void TheMethodRenamesOfOneConversionDoNotReachTheNext()
+	{
+		VBToJavaConverter.Conversion.Convert("Class C\r\tPublic Overrides Function ToString() As String\r\t\tReturn \"C\"\r\tEnd Function\rEnd Class", true, "");
+		string java = VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim str As String = Integer.Parse(text).ToString()\rEnd Sub", true, "");
+		Assert.Contains("\tString str = String.valueOf(Integer.parseInt(text));", Lines(java));
 	}
 
 	[Fact]
