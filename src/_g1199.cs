@@ -128,7 +128,8 @@ internal static class _g1199
 
 	/// <summary>
 	/// VB's conversion functions become Java casts: CBool(x) gives (boolean)x, CStr(x) gives
-	/// String.valueOf(x), a String is parsed (CInt(s) gives Integer.parseInt(s)), and CInt, CLng,
+	/// String.valueOf(x), a String is parsed (CInt(s) gives Integer.parseInt(s), CChar(s) gives
+	/// s.charAt(0)), and CInt, CLng,
 	/// CShort and CSByte of a floating-point value call the FloatingPointToInteger helper, which
 	/// rounds as VB does. CType to a built-in type and System.Convert's To methods convert as the
 	/// function of that type (CType(x, Integer) and Convert.ToInt32(x) as CInt(x)); DirectCast,
@@ -177,6 +178,8 @@ internal static class _g1199
 		string parse = _g2559.ElvaLin_g2596(type);
 		if (parse.Length > 0 && _g3355._g3439(argument) == _g409.String)
 			return parse + "(" + argument + ")";
+		if (type == _g409.Char && _g3355._g3439(argument) == _g409.String)
+			return _g2559.Parenthesize(argument) + ".charAt(0)";
 		string javaType = function == "CObj" ? "Object" : _g3355._g3435(type);
 		return "(" + javaType + ")" + _g2559.Parenthesize(argument);
 	}

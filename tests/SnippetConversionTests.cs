@@ -184,13 +184,14 @@ public class SnippetConversionTests
 	[InlineData("str = DirectCast(boxed, String)", "str = (String)boxed;")]
 	[InlineData("num = DirectCast(boxed, Integer()).Length", "num = ((int[])boxed).length;")]
 	[InlineData("num = Convert.ToInt32(text)", "num = Integer.parseInt(text);")]
+	[InlineData("ch = Convert.ToChar(text)", "ch = text.charAt(0);")]
 	[InlineData("num = System.Convert.ToInt32(dbl)", "num = FloatingPointToInteger.ToInt32(dbl);")]
 	[InlineData("num = Convert.ToString(dbl).Length", "num = (String.valueOf(dbl)).length();")]
 	[InlineData("str = Integer.Parse(text).ToString()", "str = String.valueOf(Integer.parseInt(text));")]
 	public void CastsAndConvertCallsBecomeJavaCastsOrTheConversionOfTheirType(string statement, string expected)
 	{
-		string java = VBToJavaConverter.Conversion.Convert("Sub S(ByVal boxed As Object, ByVal text As String, ByVal dbl As Double)\r\tDim num As Integer\r\tDim str As String\r\t" + statement + "\rEnd Sub", true, "");
-		Assert.Equal("\t" + expected, Lines(java)[4]);
+		string java = VBToJavaConverter.Conversion.Convert("Sub S(ByVal boxed As Object, ByVal text As String, ByVal dbl As Double)\r\tDim num As Integer\r\tDim str As String\r\tDim ch As Char\r\t" + statement + "\rEnd Sub", true, "");
+		Assert.Equal("\t" + expected, Lines(java)[5]);
 	}
 
 	[Fact]
