@@ -104,7 +104,7 @@ internal static class CallMatcher
 	public static bool IsMatchingCall(string code, string name, int position, Scope scope, bool isStatic, string declaringTypeName, string fileName, string accessibility,
 		string qualifier, string contextTypeName, bool isStaticContext, CodeOrigin origin, bool takesArguments)
 	{
-		if (scope != Scope.Local && qualifier.Length == 0 && (MemberSymbolTable.Instance.IsLocalVariableName(name) || MemberSymbolTable.Instance.IsParameterName(name)))
+		if (scope != Scope.Local && qualifier.Length == 0 && (MemberSymbolTable.Instance.IsLocalVariableName(name) || MemberSymbolTable.Instance.IsParameterName(name)) || IsDeclaredType(code, position, name))
 			return false;
 		return QualifierFits(scope, isStatic, declaringTypeName, "", accessibility, qualifier, contextTypeName, IsDeclaredName(code, position, isStaticContext))
 			&& (takesArguments || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(code, position + name.Length) != '(');
@@ -138,6 +138,20 @@ internal static class CallMatcher
 	{
 		int initializer = Copyright_LorriVik_g3781._g3835(code, " = ", 0, false, true);
 		return isDeclaration && (initializer == -1 || position < initializer);
+	}
+
+	/// <summary>
+	/// True when the name at position is the type of a Java declaration, the first word of the
+	/// statement followed by the declared name ("Item item = ..." or "for (Item item : items)"):
+	/// it names the type, not a variable spelled the same in another case.
+	/// </summary>
+	private static bool IsDeclaredType(string code, int position, string name)
+	{
+		int end = position + name.Length;
+		if (end >= code.Length || code[end] != ' ' || !IsNameCharacter(Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(code, end)))
+			return false;
+		string before = code.Substring(0, position).Trim();
+		return before.Length == 0 || before == "final" || before.EndsWith("for (");
 	}
 
 	private static bool IsNameCharacter(char c)

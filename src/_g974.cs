@@ -119,6 +119,8 @@ internal static class _g974
 	/// Renames the calls of methods renamed in their headers: ".CompareTo(" gives ".compareTo(";
 	/// with onlyQualified false, unqualified calls in the type's own code too. A call with another
 	/// number of arguments is another method ("Convert.ToString(d)" is not Object's ToString).
+	/// Object's members called through an object are left to the conversion by the object's type
+	/// ("n.ToString()" of a number becomes "String.valueOf(n)").
 	/// </summary>
 	internal static void _g982(ref string line, bool onlyQualified)
 	{
@@ -128,7 +130,7 @@ internal static class _g974
 			while ((index = Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, method.Key, index + 1, true)) > -1)
 			{
 				bool qualified = index > 0 && Copyright_LorriVik_g3781._g3853(line, index - 1) == '.';
-				if ((onlyQualified && !qualified) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + method.Key.Length) != '(' || ArgumentCount(line, index + method.Key.Length) != method.Value.Value)
+				if ((onlyQualified && !qualified) || qualified && ObjectMethods.ContainsKey(method.Key) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, index + method.Key.Length) != '(' || ArgumentCount(line, index + method.Key.Length) != method.Value.Value)
 					continue;
 				line = Copyright_LorriVik_g911._g913(line, index, method.Key.Length, method.Value.Key);
 			}

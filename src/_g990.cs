@@ -29,10 +29,12 @@ internal static class _g990
 	}
 
 	/// <summary>
-	/// A method ends: the next method numbers its temporaries from the start again.
+	/// A method ends: its parameters and locals are forgotten, and the next method numbers its
+	/// temporaries from the start again.
 	/// </summary>
 	public static void _g993()
 	{
+		MemberSymbolTable.Instance.ClearLocalVariables();
 		Copyright_LorriVik_g3871.ResetTemporaryNames();
 	}
 }

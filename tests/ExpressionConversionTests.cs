@@ -506,9 +506,9 @@ public class ExpressionConversionTests
 		string line = "If a.CompareTo(b) > 0 AndAlso CompareTo(c) = 0 Then";
 		_g974._g982(ref line, false);
 		Assert.Equal("If a.compareTo(b) > 0 AndAlso compareTo(c) = 0 Then", line);
-		line = "s = Convert.ToString(n) & o.ToString()";
+		line = "s = Convert.ToString(n) & n.ToString() & ToString()";
 		_g974._g982(ref line, false);
-		Assert.Equal("s = Convert.ToString(n) & o.toString()", line);
+		Assert.Equal("s = Convert.ToString(n) & n.ToString() & toString()", line);
 	}
 
 	[Theory]

@@ -217,6 +217,14 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ATypeSpelledLikeAParameterInAnotherCaseKeepsItsCaseInThatMethodAndTheNext()
+	{
+		string source = "Class Item\rEnd Class\rClass Shelf\r\tSub Add(ByVal item As Item)\r\t\tDim y As Item = item\r\tEnd Sub\r\tSub Clear()\r\t\tDim x As Item = Nothing\r\tEnd Sub\rEnd Class";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Equal(new[] { "\t\tItem y = item;", "\t\tItem x = null;" }, java.Where(line => line.Contains(" = ")).ToArray());
+	}
+
+	[Fact]
 	public void ARightShiftOfAnUnsignedOperandIsJavasLogicalShift()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal n As Integer, ByVal u As UInteger)\r\tn = n >> 1\r\tu = u >> n\rEnd Sub", true, ""));
