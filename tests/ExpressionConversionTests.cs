@@ -287,6 +287,7 @@ public class ExpressionConversionTests
 	[Theory]
 	[InlineData("Dim d As New Dictionary(Of String, List(Of Integer))", "Dim d As New java.util.HashMap(Of String, java.util.ArrayList(Of Integer))")]
 	[InlineData("Implements IComparable(Of T), IDisposable", "Implements java.lang.Comparable(Of T), java.io.Closeable")]
+	[InlineData("Catch ex As System.FormatException : Throw New ArgumentNullException(\"s\")", "Catch ex As NumberFormatException : Throw New NullPointerException(\"s\")")]
 	[InlineData("x = a.List + MyList(b)", "x = a.List + MyList(b)")]
 	public void DotNetTypeNamesInCodeBecomeJavas(string code, string expected)
 	{
