@@ -167,7 +167,7 @@ internal sealed class _g4742
 	/// Rewrites the argument list whose '(' is at open when it matches this method or constructor
 	/// by number of arguments. Returns whether it matched.
 	/// </summary>
-	private bool ConvertArgumentList(ref string text, int open, ref bool changed)
+	private bool ConvertArgumentList(ref string text, int open)
 	{
 		int close = _g373.Copyright_LorriVik_g381(text, open);
 		if (close == -1)
@@ -192,7 +192,6 @@ internal sealed class _g4742
 		if (completed != string.Join(", ", arguments.ConvertAll(argument => argument.Trim())))
 		{
 			text = text.Substring(0, open + 1) + completed + text.Substring(close);
-			changed = true;
 		}
 		return true;
 	}
@@ -206,7 +205,7 @@ internal sealed class _g4742
 		{
 			return false;
 		}
-		return ConvertArgumentList(ref text, position, ref changed);
+		return ConvertArgumentList(ref text, position);
 	}
 
 	/// <summary>
@@ -224,7 +223,7 @@ internal sealed class _g4742
 		{
 			return false;
 		}
-		return ConvertArgumentList(ref text, open, ref changed);
+		return ConvertArgumentList(ref text, open);
 	}
 
 	/// <summary>

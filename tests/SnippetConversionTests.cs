@@ -225,6 +225,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ALibraryCallCompletedWithDefaultArgumentsClosesNoBlock()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal name As String)\r\tDim parts() As String = name.Split(\",\")\rEnd Sub", true, ""));
+		Assert.Equal("{", java[System.Array.FindIndex(java, line => line.Contains("parts")) - 1]);
+	}
+
+	[Fact]
 	public void ARightShiftOfAnUnsignedOperandIsJavasLogicalShift()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal n As Integer, ByVal u As UInteger)\r\tn = n >> 1\r\tu = u >> n\rEnd Sub", true, ""));
