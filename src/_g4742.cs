@@ -116,6 +116,20 @@ internal sealed class _g4742
 	};
 
 	/// <summary>
+	/// Java spellings of the framework's static methods that Java has under another name, by
+	/// declaring type and method name; Console's are only taken for a call of one argument or
+	/// none, which print as VB does (VB's further arguments fill the first one's placeholders).
+	/// </summary>
+	private static readonly Dictionary<string, string> FrameworkMethods = new Dictionary<string, string>()
+	{
+		{ "System.Math.Abs", "Math.abs" }, { "System.Math.Max", "Math.max" }, { "System.Math.Min", "Math.min" }, { "System.Math.Sqrt", "Math.sqrt" },
+		{ "System.Math.Pow", "Math.pow" }, { "System.Math.Floor", "Math.floor" }, { "System.Math.Ceiling", "Math.ceil" }, { "System.Math.Exp", "Math.exp" },
+		{ "System.Math.Log10", "Math.log10" }, { "System.Math.Sin", "Math.sin" }, { "System.Math.Cos", "Math.cos" }, { "System.Math.Tan", "Math.tan" },
+		{ "System.Math.Atan", "Math.atan" }, { "System.Math.Atan2", "Math.atan2" },
+		{ "System.Console.WriteLine", "System.out.println" }, { "System.Console.Write", "System.out.print" }
+	};
+
+	/// <summary>
 	/// VB's own names of framework types, as code may qualify their members with them.
 	/// </summary>
 	private static readonly Dictionary<string, string> VbTypeNames = new Dictionary<string, string>()
@@ -209,7 +223,8 @@ internal sealed class _g4742
 	}
 
 	/// <summary>
-	/// A call ".Name(arguments)" whose name starts at position.
+	/// A call ".Name(arguments)" whose name starts at position; a static framework method that
+	/// Java names otherwise takes its Java name ("Math.Max(a, b)" gives "Math.max(a, b)").
 	/// </summary>
 	public bool _g4750(ref string text, int position, string qualifier, bool flag, StringBuilder output, List<string> lines, ref int lineIndex, Dictionary<string, int> counts, ref bool changed, bool secondFlag, bool isSystem, Command1__Converter.ConversionState context)
 	{
@@ -219,11 +234,20 @@ internal sealed class _g4742
 			return false;
 		}
 		int open = text.IndexOf(name, position) + name.Length;
-		if (open >= text.Length || text[open] != '(')
+		// A call through a library type's name reaches only that type's shared methods.
+		string typeName = position > 1 && text[position - 1] == '.' ? Copyright_LorriVik_g2486._g2493(text, position - 2) : "";
+		bool throughType = typeName.Length > 0 && MemberSymbolTable.Instance.FindVariable(typeName) == null && CommonTypeMap.Instance.FindType(typeName, 0) != null;
+		if (open >= text.Length || text[open] != '(' || throughType && (!IsStatic || !NamesDeclaringType(typeName)) || !ConvertArgumentList(ref text, open))
 		{
 			return false;
 		}
-		return ConvertArgumentList(ref text, open);
+		string java;
+		int close = _g373.Copyright_LorriVik_g381(text, open);
+		if (throughType && isSystem && FrameworkMethods.TryGetValue(DeclaringTypeFullName + "." + Name, out java) && (DeclaringType != "Console" || Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, close), ',', false).Length == 1))
+		{
+			text = text.Substring(0, position - 1 - typeName.Length) + java + text.Substring(open);
+		}
+		return true;
 	}
 
 	/// <summary>

@@ -540,7 +540,7 @@ public class MainPassTests
 	/// around it goes on after the closing brace.
 	/// </summary>
 	[Theory]
-	[InlineData("l.ForEach(Sub(x)\r\nConsole.WriteLine(x)\r\nEnd Sub)", new[] { "l.ForEach((x) ->", "{", "Console.WriteLine(x);", "});" })]
+	[InlineData("l.ForEach(Sub(x)\r\nConsole.WriteLine(x)\r\nEnd Sub)", new[] { "l.ForEach((x) ->", "{", "System.out.println(x);", "});" })]
 	[InlineData("Dim g As Func(Of Integer, Integer) = Function(a)\r\nReturn a + 1\r\nEnd Function", new[] { "Func<Integer, Integer> g = (a) ->", "{", "return a + 1;", "};" })]
 	public void MultiLineLambdasGetBracedBodies(string vb, string[] java)
 	{
@@ -553,8 +553,8 @@ public class MainPassTests
 	/// reads of Current in the body share one local, since each next() moves on.
 	/// </summary>
 	[Theory]
-	[InlineData("Console.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "Console.WriteLine(e.next());", "}" })]
-	[InlineData("Console.WriteLine(e.Current)\r\nConsole.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "Console.WriteLine(current);", "Console.WriteLine(current);", "}" })]
+	[InlineData("Console.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "System.out.println(e.next());", "}" })]
+	[InlineData("Console.WriteLine(e.Current)\r\nConsole.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "System.out.println(current);", "System.out.println(current);", "}" })]
 	public void EnumeratorLoopsBecomeIteratorCalls(string body, string[] loop)
 	{
 		List<string> java = Statements(ConvertThroughFinalPass("Sub F(l As List(Of String))\r\nDim e As IEnumerator(Of String) = l.GetEnumerator()\r\nWhile e.MoveNext()\r\n" + body + "\r\nEnd While\r\nEnd Sub"));

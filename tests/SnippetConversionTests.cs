@@ -89,7 +89,7 @@ public class SnippetConversionTests
 	{
 		string source = "Delegate Sub Work(i As Integer)\rSub S()\r\tDim a As New Work(Sub(i As Integer) Console.WriteLine(i))\r\tDim b As Work = New Work(Sub(i)\r\t\tConsole.WriteLine(i)\r\tEnd Sub)\rEnd Sub";
 		string java = VBToJavaConverter.Conversion.Convert(source, true, "");
-		Assert.Contains("Work a = (i) -> Console.WriteLine(i);", java);
+		Assert.Contains("Work a = (i) -> System.out.println(i);", java);
 		Assert.Contains("Work b = (i) ->", java);
 		Assert.DoesNotContain("new Work", java);
 	}
@@ -232,6 +232,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void SharedFrameworkMethodsThatJavaNamesOtherwiseTakeTheirJavaNames()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal a As Double, ByVal s As String)\r\ta = Math.Max(a, 1) + Math.Sqrt(a)\r\tConsole.WriteLine(s)\r\tConsole.WriteLine(\"{0}\", s)\rEnd Sub", true, ""));
+		Assert.Equal(new[] { "\ta = Math.max(a, 1) + Math.sqrt(a);", "\tSystem.out.println(s);", "\tConsole.WriteLine(\"{0}\", s);" }, java.Skip(2).Take(3).ToArray());
+	}
+
+	[Fact]
 	public void ARightShiftOfAnUnsignedOperandIsJavasLogicalShift()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal n As Integer, ByVal u As UInteger)\r\tn = n >> 1\r\tu = u >> n\rEnd Sub", true, ""));
@@ -284,7 +291,7 @@ public class SnippetConversionTests
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S()\r\tDim arr = New Integer() {1, 2}\r\tConsole.WriteLine(arr.Length)\rEnd Sub", true, ""));
 		Assert.Contains("\tint[] arr = new int[] {1, 2};", java);
-		Assert.Contains("\tConsole.WriteLine(arr.length);", java);
+		Assert.Contains("\tSystem.out.println(arr.length);", java);
 	}
 
 	[Fact]
