@@ -1124,10 +1124,11 @@ internal static class Copyright_LorriVik_g4171
 			else
 				continue;
 			// Inside another expression the result is parenthesized; after "=", "return", "(" or
-			// "," it stands alone.
+			// "," and before ",", ")", ";" or the end it stands alone.
 			string before = line.Substring(0, index).TrimEnd();
 			char previous = before.Length > 0 ? before[before.Length - 1] : '\0';
-			if (!(previous == '\0' || previous == '=' || previous == '(' || previous == ',' || Copyright_LorriVik_g911._g919(before, "return")))
+			char next = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, close + 1);
+			if (!(previous == '\0' || previous == '=' || previous == '(' || previous == ',' || Copyright_LorriVik_g911._g919(before, "return")) || "\0,);".IndexOf(next) == -1)
 				conditional = "(" + conditional + ")";
 			line = line.Substring(0, index) + conditional + line.Substring(close + 1);
 			index--;

@@ -1864,6 +1864,13 @@ internal static class _g4650
 			}
 		}
 
+		// Java iterates a string through its characters.
+		string stringType, stringTypeParams, stringArrayBrackets;
+		if (_g3355._g152(iterableName, out stringType, out stringTypeParams, out stringArrayBrackets, false, true) && stringTypeParams.Length == 0 && stringArrayBrackets.Length == 0 && _g3355._g3430(stringType) == _g409.String)
+		{
+			_p0 = _p0 + ".toCharArray()";
+		}
+
 		if (elementType.Length > 0)
 		{
 			if (undeclaredLoopVar)

@@ -300,6 +300,7 @@ public class MainPassTests
 	[InlineData("s1 = If(b1, IIf(b2, s2, s3), s4)", "s1 = b1 ? (b2 ? s2 : s3) : s4")]
 	[InlineData("s1 = If( b1 || b2, s2, s3 )", "s1 = (b1 || b2) ? s2 : s3")]
 	[InlineData("s = If(a, b)", "s = a != null ? a : b")]
+	[InlineData("s = IIf(b1, s2, s3).ToString()", "s = (b1 ? s2 : s3).ToString()")]
 	public void IfOperatorAndIIfBecomeConditionals(string line, string expected)
 	{
 		line = Apply(Copyright_LorriVik_g4171._g4215, line);
@@ -540,7 +541,7 @@ public class MainPassTests
 	/// around it goes on after the closing brace.
 	/// </summary>
 	[Theory]
-	[InlineData("l.ForEach(Sub(x)\r\nConsole.WriteLine(x)\r\nEnd Sub)", new[] { "l.ForEach((x) ->", "{", "System.out.println(x);", "});" })]
+	[InlineData("l.ForEach(Sub(x)\r\nShow(x)\r\nEnd Sub)", new[] { "l.ForEach((x) ->", "{", "Show(x);", "});" })]
 	[InlineData("Dim g As Func(Of Integer, Integer) = Function(a)\r\nReturn a + 1\r\nEnd Function", new[] { "Func<Integer, Integer> g = (a) ->", "{", "return a + 1;", "};" })]
 	public void MultiLineLambdasGetBracedBodies(string vb, string[] java)
 	{
@@ -553,8 +554,8 @@ public class MainPassTests
 	/// reads of Current in the body share one local, since each next() moves on.
 	/// </summary>
 	[Theory]
-	[InlineData("Console.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "System.out.println(e.next());", "}" })]
-	[InlineData("Console.WriteLine(e.Current)\r\nConsole.WriteLine(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "System.out.println(current);", "System.out.println(current);", "}" })]
+	[InlineData("Show(e.Current)", new[] { "while (e.hasNext())", "{", "Show(e.next());", "}" })]
+	[InlineData("Show(e.Current)\r\nShow(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "Show(current);", "Show(current);", "}" })]
 	public void EnumeratorLoopsBecomeIteratorCalls(string body, string[] loop)
 	{
 		List<string> java = Statements(ConvertThroughFinalPass("Sub F(l As List(Of String))\r\nDim e As IEnumerator(Of String) = l.GetEnumerator()\r\nWhile e.MoveNext()\r\n" + body + "\r\nEnd While\r\nEnd Sub"));

@@ -238,6 +238,22 @@ public class SnippetConversionTests
 		Assert.Equal(new[] { "\ta = Math.max(a, 1) + Math.sqrt(a);", "\tSystem.out.println(s);", "\tConsole.WriteLine(\"{0}\", s);" }, java.Skip(2).Take(3).ToArray());
 	}
 
+	[Theory]
+	[InlineData("n = text.Trim().Length", "n = text.strip().length();")]
+	[InlineData("ch = text(0)", "ch = text.charAt(0);")]
+	public void StringMembersFollowAStringResultAndAnIndexReadsACharacter(string statement, string expected)
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim n As Integer\r\tDim ch As Char\r\t" + statement + "\rEnd Sub", true, ""));
+		Assert.Equal("\t" + expected, java[4]);
+	}
+
+	[Fact]
+	public void AStringIsIteratedThroughItsCharacters()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tFor Each c As Char In text\r\tNext\rEnd Sub", true, ""));
+		Assert.Contains("\tfor (char c : text.toCharArray())", java);
+	}
+
 	[Fact]
 	public void ARightShiftOfAnUnsignedOperandIsJavasLogicalShift()
 	{

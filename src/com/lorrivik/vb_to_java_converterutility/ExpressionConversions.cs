@@ -13,14 +13,15 @@ namespace com.lorrivik.vb_to_java_converterutility
 		private static readonly Dictionary<string, string> InterfaceRules = MemberRewrite.Rules("Dispose:close", "GetEnumerator:iterator", "ToString:toString", "Equals:equals", "GetHashCode:hashCode");
 
 		/// <summary>
-		/// "s[i]" reads a character of a string, and = and &lt;&gt; (already "==" and "!=") compare
+		/// "s[i]" or "s(i)" reads a character of a string, and = and &lt;&gt; (already "==" and "!=") compare
 		/// string values, which Java does with equals.
 		/// </summary>
 		public static void ConvertStringMembers(ref string line, string expression, ref int start, ref int end)
 		{
-			if (end < line.Length && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '[')
+			char bracket = Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end);
+			if (end < line.Length && (bracket == '[' || bracket == '('))
 			{
-				int open = line.IndexOf('[', end);
+				int open = line.IndexOf(bracket, end);
 				int close = _g373.Copyright_LorriVik_g381(line, open);
 				if (close > -1)
 				{

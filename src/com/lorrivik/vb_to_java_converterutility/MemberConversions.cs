@@ -142,6 +142,11 @@ namespace com.lorrivik.vb_to_java_converterutility
 			}
 		}
 
+		/// <summary>
+		/// The String members whose result is a String again, whose own members follow: s.Trim().Length.
+		/// </summary>
+		private static readonly HashSet<string> StringResults = new HashSet<string> { "Substring", "Trim", "TrimStart", "TrimEnd", "ToUpper", "ToUpperInvariant", "ToLower", "ToLowerInvariant", "Replace", "PadLeft", "PadRight", "Insert" };
+
 		public static void ConvertStringMethods(ref string line, string expression, ref int start, ref int end)
 		{
 			MemberRewrite member = MemberRewrite.Read(line, end);
@@ -149,6 +154,7 @@ namespace com.lorrivik.vb_to_java_converterutility
 			{
 				return;
 			}
+			int length = line.Length;
 			// Java's substring takes an end index where .NET's Substring takes a length.
 			if (member.Member == "Substring")
 			{
@@ -157,14 +163,18 @@ namespace com.lorrivik.vb_to_java_converterutility
 					member.Arguments[1] = AddToIndex(member.Arguments[0], member.Arguments[1]);
 				}
 				member.Replace(ref line, start, "substring");
-				return;
 			}
 			// Java 11's strip methods trim the same whitespace as .NET's Trim, unlike trim().
-			if (member.ArgumentCount == 0 && Options.DotNetConversion.ConvertTrimMethodsToJavaStripMethods && member.Apply(ref line, start, StripRules))
+			else if (!(member.ArgumentCount == 0 && Options.DotNetConversion.ConvertTrimMethodsToJavaStripMethods && member.Apply(ref line, start, StripRules)) && !member.Apply(ref line, start, StringRules))
 			{
 				return;
 			}
-			member.Apply(ref line, start, StringRules);
+			if (StringResults.Contains(member.Member))
+			{
+				int next = member.End + line.Length - length;
+				ExpressionConversions.ConvertStringMembers(ref line, line.Substring(start, next - start), ref start, ref next);
+				ConvertStringMethods(ref line, line.Substring(start, next - start), ref start, ref next);
+			}
 		}
 
 		public static void ConvertStringBuilderMembers(ref string line, string expression, int start, int end)
