@@ -759,10 +759,16 @@ internal static class _g2559
 	/// <summary>
 	/// String.Compare(a, b) becomes "a.compareTo(b)", and with a third argument that ignores case
 	/// (True or a StringComparison ending in IgnoreCase) "a.compareToIgnoreCase(b)". The overloads
-	/// with a culture or substrings have no Java method and are reported.
+	/// with a culture or substrings have no Java method and are reported. String.IsNullOrEmpty(s),
+	/// which Java lacks too, becomes "s == null || s.isEmpty()".
 	/// </summary>
 	internal static void _g2578(ref string line)
 	{
+		foreach (string name in new[] { "System.String.IsNullOrEmpty", "String.IsNullOrEmpty" })
+		{
+			if (Copyright_LorriVik_g3781._g3835(line, name + "(", 0, false, true) > -1)
+				RewriteCalls(ref line, name, arguments => arguments.Length == 1 ? Parenthesize(arguments[0]) + " == null || " + Parenthesize(arguments[0]) + ".isEmpty()" : null);
+		}
 		int index = -1;
 		while ((index = Copyright_LorriVik_g3781._g3835(line, "String.Compare(", index + 1, false, true)) > -1)
 		{

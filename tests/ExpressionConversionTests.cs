@@ -123,6 +123,7 @@ public class ExpressionConversionTests
 	[InlineData("n = String.Compare(a + b, c, true)", "n = (a + b).compareToIgnoreCase(c)")]
 	[InlineData("n = String.Compare(a, b, StringComparison.Ordinal)", "n = a.compareTo(b)")]
 	[InlineData("n = String.Compare(a, 0, b, 0, 2)", "n = String.Compare(a, 0, b, 0, 2)")]
+	[InlineData("If String.IsNullOrEmpty(a) AndAlso b Then", "If (a == null || a.isEmpty()) AndAlso b Then")]
 	public void StringCompareBecomesCompareTo(string line, string expected)
 	{
 		_g2559._g2578(ref line);
@@ -417,6 +418,7 @@ public class ExpressionConversionTests
 	[Theory]
 	[InlineData("s = String.Empty & Environment.NewLine", "s = \"\" & System.lineSeparator()")]
 	[InlineData("s = x.String.Empty", "s = x.String.Empty")]
+	[InlineData("d = DateTime.Now : e = Now", "d = java.time.LocalDateTime.now() : e = java.time.LocalDateTime.now()")]
 	public void ConstantStringsOfDotNetAreWrittenInJava(string line, string expected)
 	{
 		_g1199.Copyright_LorriVik_g1256(ref line);
