@@ -117,8 +117,8 @@ internal sealed class _g4742
 
 	/// <summary>
 	/// Java spellings of the framework's static methods that Java has under another name, by
-	/// declaring type and method name; Console's are only taken for a call of one argument or
-	/// none, which print as VB does (VB's further arguments fill the first one's placeholders).
+	/// declaring type and method name. Console's and Array's are only taken for a call of one
+	/// argument: VB's further arguments fill the first one's placeholders, or sort a second array.
 	/// </summary>
 	private static readonly Dictionary<string, string> FrameworkMethods = new Dictionary<string, string>()
 	{
@@ -126,7 +126,7 @@ internal sealed class _g4742
 		{ "System.Math.Pow", "Math.pow" }, { "System.Math.Floor", "Math.floor" }, { "System.Math.Ceiling", "Math.ceil" }, { "System.Math.Exp", "Math.exp" },
 		{ "System.Math.Log10", "Math.log10" }, { "System.Math.Sin", "Math.sin" }, { "System.Math.Cos", "Math.cos" }, { "System.Math.Tan", "Math.tan" },
 		{ "System.Math.Atan", "Math.atan" }, { "System.Math.Atan2", "Math.atan2" },
-		{ "System.Console.WriteLine", "System.out.println" }, { "System.Console.Write", "System.out.print" }
+		{ "System.Console.WriteLine", "System.out.println" }, { "System.Console.Write", "System.out.print" }, { "System.Array.Sort", "java.util.Arrays.sort" }
 	};
 
 	/// <summary>
@@ -243,7 +243,7 @@ internal sealed class _g4742
 		}
 		string java;
 		int close = _g373.Copyright_LorriVik_g381(text, open);
-		if (throughType && isSystem && FrameworkMethods.TryGetValue(DeclaringTypeFullName + "." + Name, out java) && (DeclaringType != "Console" || Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, close), ',', false).Length == 1))
+		if (throughType && isSystem && FrameworkMethods.TryGetValue(DeclaringTypeFullName + "." + Name, out java) && (DeclaringType != "Console" && DeclaringType != "Array" || Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, close), ',', false).Length == 1))
 		{
 			text = text.Substring(0, position - 1 - typeName.Length) + java + text.Substring(open);
 		}
