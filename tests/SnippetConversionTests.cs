@@ -248,6 +248,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ASplitCharacterBecomesTheRegularExpressionThatMatchesIt()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim parts() As String = text.Split(\".\"c)\rEnd Sub", true, ""));
+		Assert.StartsWith("\tString[] parts = text.split(\"\\\\.\"", java[2]);
+	}
+
+	[Fact]
 	public void AStringIsIteratedThroughItsCharacters()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tFor Each c As Char In text\r\tNext\rEnd Sub", true, ""));

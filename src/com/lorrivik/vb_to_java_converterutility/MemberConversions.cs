@@ -155,6 +155,13 @@ namespace com.lorrivik.vb_to_java_converterutility
 				return;
 			}
 			int length = line.Length;
+			// Java's split takes a regular expression: a separator character becomes a string
+			// that matches it (","c gives ",", "."c gives "\\.").
+			if (member.Member == "Split" && member.ArgumentCount > 0 && member.Arguments[0].Length == 4 && member.Arguments[0][0] == '"' && member.Arguments[0].EndsWith("\"c", System.StringComparison.OrdinalIgnoreCase))
+			{
+				char separator = member.Arguments[0][1];
+				member.Arguments[0] = "\"" + ("\\^$.|?*+()[]{}".IndexOf(separator) > -1 ? "\\\\" : "") + separator + "\"";
+			}
 			// Java's substring takes an end index where .NET's Substring takes a length.
 			if (member.Member == "Substring")
 			{
