@@ -411,6 +411,10 @@ internal static class Command1__Converter
 				// here.
 				if (!(classEnded | structureEnded | interfaceEnded))
 				{
+					// Under a Select written as an if-else chain, a Case's statements stand one
+					// level below the if, not two as below VB's Select.
+					if (state._g4764.Count > 0 && state._g4764.Peek()._g3744 && line.StartsWith(state._g4764.Peek()._g3743 + Copyright_LorriVik_g3871._g3883 + Copyright_LorriVik_g3871._g3883))
+						line = line.Remove(state._g4764.Peek()._g3743.Length, Copyright_LorriVik_g3871._g3883.Length);
 					if (!_g4734._g4740(ref line, output, state))
 					{
 						if (output.Length == 0)

@@ -400,7 +400,7 @@ internal static class Copyright_LorriVik_g4171
 	/// </summary>
 	public static void _g4237(ref string line, _g3738 select, bool isFirstCase, out bool isDefault)
 	{
-		string indent = Indent(line);
+		string indent = select._g3743;
 		string values = AfterKeyword(line, _g3907._g3915);
 		select.Copyright_LorriVik_g3746 = false;
 		if (values == "Else")

@@ -255,6 +255,14 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ASelectWrittenAsAnIfChainIsIndentedAsTheSelectAndItsStatementsOneLevelBelow()
+	{
+		string source = "Function Grade(ByVal score As Integer) As String\r\tSelect Case score\r\t\tCase Is >= 90\r\t\t\tReturn \"A\"\r\t\tCase Else\r\t\t\tReturn \"C\"\r\tEnd Select\rEnd Function";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Equal(new[] { "\tif (score >= 90)", "\t{", "\t\treturn \"A\";", "\t}", "\telse", "\t{", "\t\treturn \"C\";", "\t}" }, java.Where(line => !line.StartsWith("//")).Skip(2).Take(8).ToArray());
+	}
+
+	[Fact]
 	public void AStringIsIteratedThroughItsCharacters()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tFor Each c As Char In text\r\tNext\rEnd Sub", true, ""));
