@@ -117,8 +117,9 @@ internal sealed class _g4742
 
 	/// <summary>
 	/// Java spellings of the framework's static methods that Java has under another name, by
-	/// declaring type and method name. Console's and Array's are only taken for a call of one
-	/// argument: VB's further arguments fill the first one's placeholders, or sort a second array.
+	/// declaring type and method name. Console's, Array's and Char's are only taken for a call of
+	/// one argument: VB's further arguments fill the first one's placeholders, sort a second array
+	/// or index a string.
 	/// </summary>
 	private static readonly Dictionary<string, string> FrameworkMethods = new Dictionary<string, string>()
 	{
@@ -126,16 +127,20 @@ internal sealed class _g4742
 		{ "System.Math.Pow", "Math.pow" }, { "System.Math.Floor", "Math.floor" }, { "System.Math.Ceiling", "Math.ceil" }, { "System.Math.Exp", "Math.exp" },
 		{ "System.Math.Log10", "Math.log10" }, { "System.Math.Sin", "Math.sin" }, { "System.Math.Cos", "Math.cos" }, { "System.Math.Tan", "Math.tan" },
 		{ "System.Math.Atan", "Math.atan" }, { "System.Math.Atan2", "Math.atan2" },
-		{ "System.Console.WriteLine", "System.out.println" }, { "System.Console.Write", "System.out.print" }, { "System.Array.Sort", "java.util.Arrays.sort" }
+		{ "System.Console.WriteLine", "System.out.println" }, { "System.Console.Write", "System.out.print" }, { "System.Array.Sort", "java.util.Arrays.sort" },
+		{ "System.Char.IsDigit", "Character.isDigit" }, { "System.Char.IsLetter", "Character.isLetter" }, { "System.Char.IsLetterOrDigit", "Character.isLetterOrDigit" },
+		{ "System.Char.IsWhiteSpace", "Character.isWhitespace" }, { "System.Char.IsUpper", "Character.isUpperCase" }, { "System.Char.IsLower", "Character.isLowerCase" },
+		{ "System.Char.ToUpper", "Character.toUpperCase" }, { "System.Char.ToLower", "Character.toLowerCase" }
 	};
 
 	/// <summary>
-	/// VB's own names of framework types, as code may qualify their members with them.
+	/// VB's own names of framework types, as code may qualify their members with them (Char's also
+	/// as Java's wrapper class, which a qualifying "char" has become).
 	/// </summary>
 	private static readonly Dictionary<string, string> VbTypeNames = new Dictionary<string, string>()
 	{
 		{ "Integer", "System.Int32" }, { "Long", "System.Int64" }, { "Short", "System.Int16" }, { "Byte", "System.Byte" }, { "Double", "System.Double" },
-		{ "Single", "System.Single" }, { "Char", "System.Char" }, { "String", "System.String" }
+		{ "Single", "System.Single" }, { "Char", "System.Char" }, { "String", "System.String" }, { "Character", "System.Char" }
 	};
 
 	/// <summary>
@@ -236,14 +241,14 @@ internal sealed class _g4742
 		int open = text.IndexOf(name, position) + name.Length;
 		// A call through a library type's name reaches only that type's shared methods.
 		string typeName = position > 1 && text[position - 1] == '.' ? Copyright_LorriVik_g2486._g2493(text, position - 2) : "";
-		bool throughType = typeName.Length > 0 && MemberSymbolTable.Instance.FindVariable(typeName) == null && CommonTypeMap.Instance.FindType(typeName, 0) != null;
+		bool throughType = typeName.Length > 0 && MemberSymbolTable.Instance.FindVariable(typeName) == null && (VbTypeNames.ContainsKey(typeName) || CommonTypeMap.Instance.FindType(typeName, 0) != null);
 		if (open >= text.Length || text[open] != '(' || throughType && (!IsStatic || !NamesDeclaringType(typeName)) || !ConvertArgumentList(ref text, open))
 		{
 			return false;
 		}
 		string java;
 		int close = _g373.Copyright_LorriVik_g381(text, open);
-		if (throughType && isSystem && FrameworkMethods.TryGetValue(DeclaringTypeFullName + "." + Name, out java) && (DeclaringType != "Console" && DeclaringType != "Array" || Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, close), ',', false).Length == 1))
+		if (throughType && isSystem && FrameworkMethods.TryGetValue(DeclaringTypeFullName + "." + Name, out java) && (DeclaringType != "Console" && DeclaringType != "Array" && DeclaringType != "Char" || Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, close), ',', false).Length == 1))
 		{
 			text = text.Substring(0, position - 1 - typeName.Length) + java + text.Substring(open);
 		}
