@@ -85,7 +85,8 @@ internal static class _g2837
 
 	/// <summary>
 	/// Rewrites the VB type suffixes of the numeric literals in a converted line: 5S gives 5,
-	/// 2.5R gives 2.5D and 7UL gives 7, while 10L and 1.5F stay.
+	/// 2.5R gives 2.5D, 7UL gives 7 and the Decimal 1.5D new java.math.BigDecimal("1.5"), while 10L
+	/// and 1.5F stay.
 	/// </summary>
 	internal static void _g2870(ref string line)
 	{
@@ -102,8 +103,10 @@ internal static class _g2837
 				int suffixEnd = end + suffix.Length;
 				if (string.CompareOrdinal(line, end, suffix, 0, suffix.Length) == 0 && (suffixEnd == line.Length || !Copyright_LorriVik_g2486._g2488(line[suffixEnd])))
 				{
-					line = line.Substring(0, end) + SuffixReplacements[r, 1] + line.Substring(suffixEnd);
-					end += SuffixReplacements[r, 1].Length;
+					// A Decimal is a java.math.BigDecimal, which has no literals.
+					string replacement = suffix == "D" ? "new java.math.BigDecimal(\"" + line.Substring(i, end - i) + "\")" : line.Substring(i, end - i) + SuffixReplacements[r, 1];
+					line = line.Substring(0, i) + replacement + line.Substring(suffixEnd);
+					end = i + replacement.Length;
 					break;
 				}
 			}

@@ -45,7 +45,7 @@ public class ExpressionConversionTests
 
 	[Theory]
 	[InlineData("x = 5& + 3%", "x = 5L + 3")]
-	[InlineData("y = 1.5! * 2# + 3@", "y = 1.5F * 2D + 3")]
+	[InlineData("y = 1.5! * 2# + 3@", "y = 1.5F * 2D + new java.math.BigDecimal(\"3\")")]
 	[InlineData("z = 2.5E+3#", "z = 2.5E+3D")]
 	[InlineData("a1% = \"5%\"", "a1% = \"5%\"")]
 	[InlineData("if (5!=x && 3&&y)", "if (5!=x && 3&&y)")]

@@ -6,7 +6,7 @@ public class ExpressionTests
 	[InlineData("x = 5S + 3I", "x = 5 + 3")]
 	[InlineData("y = 2.5R * 1.5F", "y = 2.5D * 1.5F")]
 	[InlineData("z = 7UL + 1L + 4UI", "z = 7 + 1L + 4")]
-	[InlineData("d = 1.25D", "d = 1.25")]
+	[InlineData("d = 1.25D", "d = new java.math.BigDecimal(\"1.25\")")]
 	[InlineData("s = \"5S\" + a1S", "s = \"5S\" + a1S")]
 	public void VbLiteralSuffixesBecomeJavas(string line, string expected)
 	{
