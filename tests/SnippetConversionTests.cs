@@ -263,6 +263,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void AStandardNumericFormatOfToStringBecomesAJavaFormat()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal d As Double, ByVal n As Integer)\r\tDim s As String = d.ToString(\"F2\") & n.ToString(\"D3\") & n.ToString(\"N1\")\rEnd Sub", true, ""));
+		Assert.Equal("\tString s = String.format(\"%.2f\", d) + String.format(\"%03d\", n) + String.format(\"%,.1f\", (double)n);", java[2]);
+	}
+
+	[Fact]
 	public void AStringIsIteratedThroughItsCharacters()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tFor Each c As Char In text\r\tNext\rEnd Sub", true, ""));

@@ -87,7 +87,8 @@ namespace com.lorrivik.vb_to_java_converterutility
 
 		/// <summary>
 		/// Members of a primitive variable that Java cannot call on a primitive: ToString() becomes
-		/// String.valueOf(x) and Equals(y) a comparison. handled is set when the access was replaced.
+		/// String.valueOf(x), ToString("F2") of a number String.format("%.2f", x) and Equals(y) a
+		/// comparison. handled is set when the access was replaced.
 		/// </summary>
 		public static void ConvertPrimitiveMembers(ref string line, string expression, bool isLeftSide, ref int start, ref int end, string valueMethodName, string boxedTypeName, bool isNumeric, out bool handled)
 		{
@@ -100,9 +101,21 @@ namespace com.lorrivik.vb_to_java_converterutility
 			switch (member.Member)
 			{
 				case "ToString":
+					string format;
 					if (member.ArgumentCount == 0)
 					{
 						member.Replace(ref line, start, "=String.valueOf({0})");
+						handled = true;
+					}
+					else if (member.ArgumentCount == 1 && (isNumeric || boxedTypeName == "Double" || boxedTypeName == "Float") && TryGetJavaFormat(member.Arguments[0], out format))
+					{
+						// Java formats an integer only with d and x, a floating-point value only with f and E.
+						bool integral = format.EndsWith("d") || format.EndsWith("x") || format.EndsWith("X");
+						if (integral && !isNumeric)
+						{
+							break;
+						}
+						member.Replace(ref line, start, "=String.format(\"" + format + "\", " + (isNumeric && !integral ? "(double){0}" : "{0}") + ")");
 						handled = true;
 					}
 					break;
@@ -118,6 +131,40 @@ namespace com.lorrivik.vb_to_java_converterutility
 			{
 				end = start + expression.Length;
 			}
+		}
+
+		/// <summary>
+		/// The Java format of a standard .NET numeric format string: "F2" gives "%.2f", "N0" "%,.0f",
+		/// "D3" "%03d", "X4" "%04X" and "E3" "%.3E". False for any other format.
+		/// </summary>
+		private static bool TryGetJavaFormat(string literal, out string format)
+		{
+			format = null;
+			System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(literal, "^\"([FfNnDdXxEe])([0-9]{0,2})\"$");
+			if (!match.Success)
+			{
+				return false;
+			}
+			string digits = match.Groups[2].Value;
+			switch (char.ToUpperInvariant(match.Groups[1].Value[0]))
+			{
+				case 'F':
+					format = "%." + (digits.Length > 0 ? digits : "2") + "f";
+					break;
+				case 'N':
+					format = "%,." + (digits.Length > 0 ? digits : "2") + "f";
+					break;
+				case 'E':
+					format = "%." + (digits.Length > 0 ? digits : "6") + "E";
+					break;
+				case 'D':
+					format = digits.Length > 0 ? "%0" + digits + "d" : "%d";
+					break;
+				default:
+					format = (digits.Length > 0 ? "%0" + digits : "%") + match.Groups[1].Value;
+					break;
+			}
+			return true;
 		}
 
 		/// <summary>
