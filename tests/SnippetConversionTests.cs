@@ -241,10 +241,11 @@ public class SnippetConversionTests
 	[Theory]
 	[InlineData("n = text.Trim().Length", "n = text.strip().length();")]
 	[InlineData("ch = text(0)", "ch = text.charAt(0);")]
+	[InlineData("b = text.StartsWith(ch) And text.EndsWith(\"x\"c)", "b = text.startsWith(String.valueOf(ch)) & text.endsWith(\"x\");")]
 	public void StringMembersFollowAStringResultAndAnIndexReadsACharacter(string statement, string expected)
 	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim n As Integer\r\tDim ch As Char\r\t" + statement + "\rEnd Sub", true, ""));
-		Assert.Equal("\t" + expected, java[4]);
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim n As Integer\r\tDim ch As Char\r\tDim b As Boolean\r\t" + statement + "\rEnd Sub", true, ""));
+		Assert.Equal("\t" + expected, java[5]);
 	}
 
 	[Fact]

@@ -209,6 +209,12 @@ namespace com.lorrivik.vb_to_java_converterutility
 				char separator = member.Arguments[0][1];
 				member.Arguments[0] = "\"" + ("\\^$.|?*+()[]{}".IndexOf(separator) > -1 ? "\\\\" : "") + separator + "\"";
 			}
+			// Java's StartsWith, EndsWith and Contains take a string, not a character.
+			if ((member.Member == "StartsWith" || member.Member == "EndsWith" || member.Member == "Contains") && member.ArgumentCount == 1 && _g3355._g3439(member.Arguments[0]) == _g409.Char)
+			{
+				string argument = member.Arguments[0];
+				member.Arguments[0] = argument.Length == 4 && argument[0] == '"' ? argument.Substring(0, 3) : "String.valueOf(" + argument + ")";
+			}
 			// Java's substring takes an end index where .NET's Substring takes a length.
 			if (member.Member == "Substring")
 			{
