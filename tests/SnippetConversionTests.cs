@@ -271,6 +271,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void TheMemberAfterACallOfAFunctionIsTheMemberOfTheTypeItReturns()
+	{
+		string source = "Class C\r\tFunction GetName() As String\r\t\tReturn \"a\"\r\tEnd Function\r\tFunction Area() As Double\r\t\tReturn 2\r\tEnd Function\r\tFunction M() As String\r\t\tReturn GetName().Length & Area().ToString()\r\tEnd Function\rEnd Class";
+		Assert.Contains("\t\treturn GetName().length() + String.valueOf(Area());", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
+	}
+
+	[Fact]
 	public void AStringIsIteratedThroughItsCharacters()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tFor Each c As Char In text\r\tNext\rEnd Sub", true, ""));
