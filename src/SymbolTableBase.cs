@@ -497,7 +497,7 @@ internal abstract class SymbolTableBase
 	/// <summary>
 	/// After a call of a method of the current type at position has been converted, converts the
 	/// call chained to it ("F(x).G(y)") when G is a method of the user type that F returns, and so
-	/// on along the chain; the member after a call that returns a built-in type is that type's.
+	/// on along the chain; the member after a call that returns another type is that type's.
 	/// </summary>
 	public void ConvertChainedCall(ref string code, int position, string contextTypeName, System.Text.StringBuilder output, List<string> pendingLines, int currentLine, ref int lineIndex,
 		bool isStaticContext, Dictionary<string, int> tempCounters, Command1__Converter.ConversionState state)
@@ -508,18 +508,18 @@ internal abstract class SymbolTableBase
 			method = typeMethods.Find(candidate => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(candidate.Name, name));
 		while (method != null && method.ReturnType != null && !App._g62)
 		{
-			if (!CallMatcher.TryFindCall(code, name, position, method.Signature, out string _, out int _, out int callEnd, out string _) || callEnd >= code.Length || code[callEnd] != '.')
+			if (!CallMatcher.TryFindCall(code, name, position, method.Signature, out string _, out int _, out int callEnd, out string _) || callEnd >= code.Length || code[callEnd] != '.' && code[callEnd] != '(')
 				return;
 			ModifierInfo returnType = FindType(method.ReturnType.VbTypeName);
-			if (returnType == null && _g3355._g3430(method.ReturnType.VbTypeName) != _g409.None && method.ReturnType.VbTypeArguments.Length == 0 && method.ReturnType.ArrayRank.Length == 0)
+			if (returnType == null)
 			{
-				// A method that returns a built-in type: the member after the call is that type's
-				// ("F().Length" of a String).
+				// A method that returns a library or built-in type: the member or index after the
+				// call is that type's ("F().Length" of a String, "F()(0)" of an array).
 				int start = position;
 				com.lorrivik.vb_to_java_converterutility.VariableTypeInfo.ConvertMemberAccess(method.ReturnType, ref code, false, ref start, ref callEnd, "", false, pendingLines, currentLine, out bool _, out bool _);
 				return;
 			}
-			if (returnType == null || !MethodsByType.TryGetValue(returnType.FullName, out List<ConvertedMethod> chainedMethods))
+			if (returnType == null || code[callEnd] != '.' || !MethodsByType.TryGetValue(returnType.FullName, out List<ConvertedMethod> chainedMethods))
 				return;
 			int chainedPosition = callEnd + 1;
 			string chainedName = Copyright_LorriVik_g2486._g2495(code, chainedPosition);

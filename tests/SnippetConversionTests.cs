@@ -273,8 +273,8 @@ public class SnippetConversionTests
 	[Fact]
 	public void TheMemberAfterACallOfAFunctionIsTheMemberOfTheTypeItReturns()
 	{
-		string source = "Class C\r\tFunction GetName() As String\r\t\tReturn \"a\"\r\tEnd Function\r\tFunction Area() As Double\r\t\tReturn 2\r\tEnd Function\r\tFunction M() As String\r\t\tReturn GetName().Length & Area().ToString()\r\tEnd Function\rEnd Class";
-		Assert.Contains("\t\treturn GetName().length() + String.valueOf(Area());", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
+		string source = "Class C\r\tFunction GetName() As String\r\t\tReturn \"a\"\r\tEnd Function\r\tFunction Area() As Double\r\t\tReturn 2\r\tEnd Function\r\tFunction Names() As List(Of String)\r\t\tReturn Nothing\r\tEnd Function\r\tFunction M() As String\r\t\tReturn GetName().Length & Area().ToString() & Names()(0) & Names().Count\r\tEnd Function\rEnd Class";
+		Assert.Contains("\t\treturn GetName().length() + String.valueOf(Area()) + Names().get(0) + Names().size();", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
 	}
 
 	[Fact]
