@@ -325,7 +325,8 @@ internal static class _g2559
 
 	/// <summary>
 	/// Calls of the methods every object has take Java's names: "x.ToString()" gives
-	/// "x.toString()", "a.Equals(b)" gives "a.equals(b)", "h.GetType()" gives "h.getClass()".
+	/// "x.toString()", "a.Equals(b)" gives "a.equals(b)", "h.GetType()" gives "h.getClass()"; the
+	/// ToString() of a value of a primitive type is "String.valueOf(n)".
 	/// </summary>
 	internal static void _g2583(ref string line)
 	{
@@ -340,8 +341,20 @@ internal static class _g2559
 				// Type.GetType(name) is no object's GetType().
 				if (method.Key == "GetType" && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, line.IndexOf('(', end) + 1) != ')')
 					continue;
-				if (ConversionLists.IsObjectMethodName(method.Key) && Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '(')
-					line = Copyright_LorriVik_g911._g913(line, index + 1, method.Key.Length, method.Value);
+				if (!ConversionLists.IsObjectMethodName(method.Key) || Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) != '(')
+					continue;
+				// A value of a primitive type has no methods: its ToString() is String.valueOf.
+				string qualifier = _g3062._g3125(line, index, OperatorPrecedence.UnaryOps).Trim();
+				_g409 qualifierType = qualifier.Length > 0 ? _g3355._g3439(qualifier) : _g409.None;
+				int close = _g373.Copyright_LorriVik_g381(line, line.IndexOf('(', end));
+				if (method.Key == "ToString" && close > -1 && line.Substring(end, close + 1 - end).Replace(" ", "") == "()" && (_g3355._g3424(qualifierType) && qualifierType != _g409.Decimal || qualifierType == _g409.Boolean || qualifierType == _g409.Char))
+				{
+					int start = index - qualifier.Length;
+					line = line.Substring(0, start) + "String.valueOf(" + qualifier + ")" + line.Substring(close + 1);
+					index = start;
+					continue;
+				}
+				line = Copyright_LorriVik_g911._g913(line, index + 1, method.Key.Length, method.Value);
 			}
 		}
 	}

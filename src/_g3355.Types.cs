@@ -537,14 +537,27 @@ internal static partial class _g3355
 	}
 
 	/// <summary>
-	/// The type returned by a whole-expression call of a VB conversion function ("CInt(x)").
+	/// The VB runtime's functions of a string whose result is a number or a string.
+	/// </summary>
+	private static readonly Dictionary<string, _g409> RuntimeFunctionTypes = new Dictionary<string, _g409>
+	{
+		{ "Len", _g409.Int }, { "InStr", _g409.Int }, { "InStrRev", _g409.Int }, { "Asc", _g409.Int }, { "AscW", _g409.Int },
+		{ "Left", _g409.String }, { "Right", _g409.String }, { "Mid", _g409.String }, { "LCase", _g409.String }, { "UCase", _g409.String },
+		{ "LTrim", _g409.String }, { "RTrim", _g409.String }, { "StrReverse", _g409.String }
+	};
+
+	/// <summary>
+	/// The type returned by a whole-expression call of a VB conversion function ("CInt(x)") or of
+	/// a VB runtime function of a string ("Len(s)").
 	/// </summary>
 	private static _g409 ConversionType(string text)
 	{
 		int open = text.IndexOf('(');
 		if (open < 1 || _g373.Copyright_LorriVik_g381(text, open) != text.Length - 1)
 			return _g409.None;
-		return ConversionFunctionType(text.Substring(0, open).Trim());
+		string name = text.Substring(0, open).Trim();
+		_g409 type;
+		return RuntimeFunctionTypes.TryGetValue(name, out type) ? type : ConversionFunctionType(name);
 	}
 
 	/// <summary>

@@ -312,6 +312,7 @@ public class ExpressionConversionTests
 	[InlineData("s = x.ToString() + y.Equals(z).ToString()", "s = x.toString() + y.equals(z).toString()")]
 	[InlineData("h = o.GetHashCode", "h = o.GetHashCode")]
 	[InlineData("g = h.GetType() + Type.GetType(n)", "g = h.getClass() + Type.GetType(n)")]
+	[InlineData("s = Len(t).ToString() + 2.5.ToString()", "s = String.valueOf(Len(t)) + String.valueOf(2.5)")]
 	public void ObjectMethodsTakeJavasNames(string line, string expected)
 	{
 		_g2559._g2583(ref line);

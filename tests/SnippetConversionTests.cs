@@ -278,6 +278,13 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void TheMemberAfterACallThatTakesAVariableIsNotTheVariables()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim s As String = Len(text).ToString()\rEnd Sub", true, ""));
+		Assert.Equal("\tString s = String.valueOf(text.length());", java[2]);
+	}
+
+	[Fact]
 	public void AStringIsIteratedThroughItsCharacters()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tFor Each c As Char In text\r\tNext\rEnd Sub", true, ""));

@@ -55,7 +55,9 @@ namespace com.lorrivik.vb_to_java_converterutility
 		/// </summary>
 		public static bool IsParenthesized(string line, int start, int end)
 		{
-			return start > 0 && end < line.Length && line[start - 1] == '(' && line[end] == ')' && _g373.Copyright_LorriVik_g381(line, start - 1) == end;
+			// The argument list of a call ("Len(s)") or an index does not group.
+			char before = Copyright_LorriVik_g3781._g3853(line, start - 2);
+			return start > 0 && end < line.Length && line[start - 1] == '(' && line[end] == ')' && _g373.Copyright_LorriVik_g381(line, start - 1) == end && !Copyright_LorriVik_g2486._g2488(before) && before != ')' && before != ']';
 		}
 
 		/// <summary>
