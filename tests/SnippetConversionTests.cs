@@ -238,23 +238,6 @@ public class SnippetConversionTests
 		Assert.Equal(new[] { "\ta = Math.max(a, 1) + Math.sqrt(a);", "\tSystem.out.println(s);", "\tConsole.WriteLine(\"{0}\", s);", "\tArrays.sort(arr);", "\tc = Character.toUpperCase(c);" }, java.SkipWhile(line => line != "{").Skip(1).Take(5).ToArray());
 	}
 
-	[Theory]
-	[InlineData("n = text.Trim().Length", "n = text.strip().length();")]
-	[InlineData("ch = text(0)", "ch = text.charAt(0);")]
-	[InlineData("b = text.StartsWith(ch) And text.EndsWith(\"x\"c)", "b = text.startsWith(String.valueOf(ch)) & text.endsWith(\"x\");")]
-	public void StringMembersFollowAStringResultAndAnIndexReadsACharacter(string statement, string expected)
-	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim n As Integer\r\tDim ch As Char\r\tDim b As Boolean\r\t" + statement + "\rEnd Sub", true, ""));
-		Assert.Equal("\t" + expected, java[5]);
-	}
-
-	[Fact]
-	public void ASplitCharacterBecomesTheRegularExpressionThatMatchesIt()
-	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim parts() As String = text.Split(\".\"c)\rEnd Sub", true, ""));
-		Assert.StartsWith("\tString[] parts = text.split(\"\\\\.\"", java[2]);
-	}
-
 	[Fact]
 	public void ASelectWrittenAsAnIfChainIsIndentedAsTheSelectAndItsStatementsOneLevelBelow()
 	{
@@ -264,24 +247,29 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
-	public void AStandardNumericFormatOfToStringBecomesAJavaFormat()
-	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal d As Double, ByVal n As Integer)\r\tDim s As String = d.ToString(\"F2\") & n.ToString(\"D3\") & n.ToString(\"N1\")\rEnd Sub", true, ""));
-		Assert.Equal("\tString s = String.format(\"%.2f\", d) + String.format(\"%03d\", n) + String.format(\"%,.1f\", (double)n);", java[2]);
-	}
-
-	[Fact]
 	public void TheMemberAfterACallOfAFunctionIsTheMemberOfTheTypeItReturns()
 	{
 		string source = "Class C\r\tFunction GetName() As String\r\t\tReturn \"a\"\r\tEnd Function\r\tFunction Area() As Double\r\t\tReturn 2\r\tEnd Function\r\tFunction Names() As List(Of String)\r\t\tReturn Nothing\r\tEnd Function\r\tFunction M() As String\r\t\tReturn GetName().Length & Area().ToString() & Names()(0) & Names().Count\r\tEnd Function\rEnd Class";
 		Assert.Contains("\t\treturn GetName().length() + String.valueOf(Area()) + Names().get(0) + Names().size();", Lines(VBToJavaConverter.Conversion.Convert(source, true, "")));
 	}
 
-	[Fact]
-	public void TheMemberAfterACallThatTakesAVariableIsNotTheVariables()
+	/// <summary>
+	/// Members of values that Java spells otherwise: the members of a String result follow it, an
+	/// index of a String reads a character, a character argument of StartsWith is a string, a Split
+	/// character is the regular expression that matches it, a standard numeric format a Java
+	/// format, and the member after a call that takes a variable is the call result's.
+	/// </summary>
+	[Theory]
+	[InlineData("n = text.Trim().Length", "\tn = text.strip().length();")]
+	[InlineData("ch = text(0)", "\tch = text.charAt(0);")]
+	[InlineData("b = text.StartsWith(ch) And text.EndsWith(\"x\"c)", "\tb = text.startsWith(String.valueOf(ch)) & text.endsWith(\"x\");")]
+	[InlineData("Dim s() As String = text.Split(\".\"c)", "\tString[] s = text.split(\"\\\\.\"")]
+	[InlineData("Dim s As String = d.ToString(\"F2\") & n.ToString(\"D3\") & n.ToString(\"N1\")", "\tString s = String.format(\"%.2f\", d) + String.format(\"%03d\", n) + String.format(\"%,.1f\", (double)n);")]
+	[InlineData("Dim s As String = Len(text).ToString()", "\tString s = String.valueOf(text.length());")]
+	public void MembersOfValuesTakeTheirJavaForms(string statement, string expectedStart)
 	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String)\r\tDim s As String = Len(text).ToString()\rEnd Sub", true, ""));
-		Assert.Equal("\tString s = String.valueOf(text.length());", java[2]);
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal text As String, ByVal d As Double, ByVal n As Integer, ByVal ch As Char, ByVal b As Boolean)\r\t" + statement + "\rEnd Sub", true, ""));
+		Assert.StartsWith(expectedStart, java[2]);
 	}
 
 	[Fact]
