@@ -250,17 +250,26 @@ internal static partial class _g3062
 	/// line's indentation. A block header (If, For, While) gets it in front of the header, so the
 	/// temporary is declared before the condition reads it. When the line was to follow the
 	/// closing brace of the block before it (followsBlock, the main pass's deferred brace), that
-	/// brace is written first, ahead of the statement.
+	/// brace is written first, ahead of the statement. Nothing may stand between the blocks of an
+	/// if-else chain, so for an "else if" header the statement goes ahead of the chain's "if".
 	/// </summary>
 	internal static void _g3145(ref string line, EnclosingBlockType block, System.Text.StringBuilder output, string statement, List<string> lines, int index, ref bool followsBlock, out bool blockAltered, string extraIndentation)
 	{
 		blockAltered = false;
+		string indentation = Copyright_LorriVik_g3781._g3804(line);
 		if (followsBlock)
 		{
-			output.Append("\r\n" + Copyright_LorriVik_g3781._g3804(line) + "}");
+			output.Append("\r\n" + indentation + "}");
 			followsBlock = false;
 		}
-		output.Append("\r\n" + Copyright_LorriVik_g3781._g3804(line) + extraIndentation + statement.Trim());
+		int chainStart = -1;
+		string header = line.TrimStart();
+		if (header.StartsWith("else if", System.StringComparison.Ordinal) || header.StartsWith("ElseIf", System.StringComparison.OrdinalIgnoreCase))
+			chainStart = output.ToString().LastIndexOf("\r\n" + indentation + "if (", System.StringComparison.Ordinal);
+		if (chainStart > -1)
+			output.Insert(chainStart, "\r\n" + indentation + extraIndentation + statement.Trim());
+		else
+			output.Append("\r\n" + indentation + extraIndentation + statement.Trim());
 	}
 
 	/// <summary>

@@ -287,6 +287,14 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void TheTemporaryOfAByRefArgumentInAnElseIfIsDeclaredAheadOfTheChain()
+	{
+		string source = "Function Check(ByRef x As Integer) As Boolean\r\tReturn x > 0\rEnd Function\rSub S(ByVal k As Integer)\r\tDim v As Integer\r\tIf k > 5 Then\r\t\tv = 1\r\tElseIf Check(v) Then\r\t\tv = 2\r\tEnd If\rEnd Sub";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Equal(new[] { "\texamplesoft.RefObject<Integer> tempRef_v = new examplesoft.RefObject<Integer>(v);", "\tif (k > 5)" }, java.SkipWhile(line => !line.Contains("int v")).Skip(1).Take(2).ToArray());
+	}
+
+	[Fact]
 	public void AnArrayElementPassedByRefIsWrittenBackAndAnExpressionIsPassedAsACopy()
 	{
 		string source = "Sub Inc(ByRef x As Integer)\r\tx += 1\rEnd Sub\rSub S(ByVal k As Integer)\r\tDim arr(3) As Integer\r\tInc(arr(0))\r\tInc(k + 1)\rEnd Sub";
