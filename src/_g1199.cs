@@ -450,13 +450,15 @@ internal static class _g1199
 	/// <summary>
 	/// .NET's constant strings: String.Empty gives "\"\"" and Environment.NewLine gives
 	/// "System.lineSeparator()"; the current time, DateTime.Now or VB's Now, is read from the date
-	/// type of the date option ("java.time.LocalDateTime.now()").
+	/// type of the date option ("java.time.LocalDateTime.now()"), and Console.WriteLine() writes an
+	/// empty line with "System.out.println()".
 	/// </summary>
 	internal static void Copyright_LorriVik_g1256(ref string line)
 	{
 		string now = DateType() == "java.util.Date" ? "new java.util.Date()" : "java.time.LocalDateTime.now()";
 		foreach (string[] constant in new[] { new[] { "String.Empty", "\"\"" }, new[] { "System.String.Empty", "\"\"" }, new[] { "Environment.NewLine", "System.lineSeparator()" }, new[] { "System.Environment.NewLine", "System.lineSeparator()" },
-			new[] { "System.DateTime.Now", now }, new[] { "DateTime.Now", now }, new[] { "Now", now } })
+			new[] { "System.DateTime.Now", now }, new[] { "DateTime.Now", now }, new[] { "Now", now },
+			new[] { "System.Console.WriteLine()", "System.out.println()" }, new[] { "Console.WriteLine()", "System.out.println()" } })
 		{
 			int index = -1;
 			while ((index = Copyright_LorriVik_g3781._g3835(line, constant[0], index + 1, false, true)) > -1)

@@ -419,7 +419,7 @@ public class ExpressionConversionTests
 	[Theory]
 	[InlineData("s = String.Empty & Environment.NewLine", "s = \"\" & System.lineSeparator()")]
 	[InlineData("s = x.String.Empty", "s = x.String.Empty")]
-	[InlineData("d = DateTime.Now : e = Now", "d = java.time.LocalDateTime.now() : e = java.time.LocalDateTime.now()")]
+	[InlineData("d = DateTime.Now : e = Now : Console.WriteLine()", "d = java.time.LocalDateTime.now() : e = java.time.LocalDateTime.now() : System.out.println()")]
 	public void ConstantStringsOfDotNetAreWrittenInJava(string line, string expected)
 	{
 		_g1199.Copyright_LorriVik_g1256(ref line);
