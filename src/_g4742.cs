@@ -117,22 +117,21 @@ internal sealed class _g4742
 
 	/// <summary>
 	/// Java spellings of the framework's static methods that Java has under another name, by
-	/// declaring type and method name. Console's, Array's and Char's are only taken for a call of
-	/// one argument: VB's further arguments fill the first one's placeholders, sort a second array
-	/// or index a string.
+	/// declaring type and method name; a name ending in "/1" only for a call of one argument (VB's
+	/// further arguments fill the first one's placeholders, sort a second array, index a string or
+	/// round to digits). Math.Round and Math.rint both round half to even.
 	/// </summary>
 	private static readonly Dictionary<string, string> FrameworkMethods = new Dictionary<string, string>()
 	{
 		{ "System.Math.Abs", "Math.abs" }, { "System.Math.Max", "Math.max" }, { "System.Math.Min", "Math.min" }, { "System.Math.Sqrt", "Math.sqrt" },
 		{ "System.Math.Pow", "Math.pow" }, { "System.Math.Floor", "Math.floor" }, { "System.Math.Ceiling", "Math.ceil" }, { "System.Math.Exp", "Math.exp" },
 		{ "System.Math.Log10", "Math.log10" }, { "System.Math.Sin", "Math.sin" }, { "System.Math.Cos", "Math.cos" }, { "System.Math.Tan", "Math.tan" },
-		{ "System.Math.Atan", "Math.atan" }, { "System.Math.Atan2", "Math.atan2" },
-		{ "System.Console.WriteLine", "System.out.println" }, { "System.Console.Write", "System.out.print" }, { "System.Array.Sort", "java.util.Arrays.sort" },
-		{ "System.Char.IsDigit", "Character.isDigit" }, { "System.Char.IsLetter", "Character.isLetter" }, { "System.Char.IsLetterOrDigit", "Character.isLetterOrDigit" },
-		{ "System.Char.IsWhiteSpace", "Character.isWhitespace" }, { "System.Char.IsUpper", "Character.isUpperCase" }, { "System.Char.IsLower", "Character.isLowerCase" },
-		{ "System.Char.ToUpper", "Character.toUpperCase" }, { "System.Char.ToLower", "Character.toLowerCase" }
+		{ "System.Math.Atan", "Math.atan" }, { "System.Math.Atan2", "Math.atan2" }, { "System.Math.Round/1", "Math.rint" },
+		{ "System.Console.WriteLine/1", "System.out.println" }, { "System.Console.Write/1", "System.out.print" }, { "System.Array.Sort/1", "java.util.Arrays.sort" },
+		{ "System.Char.IsDigit/1", "Character.isDigit" }, { "System.Char.IsLetter/1", "Character.isLetter" }, { "System.Char.IsLetterOrDigit/1", "Character.isLetterOrDigit" },
+		{ "System.Char.IsWhiteSpace/1", "Character.isWhitespace" }, { "System.Char.IsUpper/1", "Character.isUpperCase" }, { "System.Char.IsLower/1", "Character.isLowerCase" },
+		{ "System.Char.ToUpper/1", "Character.toUpperCase" }, { "System.Char.ToLower/1", "Character.toLowerCase" }
 	};
-
 	/// <summary>
 	/// VB's own names of framework types, as code may qualify their members with them (Char's also
 	/// as Java's wrapper class, which a qualifying "char" has become).
@@ -247,8 +246,9 @@ internal sealed class _g4742
 			return false;
 		}
 		string java;
-		int close = _g373.Copyright_LorriVik_g381(text, open);
-		if (throughType && isSystem && FrameworkMethods.TryGetValue(DeclaringTypeFullName + "." + Name, out java) && (DeclaringType != "Console" && DeclaringType != "Array" && DeclaringType != "Char" || Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, close), ',', false).Length == 1))
+		string method = DeclaringTypeFullName + "." + Name;
+		int argumentCount = Copyright_LorriVik_g3781._g3832(_g373._g379(text, open, _g373.Copyright_LorriVik_g381(text, open)), ',', false).Length;
+		if (throughType && isSystem && (FrameworkMethods.TryGetValue(method, out java) || FrameworkMethods.TryGetValue(method + "/" + argumentCount, out java)))
 		{
 			text = text.Substring(0, position - 1 - typeName.Length) + java + text.Substring(open);
 		}

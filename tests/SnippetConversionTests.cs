@@ -234,8 +234,8 @@ public class SnippetConversionTests
 	[Fact]
 	public void SharedFrameworkMethodsThatJavaNamesOtherwiseTakeTheirJavaNames()
 	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal a As Double, ByVal s As String, ByVal arr() As Integer, ByVal c As Char)\r\ta = Math.Max(a, 1) + Math.Sqrt(a)\r\tConsole.WriteLine(s)\r\tConsole.WriteLine(\"{0}\", s)\r\tArray.Sort(arr)\r\tc = Char.ToUpper(c)\rEnd Sub", true, ""));
-		Assert.Equal(new[] { "\ta = Math.max(a, 1) + Math.sqrt(a);", "\tSystem.out.println(s);", "\tConsole.WriteLine(\"{0}\", s);", "\tArrays.sort(arr);", "\tc = Character.toUpperCase(c);" }, java.SkipWhile(line => line != "{").Skip(1).Take(5).ToArray());
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal a As Double, ByVal s As String, ByVal arr() As Integer, ByVal c As Char)\r\ta = Math.Max(a, 1) + Math.Sqrt(a) + Math.Round(a) + Math.Round(a, 2)\r\tConsole.WriteLine(s)\r\tConsole.WriteLine(\"{0}\", s)\r\tArray.Sort(arr)\r\tc = Char.ToUpper(c)\rEnd Sub", true, ""));
+		Assert.Equal(new[] { "\ta = Math.max(a, 1) + Math.sqrt(a) + Math.rint(a) + Math.Round(a, 2);", "\tSystem.out.println(s);", "\tConsole.WriteLine(\"{0}\", s);", "\tArrays.sort(arr);", "\tc = Character.toUpperCase(c);" }, java.SkipWhile(line => line != "{").Skip(1).Take(5).ToArray());
 	}
 
 	[Fact]
