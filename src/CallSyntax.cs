@@ -36,15 +36,11 @@ internal static class CallSyntax
 		int next = callStart + callName.Length;
 		while (next < code.Length && code[next] == ' ')
 			next++;
-		if (next < code.Length && code[next] == '(')
+		if (next < code.Length && code[next] == '(' && IsEmptyList(code, next))
 		{
-			int close = _g373.Copyright_LorriVik_g381(code, next);
-			if (close > -1 && code.Substring(next + 1, close - next - 1).Trim().Length == 0)
-			{
-				int removed = close + 1 - (callStart + callName.Length);
-				code = code.Remove(callStart + callName.Length, removed);
-				callEnd -= removed;
-			}
+			int removed = _g373.Copyright_LorriVik_g381(code, next) + 1 - (callStart + callName.Length);
+			code = code.Remove(callStart + callName.Length, removed);
+			callEnd -= removed;
 		}
 	}
 }

@@ -139,22 +139,13 @@ internal static class _g2559
 	}
 
 	/// <summary>
-	/// The If operator and the IIf function with three arguments become Java's conditional
-	/// operator "c ? a : b"; compound parts are put in parentheses.
+	/// The If operator and the IIf function that are still in the line become Java's conditional
+	/// operator, as the main pass's earlier step writes them ("c ? a : b").
 	/// </summary>
 	internal static void _g2613(ref string line)
 	{
-		foreach (string function in new[] { "IIf", "If" })
-		{
-			if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3836(line, function, 0, true) < 0)
-				continue;
-			RewriteCalls(ref line, function, arguments =>
-			{
-				if (arguments.Length != 3)
-					return null;
-				return Parenthesize(arguments[0]) + " ? " + Parenthesize(arguments[1]) + " : " + Parenthesize(arguments[2]);
-			});
-		}
+		Copyright_LorriVik_g4171._g4215(ref line);
+		Copyright_LorriVik_g4171.Copyright_LorriVik_g4216(ref line);
 	}
 
 	/// <summary>

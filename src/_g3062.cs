@@ -329,7 +329,7 @@ internal static partial class _g3062
 	/// Whether the literal is a VB char literal holding one character ("a"c, "\""c, "\u0041"c),
 	/// and that character as written between the quotes.
 	/// </summary>
-	private static bool IsVbCharLiteral(string literal, out string character)
+	internal static bool IsVbCharLiteral(string literal, out string character)
 	{
 		character = "";
 		if (literal.Length < 4 || char.ToLowerInvariant(literal[literal.Length - 1]) != 'c' || literal[literal.Length - 2] != '"')

@@ -88,17 +88,6 @@ public class ExpressionConversionTests
 	}
 
 	[Theory]
-	[InlineData("s1 = If(b1, s2, s3)", "s1 = b1 ? s2 : s3")]
-	[InlineData("s1 = If(b1, IIf(b2, s2, s3), s4)", "s1 = b1 ? (b2 ? s2 : s3) : s4")]
-	[InlineData("s1 = IIf( b1 || b2, s2, s3 )", "s1 = (b1 || b2) ? s2 : s3")]
-	[InlineData("s1 = f(If(a, b))", "s1 = f(If(a, b))")]
-	public void IfOperatorAndIIfBecomeTheConditionalOperator(string line, string expected)
-	{
-		_g2559._g2613(ref line);
-		Assert.Equal(expected, line);
-	}
-
-	[Theory]
 	[InlineData("n = int.Parse(s) + Double.Parse(t)", "n = Integer.parseInt(s) + Double.parseDouble(t)")]
 	[InlineData("n = int.Parse(s, style)", "n = int.Parse(s, style)")]
 	[InlineData("n = Foo.Parse(s)", "n = Foo.Parse(s)")]

@@ -204,16 +204,16 @@ namespace com.lorrivik.vb_to_java_converterutility
 			int length = line.Length;
 			// Java's split takes a regular expression: a separator character becomes a string
 			// that matches it (","c gives ",", "."c gives "\\.").
-			if (member.Member == "Split" && member.ArgumentCount > 0 && member.Arguments[0].Length == 4 && member.Arguments[0][0] == '"' && member.Arguments[0].EndsWith("\"c", System.StringComparison.OrdinalIgnoreCase))
+			string character;
+			if (member.Member == "Split" && member.ArgumentCount > 0 && _g3062.IsVbCharLiteral(member.Arguments[0], out character))
 			{
-				char separator = member.Arguments[0][1];
-				member.Arguments[0] = "\"" + ("\\^$.|?*+()[]{}".IndexOf(separator) > -1 ? "\\\\" : "") + separator + "\"";
+				member.Arguments[0] = "\"" + (character.Length == 1 && "\\^$.|?*+()[]{}".IndexOf(character[0]) > -1 ? "\\\\" : "") + character + "\"";
 			}
 			// Java's StartsWith, EndsWith and Contains take a string, not a character.
 			if ((member.Member == "StartsWith" || member.Member == "EndsWith" || member.Member == "Contains") && member.ArgumentCount == 1 && _g3355._g3439(member.Arguments[0]) == _g409.Char)
 			{
 				string argument = member.Arguments[0];
-				member.Arguments[0] = argument.Length == 4 && argument[0] == '"' ? argument.Substring(0, 3) : "String.valueOf(" + argument + ")";
+				member.Arguments[0] = _g3062.IsVbCharLiteral(argument, out character) ? "\"" + character + "\"" : "String.valueOf(" + argument + ")";
 			}
 			// Java's substring takes an end index where .NET's Substring takes a length.
 			if (member.Member == "Substring")
