@@ -39,7 +39,7 @@ namespace com.lorrivik.vb_to_java_converterutility
 		private static readonly Dictionary<string, string> ComparableRules = MemberRewrite.Rules("CompareTo:compareTo");
 		private static readonly Dictionary<string, string> CloseableRules = MemberRewrite.Rules("Close:close", "Dispose:close");
 		private static readonly Dictionary<string, string> IterableRules = MemberRewrite.Rules("GetEnumerator:iterator");
-		private static readonly Dictionary<string, string> ObjectRules = MemberRewrite.Rules("GetType:getClass", "ToString:toString", "Equals:equals", "GetHashCode:hashCode");
+		internal static readonly Dictionary<string, string> ObjectRules = MemberRewrite.Rules("GetType:getClass", "ToString:toString", "Equals:equals", "GetHashCode:hashCode");
 		private static readonly Dictionary<string, string> ArrayRules = MemberRewrite.Rules("Length:={0}.length", "LongLength:={0}.length", "Clone:clone", "CopyTo:=System.arraycopy({0}, 0, {1}, {2}, {0}.length)");
 
 		/// <summary>

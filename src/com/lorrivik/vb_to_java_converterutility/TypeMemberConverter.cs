@@ -8,7 +8,6 @@ namespace com.lorrivik.vb_to_java_converterutility
 	/// </summary>
 	internal sealed class TypeMemberConverter
 	{
-		private static readonly Dictionary<string, string> ObjectRules = MemberRewrite.Rules("GetType:getClass", "ToString:toString", "Equals:equals", "GetHashCode:hashCode");
 		private static readonly Dictionary<string, string> ArrayRules = MemberRewrite.Rules("GetType:getClass", "ToString:=java.util.Arrays.toString({0})", "Equals:=java.util.Arrays.equals({0}, {1})", "GetHashCode:=java.util.Arrays.hashCode({0})");
 		private readonly string javaTypeName;
 		private readonly string typeArguments;
@@ -38,7 +37,7 @@ namespace com.lorrivik.vb_to_java_converterutility
 				ExpressionConversions.ConvertObjectMembers(ref line, line.Substring(start, end - start), ref start, ref end);
 				return;
 			}
-			member.Apply(ref line, start, arrayRank.Length > 0 ? ArrayRules : ObjectRules);
+			member.Apply(ref line, start, arrayRank.Length > 0 ? ArrayRules : MemberConversions.ObjectRules);
 		}
 	}
 }
