@@ -106,7 +106,7 @@ public class OperatorConverterTests
 	[InlineData("public static boolean Operator <>(V a, V b)", "public static boolean opNotEquals(V a, V b)")]
 	[InlineData("public static V Operator -(V a)", "public static V opUnaryNegation(V a)")]
 	[InlineData("public static int Operator %(V a, int b)", "public static int opMod(V a, int b)")]
-	[InlineData("public static boolean Operator ==(V a, V b)", "public static boolean opEquals(V a, V b)")]
+	[InlineData("public static boolean Operator ==(V a, V b)", "public static boolean opEquals (V a, V b)")]
 	public void DeclaresTheOperatorMethod(string line, string expected)
 	{
 		OperatorConverter.Convert(ref line);

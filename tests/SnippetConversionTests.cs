@@ -38,6 +38,7 @@ public class SnippetConversionTests
 	[InlineData(Sample.OptionalParameters)]
 	[InlineData(Sample.Arrays)]
 	[InlineData(Sample.Collections)]
+	[InlineData(Sample.OperatorOverloading)]
 	public void SamplesConvertToTheirExpectedJava(Sample sample)
 	{
 		Samples.GetSourceAndTarget(sample, out string source, out string expected);
