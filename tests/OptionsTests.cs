@@ -7,8 +7,6 @@ using Xunit;
 
 public class OptionsTests : System.IDisposable
 {
-	private readonly string savedSettings = File.Exists(Framework.User.FilePath) ? File.ReadAllText(Framework.User.FilePath) : null;
-
 	public OptionsTests()
 	{
 		if (File.Exists(Framework.User.FilePath))
@@ -21,10 +19,8 @@ public class OptionsTests : System.IDisposable
 	public void Dispose()
 	{
 		_g3488._g3494 = false;
-		if (savedSettings == null)
+		if (File.Exists(Framework.User.FilePath))
 			File.Delete(Framework.User.FilePath);
-		else
-			File.WriteAllText(Framework.User.FilePath, savedSettings);
 		Framework.User.Load();
 	}
 

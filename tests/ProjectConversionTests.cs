@@ -6,7 +6,6 @@ using Xunit;
 
 public class ProjectConversionTests : System.IDisposable
 {
-	private readonly string savedSettings = File.Exists(Framework.User.FilePath) ? File.ReadAllText(Framework.User.FilePath) : null;
 	private readonly string folder = Path.Combine(Path.GetTempPath(), "ProjectConversionTests", System.Guid.NewGuid().ToString("N"));
 
 	public ProjectConversionTests()
@@ -19,10 +18,7 @@ public class ProjectConversionTests : System.IDisposable
 	public void Dispose()
 	{
 		Directory.Delete(folder, true);
-		if (savedSettings == null)
-			File.Delete(Framework.User.FilePath);
-		else
-			File.WriteAllText(Framework.User.FilePath, savedSettings);
+		File.Delete(Framework.User.FilePath);
 		Framework.User.Load();
 	}
 
