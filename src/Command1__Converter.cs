@@ -2717,7 +2717,7 @@ internal static class Command1__Converter
 				line = Copyright_LorriVik_g3781._g3804(line) + "}";
 				break;
 			case VBKeywordStatement.End:
-				line = Copyright_LorriVik_g3781._g3804(line) + "System.exit()";
+				line = Copyright_LorriVik_g3781._g3804(line) + "System.exit(0)";
 				break;
 			case VBKeywordStatement.EndTry:
 				needsSemicolon = false;
