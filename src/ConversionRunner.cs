@@ -54,6 +54,8 @@ static class ConversionRunner
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(10);
 			}
+
+			task.GetAwaiter().GetResult();
 		}
 		finally
 		{
