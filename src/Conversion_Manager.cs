@@ -365,6 +365,8 @@ internal sealed class Conversion_Manager : Base_Conversion_Manager
                                         isDeclaration, markers, blockKind))
                                     {
                                         handled = true;
+                                        if (done)
+                                            return;
                                         break;
                                     }
                                 }
@@ -883,6 +885,8 @@ internal sealed class Conversion_Manager : Base_Conversion_Manager
                             out done,
                             lineCounts, markers, blockKind))
                         {
+                            if (done)
+                                return;
                             // Continues after the rewritten call so the same dot is not matched
                             // again.
                             lastDotIdx = methodNameIdx;
@@ -979,7 +983,7 @@ internal sealed class Conversion_Manager : Base_Conversion_Manager
         }
 
         CodeVariable sourceVariable = new CodeVariable(member.Name, className, false, interfaceType,
-            false, member.IsProtected, false, member.HasType, false, member.IsShared, false, false, false, false, false,
+            false, member.IsProtected, member.HasType, false, false, member.IsShared, false, false, false, false, false,
             member.GenericDepth, member.WildcardCount, genericNameParts, false, "",
             UnsupportedFeatures.None, false, false, true);
         sourceVariable.SetAttributes(member.Attributes);
