@@ -1217,7 +1217,7 @@ class Copyright_LorriVik_g4751 : _g765
 		if (_g3628.Copyright_LorriVik_g3691(line, end) == '=')
 		{
 			int equalsIndex = line.IndexOf('=', end);
-			if (line[equalsIndex + 1] == '=')
+			if (equalsIndex + 1 < line.Length && line[equalsIndex + 1] == '=')
 			{
 				return false;
 			}
@@ -1230,7 +1230,7 @@ class Copyright_LorriVik_g4751 : _g765
 				return false;
 			}
 			string firstToken = Copyright_LorriVik_g2401.Copyright_LorriVik_g2411(line, equalsIndex + 1);
-			if (firstToken.Length == 0)
+			if (firstToken.Length == 0 && _g3628.Copyright_LorriVik_g3691(line, equalsIndex + 1) != '(')
 			{
 				return false;
 			}
@@ -1319,7 +1319,7 @@ class Copyright_LorriVik_g4751 : _g765
 						}
 						// A lone identifier after "=" is taken as a method name only when no arrow
 						// was found.
-						if (arrowIndex == -1 && _g844._g850(line.Substring(equalsIndex + 1).TrimEnd(new char[]{';', ' '}), firstToken))
+						if (arrowIndex == -1 && firstToken.Length > 0 && _g844._g850(line.Substring(equalsIndex + 1).TrimEnd(new char[]{';', ' '}), firstToken))
 						{
 							methodName = firstToken;
 							isConvertible = true;

@@ -1305,9 +1305,8 @@ namespace com.lorrivik.vb_to_java_converterutility
             if (Copyright_LorriVik_g3781.Copyright_LorriVik_g3851(line, end) == '=')
             {
                 int equalsPos = line.IndexOf('=', end);
-                // "==" is a comparison, not an assignment. equalsPos + 1 is read unchecked, so it
-                // assumes the '=' is not the last character.
-                if (line[equalsPos + 1] == '=')
+                // "==" is a comparison, not an assignment.
+                if (equalsPos + 1 < line.Length && line[equalsPos + 1] == '=')
                 {
                     return false;
                 }
