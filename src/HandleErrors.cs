@@ -28,8 +28,8 @@ internal sealed class HandleErrors
             Indentation = indentation;
             // Must run before the useActiveErrorHandler check below, because the scan is what sets
             // that flag.
-            IsActive = ContainsErrorHandling(lines, startIndex);
             withinMethod = isWithinMethod;
+            IsActive = ContainsErrorHandling(lines, startIndex);
 
             if (IsActive)
             {
@@ -82,9 +82,10 @@ internal sealed class HandleErrors
                         statement = "";
 
                     // Labels are recorded in the order their statements are met, and that order
-                    // becomes the order of the generated case clauses. Duplicates are not filtered
-                    // here.
-                    errorHandlerLabels.Add(gotoLabel);
+                    // becomes the order of the generated case clauses. A label already recorded is
+                    // not added again.
+                    if (!errorHandlerLabels.Contains(gotoLabel))
+                        errorHandlerLabels.Add(gotoLabel);
                 }
             }
         }

@@ -60,4 +60,21 @@ public class HandleErrorsTests
 		handler.Initialize(lines, 1, ref insertIndex, "\t", true);
 		Assert.False(handler.IsActive);
 	}
+
+	[Fact]
+	public void AHandlerSetAgainAfterBeingSwitchedOffHasOneCase()
+	{
+		List<string> lines = Method("\tOn Error GoTo Fail", "\tOn Error GoTo 0", "\tOn Error GoTo Fail", "\tExit Sub", "Fail:", "\tExit Sub");
+		HandleErrors handler = new HandleErrors();
+		int insertIndex = 0;
+		handler.Initialize(lines, 1, ref insertIndex, "\t", true);
+		foreach (string setting in new[] { "\tOn Error GoTo Fail", "\tOn Error GoTo 0", "\tOn Error GoTo Fail" })
+		{
+			string statement = setting;
+			handler.ConvertOnErrorStatement(ref statement);
+		}
+		StringBuilder output = new StringBuilder();
+		handler.AppendCatchBlock(output, "Fail", out _);
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(output.ToString(), "case "));
+	}
 }
