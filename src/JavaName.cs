@@ -203,7 +203,7 @@ class JavaName : DeclaredName {
         if (TypeName.Length > 0) {
             // With a known type name, any earlier reference record for this name is replaced with
             // one carrying the new prefix, so the list holds one entry per name.
-            if (needsPrefix && (ClassMemberRegistry.Instance.IsInheritedMember(TypeName) || ClassMemberRegistry.Instance.IsClassMember(TypeName))) {
+            if (needsPrefix && (ClassMemberRegistry.Instance.IsInheritedMember(Name) || ClassMemberRegistry.Instance.IsClassMember(Name))) {
                 // Shared members are qualified with the class name and instance members with
                 // "this".
                 prefix = IsShared ? ContainingClassName : "this";
