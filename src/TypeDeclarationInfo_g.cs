@@ -9,6 +9,8 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	private readonly MethodDeclarationInfo_g DotNetClassInfo;
 	public readonly bool IsAbstract;
 	public readonly bool IsWriteOnce;
+	private readonly bool DeclaredAsEvent;
+	private readonly ConversionType DeclaredConversionType;
 
 	public ArgumentString_g1 ArgumentString { get; private set; }
 	public TypeOfMember CurrentMemberType { get; private set; }
@@ -18,6 +20,8 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	{
 		IsAbstract = isAbstract;
 		IsWriteOnce = isWriteOnce;
+		DeclaredAsEvent = isEvent;
+		DeclaredConversionType = conversionType;
 
 		ModifiersClause = interfaceNames;
 		CurrentMemberType = currentMemberType;
@@ -289,7 +293,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 				string argumentText, typeName1, typeName2;
 				_g3062.Copyright_LorriVik_g3101(line, out argumentText, out typeName1, out typeName2);
 				_g4492._g4499(ref typeName1, ref typeName2);
-				ArgumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(), false, ConversionType.None);
+				ArgumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(argumentText, typeName1), DeclaredAsEvent, DeclaredConversionType);
 			}
 		}
 	}
