@@ -473,6 +473,16 @@ namespace VBToJavaConverter
 				string arguments = Brackets.GetInner(code, openIndex, closeIndex);
 				if (arguments.Length > 0)
 				{
+					// The calls of the same name before this one, so that this call, not the first
+					// of that name, is found again below.
+					int occurrence = 0;
+					int earlierCall = TextUtil.IndexOfWord(code, access, 0, false, false);
+					while (earlierCall > -1 && earlierCall < startIndexOffset)
+					{
+						occurrence++;
+						earlierCall = TextUtil.IndexOfWord(code, access, earlierCall + access.Length, false, false);
+					}
+
 					string convertedArguments = ConvertArguments(ref code, arguments, Signature.HasParamArray, output, imports, ref lineIndex, counters, parentStackName, type, out var failed, out var statementsInserted, out var statementsMoved, ref changed, inLambda);
 
 					if (statementsInserted)
@@ -493,11 +503,14 @@ namespace VBToJavaConverter
 					}
 
 					// Inserting or moving statements shifts the call, so the stored indexes are
-					// stale. The call is found again from the start of the code, and the first
-					// match is taken as this call.
+					// stale. The call is found again as the same occurrence of its name.
 					if (statementsInserted || statementsMoved)
 					{
 						startIndexOffset = TextUtil.IndexOfWord(code, access, 0, false, false);
+						for (int skipped = 0; skipped < occurrence && startIndexOffset > -1; skipped++)
+						{
+							startIndexOffset = TextUtil.IndexOfWord(code, access, startIndexOffset + access.Length, false, false);
+						}
 						if (startIndexOffset == -1)
 						{
 							return false;
