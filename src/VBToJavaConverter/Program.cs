@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 
 namespace VBToJavaConverter
 {
@@ -15,7 +16,11 @@ internal class Conversion
     {
         // The handler is attached once in the static constructor so repeated conversions never add
         // it twice.
-        worker.DoWork += (sender, e) => Worker_DoWork(sender, e);
+        worker.DoWork += (sender, e) =>
+        {
+            try { Worker_DoWork(sender, e); }
+            catch (Exception ex) { (e.Argument as ConversionJob)?.SetError(ex); }
+        };
     }
 
     private static void Worker_DoWork(object sender, DoWorkEventArgs e)
@@ -48,6 +53,8 @@ internal class Conversion
                 // instead of returning early.
                 while (worker.IsBusy)
                     System.Windows.Forms.Application.DoEvents();
+                if (job.Error != null)
+                    ExceptionDispatchInfo.Capture(job.Error).Throw();
             }
 
             return job.Result;
@@ -61,6 +68,7 @@ internal class Conversion
         public bool ConvertFlag { get; private set; } = false;
         public string Context { get; private set; } = "";
         public string Result { get; private set; } = "";
+        public Exception Error { get; private set; } = null;
 
         public ConversionJob(string sourceCode, bool convertFlag, string context)
         {
@@ -72,6 +80,11 @@ internal class Conversion
         public void SetResult(string result)
         {
             Result = result;
+        }
+
+        public void SetError(Exception error)
+        {
+            Error = error;
         }
     }
 }
