@@ -3594,7 +3594,7 @@ namespace VBToJavaConverter
                     line = _g3670._g3689(line) + "}";
                     break;
                 case Copyright_LorriVik_g4251.End:
-                    line = _g3670._g3689(line) + "System.exit()";
+                    line = _g3670._g3689(line) + "System.exit(0)";
                     break;
                 case Copyright_LorriVik_g4251.EndTry:
                     appendSemicolon = false;
