@@ -3582,7 +3582,7 @@ internal static class _g4650
 				}
 				if (parenNeededAroundConcatenation)
 				{
-					_p0 = Copyright_LorriVik_g911._g913(_p0, markerStartIndex, ((1 + tagEndIndex) - markerStartIndex), "\"(" + data + ")\"");
+					_p0 = Copyright_LorriVik_g911._g913(_p0, markerStartIndex, ((1 + tagEndIndex) - markerStartIndex), "(\"" + data + "\")");
 				}
 				else
 				{
