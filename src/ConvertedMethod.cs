@@ -513,6 +513,16 @@ internal sealed class ConvertedMethod : MemberBase
                     typeArguments = TypeNameHelper.InferTypeArguments(arguments, Parameters);
                 }
 
+                // The calls of the same name before this one, so that this call, not the first of
+                // that name, is found again below.
+                int occurrence = 0;
+                int earlierCall = Copyright_LorriVik_g3781._g3835(code, callName, 0, true, false);
+                while (earlierCall > -1 && earlierCall < callStart)
+                {
+                    occurrence++;
+                    earlierCall = Copyright_LorriVik_g3781._g3835(code, callName, earlierCall + callName.Length, true, false);
+                }
+
                 convertedArguments = ConvertArguments(ref code, arguments,
                                     Signature.HasVarArgs, output, pendingLines, ref lineIndex, tempCounters, qualifier, typeArguments,
                                     out failed, out blockChanged, out statementMoved,
@@ -539,10 +549,14 @@ internal sealed class ConvertedMethod : MemberBase
                 }
 
                 // Moving a statement or changing a block can shift the text, so the call is found
-                // again from the start of the code before the argument text is replaced.
+                // again, as the same occurrence of its name, before the argument text is replaced.
                 if (blockChanged | statementMoved)
                 {
                     callStart = Copyright_LorriVik_g3781._g3835(code, callName, 0, true, false);
+                    for (int skipped = 0; skipped < occurrence && callStart > -1; skipped++)
+                    {
+                        callStart = Copyright_LorriVik_g3781._g3835(code, callName, callStart + callName.Length, true, false);
+                    }
                     if (callStart == -1)
                     {
                         return false;

@@ -321,8 +321,7 @@ internal sealed class TypedMethodCall : MethodCall
         get
         {
             // Procedures that are not functions, or have an empty return type name, leave
-            // ReturnType null; callers below use ReturnType.MatchingSyntax, so they rely on it
-            // being set.
+            // ReturnType null.
             if (IsFunction && !returnTypeInitialized && returnTypeName.Length > 0)
             {
                 returnType = new ReturnTypeInfo(returnTypeName, returnTypeGenerics, returnTypeArraySuffix, TypeContext, returnTypeIsGeneric, TypeFlags.None);
@@ -355,7 +354,7 @@ internal sealed class TypedMethodCall : MethodCall
     {
         if (MethodHandling.qualifiedMethodNameFound(line, Name, i, TypeArguments, out string foundName, out int index, out int nameIndex, out string foundQualifier))
         {
-            if (MethodHandling.qualifiedMethodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, TypeArguments, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, Parameters, IsOverloaded, false, false, ReturnType.MatchingSyntax))
+            if (MethodHandling.qualifiedMethodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, TypeArguments, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, Parameters, IsOverloaded, false, false, ReturnType != null && ReturnType.MatchingSyntax))
             {
                 // compareTo is left as written even when its case differs from Name.
                 if (simpleName != Name && simpleName != "compareTo")
@@ -388,7 +387,7 @@ internal sealed class TypedMethodCall : MethodCall
     {
         if (MethodHandling.qualifiedMethodNameFound(line, Name, i, TypeArguments, out string foundName, out int index, out int nameIndex, out string foundQualifier))
         {
-            if (MethodHandling.qualifiedMethodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, TypeArguments, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, null, false, false, false, ReturnType.MatchingSyntax))
+            if (MethodHandling.qualifiedMethodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, TypeArguments, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, null, false, false, false, ReturnType != null && ReturnType.MatchingSyntax))
             {
                 if (simpleName != Name)
                 {
@@ -514,7 +513,7 @@ internal sealed class TypedMethodCall : MethodCall
     {
         if (MethodHandling.methodNameFound(line, Name, i, out string foundName, out int index, out int nameIndex))
         {
-            if (MethodHandling.methodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, ReturnType.MatchingSyntax))
+            if (MethodHandling.methodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, ReturnType != null && ReturnType.MatchingSyntax))
             {
                 if (simpleName != Name)
                 {
@@ -557,7 +556,7 @@ internal sealed class TypedMethodCall : MethodCall
     {
         if (MethodHandling.qualifiedMethodNameFound(line, Name, i, TypeArguments, out string foundName, out int index, out int nameIndex, out string foundQualifier))
         {
-            if (MethodHandling.qualifiedMethodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, TypeArguments, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, Parameters, IsOverloaded, false, false, CheckSyntax && ReturnType.MatchingSyntax))
+            if (MethodHandling.qualifiedMethodCallMatches(line, Name, i, Scope.Global, Definition, ClassName, ClassQualifier, null, foundName, name, TypeArguments, isStaticContext, isMethodReference ? CallKind.MethodReference : CallKind.Invocation, Parameters, IsOverloaded, false, false, CheckSyntax && ReturnType != null && ReturnType.MatchingSyntax))
             {
                 // An empty found name means no usable method name to substitute type parameters
                 // against, so the arguments are left unchanged.
@@ -770,7 +769,20 @@ internal sealed class TypedMethodCall : MethodCall
             {
                 // Adding temporaries rewrote the line, so the method name and its paren are found
                 // again; the old offsets would point at the wrong text.
+                int occurrence = 0;
+                int found = Statements.indexOfWord(originalLine, methodName, 0, false, true);
+                while (found > -1 && found < i)
+                {
+                    occurrence++;
+                    found = Statements.indexOfWord(originalLine, methodName, found + methodName.Length, false, true);
+                }
+
                 i = Statements.indexOfWord(line, methodName, 0, false, true);
+                for (int n = 0; n < occurrence && i > -1; n++)
+                {
+                    i = Statements.indexOfWord(line, methodName, i + methodName.Length, false, true);
+                }
+
                 if (i == -1)
                 {
                     return false;

@@ -296,6 +296,15 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void TwoByRefCallsOfOneFunctionInAConditionEachPassTheirOwnTemporary()
+	{
+		string source = "Function Check(ByRef x As Integer) As Boolean\r\tReturn x > 0\rEnd Function\rSub S(ByVal a As Integer, ByVal b As Integer)\r\tIf Check(a) AndAlso Check(b) Then\r\t\ta = 3\r\tEnd If\rEnd Sub";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\tif (Check(tempRef_a) && Check(tempRef_b))", java);
+		Assert.Contains("\t\tb = tempRef_b.refArgValue;", java);
+	}
+
+	[Fact]
 	public void AnArrayElementPassedByRefIsWrittenBackAndAnExpressionIsPassedAsACopy()
 	{
 		string source = "Sub Inc(ByRef x As Integer)\r\tx += 1\rEnd Sub\rSub S(ByVal k As Integer)\r\tDim arr(3) As Integer\r\tInc(arr(0))\r\tInc(k + 1)\rEnd Sub";
