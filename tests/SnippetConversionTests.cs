@@ -370,4 +370,27 @@ public class SnippetConversionTests
 		Assert.Contains("\t\tsetStop(a[getStop()]);", java);
 		Assert.Contains("\t\treturn getStop();", java);
 	}
+
+	[Fact]
+	public void ANullableBooleanConditionIsFalseWithoutAValue()
+	{
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class C\r\tPrivate b As Nullable(Of Boolean)\r\tSub F()\r\t\tIf b Then b = False\r\tEnd Sub\rEnd Class", true, ""));
+		Assert.Contains("\t\tif (b != null && b)", java);
+	}
+
+	[Fact]
+	public void AMultiLineStringFollowedByAMemberIsParenthesizedWholeWithoutTextBlocks()
+	{
+		Options.JavaConversion.UseTextBlocks = false;
+		try
+		{
+			string[] java = Lines(VBToJavaConverter.Conversion.Convert("Dim n As Integer = \"first\rsecond\".Length", true, ""));
+			Assert.Equal(new[] { "int n = (\"first\" + \"\\r\\n\" + ", "\"second\").Length;" }, java);
+		}
+		finally
+		{
+			System.IO.File.Delete(Framework.User.FilePath);
+			Framework.User.Load();
+		}
+	}
 }

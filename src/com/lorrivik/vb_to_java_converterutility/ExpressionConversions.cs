@@ -126,7 +126,8 @@ namespace com.lorrivik.vb_to_java_converterutility
 		/// </summary>
 		public static void ConvertNullableBoolean(ref string line, int start, int end)
 		{
-			if (!GenericTypeUtils.IsParenthesized(line, start, end))
+			// The keyword before the parentheses is what IsParenthesized takes for a call's name.
+			if (start < 2 || end >= line.Length || line[start - 1] != '(' || line[end] != ')')
 			{
 				return;
 			}

@@ -1112,7 +1112,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         if (typeInfo.isNullable)
                         {
-                            if (typeInfo.TypeArguments == "<Boolean>")
+                            if (BuiltInTypes.Parse(GenericArguments.Unwrap(typeInfo.TypeArguments)) == BuiltInType.Boolean)
                             {
                                 ExpressionConversions.ConvertNullableBoolean(ref line, start, end);
                             }
@@ -1264,7 +1264,7 @@ namespace com.lorrivik.vb_to_java_converterutility
                         {
                             ExpressionConversions.ConvertInterfaceMembers(ref line, typeInfo.JavaTypeName, typeInfo.TypeArguments, expression, ref start, ref end);
                         }
-                        else if (typeInfo.ObjectKind == ObjectType.None || typeInfo.ObjectKind == ObjectType.FileInputStream || typeInfo.ObjectKind == ObjectType.ByteArrayInputStream || typeInfo.ObjectKind == ObjectType.FileReader || typeInfo.ObjectKind == ObjectType.InputStreamReader)
+                        else if (typeInfo.ObjectKind == ObjectType.InputStream || typeInfo.ObjectKind == ObjectType.FileInputStream || typeInfo.ObjectKind == ObjectType.ByteArrayInputStream || typeInfo.ObjectKind == ObjectType.FileReader || typeInfo.ObjectKind == ObjectType.InputStreamReader)
                         {
                             StreamConversions.ConvertInputStream(ref line, typeInfo.ObjectKind, typeInfo.streamSource, expression, start, end);
                         }
