@@ -18,6 +18,7 @@ namespace com.lorrivik.vbtocsharpandcplusplusconverter
 		/// </summary>
 		private static readonly BackgroundWorker worker;
 		private static ConversionJob currentJob;
+		private static Exception workerError;
 
 		/// <summary>
 		/// Progress reporting and cancellation are switched on once, before any job is run, because
@@ -30,6 +31,7 @@ namespace com.lorrivik.vbtocsharpandcplusplusconverter
 			worker.WorkerSupportsCancellation = true;
 			worker.DoWork += Worker_DoWork;
 			worker.ProgressChanged += Worker_ProgressChanged;
+			worker.RunWorkerCompleted += (sender, e) => workerError = e.Error;
 		}
 
 		private static void Worker_DoWork(object sender, DoWorkEventArgs e)
@@ -87,6 +89,7 @@ namespace com.lorrivik.vbtocsharpandcplusplusconverter
 				currentJob.MaximumChanged += newMax => worker.ReportProgress(PassProgress, newMax);
 
 				Globals.MainForm.ShowProgress(currentJob.TotalFileCount);
+				workerError = null;
 				worker.RunWorkerAsync();
 				// The UI thread keeps pumping messages while it waits, so ProgressChanged events
 				// get delivered. Sleeping 1 ms stops the loop from spinning at full CPU.
@@ -95,6 +98,8 @@ namespace com.lorrivik.vbtocsharpandcplusplusconverter
 					Application.DoEvents();
 					Thread.Sleep(1);
 				}
+				if (workerError != null)
+					throw workerError;
 			}
 			finally
 			{
