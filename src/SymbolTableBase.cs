@@ -549,11 +549,11 @@ internal abstract class SymbolTableBase
 	public bool _g3038(string expression, out string typeName, out string typeArguments, out string arraySuffix)
 	{
 		TypeDeclarationInfo_g variable = FindVariable(expression.Trim());
-		if (variable != null && variable.ArgumentString != null)
+		if (variable != null && variable.TypeInfo != null)
 		{
-			typeName = variable.ArgumentString.VbTypeName;
-			typeArguments = variable.ArgumentString.VbTypeArguments;
-			arraySuffix = variable.ArgumentString.ArrayRank;
+			typeName = variable.TypeInfo.VbTypeName;
+			typeArguments = variable.TypeInfo.VbTypeArguments;
+			arraySuffix = variable.TypeInfo.ArrayRank;
 			return true;
 		}
 		typeName = typeArguments = arraySuffix = "";
@@ -574,7 +574,7 @@ internal abstract class SymbolTableBase
 		TypeDeclarationInfo_g variable = FindVariable(name);
 		if (variable != null)
 		{
-			typeName = variable.ArgumentString != null ? variable.ArgumentString.VbTypeName : "";
+			typeName = variable.TypeInfo != null ? variable.TypeInfo.VbTypeName : "";
 			changeKind = variable.CurrentMemberType;
 			return true;
 		}

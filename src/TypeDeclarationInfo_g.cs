@@ -1,4 +1,4 @@
-using ArgumentString_g1 = com.lorrivik.vb_to_java_converterutility.VariableTypeInfo;
+using VariableTypeInfo = com.lorrivik.vb_to_java_converterutility.VariableTypeInfo;
 
 /// <summary>
 /// Declared member of a type being converted, which finds and rewrites the places in a line where
@@ -12,7 +12,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	private readonly bool DeclaredAsEvent;
 	private readonly ConversionType DeclaredConversionType;
 
-	public ArgumentString_g1 ArgumentString { get; private set; }
+	public VariableTypeInfo TypeInfo { get; private set; }
 	public TypeOfMember CurrentMemberType { get; private set; }
 	public string ModifiersClause { get; private set; }
 
@@ -26,11 +26,11 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 		ModifiersClause = interfaceNames;
 		CurrentMemberType = currentMemberType;
 
-		ArgumentString = new ArgumentString_g1(argumentString, typeName1, typeName2, new CatchVariableNames(argumentString, typeName1), isEvent, conversionType);
+		TypeInfo = new VariableTypeInfo(argumentString, typeName1, typeName2, new TypeUsage(argumentString, typeName1), isEvent, conversionType);
 
 		// DotNetClassInfo is only built when the argument string reports a type name change, and
 		// every delegate-style path below is skipped while it stays null.
-		if (ArgumentString.TryGetDelegateInfo(out DelegateSymbol nameChange))
+		if (TypeInfo.TryGetDelegateInfo(out DelegateSymbol nameChange))
 		{
 			DotNetClassInfo = new MethodDeclarationInfo_g(NameChangeFromItem, accessModifier, nonAccessModifier, argumentString, typeName1, typeName2, false, isNew, isVolatile, false, nameChange.IsFunction, false, false, false, false, false, false, false, nameChange.ParameterCount, nameChange.RequiredParameterCount, nameChange.ParameterList, false, interfaceNames, TypeOfMember.None, false, false, isEvent, nameChange.TypeParameterCount > 0);
 		}
@@ -53,7 +53,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 			int nextItemStartPos, itemEndPos;
 			// Both checks must pass: the item must be found, and it must refer to this member
 			// rather than to a local or other name that is spelled the same.
-			if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.TakesArguments))
+			if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos, out itemEndPos) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, Scope.Global, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, nextDelimiter, precedingMemberAccessually, SourceKind.UserCode, TypeInfo.TakesArguments))
 			{
 				ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos, ref pos, ref itemEndPos, out wholeMemberWasConverted);
 				return true;
@@ -137,7 +137,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 					return;
 				nextItemStartPos = pos;
 				nextItemEndPos = pos + NameChangeFromItem.Length;
-				if (CallMatcher.IsGlobalReference(item, NameChangeFromItem, pos, precedingMemberAccessually, ArgumentString.TakesArguments))
+				if (CallMatcher.IsGlobalReference(item, NameChangeFromItem, pos, precedingMemberAccessually, TypeInfo.TakesArguments))
 				{
 					// An empty next item is passed here, so no type arguments from the use site
 					// are applied.
@@ -159,7 +159,7 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 					return;
 				if (IsJavaKeywordInUse(item, pos, NameChangeFromItem))
 					continue;
-				if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, ArgumentString.TakesArguments))
+				if (CallMatcher.TryFindCall(item, NameChangeFromItem, pos, out nextItem, out nextItemStartPos2, out nextItemEndPos2) && CallMatcher.IsMatchingCall(item, NameChangeFromItem, pos, scope, WithinClassNotInStructure, WithinStructure, WithinInterface, NameChange_Conflict, nextItem, precedingDelimiter, precedingMemberAccessually, SourceKind.UserCode, TypeInfo.TakesArguments))
 				{
 					ConvertSingleMemberInstance(ref item, nextItem, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, ref nextItemStartPos2, ref pos, ref nextItemEndPos2, out wholeMemberWasConverted);
 					if (wholeMemberWasConverted)
@@ -211,24 +211,24 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	/// </summary>
 	private void ConvertSingleMemberInstance(ref string item, string nextItem, System.Collections.Generic.List<string> descendantAndSiblingMemberAccesses, int descendantAndSiblingMemberAccessCount, ref int nextItemStartPos, ref int pos, ref int nextItemEndPos, out bool wholeMemberWasConverted)
 	{
-		string argumentText = ArgumentString.VbTypeName;
-		string typeName1 = ArgumentString.VbTypeArguments;
-		string typeName2 = ArgumentString.ArrayRank;
-		ArgumentString_g1 argumentString;
+		string argumentText = TypeInfo.VbTypeName;
+		string typeName1 = TypeInfo.VbTypeArguments;
+		string typeName2 = TypeInfo.ArrayRank;
+		VariableTypeInfo argumentString;
 		// Type arguments written at the use site, taken from nextItem, produce a one-off argument
-		// string, so the stored ArgumentString is never changed.
-		if (TypeNameHelper.TryResolveGenericType("", ArgumentString.Usage, nextItem, ref argumentText, ref typeName1, ref typeName2, true))
+		// string, so the stored TypeInfo is never changed.
+		if (TypeNameHelper.TryResolveGenericType("", TypeInfo.Usage, nextItem, ref argumentText, ref typeName1, ref typeName2, true))
 		{
-			argumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(), false, ConversionType.None);
+			argumentString = new VariableTypeInfo(argumentText, typeName1, typeName2, new TypeUsage(), false, ConversionType.None);
 		}
 		else
 		{
-			argumentString = ArgumentString;
+			argumentString = TypeInfo;
 		}
 
 		int originalStartPos = nextItemStartPos;
 		bool conversionStopped;
-		ArgumentString_g1.ConvertMemberAccess(argumentString, ref item, false, ref nextItemStartPos, ref nextItemEndPos, "", WithinClassNotInStructure, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, out wholeMemberWasConverted, out conversionStopped);
+		VariableTypeInfo.ConvertMemberAccess(argumentString, ref item, false, ref nextItemStartPos, ref nextItemEndPos, "", WithinClassNotInStructure, descendantAndSiblingMemberAccesses, descendantAndSiblingMemberAccessCount, out wholeMemberWasConverted, out conversionStopped);
 		if (wholeMemberWasConverted || conversionStopped)
 			return;
 
@@ -283,17 +283,17 @@ internal sealed class TypeDeclarationInfo_g : TypeDeclarationInfo
 	/// For a member inherited from a generic base type whose type is one of the base type's type
 	/// parameters: re-reads the type from the derived type's base type arguments.
 	/// </summary>
-	public void RefreshArgumentString()
+	public void RefreshTypeInfo()
 	{
-		if (ArgumentString.Usage.TypeParameterIndex > -1)
+		if (TypeInfo.Usage.TypeParameterIndex > -1)
 		{
-			string line = TypeNameHelper.ArgumentAt(Copyright_LorriVik_g4811._g4600.BaseTypeArguments, ArgumentString.Usage.TypeParameterIndex);
+			string line = TypeNameHelper.ArgumentAt(Copyright_LorriVik_g4811._g4600.BaseTypeArguments, TypeInfo.Usage.TypeParameterIndex);
 			if (line.Length > 0)
 			{
 				string argumentText, typeName1, typeName2;
 				_g3062.Copyright_LorriVik_g3101(line, out argumentText, out typeName1, out typeName2);
 				_g4492._g4499(ref typeName1, ref typeName2);
-				ArgumentString = new ArgumentString_g1(argumentText, typeName1, typeName2, new CatchVariableNames(argumentText, typeName1), DeclaredAsEvent, DeclaredConversionType);
+				TypeInfo = new VariableTypeInfo(argumentText, typeName1, typeName2, new TypeUsage(argumentText, typeName1), DeclaredAsEvent, DeclaredConversionType);
 			}
 		}
 	}

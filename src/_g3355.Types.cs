@@ -603,9 +603,9 @@ internal static partial class _g3355
 		{
 			List<TypeDeclarationInfo_g> fields = MemberSymbolTable.Instance._g133("", qualifierType, 0);
 			TypeDeclarationInfo_g field = fields == null ? null : fields.Find(candidate => Copyright_LorriVik_g3781.Copyright_LorriVik_g3811(candidate.Name, member));
-			if (field != null && field.ArgumentString != null && field.ArgumentString.VbTypeName.Length > 0 && field.ArgumentString.VbTypeArguments.Length == 0 && field.ArgumentString.ArrayRank.Length == 0)
+			if (field != null && field.TypeInfo != null && field.TypeInfo.VbTypeName.Length > 0 && field.TypeInfo.VbTypeArguments.Length == 0 && field.TypeInfo.ArrayRank.Length == 0)
 			{
-				typeName = javaForm ? TypeNameConversion.ConvertTypeName(field.ArgumentString.VbTypeName) : field.ArgumentString.VbTypeName;
+				typeName = javaForm ? TypeNameConversion.ConvertTypeName(field.TypeInfo.VbTypeName) : field.TypeInfo.VbTypeName;
 				return true;
 			}
 		}

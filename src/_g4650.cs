@@ -1266,9 +1266,9 @@ internal static class _g4650
 		if (specialType == _g1380.FileReader && bufferedReaderName.Length > 0)
 		{
 			TypeDeclarationInfo_g variable = MemberSymbolTable.Instance.FindVariable(_p2);
-			if (variable != null && variable.ArgumentString != null)
+			if (variable != null && variable.TypeInfo != null)
 			{
-				variable.ArgumentString.SetStreamSource(bufferedReaderName);
+				variable.TypeInfo.SetStreamSource(bufferedReaderName);
 			}
 		}
 
