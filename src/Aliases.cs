@@ -7,8 +7,7 @@ global using Copyright_LorriVik_g406 = CollectionKind;
 global using _g409 = PrimitiveTypeCode;
 global using TypeUsage = _g787;
 global using _g408 = MemberCategory;
-// Names the symbol-table files give to the same classes and enums (issue 5).
-global using CatchVariableNames = _g787;
+// Names the symbol-table files give to the same classes and enums.
 global using TypeSymbol = ModifierInfo;
 global using _g4952 = IdentifierKind;
 global using NameChangeKind = IdentifierKind;

@@ -1,4 +1,4 @@
-// Names the symbol-table files give to the symbol classes (issue 5); built once the classes are.
+// Names the symbol-table files give to the symbol classes.
 global using MethodSymbol = ConvertedMethod;
 global using MethodDeclarationInfo_g = ConvertedMethod;
 global using VariableSymbol = TypeDeclarationInfo_g;
