@@ -63,7 +63,7 @@ internal sealed class HandleErrors
         {
             if (IsActive)
             {
-                string gotoLabel = Copyright_LorriVik_g3781._g3857(statement.Substring(0, statement.Length));
+                string gotoLabel = Copyright_LorriVik_g3781._g3857(statement);
 
                 // "On Error GoTo 0" turns handling off. It clears the active handler only when the
                 // switch form is in use.
@@ -202,7 +202,7 @@ internal sealed class HandleErrors
                 // here.
                 if (Copyright_LorriVik_g3781._g3812(statement, 0, "On Error GoTo", false, false, true))
                 {
-                    string gotoLabel = Copyright_LorriVik_g3781._g3857(statement.Substring(0, statement.Length));
+                    string gotoLabel = Copyright_LorriVik_g3781._g3857(statement);
 
                     if (gotoLabel == "0")
                         foundErrorGoto0 = true;
