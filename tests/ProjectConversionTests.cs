@@ -216,6 +216,16 @@ public class ProjectConversionTests : System.IDisposable
 		Assert.Equal("The path " + missing + " was not found.", console.Trim());
 	}
 
+	[Fact]
+	public void AFileThatCannotBeWrittenStopsTheConversionInTheWindowToo()
+	{
+		Write("src/A.vb", "Class A\r\nEnd Class\r\n");
+		string target = Path.Combine(folder, "out");
+		Directory.CreateDirectory(Path.Combine(target, "A.java"));
+
+		Assert.ThrowsAny<System.Exception>(() => RunFromCommandLine(Path.Combine(folder, "src"), target, out _, false));
+	}
+
 	[Theory]
 	[InlineData("", false, true)]
 	[InlineData("App.vbproj", true, true)]
