@@ -551,11 +551,13 @@ public class MainPassTests
 
 	/// <summary>
 	/// A While loop on an enumerator's MoveNext reads the elements with hasNext() and next(); two
-	/// reads of Current in the body share one local, since each next() moves on.
+	/// reads of Current in the body share one local, since each next() moves on; an inner Do loop's
+	/// Loop does not end the body.
 	/// </summary>
 	[Theory]
 	[InlineData("Show(e.Current)", new[] { "while (e.hasNext())", "{", "Show(e.next());", "}" })]
 	[InlineData("Show(e.Current)\r\nShow(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "Show(current);", "Show(current);", "}" })]
+	[InlineData("Do\r\nExit Do\r\nLoop\r\nShow(e.Current)\r\nShow(e.Current)", new[] { "while (e.hasNext())", "{", "String current = e.next();", "do", "{", "break;", "} while (true);", "Show(current);", "Show(current);", "}" })]
 	public void EnumeratorLoopsBecomeIteratorCalls(string body, string[] loop)
 	{
 		List<string> java = Statements(ConvertThroughFinalPass("Sub F(l As List(Of String))\r\nDim e As IEnumerator(Of String) = l.GetEnumerator()\r\nWhile e.MoveNext()\r\n" + body + "\r\nEnd While\r\nEnd Sub"));

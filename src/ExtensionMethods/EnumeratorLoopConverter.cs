@@ -35,14 +35,14 @@ namespace ExtensionMethods
                 bool loopEndFound = false;
                 int firstBodyLine = -1;
                 int lastBodyLine = -1;
-                // Counts nested While loops so that an inner Loop or End While is not taken as the
-                // end of this loop.
+                // Counts nested While and Do loops so that an inner Loop or End While is not taken
+                // as the end of this loop.
                 int loopDepth = 1;
 
                 for (int i = lineIndex + 1; i < lines.Count; i++)
                 {
                     string trimmedLine = lines[i].Trim();
-                    if (Copyright_LorriVik_g3781._g3812(trimmedLine, 0, "Do While", false, false, true) || Copyright_LorriVik_g3781._g3812(trimmedLine, 0, "While", false, false, true))
+                    if (Copyright_LorriVik_g3781._g3812(trimmedLine, 0, "Do", false, true, true) || Copyright_LorriVik_g3781._g3812(trimmedLine, 0, "While", false, false, true))
                     {
                         loopDepth++;
                     }
@@ -50,7 +50,7 @@ namespace ExtensionMethods
                     {
                         string comment;
                         _g328._g337(ref trimmedLine, out comment);
-                        if (trimmedLine.Trim() == "Loop" || trimmedLine.Trim() == "End While")
+                        if (Copyright_LorriVik_g3781._g3812(trimmedLine.Trim(), 0, "Loop", false, true, true) || trimmedLine.Trim() == "End While")
                         {
                             if (loopDepth == 1)
                             {
