@@ -920,10 +920,8 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             member.GetReturnType(out string returnType, out string arraySuffix, out string genericArguments, out bool isUnsupported);
             if (isUnsupported) isConvertible = false;
             
-            // AddField already puts the field into FieldsByType and, when it is not protected,
-            // into FieldsByName; the adds below put it into those lists a second time.
-            VariableSymbol field = AddField(member.Name, fileName, member.IsProtected ? "protected" : "public", arraySuffix, member.IsStatic, genericArguments, member.IsProtected, returnType, false, isConvertible,
-                                false, VariableKind.None);
+            VariableSymbol field = new VariableSymbol(member.Name, true, fileName, Copyright_LorriVik_g4811._g4600._g2942(), false, returnType, arraySuffix, genericArguments, member.IsStatic, false, false, member.IsProtected, false, isConvertible,
+                                Options.NameMapping.MapFieldName(member.Name, "", false), NameChangeKind.None, VariableKind.None, 0);
                             
             field.SetDeclaringType(member.DeclaringType);
 
