@@ -32,10 +32,16 @@ internal static class TypeNameConversion
 			}
 		}
 		// Mapping Integer to int also rewrites wrapper calls such as Integer.valueOf into
-		// int.valueOf, which is not valid Java, so these lines restore the wrapper class names.
+		// int.valueOf (and Double.valueOf into double.valueOf), which is not valid Java, so these
+		// lines restore the wrapper class names.
 		code = Copyright_LorriVik_g3781._g3830(code, "int.valueOf(", "Integer.valueOf(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "short.valueOf(", "Short.valueOf(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "long.valueOf(", "Long.valueOf(", true, true);
+		code = Copyright_LorriVik_g3781._g3830(code, "double.valueOf(", "Double.valueOf(", true, true);
+		code = Copyright_LorriVik_g3781._g3830(code, "float.valueOf(", "Float.valueOf(", true, true);
+		code = Copyright_LorriVik_g3781._g3830(code, "boolean.valueOf(", "Boolean.valueOf(", true, true);
+		code = Copyright_LorriVik_g3781._g3830(code, "byte.valueOf(", "Byte.valueOf(", true, true);
+		code = Copyright_LorriVik_g3781._g3830(code, "char.valueOf(", "Character.valueOf(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "new int(", "new Integer(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "new long(", "new Long(", true, true);
 		code = Copyright_LorriVik_g3781._g3830(code, "new short(", "new Short(", true, true);

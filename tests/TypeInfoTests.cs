@@ -50,7 +50,8 @@ public class TypeInfoTests
 	[InlineData("HashMap<String, Integer> d", "HashMap<String, Integer> d")]
 	[InlineData("HashMap<ArrayList<Integer>, Char> d", "HashMap<ArrayList<Integer>, Character> d")]
 	[InlineData("ArrayList<Integer[]> a; Integer b = a < c", "ArrayList<int[]> a; int b = a < c")]
-	public void TypeArgumentsKeepTheirWrapperClass(string code, string expected)
+	[InlineData("d = Double.valueOf(s) + Single.valueOf(t); b = Boolean.valueOf(u)", "d = Double.valueOf(s) + Float.valueOf(t); b = Boolean.valueOf(u)")]
+	public void TypeArgumentsAndValueOfCallsKeepTheirWrapperClass(string code, string expected)
 	{
 		Assert.Equal(expected, TypeNameConversion.ReplaceTypeNames(code));
 	}
