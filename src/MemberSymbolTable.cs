@@ -211,7 +211,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
             }
         }
 
-        if (line.IndexOf('(') > -1 && MethodsByName.Count > 0)
+        if (line.IndexOf('(') > -1)
         {
             // handle super(...) calls to constructors of the base type
 
@@ -223,14 +223,14 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                 List<MethodSymbol> baseConstructors;
 
-                // Base constructors are looked up by the base type's name in MethodsByName; the
-                // first one that converts the call stops the search, and the 'new' scan below
+                // Base constructors are looked up among the base type's methods in MethodsByType;
+                // the first one that converts the call stops the search, and the 'new' scan below
                 // still runs.
-                if (superIndex > -1 && MethodsByName.TryGetValue(baseTypeName, out baseConstructors))
+                if (superIndex > -1 && MethodsByType.TryGetValue(baseTypeName, out baseConstructors))
                 {
                     foreach (MethodSymbol method in baseConstructors)
                     {
-                        if (method.IsConstructor && method.ConvertSuperCall(ref line, ref superIndex, builder, Copyright_LorriVik_g4811._g4600.BaseTypeArguments, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
+                        if (method.IsConstructor && method.ConvertSuperCall(ref line, ref superIndex, builder, baseTypeName, indentation, extraLines, ref insertIndex, isDeclaration, counters, out finished, ref changed, isStatement, state))
                             break;
                     }
                 }

@@ -163,6 +163,14 @@ public class SnippetConversionTests
 	}
 
 	[Fact]
+	public void ABaseConstructorsByRefArgumentIsARefObjectToo()
+	{
+		string source = "Class B\r\tSub New(ByRef x As Integer)\r\tEnd Sub\rEnd Class\rClass D\r\tInherits B\r\tSub New(ByVal q As Integer)\r\t\tMyBase.New(q)\r\tEnd Sub\rEnd Class";
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert(source, true, ""));
+		Assert.Contains("\t\tsuper(tempRef_q);", java);
+	}
+
+	[Fact]
 	public void NamesThatAreJavaKeywordsAreRenamedWhereTheyStandForTheVariableOnly()
 	{
 		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Sub S(ByVal int As Integer)\r\tDim [long] As Long = int\r\tDim a As Integer = int\rEnd Sub", true, ""));
