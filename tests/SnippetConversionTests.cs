@@ -364,9 +364,10 @@ public class SnippetConversionTests
 	[Fact]
 	public void ALocalDelegateIsCalledThroughInvokeAndItsCreationIsLeftOut()
 	{
-		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class C\r\tFunction G() As Integer\r\t\tReturn 1\r\tEnd Function\r\tSub S()\r\t\tDim f As Func(Of Integer) = New Func(Of Integer)(AddressOf G)\r\t\tDim i As Integer = f()\r\tEnd Sub\rEnd Class", true, ""));
+		string[] java = Lines(VBToJavaConverter.Conversion.Convert("Class C\r\tFunction G() As Integer\r\t\tReturn 1\r\tEnd Function\r\tSub S()\r\t\tDim f As Func(Of Integer) = New Func(Of Integer)(AddressOf G)\r\t\tDim i As Integer = f()\r\t\tDim g As Func(Of Integer) = f\r\tEnd Sub\rEnd Class", true, ""));
 		Assert.Contains("\t\tFunc<Integer> f = this::G;", java);
 		Assert.Contains("\t\tint i = f.invoke();", java);
+		Assert.Contains("\t\tFunc<Integer> g = f;", java);
 	}
 
 	[Fact]

@@ -1289,7 +1289,8 @@ namespace com.lorrivik.vb_to_java_converterutility
         /// <summary>
         /// Rewrites "x = something" for a delegate variable into a method reference, or inserts a
         /// delegate creation on the next line. It returns false when the line is not a plain
-        /// assignment to the variable, and lineInserted is set only when a line is added.
+        /// assignment to the variable or assigns a bare name that no method of the current type
+        /// has, and lineInserted is set only when a line is added.
         /// </summary>
         private static bool ConvertDelegateAssignment(ref string line, int start, int end, VariableTypeInfo typeInfo, string vbTypeName, string javaTypeName, string typeArguments, List<string> lines, int lineIndex, ref bool lineInserted)
         {
@@ -1400,8 +1401,9 @@ namespace com.lorrivik.vb_to_java_converterutility
                 if (convert)
                 {
                     string replacement;
-                    // With method references on, "A.B.M" becomes "A.B::M". A bare name becomes
-                    // "::M", with no lambda or new line.
+                    // With method references on, "A.B.M" becomes "A.B::M". A bare name of a
+                    // method of the current type becomes "this::M" ("Type::M" for a shared one),
+                    // with no lambda or new line; any other bare name is left as it is.
                     if (methodName.Length > 0)
                     {
                         int lastDot = methodName.LastIndexOf('.');
@@ -1411,7 +1413,10 @@ namespace com.lorrivik.vb_to_java_converterutility
                         }
                         else
                         {
-                            line = line.Substring(0, equalsPos + 1) + " ::" + methodName + ";";
+                            ConvertedMethod own = MemberSymbolTable.Instance.FindMethodOfCurrentType(methodName);
+                            if (own == null)
+                                return false;
+                            line = line.Substring(0, equalsPos + 1) + " " + (own.IsStatic ? own.DeclaringTypeName : "this") + "::" + methodName + ";";
                         }
                         return true;
                     }
