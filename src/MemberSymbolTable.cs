@@ -764,6 +764,8 @@ internal sealed class MemberSymbolTable : SymbolTableBase
 
                         if (field.ConvertMemberInfo(ref line, ref nameIndex, indentation, builder, extraLines, ref insertIndex, isDeclaration, out finished, counters, state))
                         {
+                            if (finished) return;
+
                             // The scan continues from the returned nameIndex, so the rewritten
                             // text is not scanned again.
                             dotIndex = nameIndex;
