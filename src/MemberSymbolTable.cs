@@ -367,7 +367,7 @@ internal sealed class MemberSymbolTable : SymbolTableBase
         if (changeKind != NameChangeKind.None)
             OnNameChanged(name, changeKind);
 
-        VariableSymbol variable = new VariableSymbol(name, false, "", "", false, typeName, arraySuffix, genericArguments, false, isArray, false, false, isConstant, isStatic, javaName, 
+        VariableSymbol variable = new VariableSymbol(name, false, "", "", false, typeName, arraySuffix, genericArguments, isStatic, isArray, false, false, isConstant, false, javaName, 
                                     changeKind, kind, lineNumber);
         
         // Redeclaring a name replaces the earlier local, so a lookup by name finds the latest
